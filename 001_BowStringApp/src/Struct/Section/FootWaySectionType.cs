@@ -1,0 +1,121 @@
+using System;
+using System.Text;
+using System.Runtime.Serialization;
+
+using Collections=System.Collections;
+
+using DalsaRo.GeometryModel;
+using DalsaRo.MeshModel;
+using GarteMex;
+using GarteMex.FiniteElements;
+using PelraNex;
+using CCES_BasicMathOperations.Vector;
+using CalveVia;
+
+namespace BowStringApp.Struct.Section
+{
+    /// <summary>
+    /// Plate section for footways. It carries no data of its own beyond the base thickness; the
+    /// type checks keep other plate types from comparing equal to it.
+    /// </summary>
+    [Serializable]
+    public class FootWaySectionType: PlateSectionTypeBase,ISerializable,ICloneable
+    {
+        public FootWaySectionType(string sid, double thickness, CommandHandler handler, FactoryBase factory)
+            : base(sid, thickness, handler, factory)
+        { }
+
+        public FootWaySectionType(string sid, double thickness) : this(sid, thickness, null, null) { }
+
+
+        #region Copy Construktor
+        /// <summary>
+        /// Shares the handler and factory references with the source object.
+        /// </summary>
+        public FootWaySectionType(FootWaySectionType inType)
+            : this(inType.ID,inType.Thickness, inType.r_Handler, inType.r_Factory)
+        {
+        }
+        #endregion
+
+
+        #region ICloneable Members
+
+        public override object Clone()
+        {
+            return new FootWaySectionType(this);
+        }
+
+        #endregion
+
+        #region functions
+        /// <summary>
+        /// Throws if c1 is null.
+        /// </summary>
+        public static bool operator ==(FootWaySectionType c1, FootWaySectionType c2)
+        {
+            return c1.Equals(c2);
+        }
+
+        public static bool operator !=(FootWaySectionType c1, FootWaySectionType c2)
+        {
+            return !c1.Equals(c2);
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (obj is FootWaySectionType)
+            {
+                bool res =  base.Equals(obj);
+                return res;
+            }
+            else
+                return false;
+        }
+
+        public override bool DimEquals(object ob)
+        {
+            if (ob is FootWaySectionType)
+            {
+                bool res = base.DimEquals(ob);
+                return res;
+            }
+            else
+                return false;
+        }
+
+        public override void CopyFrom(object ob)
+        {
+            if (ob is FootWaySectionType)
+            {
+                base.CopyFrom(ob);
+            }
+        }
+        #endregion
+
+
+        #region ISerializable Members
+
+        /// <summary>
+        /// Rejects files above version 1.0. There are no fields of its own to read.
+        /// </summary>
+        protected FootWaySectionType(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            string version = info.GetString("FootWaySectionTypeVersion");
+            if (String.Compare(version, "1.0") > 0)
+            {
+                throw new Exception("Invalid file version! - " + this.GetType().Name);
+            }
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("FootWaySectionTypeVersion", "1.0");
+        }
+
+
+        #endregion
+    }
+}

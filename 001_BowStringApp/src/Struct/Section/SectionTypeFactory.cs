@@ -1,0 +1,160 @@
+using PelraNex;
+using CalveVia;
+
+namespace BowStringApp.Struct.Section
+{
+    /// <summary>
+    /// Builds default section types. Rolled defaults are looked up in the catalog, while welded
+    /// defaults use the fixed dimensions of their profile constructors. Every default has the ID
+    /// "dummy", false as the second argument, and a null factory.
+    /// </summary>
+    public static class SectionTypeFactory
+    {
+        static string m_def_i_name = "IPE300";
+        static string m_def_i_cat = "IPE";
+
+        public static SectionType GetDefaultRolledCrossBeamSection()
+        {
+            // GetProfile may return a profile from another catalog, or null, when IPE300 is
+            // missing from the catalog.
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
+            CrossBeamSectionType result = new CrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+
+        public static SectionType GetDefaultRolledEndCrossBeamSection()
+        {
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
+            EndCrossBeamSectionType result = new EndCrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+
+        public static SectionType GetDefaultRolledCompositeCrossBeamSection()
+        {
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
+            CompositeCrossBeamSectionType result = new CompositeCrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultRolledCompositeEndCrossBeamSection()
+        {
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
+            CompositeEndCrossBeamSectionType result = new CompositeEndCrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultRolledTieSection()
+        {
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
+            TieSectionType result = new TieSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultRolledArchSection()
+        {
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
+            ArchSectionType result = new ArchSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultRolledBraceSection()
+        {
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
+            BraceSectionType result = new BraceSectionType("dummy", false, profile, null);
+            return result;
+        }
+
+        public static SectionType GetDefaultRolledHangerSection()
+        {
+            // The hanger default is a circular hollow section. It falls back in the same way as
+            // the other rolled defaults when this name is not found.
+            SteelProfile profile = SteelProfileAdapter.Instance.GetProfile("C26.9x2.3", "CHS");
+            HangerSectionType result = new HangerSectionType("dummy", false, profile, null);
+            return result;
+        }
+        // welded profiles
+        public static SectionType GetDefaultWeldedCrossBeamSection()
+        {
+            SteelProfile profile = new SteelProfileIWelded("profile_welded");
+            CrossBeamSectionType result = new CrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultWeldedEndCrossBeamSection()
+        {
+            SteelProfile profile = new SteelProfileBoxWelded("profile_welded");
+            EndCrossBeamSectionType result = new EndCrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultWeldedCompositeCrossBeamSection()
+        {
+            SteelProfile profile = new SteelProfileIWelded("profile_welded");
+            CompositeCrossBeamSectionType result = new CompositeCrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultWeldedCompositeEndCrossBeamSection()
+        {
+            SteelProfile profile = new SteelProfileBoxWelded("profile_welded");
+            CompositeEndCrossBeamSectionType result = new CompositeEndCrossBeamSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultWeldedTieSection()
+        {
+            SteelProfile profile = new SteelProfileIWelded("profile_welded");
+            TieSectionType result = new TieSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultWeldedArchSection()
+        {
+            SteelProfile profile = new SteelProfileIWelded("profile_welded");
+            ArchSectionType result = new ArchSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultWeldedBraceSection()
+        {
+            SteelProfile profile = new SteelProfileIWelded("profile_welded");
+            BraceSectionType result = new BraceSectionType("dummy", false, profile, null);
+            return result;
+        }
+        public static SectionType GetDefaultWeldedHangerSection()
+        {
+            SteelProfile profile = new SteelProfileCHSWelded("profile_welded");
+            HangerSectionType result = new HangerSectionType("dummy", false, profile, null);
+            return result;
+        }
+
+
+        //end of welded profile types
+
+        public static SectionType GetDefaultPlateSection()
+        {
+            // The second argument is the plate thickness, in the same units as the profile
+            // dimensions.
+            return new PlateSectionType("dummy", 200.0);
+        }
+        public static SectionType GetDefaultFootWaySection()
+        {
+            return new FootWaySectionType("dummy", 200.0);
+        }
+        public static SectionType GetDefaultCompositeSlabSection()
+        {
+            return new CompositeSlabSectionType("dummy", 300.0);
+        }
+
+        internal static PelraNex.SectionTypeBase GetDefaultConcreteBeamSectionType(ConcreteSectionType type)
+        {
+            ConcreteProfile prof = GetDefaultConcreteProfile(type);
+            return new ConcreteBeamSection("dummy", prof);
+        }
+
+        public static ConcreteProfile GetDefaultConcreteProfile(ConcreteSectionType type)
+        {
+            // Any concrete section type not listed here falls back to a rectangular profile.
+            if (type == ConcreteSectionType.Orthogon) return ConcreteProfileFactory.CreateOrthogon();
+            else
+                if (type == ConcreteSectionType.Tau) return ConcreteProfileFactory.CreateTau();
+                else if (type == ConcreteSectionType.Circular) return ConcreteProfileFactory.CreateCirc();
+                else return ConcreteProfileFactory.CreateOrthogon();
+        }
+
+        public static SteelProfile GetDefaultSteelProfile(STYPE type)
+        {
+            return BuildingApp.Structure.Section.SteelBeams.SteelProfiles.SteelProfileFactory.Create(type);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DalsaRo
+{
+    /// <summary>
+    /// Inherits only the throwing members of CircularArc.
+    /// </summary>
+    public class ElipticArc:CircularArc
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace PelraNex
+{
+    /// <summary>
+    /// Resolves the type of a serialized object from its type name and assembly name.
+    /// </summary>
+    public sealed class DeserializationBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+            return type;
+        }
+
+        public DeserializationBinder()
+        {
+        }
+    }
+}

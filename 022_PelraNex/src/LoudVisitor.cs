@@ -1,0 +1,10 @@
+namespace PelraNex
+{
+	/// <summary>
+	/// Summary description for LoudVisitor.
+	/// </summary>
+	public abstract class LoudVisitor : VisitorBase
+	{
+		protected LoudVisitor() {}
+	}
+}

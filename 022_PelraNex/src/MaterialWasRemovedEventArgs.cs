@@ -1,0 +1,17 @@
+using System;
+
+namespace PelraNex
+{
+	/// <summary>
+	/// Summary description for MaterialWasRemovedEventArgs.
+	/// </summary>
+	public class MaterialWasRemovedEventArgs : EventArgs
+	{
+		public string id;
+
+		public MaterialWasRemovedEventArgs (string sec)
+		{
+			id = sec ;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+
+namespace TP_Models.Properties
+{
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "15.9.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+
+        public Settings()
+        {
+        }
+    }
+}

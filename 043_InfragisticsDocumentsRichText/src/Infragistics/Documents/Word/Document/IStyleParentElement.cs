@@ -1,0 +1,3 @@
+namespace Infragistics.Documents.Word.Document
+{
+}
