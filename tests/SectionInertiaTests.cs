@@ -1,0 +1,27 @@
+using Tool_RandomSectionsInertials;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 016: the section properties of a shape given by its outline.
+    public class SectionInertiaTests
+    {
+        [Fact]
+        public void RectangleGivesAreaCentroidAndSecondMoments()
+        {
+            var section = new Section();
+            Assert.True(section.AddPolygon(new double[] { 0, 0.2, 0.2, 0 }, new double[] { 0, 0, 0.4, 0.4 }, 1));
+            SectionResults r = section.Solve();
+            Assert.Equal(0.08, r.TArea, 6);
+            Assert.Equal(0.1, r.GCenterX, 6);
+            Assert.Equal(0.2, r.GCenterY, 6);
+            Assert.Equal(0.2 * 0.4 * 0.4 * 0.4 / 12, System.Math.Max(r.MInerX, r.MInerY), 8);
+        }
+
+        [Fact]
+        public void PolygonWithUnequalCoordinateArraysIsRefused()
+        {
+            Assert.False(new Section().AddPolygon(new double[] { 0, 1 }, new double[] { 0 }, 1));
+        }
+    }
+}
