@@ -3,7 +3,6 @@
 namespace DWGdirectX
 {
     using System.Runtime.InteropServices;
-    using stdole;
     
     
     /// <summary>
