@@ -1,6 +1,5 @@
 namespace Infragistics.Documents.RichText
 {
-    using Infragistics.Documents.RichText.TypeConverters;
     using System.Windows;
     using System.Windows.Media;
 

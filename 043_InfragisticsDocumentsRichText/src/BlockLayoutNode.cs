@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Collections.Generic;
-using Infragistics.Shared;
 using System.Text;
 
 namespace Infragistics.Documents.RichText

@@ -1,9 +1,6 @@
 using System;
 using System.Xaml;
 using Infragistics.Documents.RichText.Serialization;
-using Infragistics.Documents.RichText.Serialization.Reader;
-using Infragistics.Documents.RichText.Serialization.RtfFormat;
-using Infragistics.Documents.RichText.Serialization.Writer;
 using Infragistics.Collections;
 
 namespace Infragistics.Documents.RichText

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Infragistics.Documents.RichText.Tables;
 
 namespace Infragistics.Documents.RichText
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.ComponentModel;
-using Infragistics.Documents.RichText.Layout;
 using System.Collections.Specialized;
 
 namespace Infragistics.Documents.RichText

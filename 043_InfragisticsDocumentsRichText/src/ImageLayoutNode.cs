@@ -9,9 +9,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 
-using Infragistics.Documents.Model;
 using Infragistics.Collections;
-using Infragistics.Undo;
 
 namespace Infragistics.Documents.RichText
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Text;
 using System.Diagnostics;
-using Infragistics.Documents.Report;
 using Infragistics.Documents.RichText;
 using RunNodeSequence = System.Collections.Generic.IEnumerable<Infragistics.Documents.RichText.RunNode>;
 using NodeCollection = Infragistics.Documents.RichText.NodeCollection;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Infragistics.Documents.RichText.Page;
 using System.Windows;
 
 namespace Infragistics.Documents.RichText

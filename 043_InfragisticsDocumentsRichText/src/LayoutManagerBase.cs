@@ -1,8 +1,4 @@
 using System.Windows;
-using Utils = Infragistics.Utilities;
-using Docs = Infragistics.Documents.RichText.ObjectModel;
-using Infragistics.UndoManager;
-using Infragistics.Text;
 
 namespace Infragistics.Documents.RichText
 {

@@ -1,15 +1,12 @@
-using Infragistics.UndoManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Diagnostics;
 using System.ComponentModel;
-using Infragistics.Text;
 using Infragistics.Collections;
-using Infragistics.Windows.Helpers;
 
-using DocNodes = Infragistics.Documents.RichText.ObjectModel;
+using DocNodes = Infragistics.Documents.RichText;
 
 namespace Infragistics.Documents.RichText
 {

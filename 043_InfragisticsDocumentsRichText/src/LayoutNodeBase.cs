@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Documents;
 using System.Windows.Threading;
-using Infragistics.Documents.RichText.Layout;
 using System.Windows;
 namespace Infragistics.Documents.RichText
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Infragistics.Controls.Layouts.Primitives;
-using Infragistics.Controls.Layouts.Primitives.Internal;
 
 namespace Infragistics.Documents.RichText
 {

@@ -6,7 +6,6 @@ namespace Infragistics.Documents.RichText
 	using System.Collections.Generic;
 	using Infragistics.Collections;
 	using System.Diagnostics.CodeAnalysis;
-	using Infragistics.Documents.RichText.TypeConverters;
 
 	#endregion Using Directives
 

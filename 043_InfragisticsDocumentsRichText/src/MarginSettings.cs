@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using ISerializable        = System.Runtime.Serialization.ISerializable;
 using SerializationInfo    = System.Runtime.Serialization.SerializationInfo;
 using StreamingContext     = System.Runtime.Serialization.StreamingContext;
-using SerializationFormat  = System.Runtime.Serialization.Formatters.Binary.FormatterAssemblyStyle;
 
 namespace Infragistics.Documents.RichText
 {

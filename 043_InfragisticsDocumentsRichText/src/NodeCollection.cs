@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Infragistics.Controls.Layouts.Primitives;
-using Infragistics.Controls.Layouts.Primitives.Internal;
 
 namespace Infragistics.Documents.RichText
 {

@@ -1,4 +1,3 @@
-using Infragistics.Controls.Layouts.Primitives;
 
 namespace Infragistics.Documents.RichText
 {

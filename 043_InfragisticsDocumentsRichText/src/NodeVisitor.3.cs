@@ -1,8 +1,4 @@
 using Infragistics.Collections;
-using Infragistics.Utilities;
-using Infragistics.Shared;
-using Infragistics.Documents.Report.Text;
-using Infragistics.Documents.Report;
 
 namespace Infragistics.Documents.RichText
 {

@@ -1,4 +1,3 @@
-using Infragistics.Documents.RichText.Layout;
 
 namespace Infragistics.Documents.RichText
 {

@@ -1,5 +1,4 @@
 using Infragistics.Collections;
-using Infragistics.Documents.RichText.Undo;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ namespace Infragistics.Documents.RichText
 	using System.Text;
 	using System.Windows;
 	using Infragistics.Collections;
-	using Infragistics.Shared;
 
 	internal partial class ParagraphLayoutNode : BlockLayoutNode, ILayoutNodeWithLines, ILeafLayoutNodeAncestor, IRunLayoutNodeContainer
 	{

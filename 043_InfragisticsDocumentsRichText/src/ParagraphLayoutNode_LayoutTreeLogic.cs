@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Infragistics.Documents.Report.Text;
-using Infragistics.Documents.Report;
 using System.Globalization;
 
 namespace Infragistics.Documents.RichText

@@ -1,5 +1,4 @@
 using System.Linq;
-using Infragistics.Undo;
 
 namespace Infragistics.Documents.RichText
 {

@@ -1,6 +1,5 @@
 using System;
 using Infragistics.Documents.Word;
-using Infragistics.Documents.Word.ColorScheme;
 using System.Windows.Media;
 
 namespace Infragistics.Documents.RichText

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Infragistics.Controls.Editors;
 using Infragistics.Documents.RichText.Serialization;
 
 namespace Infragistics.Documents.RichText

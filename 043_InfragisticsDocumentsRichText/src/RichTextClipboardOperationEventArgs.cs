@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Infragistics.Controls.Editors;
 using Infragistics.Documents.RichText.Serialization;
 
 namespace Infragistics.Documents.RichText

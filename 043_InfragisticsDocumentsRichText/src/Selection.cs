@@ -1,7 +1,5 @@
 using Infragistics.Collections;
-using Infragistics.Controls.Editors;
 using Infragistics.Documents.RichText.Serialization;
-using Infragistics.Undo;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

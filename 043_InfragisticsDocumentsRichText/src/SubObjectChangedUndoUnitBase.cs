@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Infragistics.Undo;
 using Infragistics.Documents.RichText.Serialization;
 
 namespace Infragistics.Documents.RichText

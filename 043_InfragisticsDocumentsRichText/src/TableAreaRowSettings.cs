@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel.Design;
-using Infragistics.Shared;
 
-using RichTextImpl = Infragistics.Documents.RichText.Implementation;
-using RichTextImpl__ = Infragistics.Documents.RichText.Implementation__;
 namespace Infragistics.Documents.RichText
 {
 	/// <summary>

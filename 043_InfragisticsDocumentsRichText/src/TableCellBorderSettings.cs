@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using Infragistics.Shared;
 using Infragistics.Documents.RichText.Serialization;
 using SerializationBorderSide = Infragistics.Documents.RichText.Serialization.BorderSide;
 

@@ -1,4 +1,3 @@
-using Infragistics.Windows.Undo;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,4 +1,3 @@
-using Infragistics.Documents.RichText.Serialization.Xml;
 
 namespace Infragistics.Documents.RichText
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 using Infragistics.Collections;
-using Infragistics.Shared;
 
 namespace Infragistics.Documents.RichText
 {

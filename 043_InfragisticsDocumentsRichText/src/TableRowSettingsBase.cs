@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using System.ComponentModel.Design;
 
-using Infragistics.Shared;
 
-using RichTextImpl = Infragistics.Documents.RichText.Implementation;
-using RichTextImpl__ = Infragistics.Documents.RichText.Implementation__;
 namespace Infragistics.Documents.RichText
 {
 	/// <summary>
