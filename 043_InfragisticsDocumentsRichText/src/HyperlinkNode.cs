@@ -347,7 +347,7 @@ namespace Infragistics.Documents.RichText
 
 				#region Initialize
 
-				protected override void Initialize(Infragistics.Documents.RichText.IMap<int, StoragePropsInfo.PropInfo> map)
+				protected override void Initialize(IMap<int, StoragePropsInfo.PropInfo> map)
 				{
 					base.Initialize(map);
 

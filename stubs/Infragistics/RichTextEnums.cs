@@ -4,6 +4,24 @@ using System;
 
 namespace Infragistics.Documents.RichText
 {
+    public enum ParagraphAlignment
+    {
+        Start,
+        Center,
+        End,
+        Justify,
+        Distibute,
+        Auto,
+        Left,
+        Right,
+    }
+
+    public enum TableLayout
+    {
+        Auto,
+        Fixed,
+    }
+
     public enum AutomaticColorUsageType
     {
         Background,
