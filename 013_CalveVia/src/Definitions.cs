@@ -6,10 +6,6 @@ namespace CalveVia
 	#region Delegate classes
 
 	#region Event handler for units change.
-	/// <summary>
-	/// When units change, whoever holds reference to this data structure should be affected.
-	/// </summary>
-	public delegate void UnitsChangedEventHandler(object sender, EventArgs e);
 	#endregion
 
 	#region Event handler for unit table change.
@@ -20,7 +16,6 @@ namespace CalveVia
 	#endregion
 
 	#region Event handlers for information/error broadcasts.
-	public delegate void MessageBroadCastedEventHandler(object sender, MessageBroadCastedEventArgs e);
 	#endregion
 
 	#region Request Manager

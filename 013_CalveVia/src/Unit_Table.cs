@@ -65,7 +65,7 @@ namespace CalveVia
                 // so every column must be added through AddColumn.
                 typeOfConversion = (DERIVATIVE_PHYSICAL_UNITS)this.m_ColumnTypes[m_Table.Columns[i].ColumnName];
 
-                if (typeOfConversion != DERIVATIVE_PHYSICAL_UNITS.UNONE)
+                if (typeOfConversion != DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
                 {
                     dValConv = (double)objects[i];
                     dVal = (double)VELVORIX_UNITS.U_I2E(typeOfConversion, dValConv);
@@ -156,7 +156,7 @@ namespace CalveVia
                     typeOfConversion = 
                          (DERIVATIVE_PHYSICAL_UNITS)this.m_ColumnTypes[newRow.Table.Columns[i].Caption];
 
-                    if (typeOfConversion != DERIVATIVE_PHYSICAL_UNITS.UNONE)
+                    if (typeOfConversion != DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
                     {
                         // Non-double values, including DBNull, are read as 0.0 before conversion.
                         if (newRow.ItemArray[i].GetType() == (typeof(Double)))
@@ -188,7 +188,7 @@ namespace CalveVia
                 typeOfConversion =
                          (DERIVATIVE_PHYSICAL_UNITS)this.m_ColumnTypes[args.Column.Caption];
 
-                if ( typeOfConversion!= DERIVATIVE_PHYSICAL_UNITS.UNONE)
+                if ( typeOfConversion!= DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
                 {
                     dVal = 0.0;
 

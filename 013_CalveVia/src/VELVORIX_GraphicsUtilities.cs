@@ -2,17 +2,6 @@ using System;
 
 namespace CalveVia
 {
-    /// <summary>
-    /// The Index of the projection plane
-    /// </summary>
-    public enum GRIDPLANE_PROJECTION
-    {
-        GRIDPLANEPROJ_XZ,
-        GRIDPLANEPROJ_XY,
-        GRIDPLANEPROJ_YZ,
-        GRIDPLANEPROJ_POS,
-        GRIDPLANEPROJ_NEG
-    };
 
 
     /// <summary>

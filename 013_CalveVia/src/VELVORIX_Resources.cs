@@ -10,11 +10,6 @@ using System.Globalization;
 namespace CalveVia
 {
   /// <summary>
-  /// The resource sets that can be loaded
-  /// </summary>
-  public enum RESOURCE_TYPE { FULL, COMPONENT, ANALYSIS, UI_NON_LOCALIZABLE, REPORTS, VPROF };
-
-  /// <summary>
   /// Handles the semi-automatic retrieval of resources
   /// </summary>
   public class Resourcer

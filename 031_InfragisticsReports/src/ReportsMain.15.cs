@@ -379,7 +379,7 @@ namespace InfragisticsReports
                         r.Criterion = Math.Round(r.Criterion, 4);
                         if (isSC)
                         {
-                            r.Criterion = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, r.Criterion);
+                            r.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, r.Criterion);
                         }
                         // The internal section name is replaced by its description when exactly
                         // one matching section exists. If no section matches, the name is kept.

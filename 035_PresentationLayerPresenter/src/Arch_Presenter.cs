@@ -111,7 +111,7 @@ namespace PresentationLayer.Presenter{
 
             List<double> pos = new List<double>();
             foreach (string key in l.Keys)
-                pos.Add(CCES_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.NONE, l[key].X));
+                pos.Add(VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.NONE, l[key].X));
 
             double length = m_elem.Length();
             // All regions are deleted before rebuilding, so regions are renamed reg1, reg2 and so
@@ -134,7 +134,7 @@ namespace PresentationLayer.Presenter{
         #endregion
         #region Evenements GUI
         void m_view_Disposed(object sender, EventArgs e){
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             if (Disposed != null) Disposed(this, new EventArgs());
         }
 
@@ -194,7 +194,7 @@ namespace PresentationLayer.Presenter{
         void m_view_Loaded(object sender, EventArgs e){
             // Subscribed on load and removed on dispose, so a closed view no longer refreshes on
             // unit changes.
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             ShowModel();
         }
         void m_view_EndConstraint_Changed(object sender, EventArgs e){
@@ -335,7 +335,7 @@ namespace PresentationLayer.Presenter{
                 // Zone start is rounded to one decimal in internal units before conversion, so
                 // close starts can show the same value.
                 double regPos= System.Math.Round(sr.RegionPosition.X,1);
-                double xl = (double)CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.NONE, regPos);
+                double xl = (double)VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.NONE, regPos);
                 _SectionRegion sr_t; sr_t.X = xl;
                 sr_t.Section = m_sectionInfoProvider.GetSectionDescription(sr.Section_ID);
                 sr_t.Material = m_materialInfoProvider.GetMaterialDescription(sr.Material_ID);

@@ -60,11 +60,11 @@ namespace PresentationLayer.Presenter {
         void m_view_Activated(object sender, EventArgs e){
         }
         void m_view_Disposed(object sender, EventArgs e){
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             if (Disposed != null) Disposed(this, new EventArgs());
         }
         void m_view_Loaded(object sender, EventArgs e){
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             ShowModel();
         }
         #endregion

@@ -66,7 +66,7 @@ namespace PresentationLayer.Presenter
         /// <summary>
         /// The digits to be used in the output dependent on the units the user has selected.
         /// </summary>
-        private int m_xdigits = CCES_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
+        private int m_xdigits = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
 
         /// <summary>
         /// If true the methods that handle <see cref="m_elem"/> will not fire for this instance.
@@ -200,7 +200,7 @@ namespace PresentationLayer.Presenter
         {
             // A new delegate for the same method and target compares equal, so this removes the
             // handler added in m_view_Loaded.
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             if (Disposed != null)
                 Disposed(this, new EventArgs());
         }
@@ -229,7 +229,7 @@ namespace PresentationLayer.Presenter
             // Unit notifications are subscribed only once the view is loaded and are removed in
             // m_view_Disposed. A handler left on the static event would keep this presenter alive
             // and redraw a closed view.
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             ShowModel();
         }
 
@@ -365,7 +365,7 @@ namespace PresentationLayer.Presenter
         {
             // The output digits are read again before redrawing, so origins and steps are rounded
             // for the newly chosen length unit.
-            m_xdigits = CCES_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
+            m_xdigits = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
             ShowModel();
         }
 
@@ -419,8 +419,8 @@ namespace PresentationLayer.Presenter
                 string step = m_RM.GetResourceString("IDS_STEP");
                 // The value is rounded to m_xdigits before U_I2E converts it from internal to
                 // display units.
-                addInfoOrigin = origin + ": " + CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(lc.Origin, m_xdigits));
-                addInfoOrigin = addInfoOrigin + ", " + step + ": " + CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(lc.Pas, m_xdigits));
+                addInfoOrigin = origin + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(lc.Origin, m_xdigits));
+                addInfoOrigin = addInfoOrigin + ", " + step + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(lc.Pas, m_xdigits));
             }
             // Convoy cases always store false in the flag column, unlike linear cases.
             ds.tblBrLC.Rows.Add(new object[] { lc.Name,

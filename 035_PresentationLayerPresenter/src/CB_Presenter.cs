@@ -126,7 +126,7 @@ namespace PresentationLayer.Presenter
 
         void m_view_Disposed(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged -= OnUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged -= OnUnitsChanged;
             if (this.Disposed != null) Disposed(this, new EventArgs());
         }
 
@@ -142,7 +142,7 @@ namespace PresentationLayer.Presenter
             // The grid gives the position in the user's length unit. It is turned into internal
             // units before it goes into the model, and only the X of the support's position is
             // set. Y and Z are always written as zero.
-            double x = CCES_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, args.Val);
+            double x = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, args.Val);
             int index = args.Index;
             (m_elem.TemporarySupports[index] as TemporarySupport).Position = new FenreRia.Vector(x, 0, 0);
             // The position setter is not relied on to notify. The owner is told explicitly, then
@@ -193,7 +193,7 @@ namespace PresentationLayer.Presenter
             // Unit changes are subscribed to only once the form has loaded, and released in
             // m_view_Disposed. A presenter whose view never loaded is therefore never told about
             // unit changes.
-            CCES_UNITS.OnUnitsChanged += OnUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged += OnUnitsChanged;
             ShowModel();
         }
 
@@ -475,7 +475,7 @@ namespace PresentationLayer.Presenter
                 var temp_supp_elem = (TemporarySupport)(object)m_elem.TemporarySupports[i];
                 // Only the X of each support's position is listed, converted into the user's
                 // length unit.
-                double position = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, temp_supp_elem.Position.X);
+                double position = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, temp_supp_elem.Position.X);
                 temp_supps_pos.Add(temp_supp_elem.Name, position);
             }
             m_view.TempSupportsList = temp_supps_pos;

@@ -239,7 +239,7 @@ namespace PresentationLayer.Presenter
 			
 			// The unit handler is subscribed on load and removed on dispose, so the static event
 			// does not keep this presenter alive.
-			CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+			VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
 			ShowModel();
 			m_worker.DoWork += new DoWorkEventHandler(m_worker_DoWork);
 			m_worker.ProgressChanged += new ProgressChangedEventHandler(m_worker_ProgressChanged);
@@ -375,7 +375,7 @@ namespace PresentationLayer.Presenter
 		private void m_view_Disposed(object sender, EventArgs e)
 		{
 			
-			CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+			VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
 			m_worker.CancelAsync();
 			m_worker.ProgressChanged -= new ProgressChangedEventHandler(m_worker_ProgressChanged);
 			// Presenter listeners are told of disposal only after the presenter has detached from
@@ -473,17 +473,17 @@ namespace PresentationLayer.Presenter
 			Vector sub = e - s;
 			// The display precision is two digits more than the unit's format setting. For
 			// example, a format of 3 rounds to 5 decimals.
-			int sz = CCES_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH) + 2;
+			int sz = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH) + 2;
 			// Coordinates are converted from internal to external units before rounding, so the
 			// shown text matches the user's unit system.
-			double l = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, sub.Length()), sz);
-			double x1 = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.X), sz);
-			double y1 = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.Y), sz);
-			double z1 = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.Z), sz);
+			double l = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, sub.Length()), sz);
+			double x1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.X), sz);
+			double y1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.Y), sz);
+			double z1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.Z), sz);
 
-			double x2 = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.X), sz);
-			double y2 = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.Y), sz);
-			double z2 = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.Z), sz);
+			double x2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.X), sz);
+			double y2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.Y), sz);
+			double z2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.Z), sz);
 			
 			m_view.InfoText = " (x1 = "+x1+" , y1 = "+y1+" , z1 = "+z1+") (x2 = "+x2+" , y2 = "+y2+" , z2 = "+z2+")" +
 				"             "+l.ToString() ;
@@ -496,12 +496,12 @@ namespace PresentationLayer.Presenter
 		{
 			
 			Vector p = args.point;
-			int sz = CCES_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH) + 2;
+			int sz = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH) + 2;
 			if (p != null)
 			{
-				double x = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.X), sz);
-				double y = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.Y), sz);
-				double z = Math.Round(CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.Z), sz);
+				double x = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.X), sz);
+				double y = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.Y), sz);
+				double z = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.Z), sz);
 
 				m_view.InfoText = "x = " + x + " , y = " + y + " , z = " + z ;
 
@@ -777,7 +777,7 @@ namespace PresentationLayer.Presenter
 			{
 				// In elevation the text is a coordinate in external units that is mapped to a
 				// level index. Otherwise it is a 1-based level number, so "1" becomes index 0.
-				double p = CCES_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, Convert.ToDouble(pos));
+				double p = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, Convert.ToDouble(pos));
 				m_level = m_gridInfoProvider.GetZLevelIndex(m_gridName, p);
 				ShowAppropriateProjection(true);
 			}

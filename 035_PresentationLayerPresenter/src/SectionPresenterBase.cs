@@ -43,14 +43,14 @@ namespace PresentationLayer.Presenter
             if (!m_view.AcceptChanges) m_sect.CopyFrom(m_InitSect);
             // Unsubscribes from the static units event so a closed screen no longer receives unit
             // changes.
-            CCES_UNITS.OnUnitsChanged -= OnUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged -= OnUnitsChanged;
         }
 
         private void m_view_Loaded(object sender, EventArgs e)
         {
             // Subscribes only once the view is loaded, and the Disposed handler removes the
             // subscription.
-            CCES_UNITS.OnUnitsChanged += OnUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged += OnUnitsChanged;
             // The correct view must be chosen before ShowModel fills it.
             _showCorrectView();
             ShowModel();

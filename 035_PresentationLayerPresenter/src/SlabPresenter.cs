@@ -109,7 +109,7 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private void m_view_Disposed(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             if (Disposed != null)
                 Disposed(this, new EventArgs());
         }
@@ -121,7 +121,7 @@ namespace PresentationLayer.Presenter
         private void m_view_RequestChangeValue(object obj, TempSuppRowChangeEventArgs args)
         {
            i_am_responsible = true;
-           double len = CCES_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Dimension_length, args.Val);
+           double len = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Dimension_length, args.Val);
            int suppNum = args.Index;
 
            // Index comes straight from the view row and is not range checked; the slab must be a
@@ -143,7 +143,7 @@ namespace PresentationLayer.Presenter
         /// </summary>
         void m_view_Loaded(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             ShowModel();
         }
 

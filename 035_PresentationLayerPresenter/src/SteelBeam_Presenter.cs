@@ -159,7 +159,7 @@ namespace PresentationLayer.Presenter
         {
             // Unsubscribes from the static units event so the disposed presenter is no longer
             // called.
-            CCES_UNITS.OnUnitsChanged -= this.OnUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged -= this.OnUnitsChanged;
             if (Disposed != null) Disposed(this, new EventArgs());
         }
 
@@ -188,7 +188,7 @@ namespace PresentationLayer.Presenter
         {
             // Subscribed on load and removed on dispose, which keeps this one subscription per
             // view.
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             ShowModel();
         }
 

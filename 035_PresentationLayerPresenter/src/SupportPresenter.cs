@@ -151,7 +151,7 @@ namespace PresentationLayer.Presenter
 
         private void m_view_Disposed(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             if (Disposed != null)
                 Disposed(this, new EventArgs());
         }
@@ -161,7 +161,7 @@ namespace PresentationLayer.Presenter
 
        void m_view_Loaded(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             ShowModel();
         }
         private double _LenVal_Internal(double p)

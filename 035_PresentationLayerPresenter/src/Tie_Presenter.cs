@@ -181,7 +181,7 @@ namespace PresentationLayer.Presenter
             List<double> secLengths = new List<double>();
             // Start positions are converted from display units back to internal length units
             // before any length is worked out.
-            foreach (string key in sections.Keys) secLengths.Add(CCES_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, sections[key].X));
+            foreach (string key in sections.Keys) secLengths.Add(VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, sections[key].X));
   
             //lista de longitudes de las subregiones de sección del elemento
             double spLength = m_elem.Length();
@@ -229,7 +229,7 @@ namespace PresentationLayer.Presenter
         {
             // Unsubscribes from the static units event so the closed presenter is no longer kept
             // alive or called.
-            CCES_UNITS.OnUnitsChanged -= this.OnUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged -= this.OnUnitsChanged;
             if (Disposed!=null) Disposed(this, new EventArgs());
         }
 
@@ -309,7 +309,7 @@ namespace PresentationLayer.Presenter
         {
             // Subscribes to unit changes only once the view has loaded, so redraws never hit an
             // unloaded view. The matching unsubscribe is in m_view_Disposed.
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             ShowModel();
         }
 
@@ -443,7 +443,7 @@ namespace PresentationLayer.Presenter
                 // Start positions are rounded to one decimal in internal units before conversion,
                 // so the displayed value can differ slightly from the stored one.
                 double aux = Math.Round(sr.RegionPosition.X, 1);
-                double data_len = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aux);
+                double data_len = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aux);
                 _SectionRegion xsr = new _SectionRegion() 
                 {
                     X=data_len, 

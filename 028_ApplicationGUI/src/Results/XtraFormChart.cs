@@ -589,7 +589,7 @@ namespace ApplicationGUI.Results
 
         private void barButtonItemU_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CCES_UNITS.ShowUnitsDlg();
+            VELVORIX_UNITS.ShowUnitsDlg();
         }
 
         private void barButtonItemClear_ItemClick(object sender, ItemClickEventArgs e)
@@ -672,7 +672,7 @@ namespace ApplicationGUI.Results
 
         private void barButtonItem_ShowUnits_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CCES_UNITS.ShowUnitsDlg();
+            VELVORIX_UNITS.ShowUnitsDlg();
         }
 
 

@@ -217,7 +217,7 @@ namespace ApplicationGUI.Tools
         {
             // Unit changes are made in the shared units dialog. This form does not redisplay its
             // values afterwards.
-            CCES_UNITS.ShowUnitsDlg();
+            VELVORIX_UNITS.ShowUnitsDlg();
         }
 
         private void barButtonItemLoadXML_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

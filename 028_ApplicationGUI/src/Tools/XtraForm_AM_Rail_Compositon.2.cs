@@ -249,7 +249,7 @@ namespace ApplicationGUI.Tools
 
         void barButtonItemUnits_ItemClick(object sender, ItemClickEventArgs e)
         {
-           CalveVia.CCES_UNITS.ShowUnitsDlg();
+           CalveVia.VELVORIX_UNITS.ShowUnitsDlg();
         }
 
         #region Current

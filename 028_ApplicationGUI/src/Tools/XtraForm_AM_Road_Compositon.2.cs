@@ -310,7 +310,7 @@ namespace ApplicationGUI.Tools {
         }
 
         private void barButtonItemUnits_ItemClick(object sender, ItemClickEventArgs e) {
-            CCES_UNITS.ShowUnitsDlg();
+            VELVORIX_UNITS.ShowUnitsDlg();
         }
 
         private void barButtonItemLoadXML_ItemClick(object sender, ItemClickEventArgs e) {

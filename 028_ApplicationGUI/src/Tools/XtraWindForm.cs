@@ -295,7 +295,7 @@ namespace ApplicationGUI.Tools
         private void barButtonItemUnits_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Opens the shared units dialog. The values shown here are not refreshed afterwards.
-            CalveVia.CCES_UNITS.ShowUnitsDlg();
+            CalveVia.VELVORIX_UNITS.ShowUnitsDlg();
         }
     }
 }

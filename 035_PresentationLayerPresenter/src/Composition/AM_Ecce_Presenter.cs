@@ -78,7 +78,7 @@ namespace PresentationLayer.Presenter.Composition
         {
             // Subscribed on Loaded and removed on Disposed, so that a closed dialog does not keep
             // redrawing after a unit change.
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             // For any cable-beam kind other than steel, the only restriction in the list is the
             // fixed one, so a stored hinge of another kind is forced to BOX_FIXED before it is
             // shown.
@@ -237,11 +237,11 @@ namespace PresentationLayer.Presenter.Composition
         {
             // Lengths are held in internal units and shown in the current external units; _collect
             // converts them back with U_E2I.
-            m_view.Ecce_CB2T_d = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_data_util.Cb_to_tie_d);
+            m_view.Ecce_CB2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_data_util.Cb_to_tie_d);
             // A center eccentricity has no distance, so the distance field is locked for it.
             m_view.Ecce_CB2T_d_enabled = !(m_data_util.Cb_to_tie_type == BP_ECCE_TYPE.ECCE_CENTER);
 
-            m_view.Ecce_H2T_d = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_data_util.Hang_to_tie_d);
+            m_view.Ecce_H2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_data_util.Hang_to_tie_d);
             m_view.Ecce_H2T_d_enabled = !(m_data_util.Hang_to_tie_type == BP_ECCE_TYPE.ECCE_CENTER);
             
             m_view.Ecce_CB2T_type = (string)m_hashEcceTypes[m_data_util.Cb_to_tie_type];
@@ -325,8 +325,8 @@ namespace PresentationLayer.Presenter.Composition
 		{
             // _collect calls ShowModel, which sets view properties; if the view raises its Changed
             // events when these are set by code, this cycle runs again.
-            m_data_util.Cb_to_tie_d = CCES_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_view.Ecce_CB2T_d);
-            m_data_util.Hang_to_tie_d = CCES_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_view.Ecce_H2T_d);
+            m_data_util.Cb_to_tie_d = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_view.Ecce_CB2T_d);
+            m_data_util.Hang_to_tie_d = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_view.Ecce_H2T_d);
             m_data_util.Cb_to_tie_type = EcceStringToType(m_view.Ecce_CB2T_type);
             m_data_util.Hang_to_tie_type = EcceStringToType(m_view.Ecce_H2T_type);
             m_data_util.SetHangerConstraints(HrestStringToType(m_view.Rest_H2T_type));
@@ -358,7 +358,7 @@ namespace PresentationLayer.Presenter.Composition
         {
             // A new delegate built for the same instance and method still matches the one added
             // earlier, so the removal works.
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             // The model receives a fresh copy only when the dialog is confirmed; on cancel the
             // edits are dropped.
             if (m_view.ExitOnOk)

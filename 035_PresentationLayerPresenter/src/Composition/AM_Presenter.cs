@@ -110,8 +110,8 @@ namespace PresentationLayer.Presenter.Composition
         /// </summary>
         private void m_view_Loaded(object sender, EventArgs e)
         {
-            CCES_UNITS.OnBeforeUnitsChanged += OnBeforeUnitsChanged;
-            CCES_UNITS.OnUnitsChanged += this.OnUnitsChanged;
+            VELVORIX_UNITS.OnBeforeUnitsChanged += OnBeforeUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged += this.OnUnitsChanged;
 
             // A zero At_cs or Aa_cs means the section is constant, so the secondary section starts
             // disabled.
@@ -988,9 +988,9 @@ namespace PresentationLayer.Presenter.Composition
         private void m_view_Disposed(object sender, EventArgs e)
         {
             m_data_set = m_view.Data;
-            CCES_UNITS.OnUnitsChanged -= OnUnitsChanged;
+            VELVORIX_UNITS.OnUnitsChanged -= OnUnitsChanged;
 
-            CCES_UNITS.OnBeforeUnitsChanged -= OnBeforeUnitsChanged;
+            VELVORIX_UNITS.OnBeforeUnitsChanged -= OnBeforeUnitsChanged;
 
             if (m_view.ExitMode == ExitMode.EXIT_ON_OK)
             {
@@ -1014,7 +1014,7 @@ namespace PresentationLayer.Presenter.Composition
         {
             UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_LENGTH);
             un.InternalValue = inval;
-            int numdec = CCES_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UPT_LENGTH);
+            int numdec = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UPT_LENGTH);
             return System.Math.Round(un.ExternalValue, numdec);
         }
 

@@ -98,7 +98,7 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         void m_view_Disposed(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged -= new CalveVia.UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new CalveVia.UnitsChangedEventHandler(OnUnitsChanged);
             m_oper.OnThreadCompleted -= new OnThreadCompletedHandler(M_oper_OnThreadCompleted);
 
             if (Disposed != null)
@@ -109,7 +109,7 @@ namespace PresentationLayer.Presenter.Results
         {
             // Subscribed on load rather than in the constructor; the unsubscribe is in the view's
             // Disposed handler.
-            CCES_UNITS.OnUnitsChanged += new CalveVia.UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new CalveVia.UnitsChangedEventHandler(OnUnitsChanged);
 
             _generate();
         }

@@ -273,7 +273,7 @@ namespace PresentationLayer.Presenter.Results
         {
             // The unit change subscription is added in m_view_Loaded and removed here, which keeps
             // the static event from holding this presenter alive.
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
 
             if (Disposed != null)
                 Disposed(this, new EventArgs());
@@ -289,7 +289,7 @@ namespace PresentationLayer.Presenter.Results
         }
         private void m_view_Loaded(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
 
             List<string> arr = new List<string>();
             // Hashtable keys come in no defined order, so the list is sorted before it is shown.
@@ -790,7 +790,7 @@ namespace PresentationLayer.Presenter.Results
                     {
                         // Stud criteria are converted from internal to display units. For that
                         // reason OnUnitsChanged rebuilds the table.
-                        row.Criterion = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Mass, row.Criterion);
+                        row.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Mass, row.Criterion);
                     }
 
 

@@ -139,7 +139,7 @@ namespace PresentationLayer.Presenter.Results
         private void m_view_Disposed(object sender, EventArgs e)
         {
             MessageBroadcaster.OnMessageBroadcasted -= new MessageBroadCastedEventHandler(OnMessageBroadCasted);
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace PresentationLayer.Presenter.Results
         {
             ShowResults();
             MessageBroadcaster.OnMessageBroadcasted += new MessageBroadCastedEventHandler(OnMessageBroadCasted);
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             if (!m_provider.Results_are_current)
                 MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.ERROR);
             // An initial model set through InitialModel is selected on load, but its results only
@@ -584,19 +584,19 @@ namespace PresentationLayer.Presenter.Results
             DERIVATIVE_PHYSICAL_UNITS
                 d_y_unit = DERIVATIVE_PHYSICAL_UNITS.NONE;
             for (int i = 0; i < ar_nodes.Length; i++)
-                ar_nodes[i] = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_result_nodes[i]);
+                ar_nodes[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_result_nodes[i]);
             if (ar_supports != null)
             {
                 for (int i = 0; i < ar_supports.Length; i++)
-                    ar_supports[i] = CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_result_supports[i]);
+                    ar_supports[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_result_supports[i]);
             }
             // Depends on m_res, so the quantity must be set before this runs; NONE is returned for
             // any quantity not listed.
             d_y_unit = getResUnit();
             for (int i = 0; i < ar_res.Length; i++)
             {
-                ar_res[i].X = (float)CCES_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_results[i].X);
-                ar_res[i].Y = (float)CCES_UNITS.U_I2E(d_y_unit, (double)ar_results[i].Y);
+                ar_res[i].X = (float)VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_results[i].X);
+                ar_res[i].Y = (float)VELVORIX_UNITS.U_I2E(d_y_unit, (double)ar_results[i].Y);
             }
         }
 
@@ -759,7 +759,7 @@ namespace PresentationLayer.Presenter.Results
             // Positions are rounded to the digits of the user's length format, while values use
             // one fixed general output tolerance whatever their unit.
             int
-                er_length_format = CCES_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH),
+                er_length_format = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH),
                 er_tol = FenreRia.Geometry._Decimals_Gen_Output_Tolerance;
             // The four families build the same simple two-column table of position and value; each
             // one assigns its own table to the view.

@@ -10,7 +10,7 @@ using PassiveView;
 namespace PresentationLayer.Presenter.Tools
 {
     /// <summary>
-    /// Presenter for the units dialog. Picks are held in fields and reach CCES_UNITS only when the
+    /// Presenter for the units dialog. Picks are held in fields and reach VELVORIX_UNITS only when the
     /// dialog closes with OK.
     /// </summary>
     public class UnitsPresenter : SupervisingController.Tools.IUnitsPresenter
@@ -43,15 +43,15 @@ namespace PresentationLayer.Presenter.Tools
         /// </summary>
         void m_view_ClosedOK(object sender, EventArgs e)
         {
-            CCES_UNITS.RaiseBeforeUnitsChanged();
+            VELVORIX_UNITS.RaiseBeforeUnitsChanged();
 
             // Fields the user did not touch still hold what Present loaded, so those units are
             // written back unchanged.
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH, _tostring(unitLen));
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE, _tostring(unitAngle));
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE, _tostring(unitForce));
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH, _tostring(unitLen));
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE, _tostring(unitAngle));
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE, _tostring(unitForce));
 
-            CCES_UNITS.RaiseUnitsChanged();
+            VELVORIX_UNITS.RaiseUnitsChanged();
         }
 
         /// <summary>
@@ -112,9 +112,9 @@ namespace PresentationLayer.Presenter.Tools
         /// </summary>
         private void Present()
         {
-            string cur_unitAngle = CCES_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE);
-            string cur_unitForce = CCES_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE);
-            string cur_unitLen = CCES_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH);
+            string cur_unitAngle = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE);
+            string cur_unitForce = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE);
+            string cur_unitLen = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH);
 
             if (cur_unitLen == "mm") unitLen = Unit_Len.mm;
             else if (cur_unitLen == "cm") unitLen = Unit_Len.cms;

@@ -76,7 +76,7 @@ namespace PresentationLayer.Presenter.Workspace
         /// </summary>
         private void m_view_Loaded(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             Present();
         }
 
@@ -100,7 +100,7 @@ namespace PresentationLayer.Presenter.Workspace
 
         private void m_view_Disposed(object sender, EventArgs e)
         {
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             if (Disposed != null)
                 Disposed(this, e);
                }

@@ -108,7 +108,7 @@ namespace PresentationLayer.Presenter.Workspace
 
             // Listens for unit changes from construction on. Loaded subscribes again without
             // doubling the handler.
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
         }
 
         private void hndlr_OnFinished(EventArgs args)
@@ -153,8 +153,8 @@ namespace PresentationLayer.Presenter.Workspace
             // Unsubscribing first keeps only one handler attached when Loaded fires more than
             // once. Delegates with the same target and method compare equal, so the removal
             // matches the earlier subscription.
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             FillTree();
         }
 
@@ -173,7 +173,7 @@ namespace PresentationLayer.Presenter.Workspace
             
             // The units event is static, so the handler must be removed here, or the disposed
             // presenter keeps receiving unit changes and refilling.
-            CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
 
             if (Disposed != null)
                 Disposed(this, e);

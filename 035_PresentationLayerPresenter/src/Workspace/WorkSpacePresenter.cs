@@ -71,16 +71,16 @@ namespace PresentationLayer.Presenter.Workspace
 
             // The units file must be read before the current units are set, since each unit is
             // chosen by its name from that file.
-            CCES_UNITS.U_ReadUnitsFile(PelraNex.DirectoriesManager.Instance.DirUnitsFile);
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_ANG, "deg"); 
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_FOR, "kN"); 
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_LEN, "m"); 
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_MAS, "Kg"); 
-            CCES_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_TIM, "sec"); 
+            VELVORIX_UNITS.U_ReadUnitsFile(PelraNex.DirectoriesManager.Instance.DirUnitsFile);
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_ANG, "deg"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_FOR, "kN"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_LEN, "m"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_MAS, "Kg"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_TIM, "sec"); 
             // Handlers are attached after the defaults are set, so the defaults do not trigger a
             // refresh of the units text before the view has loaded.
-            CCES_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
-            CCES_UNITS.OnUnitsDialogRequested += new EventHandler(OnUnitsDialogRequested);            
+            VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
+            VELVORIX_UNITS.OnUnitsDialogRequested += new EventHandler(OnUnitsDialogRequested);            
 
             superman.OnThreadStarted += new OnThreadStartedHandler(OnThreadStarted);
             superman.OnThreadCompleted += new OnThreadCompletedHandler(OnThreadFinished);
@@ -378,7 +378,7 @@ namespace PresentationLayer.Presenter.Workspace
             {                
                 // Unsubscribes only when the close goes ahead, so a cancelled close keeps the
                 // units text up to date.
-                CCES_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);                
+                VELVORIX_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);                
             }
         }
 
@@ -636,7 +636,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void SetupUnitsStr()
         {
             int idx = 0;
-            string allUnits = CCES_UNITS.GetUnitsStr();
+            string allUnits = VELVORIX_UNITS.GetUnitsStr();
             idx = allUnits.IndexOf("`");
             // Example: for a field "'m'`", idx is 3, so Substring(1, 1) gives "m".
             string uL = allUnits.Substring(1, idx - 2);

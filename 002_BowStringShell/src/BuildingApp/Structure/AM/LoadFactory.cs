@@ -391,7 +391,7 @@ namespace BuildingApp.Structure.AM {
             }
         }
 
-        private static double _coeff_gr_to_Nt = CCES_UNITS.G2N;
+        private static double _coeff_gr_to_Nt = VELVORIX_UNITS.G2N;
         private static void _addConcreteSelfWeight(Construction construction, UserLinearLoadingCase lc, Beam beam, double len){
             Deck board = construction.ActiveBridge.Decks[0] as Deck;
 

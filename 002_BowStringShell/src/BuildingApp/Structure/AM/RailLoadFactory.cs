@@ -106,7 +106,7 @@ namespace BuildingApp.Structure.AM
 			MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_FINAL"), MESSAGE_TYPE.INF);
 
 		}
-		static double _coeff_gr_to_Nt = CCES_UNITS.G2N;
+		static double _coeff_gr_to_Nt = VELVORIX_UNITS.G2N;
 		/// <summary>
 		/// Adds uniform load to all upper concrete plate (including walkways) load for Rail
 		/// </summary>

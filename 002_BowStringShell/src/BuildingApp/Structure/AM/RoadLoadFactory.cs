@@ -21,7 +21,7 @@ namespace BuildingApp.Structure.AM
     /// Factor applied to the SDL densities to turn them into forces before they are multiplied by
     /// layer height and tributary length.
     /// </summary>
-    static double _coeff_gr_to_Nt = CCES_UNITS.G2N;
+    static double _coeff_gr_to_Nt = VELVORIX_UNITS.G2N;
 
     #region Generate Positions
     /// <summary>

@@ -63,7 +63,7 @@ namespace ApplicationGUI.ApplicationForms.Section.SteelBeams
         }
         private void barButtonItemUnits_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            CalveVia.CCES_UNITS.ShowUnitsDlg();
+            CalveVia.VELVORIX_UNITS.ShowUnitsDlg();
         }
 
         public string ProfileType

@@ -232,7 +232,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Beam
         private void barButtonItemU_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // The units dialog is opened directly and sends no event to the presenter.
-            CCES_UNITS.ShowUnitsDlg();
+            VELVORIX_UNITS.ShowUnitsDlg();
         }
         private void simpleButtonLoads_Click(object sender, EventArgs e)
         {

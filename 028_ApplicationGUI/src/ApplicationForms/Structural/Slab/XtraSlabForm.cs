@@ -79,7 +79,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Slab
 
         private void barButtonItemU_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            CalveVia.CCES_UNITS.ShowUnitsDlg();
+            CalveVia.VELVORIX_UNITS.ShowUnitsDlg();
         }
 
         #region ISlabForm Members

@@ -1,0 +1,59 @@
+using System;
+using System.Configuration;
+using System.IO;
+using CalveVia;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 013 and 006: units from the shipped PHYUNITS.CFG, settings from the shipped config, the embedded string tables.
+    public class UnitsAndConfigTests
+    {
+        [Fact]
+        public void UnitsFileConvertsNewtonPerSquareMillimetreToInternalUnits()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            Assert.Equal(5, VELVORIX_UNITS.U_ReadUnitsFile(dir));
+            try
+            {
+                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "mm");
+                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, "N");
+                Assert.Equal(1000.0, VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, 1.0), 9);
+                Assert.Equal(2.5, VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, 2.5e-6), 9);
+                Assert.Equal("M: N*mm", VELVORIX_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, "M: "));
+            }
+            finally
+            {
+                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m");
+                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, "kN");
+            }
+        }
+
+        [Fact]
+        public void CultureComesFromTheShippedConfig()
+        {
+            Assert.Equal("en", ConfigurationAdapter.Culture);
+        }
+
+        [Fact]
+        public void EverySettingsSectionOfTheShippedConfigLoads()
+        {
+            // A value its section cannot read makes GetSection throw.
+            foreach (string name in new[] { "GeneralInfo", "ColorSettings", "AnalysisSettings", "CompositeRunInfo", "ViewOptionsSettings" })
+                Assert.NotNull(ConfigurationManager.GetSection(name));
+        }
+
+        [Fact]
+        public void ResourcerReadsAnEmbeddedStringTable()
+        {
+            Assert.Equal("IDS_DONE", new Resourcer(RESOURCE_TYPE.ANALYSIS).GetResourceString("IDS_DONE"));
+        }
+
+        [Fact]
+        public void EveryResourceTypeFindsItsTable()
+        {
+            foreach (RESOURCE_TYPE type in Enum.GetValues(typeof(RESOURCE_TYPE)))
+                Assert.Null(new Resourcer(type, "en").GetResourceString("NO_SUCH_KEY"));
+        }
+    }
+}
