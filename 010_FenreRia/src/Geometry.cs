@@ -76,12 +76,12 @@ namespace FenreRia
 
         public static double DegToRad(double x)
         {
-            return x * Math.PI / 180;
+            return x * System.Math.PI / 180;
         }
 
         public static double RadToDeg(double x)
         {
-            return x * 180 / Math.PI;
+            return x * 180 / System.Math.PI;
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace FenreRia
 
             double ang;
 
-            double divisor = Math.Sqrt(x1 * x1 + y1 * y1) * Math.Sqrt(x2 * x2 + y2 * y2);
+            double divisor = System.Math.Sqrt(x1 * x1 + y1 * y1) * System.Math.Sqrt(x2 * x2 + y2 * y2);
             // A point coinciding with P leaves no direction, so the angle is reported as 0.
             if (divisor == 0)
                 ang = 0;
@@ -113,7 +113,7 @@ namespace FenreRia
                 if (cosVal < -1 || cosVal > 1)
                     ang = 0;
                 else
-                    ang = sign * Math.Acos(cosVal);
+                    ang = sign * System.Math.Acos(cosVal);
             }
 
             return ang;
@@ -121,8 +121,8 @@ namespace FenreRia
 
         private static bool isInBoundingBox(double x1, double y1, double x2, double y2, double x, double y)
         {
-            if (Math.Min(x1, x2) <= x && x <= Math.Max(x1, x2) &&
-                Math.Min(y1, y2) <= y && y <= Math.Max(y1, y2))
+            if (System.Math.Min(x1, x2) <= x && x <= System.Math.Max(x1, x2) &&
+                System.Math.Min(y1, y2) <= y && y <= System.Math.Max(y1, y2))
                 return true;
 
             return false;
@@ -154,7 +154,7 @@ namespace FenreRia
                 double x1 = X[i], y1 = Y[i];
                 double x2 = X[j], y2 = Y[j];
 
-                double segmentLength = Math.Sqrt((x1 - x2) * (x1 - x2) + (y1 - y2) * (y1 - y2));
+                double segmentLength = System.Math.Sqrt((x1 - x2) * (x1 - x2) + (y1 - y2) * (y1 - y2));
 
                 // The on-edge tolerance scales with the edge length, so long edges accept points
                 // farther from them; the initial 0.001 is always overwritten.
@@ -163,12 +163,12 @@ namespace FenreRia
                 double currentCrossProduct = CrossProduct(x1, y1, x2, y2, x, y);
 
                 //The first segment
-                if (lastCrossProduct == 0 && Math.Abs(currentCrossProduct) > minimumTolerance)
+                if (lastCrossProduct == 0 && System.Math.Abs(currentCrossProduct) > minimumTolerance)
                     lastCrossProduct = currentCrossProduct;
 
                 //if the cross product is grater than zerno with some tolorance then
                 //want to the last crossproduct that also greater than zerto with some tilorance
-                if (Math.Abs(currentCrossProduct) > minimumTolerance && Math.Abs(lastCrossProduct) > minimumTolerance)
+                if (System.Math.Abs(currentCrossProduct) > minimumTolerance && System.Math.Abs(lastCrossProduct) > minimumTolerance)
                 {
                     //if the angle is bigger than Pi the crossProduct < 0 
                     if ((currentCrossProduct > 0 && lastCrossProduct < 0) ||
@@ -178,7 +178,7 @@ namespace FenreRia
 
                 // A point on an edge, within the bounding box of that edge, is outside for an open
                 // boundary and inside for a closed one.
-                if (Math.Abs(currentCrossProduct) <= tolerance && isInBoundingBox(X[i], Y[i], X[j], Y[j], x, y))
+                if (System.Math.Abs(currentCrossProduct) <= tolerance && isInBoundingBox(X[i], Y[i], X[j], Y[j], x, y))
                     return (!open);
 
             }
@@ -201,7 +201,7 @@ namespace FenreRia
             }
             result /= 2;
 
-            return Math.Abs(result);
+            return System.Math.Abs(result);
         }
 
         public static double E_Det(double a1, double a2, double b1, double b2)
@@ -228,7 +228,7 @@ namespace FenreRia
 
         public static double E_SgmLen(double x1, double y1, double x2, double y2)
         {
-            double SL = Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
+            double SL = System.Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
             return SL;
         }
 
@@ -237,7 +237,7 @@ namespace FenreRia
             double temp_a1 = (double)(a1);
             double temp_a2 = (double)(a2);
 
-            double abs_Diff = Math.Abs(temp_a1 - temp_a2);
+            double abs_Diff = System.Math.Abs(temp_a1 - temp_a2);
             // The tolerance is a float literal, so the limit is the float nearest 0.0001, not
             // exactly that value.
             if (abs_Diff <= 0.0001f)
@@ -266,7 +266,7 @@ namespace FenreRia
 
             // A determinant this small counts as parallel; it is not scaled by segment length, so
             // short nearly crossing segments are also treated as parallel and xi, yi are set to 0.
-            if (Math.Abs(d) <= 0.05)
+            if (System.Math.Abs(d) <= 0.05)
             {
                 xi = 0;
                 yi = 0;
@@ -299,8 +299,8 @@ namespace FenreRia
         public static double E_AngVect(double x1, double y1, double x2, double y2)
         {
             double a, b, c;
-            double pi = Math.PI;
-            double fpi = Math.PI * 2;
+            double pi = System.Math.PI;
+            double fpi = System.Math.PI * 2;
             double x, y, zero = 0;
             x = x2 - x1;
             y = y2 - y1;
@@ -310,7 +310,7 @@ namespace FenreRia
                 else
                     a = pi * 3 / 2;
             else
-                a = Math.Atan(y / x);
+                a = System.Math.Atan(y / x);
 
             if (x < zero)
                 b = pi;
@@ -323,12 +323,12 @@ namespace FenreRia
                 c = zero;
             a = a + b + c;
 
-            if (Math.Abs(a) > fpi)
+            if (System.Math.Abs(a) > fpi)
             {
                 if (a >= zero)
-                    a = Math.Abs(a - fpi);
+                    a = System.Math.Abs(a - fpi);
                 else
-                    a = -Math.Abs(a - fpi);
+                    a = -System.Math.Abs(a - fpi);
             }
 
             return a;
@@ -340,11 +340,11 @@ namespace FenreRia
             double xnew, ynew;
             // Direction turned a quarter turn counter-clockwise, the left-hand normal of the
             // segment.
-            a = E_AngVect(x1, y1, x2, y2) + Math.PI / 2;
-            if (a > 2 * Math.PI)
-                a = a - 2 * Math.PI;
-            xnew = xa + d * Math.Cos(a);
-            ynew = ya + d * Math.Sin(a);
+            a = E_AngVect(x1, y1, x2, y2) + System.Math.PI / 2;
+            if (a > 2 * System.Math.PI)
+                a = a - 2 * System.Math.PI;
+            xnew = xa + d * System.Math.Cos(a);
+            ynew = ya + d * System.Math.Sin(a);
             x = xnew;
             y = ynew;
         }
@@ -357,13 +357,13 @@ namespace FenreRia
         {
             double a;
             double xnew, ynew, d;
-            a = E_AngVect(x1, y1, x2, y2) + Math.PI / 2;
-            if (a > 2 * Math.PI)
-                a = a - 2 * Math.PI;
+            a = E_AngVect(x1, y1, x2, y2) + System.Math.PI / 2;
+            if (a > 2 * System.Math.PI)
+                a = a - 2 * System.Math.PI;
             // Signed distance, so the subtraction moves toward the line from either side.
             d = E_LenPntSgm(x, y, x1, y1, x2, y2);
-            xnew = x - d * Math.Cos(a);
-            ynew = y - d * Math.Sin(a);
+            xnew = x - d * System.Math.Cos(a);
+            ynew = y - d * System.Math.Sin(a);
             xa = xnew;
             ya = ynew;
             return E_PntSgm(x1, y1, x2, y2, xa, ya);
@@ -378,11 +378,11 @@ namespace FenreRia
             double E_Det, enactiot, d;
             double VOA1 = xf1 - xd1;
             double HOA1 = yd1 - yf1;
-            if (Math.Abs(VOA1) + Math.Abs(HOA1) < 0.0001)
+            if (System.Math.Abs(VOA1) + System.Math.Abs(HOA1) < 0.0001)
                 d = 0;
             else
             {
-                E_Det = Math.Sqrt(VOA1 * VOA1 + HOA1 * HOA1);
+                E_Det = System.Math.Sqrt(VOA1 * VOA1 + HOA1 * HOA1);
                 enactiot = (HOA1 * x + VOA1 * y + xd1 * yf1 - yd1 * xf1);
                 d = enactiot / E_Det;
             }
@@ -416,8 +416,8 @@ namespace FenreRia
         /// </summary>
         public static void Rotate(ref double x, ref double y, double angle)
         {
-            double cos_angle = Math.Cos(angle * Math.PI / 180);
-            double sin_angle = Math.Sin(angle * Math.PI / 180);
+            double cos_angle = System.Math.Cos(angle * System.Math.PI / 180);
+            double sin_angle = System.Math.Sin(angle * System.Math.PI / 180);
 
             double new_x = x * cos_angle - y * sin_angle;
             double new_y = x * sin_angle + y * cos_angle;
@@ -431,8 +431,8 @@ namespace FenreRia
         /// </summary>
         public static void Rotate(ref double x, ref double y, double cx, double cy, double angle)
         {
-            double cos_angle = Math.Cos(angle * Math.PI / 180);
-            double sin_angle = Math.Sin(angle * Math.PI / 180);
+            double cos_angle = System.Math.Cos(angle * System.Math.PI / 180);
+            double sin_angle = System.Math.Sin(angle * System.Math.PI / 180);
 
             x = x - cx;
             y = y - cy;
@@ -460,12 +460,12 @@ namespace FenreRia
         public static void normalize(ref double[] vector)
         {
             double magnitude = (vector[0] * vector[0] + vector[1] * vector[1] + vector[2] * vector[2]);
-            magnitude = Math.Sqrt(magnitude);
+            magnitude = System.Math.Sqrt(magnitude);
             // Absolute values drop the sign of each component, so the result points into the first
             // octant; a zero vector gives NaN.
-            vector[0] = Math.Abs(vector[0]) / magnitude;
-            vector[1] = Math.Abs(vector[1]) / magnitude;
-            vector[2] = Math.Abs(vector[2]) / magnitude;
+            vector[0] = System.Math.Abs(vector[0]) / magnitude;
+            vector[1] = System.Math.Abs(vector[1]) / magnitude;
+            vector[2] = System.Math.Abs(vector[2]) / magnitude;
         }
     }
 }

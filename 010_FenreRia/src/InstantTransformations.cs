@@ -31,14 +31,14 @@ namespace FenreRia
             W = XINTE - XINTS;
             V = YINTE - YINTS;
             U = ZINTE - ZINTS;
-            LEN = Math.Sqrt(W * W + V * V + U * U);
+            LEN = System.Math.Sqrt(W * W + V * V + U * U);
             AA = W / LEN;
             BB = V / LEN;
             CC = U / LEN;
 
             // A line nearly parallel to global Y makes the usual construction divide by almost
             // zero, so fixed axes are used instead.
-            if (Math.Abs(Math.Abs(BB) - 1) < LOW)
+            if (System.Math.Abs(System.Math.Abs(BB) - 1) < LOW)
             {
                 DD = -BB;
                 EE = 0;
@@ -52,7 +52,7 @@ namespace FenreRia
                 // Second axis lies in the plane of the line and Y with positive Y part; the third
                 // is horizontal, perpendicular to both.
                 SN = AA * AA + CC * CC;
-                CS = Math.Sqrt(SN);
+                CS = System.Math.Sqrt(SN);
                 DD = -AA * BB / CS;
                 EE = SN / CS;
                 FF = -BB * CC / CS;
@@ -72,10 +72,10 @@ namespace FenreRia
             SUV[9] = II;
 
             // Turns axes 2 and 3 about the line by BETA; tiny angles are skipped.
-            if (Math.Abs(BETA) > 0.000001)
+            if (System.Math.Abs(BETA) > 0.000001)
             {
-                CS = Math.Cos(BETA);
-                SN = Math.Sin(BETA);
+                CS = System.Math.Cos(BETA);
+                SN = System.Math.Sin(BETA);
                 SUV[4] = DD * CS + GG * SN;
                 SUV[5] = EE * CS + HH * SN;
                 SUV[6] = FF * CS + II * SN;

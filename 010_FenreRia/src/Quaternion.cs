@@ -39,12 +39,12 @@ namespace FenreRia
             double y_tetta = Geometry.DegToRad(y) / 2;
             double z_tetta = Geometry.DegToRad(z) / 2;
 
-            double cosX = Math.Cos(x_tetta);
-            double cosY = Math.Cos(y_tetta);
-            double cosZ = Math.Cos(z_tetta);
-            double sinX = Math.Sin(x_tetta);
-            double sinY = Math.Sin(y_tetta);
-            double sinZ = Math.Sin(z_tetta);
+            double cosX = System.Math.Cos(x_tetta);
+            double cosY = System.Math.Cos(y_tetta);
+            double cosZ = System.Math.Cos(z_tetta);
+            double sinX = System.Math.Sin(x_tetta);
+            double sinY = System.Math.Sin(y_tetta);
+            double sinZ = System.Math.Sin(z_tetta);
 
             double cosYcosZ;
             double sinYsinZ;
@@ -70,8 +70,8 @@ namespace FenreRia
 
             double new_angle, sqr;
 
-            new_angle = Math.Acos(w);
-            sqr = Math.Sqrt(this.x * this.x + this.y * this.y + this.z * this.z);
+            new_angle = System.Math.Acos(w);
+            sqr = System.Math.Sqrt(this.x * this.x + this.y * this.y + this.z * this.z);
             if (sqr == 0)
             {
                 angle = 0;
@@ -86,7 +86,7 @@ namespace FenreRia
                 x1 = this.x / sqr;
                 y1 = this.y / sqr;
                 z1 = this.z / sqr;
-                double sqr2 = Math.Sqrt(x1 * x1 + y1 * y1 + z1 * z1);
+                double sqr2 = System.Math.Sqrt(x1 * x1 + y1 * y1 + z1 * z1);
                 if (sqr2 == 0)
                 {
                     x1 = y1 = z1 = 0;
@@ -108,23 +108,23 @@ namespace FenreRia
         {
             angle = z1 = y1 = x1 = 0;
 
-            double cosX = Math.Cos(Geometry.DegToRad(angleX));
-            double sinX = Math.Sin(Geometry.DegToRad(angleX));
+            double cosX = System.Math.Cos(Geometry.DegToRad(angleX));
+            double sinX = System.Math.Sin(Geometry.DegToRad(angleX));
 
-            double cosY = Math.Cos(Geometry.DegToRad(angleY));
-            double sinY = Math.Sin(Geometry.DegToRad(angleY));
+            double cosY = System.Math.Cos(Geometry.DegToRad(angleY));
+            double sinY = System.Math.Sin(Geometry.DegToRad(angleY));
 
-            double cosZ = Math.Cos(Geometry.DegToRad(angleZ));
-            double sinZ = Math.Sin(Geometry.DegToRad(angleZ));
+            double cosZ = System.Math.Cos(Geometry.DegToRad(angleZ));
+            double sinZ = System.Math.Sin(Geometry.DegToRad(angleZ));
 
             double sumCos = (cosY * cosZ + cosZ * cosX + sinX * sinZ * sinY + cosX * cosY - 1) / 2;
-            double totalAngle = Math.Acos(sumCos);
+            double totalAngle = System.Math.Acos(sumCos);
 
             angle = Geometry.RadToDeg(totalAngle);
 
-            x1 = ((cosY * sinX + sinX * cosZ - sinZ * sinY * cosX) / 2) * Math.Sin(totalAngle);
-            y1 = ((sinX * sinZ + sinY * cosZ * cosX + sinY) / 2) * Math.Sin(totalAngle);
-            z1 = ((sinZ * cosY + cosX * sinZ - sinY * cosZ * sinX) / 2) * Math.Sin(totalAngle);
+            x1 = ((cosY * sinX + sinX * cosZ - sinZ * sinY * cosX) / 2) * System.Math.Sin(totalAngle);
+            y1 = ((sinX * sinZ + sinY * cosZ * cosX + sinY) / 2) * System.Math.Sin(totalAngle);
+            z1 = ((sinZ * cosY + cosX * sinZ - sinY * cosZ * sinX) / 2) * System.Math.Sin(totalAngle);
         }
 
         public void AxisToQuat(double xv, double yv, double zv, double angle)
@@ -140,9 +140,9 @@ namespace FenreRia
             }
 
             double deltaXQuaReduced = Geometry.DegToRad(angle) / 2;
-            w = Math.Cos(deltaXQuaReduced);
+            w = System.Math.Cos(deltaXQuaReduced);
 
-            double sinTheta = Math.Sin(deltaXQuaReduced);
+            double sinTheta = System.Math.Sin(deltaXQuaReduced);
             x = xv * sinTheta;
             y = yv * sinTheta;
             z = zv * sinTheta;
@@ -179,7 +179,7 @@ namespace FenreRia
         {
             ZeroClamp();
 
-            double length = Math.Sqrt(x * x + y * y + z * z + w * w);
+            double length = System.Math.Sqrt(x * x + y * y + z * z + w * w);
 
             // An all-zero quaternion, including one clamped to zero, becomes identity.
             if (length == 0)
@@ -222,7 +222,7 @@ namespace FenreRia
         private void ZERO_CLAMP(ref double x)
         {
 
-            if (EPSILON > Math.Abs(x))
+            if (EPSILON > System.Math.Abs(x))
                 x = 0;
         }
 

@@ -35,7 +35,7 @@ namespace FenreRia
 
         public static void ReduceNormalToInit(ref double x, ref double y, ref double z)
         {
-            double sum = Math.Sqrt(x * x + y * y + z * z);
+            double sum = System.Math.Sqrt(x * x + y * y + z * z);
 
             // A zero vector is left as zero instead of becoming NaN.
             if (sum == 0)
@@ -51,8 +51,8 @@ namespace FenreRia
         /// </summary>
         public static void E_CirclePoint(double xc, double yc, double r, double a, out double x, out double y)
         {
-            x = xc + r * Math.Cos(a * Math.PI / 180);
-            y = yc + r * Math.Sin(a * Math.PI / 180);
+            x = xc + r * System.Math.Cos(a * System.Math.PI / 180);
+            y = yc + r * System.Math.Sin(a * System.Math.PI / 180);
 
         }
 
@@ -87,7 +87,7 @@ namespace FenreRia
             double[] tempZ = { z1, z2, z2 };
 
             double[] temp = calcNormal(tempX, tempY, tempZ);
-            double asin = Math.Atan(temp[2] / temp[0]);
+            double asin = System.Math.Atan(temp[2] / temp[0]);
 
             double Deg;
             if (x1 <= x2 && z2 <= z1)
@@ -117,8 +117,8 @@ namespace FenreRia
                 return -90;
             }
             // Horizontal length of the line; not zero here, because that case returned above.
-            double distance = Math.Sqrt((x2 - x1) * (x2 - x1) + (z2 - z1) * (z2 - z1));
-            double asin = Math.Atan((y2 - y1) / distance);
+            double distance = System.Math.Sqrt((x2 - x1) * (x2 - x1) + (z2 - z1) * (z2 - z1));
+            double asin = System.Math.Atan((y2 - y1) / distance);
 
             double Deg;
             if (y2 > y1)
@@ -164,8 +164,8 @@ namespace FenreRia
         public static void RotatePerXAxis(ref double x, ref double y, ref double z, double angle)
         {
             double rotAng = Geometry.DegToRad(angle);
-            double tempY = y * Math.Cos(rotAng) - z * Math.Sin(rotAng);
-            double tempZ = y * Math.Sin(rotAng) + z * Math.Cos(rotAng);
+            double tempY = y * System.Math.Cos(rotAng) - z * System.Math.Sin(rotAng);
+            double tempZ = y * System.Math.Sin(rotAng) + z * System.Math.Cos(rotAng);
 
             y = tempY;
             z = tempZ;
@@ -174,8 +174,8 @@ namespace FenreRia
         public static void RotatePerYAxis(ref double x, ref double y, ref double z, double angle)
         {
             double rotAng = Geometry.DegToRad(angle);
-            double tempX = x * Math.Cos(rotAng) + z * Math.Sin(rotAng);
-            double tempZ = (-1) * x * Math.Sin(rotAng) + z * Math.Cos(rotAng);
+            double tempX = x * System.Math.Cos(rotAng) + z * System.Math.Sin(rotAng);
+            double tempZ = (-1) * x * System.Math.Sin(rotAng) + z * System.Math.Cos(rotAng);
 
             x = tempX;
             z = tempZ;
@@ -184,8 +184,8 @@ namespace FenreRia
         public static void RotatePerZAxis(ref double x, ref double y, ref double z, double angle)
         {
             double rotAng = Geometry.DegToRad(angle);
-            double tempX = x * Math.Cos(rotAng) - y * Math.Sin(rotAng);
-            double tempY = x * Math.Sin(rotAng) + y * Math.Cos(rotAng);
+            double tempX = x * System.Math.Cos(rotAng) - y * System.Math.Sin(rotAng);
+            double tempY = x * System.Math.Sin(rotAng) + y * System.Math.Cos(rotAng);
 
             x = tempX;
             y = tempY;
