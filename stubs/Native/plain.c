@@ -1,0 +1,94 @@
+/* Plain stand-in for five native libraries the program calls through DllImport; each is a whole
+ * analysis or design program, so this only accepts the call and answers the way the callers
+ * check for success. One shared object is built from this file and placed under each name by
+ * stubs/Stubs.targets:
+ *   Exports.dll          ExportForAnasis: makes the job folder <ExportPath>/<ExportJob>.Ajf with the
+ *                        files 041 StaticAnalyzer opens next: <job>.job, and test.fls, which names
+ *                        the job (its files' common path without extension) for the solver
+ *                        stand-ins (stubs/Anasis); returns 1.
+ *   Preproc.dll          PREPROC (nothing to do), POSTPROC (returns 1).
+ *   ARCELOR.dll          ARCEXT, ARCEXT_ELR, ARCCON_MV: accepted, nothing exported.
+ *   EC3.dll              EC3MAN: writes INT_RES.txt (empty) in the working directory, where
+ *                        002 Design copies it from; EC3SLS: accepted.
+ *   MemberDesignEC3.dll  job, section, member and load calls succeed (MD_SUCCESS = 100, section
+ *                        numbers from 1); DoMemberDesign returns MD_SUCCESS with no valid result. */
+#include <malloc.h>
+#include <stdio.h>
+#include <string.h>
+#include <sys/stat.h>
+
+#define MD_SUCCESS 100
+
+/* The callers build Windows paths; MONO_IOMAP maps them for managed code, this does it here. */
+static void unix_path(char *dst, size_t n, const char *a, const char *b)
+{
+    snprintf(dst, n, "%s%s%s", a ? a : "", b ? "/" : "", b ? b : "");
+    for (char *p = dst; *p; p++) if (*p == '\\') *p = '/';
+}
+
+static void touch(const char *dir, const char *name, const char *text)
+{
+    char path[4096];
+    FILE *f;
+    unix_path(path, sizeof path, dir, name);
+    if ((f = fopen(path, text ? "w" : "ab"))) { if (text) fprintf(f, "%s\n", text); fclose(f); }
+}
+
+int ExportForAnasis(short Dimensions, const char *OriginalPathName, const char *ImportPath, const char *ImportJob,
+    const char *ExportPath, const char *ExportJob, short Export_Type, short Keep_Type, int nAnasis_MAXDIM,
+    unsigned char bEAK, unsigned char bDiaph, float fDiaphTol, unsigned char bEccen, unsigned char bStructEccen,
+    unsigned char bTGV)
+{
+    char dir[4096], job[4096], prefix[4096];
+    if (!ExportPath || !ExportJob) return 0;
+    snprintf(job, sizeof job, "%s.Ajf", ExportJob);
+    unix_path(dir, sizeof dir, ExportPath, job);
+    mkdir(dir, 0777);
+    unix_path(prefix, sizeof prefix, dir, ExportJob);
+    touch(dir, "test.fls", prefix);
+    snprintf(job, sizeof job, "%s.job", ExportJob);
+    touch(dir, job, NULL);
+    return 1;
+}
+
+void PREPROC(void *logfile, const char *job, const char *jobpath, short first, void *vptr, void *Abuf, void *Bbuf,
+    void *supidx) { }
+
+short POSTPROC(void *szError, const char *ANASISpath, void *hwProgress, void *errFile, const char *job,
+    const char *jobpath, short first, void *vptr, void *Abuf, void *Bbuf, void *supidx, int bShow) { return 1; }
+
+void ARCEXT(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char *FILEN, int FILEN_len) { }
+void ARCEXT_ELR(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char *FILEN, int FILEN_len) { }
+void ARCCON_MV(float *LB) { }
+
+/* Only the first arguments are named; cdecl leaves the rest to the caller. */
+void EC3MAN(int *SECTIONPROGRESS)
+{
+    touch(".", "INT_RES.txt", NULL);
+}
+void EC3SLS(int *NUMN) { }
+
+static int sections;
+int CreateNewJob(const char *szFileName, int nRegulation, int nPSF, int bLinked, const char *szLinkAJFPath,
+    const char *szLinkFileName) { sections = 0; return MD_SUCCESS; }
+int AddSection(void *pSect) { return ++sections; }
+int MakeNewMemberEx(const char *szName, int nN1, int nN2, int nFamily, int nSect, float fBAnet, int nGrade,
+    int bHasLTB) { return MD_SUCCESS; }
+int MakeNewMember(const char *szName, float fLen, int lSection, int family, float BAnet, int nGrade, int bLTB)
+{ return 1; }
+int DivideMember(int nBeams, void *pLengths) { return 1; }
+int AddLoadingCase(const char *lcname) { return 1; }
+int SetMemberLCData(int nLC, int nForceDir, int nData, void *fData) { return 1; }
+int SetNodeConstraint(int nNode, int nType, int nDir) { return 1; }
+void SetPSF(float gm0, float gm1_buckling, float gm1_c4, float gm2, float gm_w) { }
+int WriteJob(void) { return 1; }
+void CloseJob(void) { }
+
+/* The caller's result block comes from AllocHGlobal (malloc under Mono): it is cleared, so no
+ * record reads as valid. */
+int DoMemberDesign(int nM, void *Ms, void *ExMs, int nLCs, void *LCs, int RepLang, unsigned Options,
+    const char *szUnits, void **pRes, void *pbRun, void *pFunc)
+{
+    if (pRes && *pRes) memset(*pRes, 0, malloc_usable_size(*pRes));
+    return MD_SUCCESS;
+}
