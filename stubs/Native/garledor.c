@@ -120,7 +120,7 @@ void ARCGEO(float *LB, float *BB, float *AB, float *AS, float *AA, int *IH, int 
     /* Hanger feet and tops along x (front plane; the back plane is the same shifted by HA). */
     for (int i = 1; i <= *NH; i++) {
         double xf = g_L * i / (*NH + 1), xt = xf;
-        int dirs = *IH >= 5 ? 2 : 1;
+        int dirs = *IH >= 5 && tn > 0 ? 2 : 1;
         for (int d = 0; d < dirs && nh < NMAX; d++) {
             double s = *IH >= 5 ? (d ? -1 : 1) : ((i & 1) ? 1 : -1);
             if (*IH == 1) xt = xf;
