@@ -1079,7 +1079,7 @@ namespace DalsaRo
 			{
 				foreach (ILine l2 in polyLine2)
 				{
-					IPoint iPoint = l1.IntersectsLine(l2, Geometry.Type_of_Intersection.EachThorough);
+					IPoint iPoint = l1.IntersectsLine(l2, Geometry.Type_of_Intersection.On_Both);
 					if (iPoint != null)
 						return true;
 				}
@@ -1114,7 +1114,7 @@ namespace DalsaRo
 					continue;
 				// Parallel edges are skipped above, so only single crossing points come from this
 				// call. Duplicates, as judged by Contains, are kept out.
-				IPoint iPoint = l1.IntersectsLine(line, Geometry.Type_of_Intersection.EachThorough);
+				IPoint iPoint = l1.IntersectsLine(line, Geometry.Type_of_Intersection.On_Both);
 				if (iPoint != null)
 					if (!pointList.Contains(iPoint))
 						pointList.Add(iPoint);
@@ -1233,7 +1233,7 @@ namespace DalsaRo
                     //Проверяем на пересечение только не параллельные линии
                     if (Line.AreParallel(l2, l1))
                         continue;
-                    IPoint iPoint = l1.IntersectsLine(l2, Geometry.Type_of_Intersection.EachThorough);
+                    IPoint iPoint = l1.IntersectsLine(l2, Geometry.Type_of_Intersection.On_Both);
                     if (iPoint == null)
                         continue;
                     //Если пересечение внутри
@@ -1333,7 +1333,7 @@ namespace DalsaRo
                     //Проверяем на пересечение только не параллельные линии
                     if (Line.AreParallel(l2, l1))
                         continue;
-                    IPoint iPoint = l1.IntersectsLine(l2, Geometry.Type_of_Intersection.EachThorough);
+                    IPoint iPoint = l1.IntersectsLine(l2, Geometry.Type_of_Intersection.On_Both);
                     if (iPoint == null)
                         continue;
 
@@ -1461,7 +1461,7 @@ namespace DalsaRo
             {
                 // Unlike GetIntersections, parallel edges are not skipped and the line's end
                 // points are never added.
-                IPoint iPoint = l1.IntersectsLine(line, Geometry.Type_of_Intersection.EachThorough);
+                IPoint iPoint = l1.IntersectsLine(line, Geometry.Type_of_Intersection.On_Both);
                 if (iPoint != null)
                     if (!pointList.Contains(iPoint))
                         pointList.Add(iPoint);

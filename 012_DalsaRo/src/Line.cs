@@ -190,8 +190,8 @@ namespace DalsaRo
             // gives null.
             IPoint intersection = LineLineIntersect(this, line);
 
-            //  Type_of_Intersection.BOTH
-            if (typeOfIntersection == Geometry.Type_of_Intersection.BOTH)
+            //  Type_of_Intersection.On_Both
+            if (typeOfIntersection == Geometry.Type_of_Intersection.On_Both)
             {
                 bool test1 = ContainsPointClose(intersection);
                 bool test2 = line.ContainsPointClose(intersection);
@@ -201,17 +201,17 @@ namespace DalsaRo
                 else
                     return null;
             }
-            else if (typeOfIntersection == Geometry.Type_of_Intersection.FIRST_LINE_CLOSED)
+            else if (typeOfIntersection == Geometry.Type_of_Intersection.On_Line1)
             {
                 if (ContainsPointClose(intersection))
                     return intersection;
             }
-            else if (typeOfIntersection == Geometry.Type_of_Intersection.SECOND_LINE_CLOSED)
+            else if (typeOfIntersection == Geometry.Type_of_Intersection.On_Line2)
             {
                 if (line.ContainsPointClose(intersection))
                     return intersection;
             }
-            else if (typeOfIntersection == Geometry.Type_of_Intersection.BOTH_OPEN)
+            else if (typeOfIntersection == Geometry.Type_of_Intersection.On_BothOpen)
             {
                 bool test1 = ContainsPointOpen(intersection);
                 bool test2 = line.ContainsPointOpen(intersection);
@@ -221,7 +221,7 @@ namespace DalsaRo
                 else
                     return null;
             }
-            else if (typeOfIntersection == Geometry.Type_of_Intersection.FIRST_LINE_OPEN)
+            else if (typeOfIntersection == Geometry.Type_of_Intersection.On_BothSecondOpen)
             {
                 // Despite the name, this branch requires this line to contain the point including
                 // its end nodes, and the other line to contain it excluding its end nodes.
@@ -233,7 +233,7 @@ namespace DalsaRo
                 else
                     return null;
             }
-            else if (typeOfIntersection == Geometry.Type_of_Intersection.NON)
+            else if (typeOfIntersection == Geometry.Type_of_Intersection.On_Segment_Extent)
             {
                 return intersection;
             }
@@ -1115,7 +1115,7 @@ namespace DalsaRo
             // used. The overlap points are then turned back into distances along the flattened
             // aLine and placed on the real aLine.
             ILine dLine = (bLine as Line).MovedToXY();
-            ILine cLine = (aLine as Line).MovedToXY();
+            Line cLine = (Line)(aLine as Line).MovedToXY();
 
             int iResult = intersect2D_Segments((Line)dLine, (Line)cLine, ref iPoint1, ref iPoint2);
 

@@ -86,7 +86,7 @@ namespace DalsaRo
             // The centre is subtracted first, the rotation is applied about the origin, and then
             // the centre is added back. Without the subtraction and re-addition the point would
             // turn about the origin instead.
-            Matrix4F coef = Geometry3D.Transformation.GetRotationMatrix(angles);
+            Matrix4F coef = FenreRia.Math.Geometry3D.Transformation.GetRotationMatrix(angles);
             // The offset from the centre is narrowed to float for the matrix multiply. The result
             // therefore carries float precision, and it is not rounded again.
             Vector4F diff = new Vector4F((float)(this.X - point.X), (float)(this.Y - point.Y), (float)(this.Z - point.Z), 1);

@@ -34,7 +34,7 @@ namespace DalsaRo
                 {
                     ILine current = (ILine)enter.Current;
 
-                    IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.Weak); ;
+                    IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.On_Both); ;
                     if (pointOfIntersection != null)
                         intersected = true;
                 }
@@ -48,7 +48,7 @@ namespace DalsaRo
                 {
                     ILine current = (ILine)enter.Current;
 
-                    IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.Weak); ;
+                    IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.On_Both); ;
                     if (pointOfIntersection != null)
                     {
                         // Duplicates are dropped through Contains, which depends on how IPoint
@@ -69,7 +69,7 @@ namespace DalsaRo
 
                     // Nowhere also counts hits on the extended edges, so this can find points
                     // outside the polygon's boundary.
-                    IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.Nowhere); ;
+                    IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.On_Segment_Extent); ;
                     if (pointOfIntersection != null)
                     {
                         if (!points.Contains(pointOfIntersection))

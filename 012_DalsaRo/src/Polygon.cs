@@ -47,10 +47,10 @@ namespace DalsaRo
                 for (int j = i + 2; j <= endBound; j++)
                 {
                     Line otherLine = polyLine[j];
-                    IPoint point = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.Strong);
+                    IPoint point = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_BothOpen);
                     // Nowhere also reports hits on the extensions, which rejects reflex shapes
                     // whose edges do not actually cross.
-                    IPoint point2 = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.Nowhere);
+                    IPoint point2 = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_Segment_Extent);
                     if (point != null || point2 != null)
                         return false;
                 }
@@ -109,7 +109,7 @@ namespace DalsaRo
                 foreach (Line line2 in polyLine)
                 {
                     // Each edge is also tested against itself here, before the index check.
-                    IPoint intersection = line.IntersectsLine(line2, Geometry.Type_of_Intersection.NowPointOrSharedPoint);
+                    IPoint intersection = line.IntersectsLine(line2, Geometry.Type_of_Intersection.On_BothOpen);
                     if (intersection != null)
                         return false;
                     if (index1 == index2)
