@@ -1,0 +1,122 @@
+using DalsaRo;
+using FenreRia.Math;
+using FenreRia.Math.Geometry3D;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 012/010: the geometry that the model, the grids and the views rest on.
+    public class GeometryTests
+    {
+        private static Area Square(double z)
+        {
+            var area = new Area();
+            area.Add(new Point(0, 0, z));
+            area.Add(new Point(10, 0, z));
+            area.Add(new Point(10, 10, z));
+            area.Add(new Point(0, 10, z));
+            return area;
+        }
+
+        private static void AssertPoint(double x, double y, double z, IPoint p, int digits = 3)
+        {
+            Assert.Equal(x, p.X, digits);
+            Assert.Equal(y, p.Y, digits);
+            Assert.Equal(z, p.Z, digits);
+        }
+
+        [Fact]
+        public void LineMeetsTheAreaPlaneWhereItCrossesIt()
+        {
+            var line = new Line(new Point(1, 1, 0), new Point(5, 9, 4));
+            AssertPoint(2, 3, 1, line.IntersectsPlane(Square(1)));
+        }
+
+        [Fact]
+        public void AreaTellsCrossingLyingAndParallelSegmentsApart()
+        {
+            Area area = Square(1);
+            TYPE_OF_INTERSECTION type = TYPE_OF_INTERSECTION.NO_INTERSECTION;
+
+            IPoint p = area.intersectsLine(new Line(new Point(2, 2, 0), new Point(2, 2, 5)), ref type);
+            Assert.Equal(TYPE_OF_INTERSECTION.SINGLE_INTERSECTION, type);
+            AssertPoint(2, 2, 1, p);
+
+            area.intersectsLine(new Line(new Point(2, 2, 3), new Point(2, 2, 5)), ref type);
+            Assert.Equal(TYPE_OF_INTERSECTION.NO_INTERSECTION, type);
+
+            area.intersectsLine(new Line(new Point(1, 2, 1), new Point(8, 3, 1)), ref type);
+            Assert.Equal(TYPE_OF_INTERSECTION.PARALLEL_COINCIDENT, type);
+
+            Assert.Null(area.intersectsLine(new Line(new Point(1, 2, 4), new Point(8, 3, 4)), ref type));
+            Assert.Equal(TYPE_OF_INTERSECTION.PARALLEL, type);
+        }
+
+        [Fact]
+        public void PointIsProjectedOntoLineAndPlane()
+        {
+            var line = new Line(new Point(0, 0, 0), new Point(10, 0, 0));
+            IPoint p = new Point(3, 4, 0);
+            AssertPoint(3, 0, 0, line.ProjectionOnLine(p));
+            Assert.Equal(4, line.DistancePoint(p), 6);
+
+            Area area = Square(1);
+            IPoint q = new Point(3, 4, 6);
+            Assert.Equal(5, area.distancePoint(q), 4);
+            AssertPoint(3, 4, 1, area.projectedPoint(q));
+        }
+
+        [Fact]
+        public void PointTurnsAboutAnotherPoint()
+        {
+            var p = new Point(2, 1, 0);
+            p.RotateToPoint(new Point(1, 1, 0), new Vector3D(0, 0, 90));
+            AssertPoint(1, 2, 0, p);
+        }
+
+        [Fact]
+        public void LocalAndGlobalCoordinatesOfAnInclinedMemberRoundTrip()
+        {
+            var line = new Line(new Point(1, 2, 3), new Point(7, 5, 9));
+            var v = new Vector3D(2, -1, 4);
+            Vector3D back = line.MoveToGlobal(line.MoveToLocal(v, 30), 30);
+            Assert.True(Vector3D.ApproxEqual(v, back, 1e-9), back.X + " " + back.Y + " " + back.Z);
+        }
+
+        [Fact]
+        public void MemberLocalAxesAreUnitAndOrthogonal()
+        {
+            var line = new Line(new Point(0, 0, 0), new Point(3, 4, 0));
+            Vector3D ax = default(Vector3D), ay = default(Vector3D), az = default(Vector3D);
+            line.LocalAxis(ref ax, ref ay, ref az, 0);
+            Assert.True(Vector3D.ApproxEqual(new Vector3D(0.6, 0.8, 0), ax, 1e-9));
+            Assert.True(Vector3D.ApproxEqual(new Vector3D(0, 0, 1), ay, 1e-9));
+            Assert.True(Vector3D.ApproxEqual(new Vector3D(0.8, -0.6, 0), az, 1e-9));
+        }
+
+        [Fact]
+        public void CollinearSlopedLinesShareTheirCommonPart()
+        {
+            ILine a = new Line(new Point(0, 0, 0), new Point(8, 6, 10));
+            ILine b = new Line(new Point(2, 1.5, 2.5), new Point(4, 3, 5));
+            ILine common = Line.GetCommonSegment(a, b);
+            Assert.NotNull(common);
+            var s = (Point)common.SNode;
+            var e = (Point)common.ENode;
+            var p1 = new Point(2, 1.5, 2.5);
+            var p2 = new Point(4, 3, 5);
+            Assert.True((s == p1 && e == p2) || (s == p2 && e == p1), s + " / " + e);
+        }
+
+        [Fact]
+        public void SlopedEdgedWallIsMeasuredInItsOwnPlane()
+        {
+            var wall = new Area();
+            wall.Add(new Point(0, 0, 0));
+            wall.Add(new Point(4, 0, 3));
+            wall.Add(new Point(4, 0, 8));
+            wall.Add(new Point(0, 0, 5));
+            Assert.Equal(20, System.Math.Abs(wall.GetArea()), 6);
+        }
+    }
+}
