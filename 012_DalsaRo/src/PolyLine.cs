@@ -67,7 +67,7 @@ namespace DalsaRo
                 {
                     ILine current = (ILine)enter.Current;
 
-                    // Nowhere also counts hits on the extended edges, so this can find points
+                    // On_Segment_Extent also counts hits on the extended edges, so this can find points
                     // outside the polygon's boundary.
                     IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.On_Segment_Extent); ;
                     if (pointOfIntersection != null)

@@ -48,7 +48,7 @@ namespace DalsaRo
                 {
                     Line otherLine = polyLine[j];
                     IPoint point = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_BothOpen);
-                    // Nowhere also reports hits on the extensions, which rejects reflex shapes
+                    // On_Segment_Extent also reports hits on the extensions, which rejects reflex shapes
                     // whose edges do not actually cross.
                     IPoint point2 = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_Segment_Extent);
                     if (point != null || point2 != null)
