@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using DevExpress.XtraBars.Controls;
-using DevExpress.XtraBars.Internal;
-using DevExpress.XtraBars.Customization;
 using DevExpress.XtraBars.Docking;
 using DevExpress.Utils;
 

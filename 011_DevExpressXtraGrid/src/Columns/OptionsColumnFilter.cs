@@ -4,8 +4,6 @@ namespace DevExpress.XtraGrid.Columns {
 	using DevExpress.XtraGrid.Views.Base;
 	using DevExpress.Utils;
 	using DevExpress.Utils.Serializing;
-	using DevExpress.Utils.Controls;
-	using DevExpress.Utils.Drawing;
 
 	/// <summary>
 	/// Per-column filter settings. Every setter raises OnChanged only when the stored value

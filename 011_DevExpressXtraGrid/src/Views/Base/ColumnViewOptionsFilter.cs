@@ -3,8 +3,6 @@ namespace DevExpress.XtraGrid.Views.Base {
 	using System.ComponentModel;
 	using DevExpress.Utils;
 	using DevExpress.Utils.Serializing;
-	using DevExpress.Utils.Controls;
-	using DevExpress.Utils.Drawing;
 
 	/// <summary>
 	/// View-wide filter settings. As with the column options, a setter given the value already
