@@ -106,7 +106,7 @@ namespace DevExpress.XtraEditors.Controls
         {
             var all = new object[items.Count];
             items.CopyTo(all, 0);
-            AddRange(all);
+            base.AddRange(all);
         }
     }
 
