@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.Serialization;
-using BasicStructuralElements.Material;
-using BasicStructuralElements;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
-using TableModels.XmlExport.Table;
-using TableModels.XmlExport;
 using BowStringApp.Quake;
 
 
 using BowStringApp.Calcul;
 using PelraNex;
 using BowStringApp.Struct.Loadings;
-using BowStringApp.Struct.Bracing;
 
 namespace BowStringApp
 {

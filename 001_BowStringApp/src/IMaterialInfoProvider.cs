@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using CCES;
-using CCES.Materials;
 using PelraNex;
 using BowStringApp.Struct.Material;
 

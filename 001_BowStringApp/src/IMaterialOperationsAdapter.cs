@@ -1,4 +1,3 @@
-using CCES ;
 using PelraNex;
 using BowStringApp.Struct.Material;
 

@@ -1,4 +1,3 @@
-using CCES;
 using PelraNex;
 
 namespace BowStringApp

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using VELVORIX.BasicOperations.BridgeDesignModel.LoadingCase;
-using VELVORIX.BasicOperations.BridgeDesignModel.Combination;
 
 namespace Tool_CombinationGeneration
 {
@@ -95,7 +93,7 @@ namespace Tool_CombinationGeneration
         /// <summary>
         /// Generation of combinations for ULA 
         /// </summary>
-        static List<T_Combination> GenULACommon(List<VELVORIX.BasicOperations.BridgeDesignModel.LoadingCase.T_LoadingCase> loads)
+        static List<T_Combination> GenULACommon(List<T_LoadingCase> loads)
         {
             return T_Combination.GenULACommon(loads, nog);
         }
@@ -437,7 +435,7 @@ namespace Tool_CombinationGeneration
         /// <summary>
         ///  'Ανάλογα τον τύπο της τυχαίας φόρτισης επιστέφει τον συντελεστή που πολλαπλασιάζει την κάθε φόρτιση
         /// </summary>
-        static double _getLoadFactor(T_COMB_TYPE ctype, VELVORIX.BasicOperations.BridgeDesignModel.LoadingCase.T_LOAD_TYPE lcat, bool inverted, string name)
+        static double _getLoadFactor(T_COMB_TYPE ctype, T_LOAD_TYPE lcat, bool inverted, string name)
         {
             // Loads whose name contains this text always get factor 1, whatever the combination
             // type. A null name would throw here.

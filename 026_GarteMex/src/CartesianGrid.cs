@@ -64,7 +64,7 @@ namespace GarteMex
 		/// Checks if distances have reasonable values between grid nodes.
 		/// </summary>
 		/// <returns></returns>
-		public override bool CheckValidity()
+		public bool CheckValidity()
 		{
 			double[] distances;
 			for (int i = 1; i <= 3; i++)

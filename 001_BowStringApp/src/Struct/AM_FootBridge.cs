@@ -1,32 +1,16 @@
 using System;
 using System.Text;
-using CCES;
-using CCES.Geometry;
-using CCES.Grid;
 using CCES.BasicOperations;
 using System.Runtime.Serialization;
-using CCES.BasicStructuralElements;
 using BowStringApp.Struct;
 using System.Runtime.Serialization.Formatters.Binary;
 using BuildingApp.Structure.AM.Dynamic;
-using BuildingApp.Structure.Misc;
-using BowStringApp.Controles.PropertyGrid;
-using BowStringApp.UI;
-using BuildingApp.Loads;
-using BuildingApp.Structure.Loads;
-using CCES.BasicStructuralElements.PropertyGrid;
-using CCES_TTM;
 using BowStringApp;
 using System.Windows;
-using CCES.OpenSeesIntegr;
-using CCES.MATLABIntegr;
 using System.Data;
-using BuildingApp.FinalPort;
 using System.Windows.Forms;
 using CCES_TTM.ExecutionHandling;
 
-using CCES.FormIntRD;
-using CCES.OpenSeesIntegr.Analysis;
 
 namespace BowStringApp.Struct
 {

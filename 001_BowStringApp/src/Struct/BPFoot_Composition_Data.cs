@@ -5,11 +5,7 @@ using CCES_BasicStructuralElements;
 using FenreRia;
 using PelraNex;
 using BasicEnums;
-using BridgeDrawerLib;
-using BasicDrawLib;
 using System.Runtime.Serialization;
-using STAABB.Intersections;
-using SectionsDBAccess;
 using GarteMex;
 
 

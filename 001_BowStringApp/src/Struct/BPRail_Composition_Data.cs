@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using CCES.SarMathLib;
-using CCES.SarConnect;
-using CCES.Analysis;
 
 namespace BowStringApp.Struct
 {

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CCES.SarMathLib;
-using CCES.SarConnect;
-using CCES.Analysis;
-using CCES.Convoys;
 
 namespace BowStringApp.Struct
 {

@@ -1,5 +1,4 @@
 using System;
-using FenreRia.MathTypes;
 
 namespace BowStringApp.Struct
 {

@@ -8,10 +8,7 @@ using DalsaRo;
 using System.Collections.Generic;
 using GarteMex;
 using CCES_BasicStructuralElements;
-using FastSurfaceAPI;
 using System.Collections;
-using surfaceHandling;
-using MaterialDll;
 
 namespace BowStringApp.Struct
 {

@@ -5,7 +5,6 @@ using System.Text;
 using CCES_BasicStructuralElements;
 using PelraNex;
 
-using CSI;
 using ConvoyLib;
 using CalveVia;
 using System.Runtime.Serialization.Formatters.Binary;

@@ -5,7 +5,6 @@ using CCES_BasicStructuralElements;
 using DalsaRo;
 using System.Runtime.Serialization;
 using FenreRia.Math;
-using BasicDrawLib;
 using BasicEnums;
 
 namespace BowStringApp.Struct

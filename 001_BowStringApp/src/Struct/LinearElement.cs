@@ -3,7 +3,6 @@ using CCES_BasicStructuralElements;
 using DalsaRo;
 using System.Runtime.Serialization;
 using BowStringApp.Struct.Loadings;
-using BowStringApp.Struct.Calculation;
 using FenreRia.Math;
 using PelraNex;
 using FenreRia;

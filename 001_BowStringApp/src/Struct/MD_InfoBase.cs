@@ -1,29 +1,7 @@
 using System;
 using System.Text;
-using CCES.BasicStructuralElements;
-using BuildingApp.Structure.Misc;
-using BowStringApp.Controles.PropertyGrid;
 using BuildingApp.Structure.AM.Dynamic;
 using System.Runtime.Serialization;
-using Menb_Design.GenericDesign;
-using Menb_Design.GenericDesign.SectSel;
-using Menb_Design.GenericDesign.LTB;
-using Menb_Design.GenericDesign.SST;
-using Menb_Design.GenericDesign.SST2;
-using Menb_Design.GenericDesign.MemberDesign;
-using Menb_Design.GenericDesign.SectSel2;
-using Menb_Design.DesStd;
-using Menb_Design.DesStd.ES.ASDAnnex;
-using Menb_Design.DesStd.ES.AISC;
-using Menb_Design.DesStd.ES.EN;
-using Menb_Design.DesStd.ES.GEO;
-using Menb_Design.DesStd.ES.LRFD;
-using Menb_Design.DesStd.ES.NEN;
-using Menb_Design.DesStd.ES.NF;
-using Menb_Design.DesStd.ES.SNIP;
-using Menb_Design.GenericDesign.ControlLevel;
-using Menb_Design.GenericDesign.List;
-using Menb_Design.GenericDesign.SectSel.SectItems;
 
 namespace BowStringApp.Struct
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Text;
-using Menb_Design.GenericDesign;
-using CCES.GenericData;
 using System.Runtime.Serialization;
-using CCES.GenericData.Infos;
 
 namespace BowStringApp.Struct
 {

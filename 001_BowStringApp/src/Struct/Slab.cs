@@ -2,12 +2,9 @@ using System;
 using PelraNex;
 using DalsaRo;
 using FenreRia;
-using FastSurfaceAPI;
 using GarteMex;
-using surfaceHandling;
 using System.Security.Permissions;
 using System.Runtime.Serialization;
-using MaterialDll;
 
 namespace BowStringApp.Struct
 {

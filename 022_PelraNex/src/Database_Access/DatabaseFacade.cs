@@ -5,7 +5,6 @@ using System.Data;
 using System.ComponentModel;
 using PelraNex.Database_Access.Objects;
 using System.Xml;
-using PelraNex.HelpClasses;
 
 namespace PelraNex.Database_Access
 {

@@ -1,5 +1,4 @@
 using PelraNex;
-using BowStringApp.Struct.Analysis;
 
 
 

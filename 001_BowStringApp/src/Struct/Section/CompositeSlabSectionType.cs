@@ -2,8 +2,6 @@ using System.Runtime.Serialization;
 using System;
 using PelraNex;
 using BasicEnums;
-using BasicCalculus;
-using XDatabase;
 using print = PelraNex.CpprintGlobal;
 
 

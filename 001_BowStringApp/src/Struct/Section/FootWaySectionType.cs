@@ -4,12 +4,8 @@ using System.Runtime.Serialization;
 
 using Collections=System.Collections;
 
-using DalsaRo.GeometryModel;
-using DalsaRo.MeshModel;
 using GarteMex;
-using GarteMex.FiniteElements;
 using PelraNex;
-using CCES_BasicMathOperations.Vector;
 using CalveVia;
 
 namespace BowStringApp.Struct.Section

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using Collections=System.Collections;
 
 using PelraNex;
-using CCES_BasicMathOperations.Vector;
 using CalveVia;
 
 namespace BowStringApp.Struct.Section

@@ -4,7 +4,6 @@ using FenreRia;
 using CCES_BasicStructuralElements;
 
 using BowStringApp.Struct.Section;
-using BowStringApp.BridgeComponents;
 
 namespace BowStringApp.Struct.Section
 {

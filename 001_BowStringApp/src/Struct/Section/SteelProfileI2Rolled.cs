@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using FenreRia;
 using CCES_BasicStructuralElements;
-using CCES_BasicStructuralElements.Drafter;
 
 using BowStringApp.Struct.Section;
 using PelraNex;
