@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using CCES.BasicOperations;
 using System.Runtime.Serialization;
 
 using System.Runtime.Serialization.Formatters.Binary;
@@ -9,7 +8,7 @@ using BowStringApp;
 using System.Windows;
 using System.Data;
 using System.Windows.Forms;
-using CCES_TTM.ExecutionHandling;
+using PelraNex;
 
 
 

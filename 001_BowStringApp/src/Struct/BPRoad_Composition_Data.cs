@@ -5,7 +5,6 @@ using System.Linq;
 using BowStringApp;
 using BuildingApp.Structure.AM.Dynamic;
 using Tool_AutoConvoyRoute_EC4;
-using CCES.BasicOperations;
 using BowStringApp.Struct.Section;
 
 namespace BowStringApp.Struct

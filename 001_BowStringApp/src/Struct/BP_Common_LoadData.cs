@@ -194,7 +194,7 @@ namespace BowStringApp.Struct
         #endregion Constructor
 
         #region Method of ISerializable
-        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             // Raising this version needs a matching branch in the deserialising constructor, whose
             // upper bound rejects anything newer.

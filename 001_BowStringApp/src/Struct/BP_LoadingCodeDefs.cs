@@ -112,4 +112,14 @@ namespace BowStringApp.Quake
 	/// Ground categories A to E for seismic analysis.
 	/// </summary>
 	public enum QUAKE_GROUND_CATEGORY { A, B, C, D, E }
+
+	/// <summary>
+	/// Hanger arrangements shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_HAN_TYPE { BP_HA_VER, BP_HA_VI, BP_HA_VIP, BP_HA_MI, BP_HA_K }
+
+	/// <summary>
+	/// Dewatering bar layouts shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_BARLAYOUT { A, B, C, D, E }
 }

@@ -1,5 +1,4 @@
 using System;
-using BasicOperations;
 using BowStringApp.Quake;
 using System.Runtime.Serialization;
 using System.IO;

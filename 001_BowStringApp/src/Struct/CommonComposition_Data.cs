@@ -170,6 +170,13 @@ namespace BowStringApp.Struct
 		}
 		
 		/// <summary>
+		/// Brings the fatigue data in line with a changed section; each bridge kind says how.
+		/// </summary>
+		internal virtual void CheckUpdateFatigue(BowStringApp.Struct.Section.SteelProfile sec, PROF_T prType)
+		{
+		}
+
+		/// <summary>
 		/// Returns the first failing rule, so the order of checks decides which error the user
 		/// sees; OK only when all pass.
 		/// </summary>
@@ -286,7 +293,7 @@ namespace BowStringApp.Struct
 			if (m_cb_data.Cb_kind != BP_CB_KIND.Filler)
 			{
 
-				if (m_constraint_ecce_Data.Bhinge != BP_HINGE_TYPE.WITHOUT)
+				if (m_constraint_ecce_Data.Bhinge != BP_BHINGE_TYPE.BH_0)
 					return BP_Composition_Error.ERROR_CBHING_VS_CBKIND;
 			}
 

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using System;
 using PelraNex;
 using BasicEnums;
-using print = PelraNex.CpprintGlobal;
 
 
 namespace BowStringApp.Struct.Section
