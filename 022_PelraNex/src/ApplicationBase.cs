@@ -6,7 +6,6 @@ using System.Reflection ;
 using System.Resources ;
 
 using PelraNex.Database_Access ;
-using CalveVia.ConfigurationAdapter ;
 
 namespace PelraNex
 {

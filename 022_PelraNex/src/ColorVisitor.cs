@@ -1,5 +1,5 @@
 using System.Drawing;
-using CalveVia.ConfigurationAdapter ;
+using static CalveVia.ConfigurationAdapter;
 
 namespace PelraNex
 {

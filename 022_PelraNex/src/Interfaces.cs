@@ -21,6 +21,14 @@ namespace PelraNex
 		void NotifyRename(string oldName, string newName, Type typeOfObject);
 	}
 
+	/// <summary>
+	/// Takes the colour it is to draw with (the colour visitors).
+	/// </summary>
+	public interface IColorContainer
+	{
+		System.Drawing.Color Color { set; }
+	}
+
 	public interface IVisitorHost
 	{
 		void Accept(object visitor);
