@@ -69,7 +69,7 @@ namespace BowStringApp
         public BowStringMediator(CommandHandler handler, FactoryBase factory)
             : base(handler, factory)
         {
-            m_ResourceManager = new Resourcer(RESOURCE_TYPE.RES_BOWSTRING);
+            m_ResourceManager = new Resourcer(RESOURCE_TYPE.FULL);
             m_Silent = false;
             // Results are also invalidated whenever the command handler raises IsDirty,
             // independent of the Dirty setter.

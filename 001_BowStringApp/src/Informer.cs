@@ -1174,31 +1174,31 @@ namespace BowStringApp
 
             // Each key may be added only once, because Hashtable.Add throws on a duplicate. The
             // guard above keeps this block from running twice.
-            m_hashStrings.Add(CalveVia.STYPE.BAR,barrs);
+            m_hashStrings.Add(CalveVia.STYPE.BARROLLED,barrs);
             m_hashStrings.Add(CalveVia.STYPE.BARWELDED,barws);
-            m_hashStrings.Add(CalveVia.STYPE.CHS,chrs);
+            m_hashStrings.Add(CalveVia.STYPE.CROLLED,chrs);
             m_hashStrings.Add(CalveVia.STYPE.CROSS,crs);
-            m_hashStrings.Add(CalveVia.STYPE.CHSWELDED,chws);
+            m_hashStrings.Add(CalveVia.STYPE.CWELDED,chws);
             m_hashStrings.Add(CalveVia.STYPE.IROLLED,irs);
             m_hashStrings.Add(CalveVia.STYPE.HROLLED,hrs);
-            m_hashStrings.Add(CalveVia.STYPE.I2BARRL,i2brs);
-            m_hashStrings.Add(CalveVia.STYPE.IBARRD,ibrs);
-            m_hashStrings.Add(CalveVia.STYPE.IROLLEDD,i2rs);
-            m_hashStrings.Add(CalveVia.STYPE.HROLLEDD,h2rs);
+            m_hashStrings.Add(CalveVia.STYPE.IROLLED2BARS,i2brs);
+            m_hashStrings.Add(CalveVia.STYPE.IROLLEDBAR,ibrs);
+            m_hashStrings.Add(CalveVia.STYPE.IROLLEDDOUBLE,i2rs);
+            m_hashStrings.Add(CalveVia.STYPE.HROLLEDDOUBLE,h2rs);
             m_hashStrings.Add(CalveVia.STYPE.IWELDED,iws);
             m_hashStrings.Add(CalveVia.STYPE.HWELDED,hws);
-            m_hashStrings.Add(CalveVia.STYPE.I2BARWD,i2bws);
-            m_hashStrings.Add(CalveVia.STYPE.IBARWD,ibws);
-            m_hashStrings.Add(CalveVia.STYPE.L2,l2rs);
+            m_hashStrings.Add(CalveVia.STYPE.IWELDED2BARS,i2bws);
+            m_hashStrings.Add(CalveVia.STYPE.IWELDEDBAR,ibws);
+            m_hashStrings.Add(CalveVia.STYPE.L2ROLLED,l2rs);
             m_hashStrings.Add(CalveVia.STYPE.L2WELDED,l2ws);
-            m_hashStrings.Add(CalveVia.STYPE.ROD,rrs);
+            m_hashStrings.Add(CalveVia.STYPE.RODROLLED,rrs);
             m_hashStrings.Add(CalveVia.STYPE.RODWELDED,rws);
-            m_hashStrings.Add(CalveVia.STYPE.RHS,rhrs);
-            m_hashStrings.Add(CalveVia.STYPE.RHSWELDED,rhws);
-            m_hashStrings.Add(CalveVia.STYPE.TWELDED,trs);
-            m_hashStrings.Add(CalveVia.STYPE.TVARWELDED,tcrs);                  
-            m_hashStrings.Add(CalveVia.STYPE.BOXWELDED,bws);
-            m_hashStrings.Add(CalveVia.STYPE.TABLEWELDED,tws);
+            m_hashStrings.Add(CalveVia.STYPE.RROLLED,rhrs);
+            m_hashStrings.Add(CalveVia.STYPE.RWELDED,rhws);
+            m_hashStrings.Add(CalveVia.STYPE.TCONST,trs);
+            m_hashStrings.Add(CalveVia.STYPE.TVARIA,tcrs);                  
+            m_hashStrings.Add(CalveVia.STYPE.WELDEDBOX,bws);
+            m_hashStrings.Add(CalveVia.STYPE.WELDEDTABLE,tws);
       } // _initStrings method
 
       /// <summary>
@@ -1208,35 +1208,35 @@ namespace BowStringApp
       /// <returns>The defined type for the specified profile.</returns>
       private CalveVia.STYPE TypeFromProfile(BowStringApp.Struct.Section.SteelProfile sprof)
       {
-         CalveVia.STYPE ctype = CalveVia.STYPE.UNSPECIFIED;
+         CalveVia.STYPE ctype = CalveVia.STYPE.UNDEF;
 
          // The first matching branch wins. A profile class that derives from another listed class
          // must be tested before its base, or it gets the base's type.
-         if (sprof is BowStringApp.Struct.Section.SteelProfileBar)  ctype = CalveVia.STYPE.BAR;
+         if (sprof is BowStringApp.Struct.Section.SteelProfileBar)  ctype = CalveVia.STYPE.BARROLLED;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileBarWelded)  ctype = CalveVia.STYPE.BARWELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileCHS)  ctype = CalveVia.STYPE.CHS;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileCHS)  ctype = CalveVia.STYPE.CROLLED;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileCross)  ctype = CalveVia.STYPE.CROSS;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileCHSWelded)  ctype = CalveVia.STYPE.CHSWELDED;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileCHSWelded)  ctype = CalveVia.STYPE.CWELDED;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileIRolled)  ctype = CalveVia.STYPE.IROLLED;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileHRolled)  ctype = CalveVia.STYPE.HROLLED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileI2BarRolled)  ctype = CalveVia.STYPE.I2BARRL;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileIBarRolled)  ctype = CalveVia.STYPE.IBARRD;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileI2Rolled)  ctype = CalveVia.STYPE.IROLLEDD;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileH2Rolled)  ctype = CalveVia.STYPE.HROLLEDD;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileI2BarRolled)  ctype = CalveVia.STYPE.IROLLED2BARS;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileIBarRolled)  ctype = CalveVia.STYPE.IROLLEDBAR;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileI2Rolled)  ctype = CalveVia.STYPE.IROLLEDDOUBLE;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileH2Rolled)  ctype = CalveVia.STYPE.HROLLEDDOUBLE;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileIWelded)  ctype = CalveVia.STYPE.IWELDED;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileHWelded)  ctype = CalveVia.STYPE.HWELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileI2BarWelded)  ctype = CalveVia.STYPE.I2BARWD;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileIBarWelded)  ctype = CalveVia.STYPE.IBARWD;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileL2)  ctype = CalveVia.STYPE.L2;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileI2BarWelded)  ctype = CalveVia.STYPE.IWELDED2BARS;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileIBarWelded)  ctype = CalveVia.STYPE.IWELDEDBAR;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileL2)  ctype = CalveVia.STYPE.L2ROLLED;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileL2Welded)  ctype = CalveVia.STYPE.L2WELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileRod)  ctype = CalveVia.STYPE.ROD;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileRod)  ctype = CalveVia.STYPE.RODROLLED;
          else if (sprof is BowStringApp.Struct.Section.SteelProfileRodWelded)  ctype = CalveVia.STYPE.RODWELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileRHS)  ctype = CalveVia.STYPE.RHS;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileRHSWelded)  ctype = CalveVia.STYPE.RHSWELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileTWelded)  ctype = CalveVia.STYPE.TWELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileTVARWelded)  ctype = CalveVia.STYPE.TVARWELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileBoxWelded)  ctype = CalveVia.STYPE.BOXWELDED;
-         else if (sprof is BowStringApp.Struct.Section.SteelProfileTableWelded)  ctype = CalveVia.STYPE.TABLEWELDED;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileRHS)  ctype = CalveVia.STYPE.RROLLED;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileRHSWelded)  ctype = CalveVia.STYPE.RWELDED;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileTWelded)  ctype = CalveVia.STYPE.TCONST;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileTVARWelded)  ctype = CalveVia.STYPE.TVARIA;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileBoxWelded)  ctype = CalveVia.STYPE.WELDEDBOX;
+         else if (sprof is BowStringApp.Struct.Section.SteelProfileTableWelded)  ctype = CalveVia.STYPE.WELDEDTABLE;
 
          // Returns UNSPECIFIED for any profile not listed above.
          return ctype;

@@ -8,7 +8,9 @@ namespace BowStringApp
     public enum SECTION_TYPE
     {
         STANDARD,
-        WELDED
+        WELDED,
+        // A profile that cannot vary along its member.
+        CONSTANT
     }
 
 

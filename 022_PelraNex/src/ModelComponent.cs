@@ -126,7 +126,7 @@ namespace PelraNex
             if (!m_silent && visitor is LoudVisitor)
             {
                 string msg = m_rm.GetResourceString("IDS_Status_Drawing") + ": " + Name;
-                MessageBroadcaster.AddMessage(msg, MESSAGE_TYPE.DEBUG);
+                MessageBroadcaster.AddMessage(msg, MESSAGE_TYPE.STATUS);
             }
 			((VisitorBase) visitor).Visit(this);
 		}
@@ -164,7 +164,7 @@ namespace PelraNex
 
             if (!load_silently)
             {
-                MessageBroadcaster.AddMessage(m_rm.GetResourceString("IDS_Status_Deserializing") + ": " + Name, MESSAGE_TYPE.DEBUG);
+                MessageBroadcaster.AddMessage(m_rm.GetResourceString("IDS_Status_Deserializing") + ": " + Name, MESSAGE_TYPE.STATUS);
             }
 			// The rename handler is attached after loading, so restoring the name does not notify
 			// the mediator.
@@ -291,7 +291,7 @@ namespace PelraNex
         {
             return Move(new Vector(dx, dy, dz));
         }
-        private CalveVia.Resourcer m_rm = new CalveVia.Resourcer(RESOURCE_TYPE.GENRESX);
+        private CalveVia.Resourcer m_rm = new CalveVia.Resourcer(RESOURCE_TYPE.FULL);
         #endregion
     }
 }

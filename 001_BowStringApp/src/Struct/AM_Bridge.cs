@@ -122,52 +122,52 @@ namespace BowStringApp.Struct
         // Grant Łuków
         public Composite Arches
         {
-            get { return (Composite)m_Children[0][0]; }
+            get { return (Composite)this[0][0]; }
         }
 
         // Grant Pomostu
         public Composite Decks
         {
-            get { return (Composite)m_Children[0][1]; }
+            get { return (Composite)this[0][1]; }
         }
 
         // Grant Wieszaków
         public Composite Hangers
         {
-            get { return (Composite)m_Children[0][2]; }
+            get { return (Composite)this[0][2]; }
         }
 
         // Grant Poprzecznic
         public Composite CrossBeams
         {
-            get { return (Composite)m_Children[0][3]; }
+            get { return (Composite)this[0][3]; }
         }
 
         // Grant Zategowań
         public Composite Ties
         {
-            get { return (Composite)m_Children[0][4]; }
+            get { return (Composite)this[0][4]; }
         }
 
         // Grant Stężeń
         public Composite Braces
         {
-            get { return (Composite)m_Children[0][5]; }
+            get { return (Composite)this[0][5]; }
         }
 
         public Composite CompositeCrossBeams
         {
-            get { return (Composite)m_Children[0][6]; }
+            get { return (Composite)this[0][6]; }
         }
 
         public Composite Supports
         {
-            get { return (Composite)m_Children[0][7]; }
+            get { return (Composite)this[0][7]; }
         }
 
 		public Composite FootWays
 		{
-			get { return (Composite)m_Children[0][8]; }
+			get { return (Composite)this[0][8]; }
 		}
 
         #endregion
@@ -232,22 +232,22 @@ namespace BowStringApp.Struct
         #region Access to grant members
         public Composite LoadingCases
         {
-            get { return (Composite)m_Children[1][0]; }
+            get { return (Composite)this[1][0]; }
         }
 
         public Composite CombinationsSLS
         {
-            get { return (Composite)m_Children[1][1]; }
+            get { return (Composite)this[1][1]; }
         }
 
         public Composite CombinationsULS
         {
-            get { return (Composite)m_Children[1][2]; }
+            get { return (Composite)this[1][2]; }
         }
 
         public Composite CombinationsULA
         {
-            get { return (Composite)m_Children[1][3]; }
+            get { return (Composite)this[1][3]; }
         }
 
         public Composite Dimensions

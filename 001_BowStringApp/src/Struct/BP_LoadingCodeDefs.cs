@@ -12,7 +12,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_HANGER_TYPE { VERTICAL, RADIAL, FAN, TRUSS, NETWORK }
 
-	public enum BP_CB_KIND { Steel, Composite, Filler };
+	public enum BP_CB_KIND { Steel, Composite, Filler, NONE };
 
 	public enum TERRAIN_CATEGORY { O, I, II, III, IV }
 
@@ -29,9 +29,9 @@ namespace BowStringApp.Struct
 
 	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE }
 
-	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE }
+	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE }
 
-	public enum BP_BRACE_STYLE { X, I, K, XI, KI }
+	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE }
 
 	/// <summary>
 	/// OK must stay first, so the default value of this enum means no error; each other member

@@ -218,7 +218,7 @@ namespace BowStringApp.Struct
            
             IPoint middle = _area.GetMiddle();
 
-            FenreRia.Math.Vector3D dirVec = Direction;
+            FenreRia.Math.Vector3D dirVec = (FenreRia.Math.Vector3D)Direction;
             // The direction must be unit length so that p1 lies one unit from the middle point.
             dirVec.Normalize();
             dirVec += middle.V;
@@ -274,7 +274,7 @@ namespace BowStringApp.Struct
 
         public void RotateDirection(double angle)
         {
-            FenreRia.Math.Vector3D d = Direction;
+            FenreRia.Math.Vector3D d = (FenreRia.Math.Vector3D)Direction;
                     
             d.RotateZ(angle);
             // The result is assigned through the Direction setter so that normalization, run-line

@@ -26,7 +26,7 @@ namespace BowStringApp.Struct
 		public Support(string name,CCES_BasicStructuralElements.Node supportedNode,PelraNex.MediatorBase med):base(name,med)
 		{
 			this.supportedNode=supportedNode;
-			sV=new Vector(supportedNode.XYZ);
+			sV=new Vector(supportedNode);
 
 			//create default constraint on node
 			SupportConstraint=new CCES_BasicStructuralElements.Constraint();
@@ -251,7 +251,7 @@ namespace BowStringApp.Struct
 				sV=(Vector)info.GetValue("SnapVector",typeof(Vector));
 			}
 			else
-				sV=new Vector(supportedNode.XYZ);
+				sV=new Vector(supportedNode);
 			if(String.Compare(strVersion,"1.2")>=0)
 			{
 				_meshedData=(MeshedModel)info.GetValue("_meshedData",typeof(MeshedModel));

@@ -145,10 +145,10 @@ namespace BowStringApp.Struct.Section
         public static ConcreteProfile GetDefaultConcreteProfile(ConcreteSectionType type)
         {
             // Any concrete section type not listed here falls back to a rectangular profile.
-            if (type == ConcreteSectionType.Orthogon) return ConcreteProfileFactory.CreateOrthogon();
+            if (type == ConcreteSectionType.ORTHO) return ConcreteProfileFactory.CreateOrthogon();
             else
-                if (type == ConcreteSectionType.Tau) return ConcreteProfileFactory.CreateTau();
-                else if (type == ConcreteSectionType.Circular) return ConcreteProfileFactory.CreateCirc();
+                if (type == ConcreteSectionType.TAU) return ConcreteProfileFactory.CreateTau();
+                else if (type == ConcreteSectionType.CIRC) return ConcreteProfileFactory.CreateCirc();
                 else return ConcreteProfileFactory.CreateOrthogon();
         }
 
