@@ -363,6 +363,9 @@ namespace PelraNex
 			return null ;
 		}
 
+        public bool SaveDocumentToNewFile(string fullName) => SaveDocumentToNewFile(fullName, new object[0], new string[0]);
+        public bool SaveDocument() => SaveDocument(new object[0], new string[0]);
+
         public virtual bool SaveDocumentToNewFile(string fullName, object[] inVStates, string[] inVStateKeys)
         {
             int pathEndIndex = fullName.LastIndexOf("\\");
