@@ -50,5 +50,29 @@ namespace BowstringPRO.Tests
                 File.Delete(file);
             }
         }
+        [Fact]
+        public void SteelYieldStrengthFallsWithThicknessFromTheShippedDatabase()
+        {
+            Assert.Equal(355.0, DatabaseFacade.Instance.GetSteel_fy("S355", 16.0));
+            Assert.Equal(345.0, DatabaseFacade.Instance.GetSteel_fy("S355", 16.5));
+            Assert.Equal(265.0, DatabaseFacade.Instance.GetSteel_fy("S355", 300.0));
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNoDocumentGivesAMessageAndNoDocument()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".amb");
+            File.WriteAllText(file, "not a bridge");
+            try
+            {
+                DocumentBase opened;
+                Assert.NotNull(NewApp().OpenDocument(file, out opened));
+                Assert.Null(opened);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
