@@ -12,7 +12,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_HANGER_TYPE { VERTICAL, RADIAL, FAN, TRUSS, NETWORK }
 
-	public enum BP_CB_KIND { Steel, Composite, Filler };
+	public enum BP_CB_KIND { Steel, Composite, Filler, NONE };
 
 	public enum TERRAIN_CATEGORY { O, I, II, III, IV }
 
@@ -29,9 +29,9 @@ namespace BowStringApp.Struct
 
 	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE }
 
-	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE }
+	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE }
 
-	public enum BP_BRACE_STYLE { X, I, K, XI, KI }
+	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE }
 
 	/// <summary>
 	/// OK must stay first, so the default value of this enum means no error; each other member
@@ -112,4 +112,14 @@ namespace BowStringApp.Quake
 	/// Ground categories A to E for seismic analysis.
 	/// </summary>
 	public enum QUAKE_GROUND_CATEGORY { A, B, C, D, E }
+
+	/// <summary>
+	/// Hanger arrangements shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_HAN_TYPE { BP_HA_VER, BP_HA_VI, BP_HA_VIP, BP_HA_MI, BP_HA_K }
+
+	/// <summary>
+	/// Dewatering bar layouts shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_BARLAYOUT { A, B, C, D, E }
 }

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using BowStringApp;
+using PelraNex;
+using PelraNex.Database_Access;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 001/022: a new bridge document, saved with BinaryFormatter and opened again (jobs J01-J03).
+    public class BridgeDocumentTests
+    {
+        static BridgeDocumentTests()
+        {
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+        }
+
+        static BowStringApplication NewApp()
+        {
+            return new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+        }
+
+        [Fact]
+        public void NewDocumentSavedAndOpenedKeepsItsBridgeAndProject()
+        {
+            BowStringApplication app = NewApp();
+            app.NewDocument();
+            BowStringDocument doc = (BowStringDocument)app.Document;
+            doc.Project_Name = "Tied arch over the Vistula";
+            int sections = doc.Construction.Sections.Count;
+            int materials = doc.Construction.Materials.Count;
+            Assert.True(doc.Construction.Root.NumberOfChildren > 0);
+
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".amb");
+            try
+            {
+                Assert.True(app.SaveDocumentToNewFile(file));
+
+                BowStringApplication other = NewApp();
+                DocumentBase opened;
+                Assert.Null(other.OpenDocument(file, out opened));
+                BowStringDocument back = (BowStringDocument)opened;
+                Assert.Equal("Tied arch over the Vistula", back.Project_Name);
+                Assert.Equal(sections, back.Construction.Sections.Count);
+                Assert.Equal(materials, back.Construction.Materials.Count);
+                Assert.Equal(doc.Construction.Root.NumberOfChildren, back.Construction.Root.NumberOfChildren);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+        [Fact]
+        public void SteelYieldStrengthFallsWithThicknessFromTheShippedDatabase()
+        {
+            Assert.Equal(355.0, DatabaseFacade.Instance.GetSteel_fy("S355", 16.0));
+            Assert.Equal(345.0, DatabaseFacade.Instance.GetSteel_fy("S355", 16.5));
+            Assert.Equal(265.0, DatabaseFacade.Instance.GetSteel_fy("S355", 300.0));
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNoDocumentGivesAMessageAndNoDocument()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".amb");
+            File.WriteAllText(file, "not a bridge");
+            try
+            {
+                DocumentBase opened;
+                Assert.NotNull(NewApp().OpenDocument(file, out opened));
+                Assert.Null(opened);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
