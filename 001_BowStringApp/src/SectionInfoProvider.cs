@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CCES;
 
 namespace BowStringApp
 {
@@ -9,7 +8,9 @@ namespace BowStringApp
     public enum SECTION_TYPE
     {
         STANDARD,
-        WELDED
+        WELDED,
+        // A profile that cannot vary along its member.
+        CONSTANT
     }
 
 
