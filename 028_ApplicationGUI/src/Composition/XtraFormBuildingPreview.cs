@@ -2,25 +2,16 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using DevExpress.Utils.Win;
 
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views;
-using DevExpress.XtraGrid.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Blending;
-using DevExpress.XtraGrid.Filter;
-using DevExpress.XtraGrid.Scrolling;
-using DevExpress.XtraGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Commands;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking;
 
 using PassiveView;

@@ -6,17 +6,13 @@ using System.Windows.Forms;
 using PassiveView.Results;
 using PassiveView;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using CalveVia;
 using System.Threading;
 using ApplicationGUI.Properties;
-using ApplicationGUI.Main;
 using System.Drawing.Printing;
 using DevExpress.XtraGrid.Columns;
-using ApplicationGUI.XtraForms.Database;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using PassiveView.Rhino;
 namespace ApplicationGUI.Results
 {
 	/// <summary>

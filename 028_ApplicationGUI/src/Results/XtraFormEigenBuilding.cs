@@ -6,18 +6,14 @@ using System.Threading;
 using DevExpress.XtraEditors;
 
 using PassiveView;
-using PassiveView.Request_Event;
 using PassiveView.Results;
-using PassiveView.Context;
 using PassiveView.Workplane;
 
 using DrawArea;
-using ApplicationGUI.Common;
 using ApplicationGUI.WorkSpace;
 using DevExpress.XtraBars.Docking;
 using PelraNex;
 using TP_Common;
-using devDept.Eyeshot.Entities;
 
 namespace ApplicationGUI.Results
 {

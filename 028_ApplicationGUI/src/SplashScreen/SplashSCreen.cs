@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
 using Microsoft.Win32;
 

@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using CalveVia;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 
 using BowStringApp;
 using BowStringApp.Struct;
-using BowStringApp.StaticAnalysis;
 using PassiveView.Composition;
 using CS_Exports;
 

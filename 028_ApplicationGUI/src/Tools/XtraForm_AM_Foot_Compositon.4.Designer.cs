@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using PassiveView;
-using MVPPglView;
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -10,7 +9,6 @@ using PelraNex;
 using CS_Exports;
 using TP_Common;
 using DevExpress.XtraGrid;
-using PassiveView.OM.Auxilliary;
 using PassiveView.Composition;
 
 

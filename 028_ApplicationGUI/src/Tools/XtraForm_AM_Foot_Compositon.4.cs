@@ -14,9 +14,6 @@ using CS_Exports;
 using System.IO;
 using BowStringApp.Struct;
 using DrawArea;
-using PassiveView.Analysis;
-using MetaControls.Views;
-using Comb.Types;
 
 namespace ApplicationGUI.Tools
 {

@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PassiveView;
 
-using BasicOperations;
+using CalveVia;
 using CS_Exports;
-using Kernel;
 
 using PassiveView.Composition;
 using BuildingApp;
@@ -16,11 +15,6 @@ namespace ApplicationGUI.Tools
 	public partial class XtraForm_AM_Foot_Compositon :  DevExpress.XtraEditors.XtraForm, AMFoot_DataForm
 	{
 		#region Variables
-		/// <summary>
-		/// Holds the designer-created components; stays null when the designer added none, which is
-		/// why Dispose checks it.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
 		#endregion
 
 		#region Constructors

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using MVPPglView.Forms;
 using PassiveView.Composition;
 
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace ApplicationGUI.Tools
 {

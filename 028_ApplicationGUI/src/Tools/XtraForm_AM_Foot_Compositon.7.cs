@@ -11,12 +11,8 @@ using DevExpress.XtraLayout;
 
 using PassiveView;
 using PassiveView.Composition;
-using PassiveView.Report;
 using PassiveView.Tools;
-using PassiveView.Tools.Definitions;
 
-using OOM.Exceptions;
-using Commons.Util;
 
 namespace ApplicationGUI.Tools
 {

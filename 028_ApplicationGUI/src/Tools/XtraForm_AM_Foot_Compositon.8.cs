@@ -1,13 +1,10 @@
 using System;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.State;
-using DevExpress.XtraScheduler.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
 
-using DevExpress.XtraEditors.Drawing;
 
 using System.ComponentModel;
 using DevExpress.XtraEditors;
@@ -28,48 +25,29 @@ using static PassiveView.Composition.AM_Foot_DataVco;
 using static PassiveView.Composition.AM_DataVco;
 
 // A2. Graffes
-using CalveVia.Loads;
-using CalveVia.MechanicalObjects;
-using CalveVia.Sections;
 
 // A3. Analysis 
 using CS_Exports;
 
 using PelraNex;
-using PelraNex.ApplicationManager;
-using PelraNex.ProjectManager;
 
 // A5. Animation Dessin
 using DrawArea;
 using AnalysisManagement;
-using AnalysisManagement.FrameEnvironment;
-using AnalysisManagement.Environments;
-using SkinProject1;
-using PelraNex.Persistence;
 
-using AMKernel_Aux1;
 
 
 using BowstringStaticAnalysis;
-using AnalysisManagementKernel.ApplicationManager;
 using TP_Common;
 
-using AnalysisManagementKernel.Models;
 
 
-using SM_ArchCalculations;
 
-using AM_Fenetre_Arbres;
 using devDept.Eyeshot;
-using devDept.Geometry;
-using Building_MechanicalObjects;
-using BowstringStaticAnalysis.Models;
 
 
-using PassiveView.AM_DataVco;
 using ApplicationGUI;
 
-using BowSignatureApp;
 
 namespace ApplicationGUI.Tools
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Repository;
 
 using PassiveView.Composition;
 using PassiveView;
-using CCES.Tools.Analysis.BasicOperations;
 
 namespace ApplicationGUI.Tools
 {

@@ -5,9 +5,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 
 using DevExpress.XtraEditors.Controls;
-using VerticalGridRow = DevExpress.XtraVerticalGrid.Rows.Row;
-using CategoryRow = DevExpress.XtraVerticalGrid.Rows.CategoryRow;
-using EditorRow = DevExpress.XtraVerticalGrid.Rows.EditorRow;
 
 using DevExpress.XtraEditors;
 using PassiveView.Composition;

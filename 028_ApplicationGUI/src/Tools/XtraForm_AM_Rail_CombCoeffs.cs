@@ -4,18 +4,8 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using System.Data.OleDb;
 using TypeDefinitions;
-using Common;
-using CommonExcel;
 using DevExpress.XtraEditors.Controls;
-using Common.Properties;
-using PelraNexBasics;
-using ADBF = AnalysisDefinitionBaseFunctions;
-using CS_BasicFunctions;
-using CS_ReinforcementBasicFunctions;
-using AnalysisManagementKernel.Interaction;
-using BOL = BridgeObjectsLocation;
 using DevExpress.XtraGrid.Views.Grid;
-using SB = StringTables;
 
 namespace ApplicationGUI.Tools {
     public partial class XtraForm_AM_Rail_CombCoeffs : DevExpress.XtraEditors.XtraForm, AM_Rail_CombCoeffs_DataForm, PassiveView.Composition.AM_Rail_CombCoeffs_DataVco, PassiveView.IModelVco, IApplicationForm {

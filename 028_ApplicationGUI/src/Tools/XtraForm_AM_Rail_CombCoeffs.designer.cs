@@ -4,7 +4,6 @@ namespace ApplicationGUI.Tools {
   using DevExpress.XtraTreeList;
   using PassiveView;
   using PassiveView.Composition;
-  using UtilityLibrary;
 
   public partial class XtraForm_AM_Rail_CombCoeffs : DevExpress.XtraEditors.XtraForm, IApplicationForm {
     System.Windows.Forms.DialogResult IApplicationForm.ShowDialog() {

@@ -1,5 +1,4 @@
 using PassiveView.Composition;
-using PassiveView.Analysis;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,9 +1,5 @@
 #region Using directives
 
-using Application.AnalysisObjectModule;
-using CCM_Bridges;
-using CS_AnalysisOptionsControls;
-using CS_OptionsControlsAnal_Loads;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using PassiveView.Composition;

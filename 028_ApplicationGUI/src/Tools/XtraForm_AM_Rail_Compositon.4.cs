@@ -9,11 +9,8 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 
 using PassiveView;
-using PassiveView.Analysis;
-using PassiveView.Inputs;
 using PassiveView.Composition;
 
-using BowstringApp;
 
 using BuildingApp;
 

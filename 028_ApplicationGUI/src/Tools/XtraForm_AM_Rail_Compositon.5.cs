@@ -2,21 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using VELVORIX.BowstringSteelTruss.Dynamics;
-using VELVORIX.SectionManagement;
 using CalveVia;
 using PelraNex;
 using DevExpress.XtraEditors;
 using PassiveView;
 using PassiveView.ApplicationManagement.Section;
 using PassiveView.Composition;
-using PassiveView.PartList;
 using TP_Common;
-using Expression=TP_Common.Expression;
 using System.IO;
-using DevExpress.XtraVerticalGrid.Rows;
 using BowStringApp.Struct;
-using PassiveView.ApplicationManagement;
 using System.Diagnostics.Contracts;
 
 

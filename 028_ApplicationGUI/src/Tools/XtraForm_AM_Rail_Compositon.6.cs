@@ -3,25 +3,16 @@ using System.Data;
 using System.Windows.Forms;
 using BowstringStaticAnalysis;
 
-using BowstringStaticAnalysis.Properties;
-using AMRail;
-using MessageInfo;
 using CS_Exports;
 using BuildingApp;
 using AnalysisManagement;
 
 using ApplicationGUI;
 using ApplicationGUI.Tools;
-using MVPPglView.Properties;
-using MVPPglView.Command;
 using CalveVia;
 using PassiveView.Composition;
-using MVPPglView;
 
-using AMRail_API;
 
-using MathCore;
-using Infrastructure;
 
 namespace ApplicationGUI.Tools
 {	

@@ -9,14 +9,6 @@ using System.Drawing.Printing;
 using System.Data;
 using System.Data.SqlClient;
 
-using BridgeAnalysisDemo.AnalysisManagement.Composition;
-using BridgeAnalysisDemo.AnalysisManagement;
-using BridgeAnalysisDemo.Applications.Outline_Data.View;
-using BridgeAnalysisDemo.AnalysisManagement.Model;
-using BridgeAnalysisDemo.Global_Items;
-using BridgeAnalysisDemo.Analysis_Management.View;
-using BridgeAnalysisDemo.Analysis_Management.Model;
-using BridgeAnalysisDemo.Applications.Outline_Presentation;
 
 namespace ApplicationGUI.Tools
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using BridgeAppGeneral;
 using PassiveView.Composition;
 using PassiveView;
 using System.Collections.Generic;
@@ -519,106 +518,9 @@ namespace ApplicationGUI.Tools
 
 		#endregion		
 
-		/// <summary>
-		/// MdiParent is looked up by form name and is null when that form is not open. After the
-		/// designer has built the controls, the lookup tables map combo texts to enums, and the
-		/// getters and setters rely on these exact texts.
-		/// </summary>
-		public XtraForm_AM_Rail_Compositon()
-		{
-			MdiParent = Application.OpenForms["ApplicationGUI.MdiForm1"];
-			InitializeComponent();
 
-            hangerTypeToEnum = new Hashtable();
-            hangerTypeToEnum.Add("CS 2D", hanger_type_enum.Hanger_Type_CS);
-            hangerTypeToEnum.Add("C2 3D",hanger_type_enum.Hanger_Type_C2);
-            hangerTypeToEnum.Add("Single", hanger_type_enum.LS_Type_Single);
-            hangerTypeToEnum.Add("Double", hanger_type_enum.LS_Type_Double);
-            hangerTypeToEnum.Add("C", hanger_type_enum.LS_Type_C);
 
-            cbTypeToEnum = new Hashtable();
-            cbTypeToEnum.Add("I",crossbeam_type_enum.Crossbeam_I);
-            cbTypeToEnum.Add("Π",crossbeam_type_enum.Crossbeam_Pi);
 
-            cbKindToEnum = new Hashtable();
-            cbKindToEnum.Add("Single", crossbeam_arrangement_enum.singlebeam);
-            cbKindToEnum.Add("Polygonal", crossbeam_arrangement_enum.polygonalbeams);
-            cbKindToEnum.Add("Lattice", crossbeam_arrangement_enum.latticebeams);
-
-            braceTypeToEnum = new Hashtable();
-            // Several keys share one enum value. Reading maps each text to its type, but writing
-            // back through getFirstItem may select any of the shared keys.
-            braceTypeToEnum.Add("1", brace_type_enum.Brace_Type_X);
-            braceTypeToEnum.Add("2", brace_type_enum.Brace_Type_X);
-            braceTypeToEnum.Add("3", brace_type_enum.Brace_Type_K);
-            braceTypeToEnum.Add("4", brace_type_enum.Brace_Type_X);
-            braceTypeToEnum.Add("5", brace_type_enum.Brace_Type_K);
-            braceTypeToEnum.Add("6", brace_type_enum.Brace_Type_IK);
-            braceTypeToEnum.Add("7", brace_type_enum.Brace_Type_IK);
-
-            braceStyleToEnum = new Hashtable();
-            braceStyleToEnum.Add("fixed", brace_arrangement_enum.fixed_bracing);
-            braceStyleToEnum.Add("free", brace_arrangement_enum.free_bracing);
-            // The mixed arrangement is stored under the text "I".
-            braceStyleToEnum.Add("I",brace_arrangement_enum.mixed_bracing);
-
-            ldsTypeToEnum = new Hashtable();
-            ldsTypeToEnum.Add("On the deck", LDS_layouts_enum.On_the_deck);
-            ldsTypeToEnum.Add("On both sides", LDS_layouts_enum.On_both_sides);
-            ldsTypeToEnum.Add("In the middle", LDS_layouts_enum.In_the_middle);
-
-            // The section setters only refresh description labels. Before setDataModel the model
-            // is null, so every label gets an empty string here.
-            TieSection = new Guid();
-            ArchSection = new Guid();
-            TieSectionS = new Guid();
-            ArchSectionS = new Guid();
-            CBSection = new Guid();
-            ECBSection = new Guid();
-            HangerSection = new Guid();
-            BraceSection = new Guid();
-            // Yield strength by plate thickness. Each key is the lower bound of a thickness band,
-            // and the keys must stay ascending to match the nested bands in
-            // comboBoxEdit_mat_arch_SelectedIndexChanged. Values stay at 355 up to 80, then fall
-            // to 340 and 335 at the two largest bounds.
-            m_list_Fy = new Dictionary<double, double>();
-
-            m_list_Fy.Add(0.0, 355.0);
-            m_list_Fy.Add(16.0, 355.0);
-            m_list_Fy.Add(40.0, 355.0);
-            m_list_Fy.Add(80.0, 355.0);
-            m_list_Fy.Add(120.0, 340.0);
-            m_list_Fy.Add(200.0, 335.0);
-		}
-
-        /// <summary>
-        /// The same brace section description is written to all three brace labels.
-        /// </summary>
-        public Guid BraceSection
-        {
-            set
-            {
-                labelControl_BraceSection2.Text = getSectionDescription(value);
-                labelControl_BraceSection3.Text = getSectionDescription(value);
-                labelControl_BraceSection33.Text = getSectionDescription(value);
-            }
-        }
-
-        public Guid ArchSection
-        {
-            set
-            {
-                labelControl_aa_cs.Text = getSectionDescription(value);
-            }
-        }
-
-        public Guid TieSection
-        {
-            set
-            {
-                labelControl16.Text = getSectionDescription(value);
-            }
-        }
 
         public Guid ArchSectionS
         {
@@ -636,29 +538,8 @@ namespace ApplicationGUI.Tools
             }
         }
 
-        public Guid HangerSection
-        {
-            set
-            {
-                labelControl133.Text = getSectionDescription(value);                
-            }
-        }
 
-        public Guid CBSection
-        {
-            set
-            {
-                labelControl27.Text = getSectionDescription(value);
-            }
-        }
 
-        public Guid ECBSection
-        {
-            set
-            {
-                labelControl26.Text = getSectionDescription(value);
-            }
-        }
 
         FormUnits XtraForm_AMGeom_UnitsDlg;
 
@@ -1687,13 +1568,6 @@ namespace ApplicationGUI.Tools
         }
         #endregion
 
-        /// <summary>
-        /// Closing is the only action here. Nothing is saved by this handler itself.
-        /// </summary>
-        private void simpleButton_Save_Exit_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
 
         /// <summary>
         /// These write-only members accept and ignore the eccentricity flags.
@@ -1774,104 +1648,8 @@ namespace ApplicationGUI.Tools
 
         }
 
-        /// <summary>
-        /// The descriptions follow the arrangement stored in the model, not the new combo
-        /// selection. The model must therefore be updated before this fires, or the text shows the
-        /// previous state. Without a model nothing changes.
-        /// </summary>
-        private void comboBoxEdit_brace_arrangement_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (m_data == null)
-                return;
-            if (((AM_DataSet)m_data).m_geom_brace.brace_arrangement == brace_arrangement_enum.fixed_bracing)
-            {
-                spinEdit_Hb.Enabled = false;
-                labelControl113.Enabled = false;
-                labelControl_bracedesc.Text = "";
-                labelControl_bracedesc2.Text = "";
-                labelControl_bracedesc3.Text = "The system is fixed";
-            }
-            else
-            {
-                spinEdit_Hb.Enabled = true;
-                labelControl113.Enabled = true;
-                labelControl_bracedesc.Text = "";
-                labelControl_bracedesc2.Text = "Horizontal part of the brace represented by 		a force of 10 grams/meter of bridge length";
-                labelControl_bracedesc3.Text = "On which the following forces can be added:";
-            }
-        }
 
-        /// <summary>
-        /// These are three independent tests, so an index that matches none of the texts, such as
-        /// -1, leaves the image and enabled states untouched. Unlike the setter above,
-        /// labelControl21 is enabled only for "On both sides".
-        /// </summary>
-        private void comboBoxEdit_DewateringLayout_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (comboBoxEdit_DewateringLayout.SelectedIndex == comboBoxEdit_DewateringLayout.Properties.Items.IndexOf("On the deck"))
-            {
-                pictureEdit_LDS.Image = imageCollection3.Images[3];
-                spinEdit_lds_hfL.Enabled = true;
-                labelControl21.Enabled = false;
-            }
-            if (comboBoxEdit_DewateringLayout.SelectedIndex == comboBoxEdit_DewateringLayout.Properties.Items.IndexOf("On both sides"))
-            {
-                pictureEdit_LDS.Image = imageCollection3.Images[4];
-                spinEdit_lds_hfL.Enabled = false;
-                labelControl21.Enabled = true;
-            }
-            if (comboBoxEdit_DewateringLayout.SelectedIndex == comboBoxEdit_DewateringLayout.Properties.Items.IndexOf("In the middle"))
-            {
-                pictureEdit_LDS.Image = imageCollection3.Images[5];
-                spinEdit_lds_hfL.Enabled = true;
-                labelControl21.Enabled = false;
-            }
 
-        }
-
-        /// <summary>
-        /// Index 0 shows the single sketch A and locks the span, the hanger b and and values, and
-        /// nst. Any other index shows sketches B to E and re-enables the labels. In both branches
-        /// the hanger b and and spin edits stay disabled.
-        /// </summary>
-        private void comboBoxEdit_crossbeam_type_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (comboBoxEdit_crossbeam_type.SelectedIndex == 0)
-            {
-                pictureEdit3.Visible = true;
-                labelControl3.Visible = true;
-                pictureEdit_hanger_A.Visible = true;
-                pictureEdit_hanger_B.Visible = false;
-                pictureEdit_hanger_C.Visible = false;
-                pictureEdit_hanger_D.Visible = false;
-                pictureEdit_hanger_E.Visible = false;
-                labelControl33.Visible = true;
-                labelControl3.Visible = true;
-                spinEdit_hanger_b.Enabled = false;
-                spinEdit_hanger_and.Enabled = false;
-                labelControl38.Enabled = false;
-                labelControl33.Enabled = false;
-                spinEdit_hanger_nst.Enabled = false;
-                spinEdit_geom_Lb.Enabled = false;
-                labelControl12.Enabled = false;
-            }
-            else
-            {
-                spinEdit_hanger_b.Enabled = false;
-                spinEdit_hanger_and.Enabled = false;
-                labelControl3.Visible = false;
-                pictureEdit3.Visible = false;
-                pictureEdit_hanger_A.Visible = false;
-                pictureEdit_hanger_B.Visible = true;
-                pictureEdit_hanger_C.Visible = true;
-                pictureEdit_hanger_D.Visible = true;
-                pictureEdit_hanger_E.Visible = true;
-                labelControl12.Enabled = true;
-                labelControl38.Enabled = true;
-                labelControl33.Enabled = true;
-                labelControl33.Visible = false;
-            }
-        }
 
         private void comboBoxEdit_train_dyn_auto_type_EditValueChanged(object sender, EventArgs e)
         {
@@ -1904,20 +1682,12 @@ namespace ApplicationGUI.Tools
         {
         }
 
-        private void comboBoxEdit_hanger_arrangement_SelectedIndexChanged(object sender, EventArgs e)
-        {
-
-        }
 
         private void groupControl1_CustomPaint(object sender, DevExpress.XtraEditors.Controls.CustomPaintEventArgs e)
         {
 
         }
 
-        private void comboBoxEdit_crossbeam_arrangement_SelectedIndexChanged(object sender, EventArgs e)
-        {
-
-        }
 
         private void comboBoxEdit_brace_arrangement_ParentChanged(object sender, EventArgs e)
         {
@@ -1929,20 +1699,12 @@ namespace ApplicationGUI.Tools
 
         }
 
-        private void comboBoxEdit_brace_type_SelectedIndexChanged(object sender, EventArgs e)
-        {
-
-        }
 
         private void spinEdit_mass_L_sdl2_ValueChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void checkEdit_train_speed_international_CheckedChanged(object sender, EventArgs e)
-        {
-
-        }
 
 		private void comboBoxEdit1_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -2046,325 +1808,40 @@ namespace ApplicationGUI.Tools
             }
         }
 
-        /// <summary>
-        /// Raising an event with no subscriber throws NullReferenceException. The presenter must
-        /// therefore attach every Request event before the user can click. This applies to all the
-        /// click handlers below.
-        /// </summary>
-        private void simpleButton_ArchSectionS_Click(object sender, EventArgs e)
-        {
-            m_RequestArchSectionS(this);
-        }
 
-        private void simpleButton_ArchSection_Click(object sender, EventArgs e)
-        {
-            m_RequestArchSection(this);
-        }
 
-        private void simpleButton_TieSectionS_Click(object sender, EventArgs e)
-        {
-            m_RequestTieSectionS(this);
-        }
 
-        private void simpleButton_TieSection_Click(object sender, EventArgs e)
-        {
-            m_RequestTieSection(this);
-        }
 
-        private void simpleButton_HangerSection_Click(object sender, EventArgs e)
-        {
-            m_RequestHangerSection(this);
-        }
 
-        private void simpleButton_BraceSection_Click(object sender, EventArgs e)
-        {
-            m_RequestBraceSection(this);
-        }
 
-        private void simpleButton_BraceSection2_Click(object sender, EventArgs e)
-        {
-            m_RequestBraceSection2(this);
-        }
 
-        private void simpleButton_BraceSection3_Click(object sender, EventArgs e)
-        {
-            m_RequestBraceSection3(this);
-        }
 
-        private void simpleButton_CBSection_Click(object sender, EventArgs e)
-        {
-            m_RequestCBSection(this);
-        }
 
-        private void simpleButton_ECBSection_Click(object sender, EventArgs e)
-        {
-            m_RequestECBSection(this);
-        }
 
-        /// <summary>
-        /// Enables the constant-section dimensions and their labels together, so that they always
-        /// share one enabled state.
-        /// </summary>
-        private void checkEdit_const_arch_sec_CheckedChanged(object sender, EventArgs e)
-        {
-            if ((Boolean)checkEdit_const_arch_sec.Checked)
-            {
-                spinEdit_aa_cs.Enabled = true;
-                spinEdit_ats.Enabled = true;
-                labelControl18.Enabled = true;
-                labelControl_ats.Enabled = true;
-                labelControl_aa_cs.Enabled = true;
-            }
-            else
-            {
-                spinEdit_aa_cs.Enabled = false;
-                spinEdit_ats.Enabled = false;
-                labelControl18.Enabled = false;
-                labelControl_ats.Enabled = false;
-                labelControl_aa_cs.Enabled = false;
-            }
 
-        }
 
-        /// <summary>
-        /// This handler reads the arch checkbox, so the tie checkbox changes the enabled state only
-        /// through the arch checkbox's current value.
-        /// </summary>
-        private void checkEdit_const_tie_sec_CheckedChanged(object sender, EventArgs e)
-        {
-            if ((Boolean)checkEdit_const_arch_sec.Checked)
-            {
-                spinEdit_aa_cs.Enabled = true;
-                spinEdit_ats.Enabled = true;
-                labelControl18.Enabled = true;
-                labelControl_ats.Enabled = true;
-                labelControl_aa_cs.Enabled = true;
-            }
-            else
-            {
-                spinEdit_aa_cs.Enabled = false;
-                spinEdit_ats.Enabled = false;
-                labelControl18.Enabled = false;
-                labelControl_ats.Enabled = false;
-                labelControl_aa_cs.Enabled = false;
-            }
 
-        }
 
-        private void simpleButton_AdditionalLoads_Click(object sender, EventArgs e)
-        {
-            m_RequestAdditionnalLoads(this);
-        }
 
-        private void simpleButton_Quake_Click(object sender, EventArgs e)
-        {
-            m_RequestQuake(this);
-        }
 
-        private void simpleButton_Wind_Click(object sender, EventArgs e)
-        {
-            m_RequestWind(this);
-        }
 
-        private void simpleButton_dr_hanger_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawHanger(this);
-        }
 
-        private void simpleButton_dr_cb_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawCB(this);
-        }
 
-        private void simpleButton_dr_ecb_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawECB(this);
-        }
 
-        private void simpleButton_dr_archs_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawArchS(this);
-        }
 
-        private void simpleButton_dr_ties_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawTieS(this);
-        }
 
-        private void simpleButton_dr_tie_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawTie(this);
-        }
 
-        private void simpleButton_dr_arch_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawArch(this);
-        }
 
-        private void simpleButton_dr_br_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawBrace(this);
-        }
 
-        private void simpleButton_dr_br2_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawBr2(this);
-        }
 
-        private void simpleButton_dr_br3_Click(object sender, EventArgs e)
-        {
-            m_RequestDrawBr3(this);
-        }
 
-        /// <summary>
-        /// All ten inertia apply buttons raise the same request. The presenter cannot tell which
-        /// member was clicked from this event alone.
-        /// </summary>
-        private void simpleButtonApply_Inert_Tie_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Tie_s_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Arch_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Arch_s_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Cb_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Ecb_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Hang_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Br1_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
 
-        private void simpleButtonApply_Inert_Br2_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
-
-        private void simpleButtonApply_Inert_Br3_Click(object sender, EventArgs e)
-        {
-            m_RequestMaterial_Inert(this);
-        }
-
-        /// <summary>
-        /// Sets m_val_fy from m_val_th for the selected arch material. Each thickness band takes
-        /// the value stored at the lower bound of that band. For example, a thickness of 50 falls
-        /// in the band up to 80 and reads key 40, giving 355. A thickness of 150 falls in the band
-        /// up to 200 and reads key 120, giving 340. Any other material leaves m_val_fy unchanged.
-        /// </summary>
-        private void comboBoxEdit_mat_arch_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (Convert.ToString(comboBoxEdit_mat_arch.SelectedItem) == "S355")
-            {
-                // In this branch the dictionary is indexed with the thickness itself. That works
-                // only when m_val_th is exactly 0.0 or 16.0, because the Dictionary indexer throws
-                // KeyNotFoundException for any other key.
-                if (m_val_th <= 16.0)
-                {
-                    m_val_fy = m_list_Fy[m_val_th];
-                }
-                else
-                {
-                    if (m_val_th <= 40.0)
-                    {
-                        m_val_fy = m_list_Fy[16.0];
-                    }
-                    else
-                    {
-                        if (m_val_th <= 80.0)
-                        {
-                            m_val_fy = m_list_Fy[40.0];
-                        }
-                        else
-                        {
-                            if (m_val_th <= 120.0)
-                            {
-                                m_val_fy = m_list_Fy[80.0];
-                            }
-                            else
-                            {
-                                if (m_val_th <= 200.0)
-                                {
-                                    m_val_fy = m_list_Fy[120.0];
-                                }
-                                else
-                                {
-                                    // Thicknesses above 200 keep the last tabulated value, which
-                                    // is 335.
-                                    m_val_fy = m_list_Fy[200.0];
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            // S460 uses the same bands scaled by 1.05. For example, a thickness of 50 gives 1.05 ×
-            // 355 = 372.75, and a thickness of 150 gives 1.05 × 340 = 357.
-            if (Convert.ToString(comboBoxEdit_mat_arch.SelectedItem) == "S460")
-            {
-                if (m_val_th <= 16.0)
-                {
-                    // The same exact-key rule applies here: only 0.0 or 16.0 are found by the
-                    // indexer.
-                    m_val_fy = 1.05*m_list_Fy[m_val_th];
-                }
-                else
-                {
-                    if (m_val_th <= 40.0)
-                    {
-                        m_val_fy = 1.05*m_list_Fy[16.0];
-                    }
-                    else
-                    {
-                        if (m_val_th <= 80.0)
-                        {
-                            m_val_fy = 1.05*m_list_Fy[40.0];
-                        }
-                        else
-                        {
-                            if (m_val_th <= 120.0)
-                            {
-                                m_val_fy = 1.05*m_list_Fy[80.0];
-                            }
-                            else
-                            {
-                                if (m_val_th <= 200.0)
-                                {
-                                    m_val_fy = 1.05*m_list_Fy[120.0];
-                                }
-                                else
-                                {
-                                    m_val_fy = 1.05*m_list_Fy[200.0];
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-        }
     }
 }

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using TP_Common.e_Interfaces;
 
 namespace ApplicationGUI.Tools
 {

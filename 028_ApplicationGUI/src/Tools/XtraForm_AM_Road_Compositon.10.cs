@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 
 using ApplicationGUI;
-using ApplicationGUI.Instructor;
-using ApplicationGUI.Misc;
-using BasicOperations;
-using CommonObjects;
-using DataConversion;
-using KernelObjects;
+using CalveVia;
 using PassiveView;
 using PassiveView.Composition;
 using DevExpress.XtraLayout;
@@ -15,7 +10,6 @@ using TP_Common;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;

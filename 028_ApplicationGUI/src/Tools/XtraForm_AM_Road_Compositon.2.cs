@@ -13,7 +13,6 @@ using CalveVia;
 using PassiveView.Composition;
 using PassiveView.ApplicationManagement.Section;
 
-using PassiveView.Events;
 using PassiveView;
 
 namespace ApplicationGUI.Tools {
@@ -30,7 +29,6 @@ namespace ApplicationGUI.Tools {
         private bool setf = true;
         private bool icalled = false;
 
-        private System.ComponentModel.IContainer components = null;
 
         public dsSectChars Ds {
             set {

@@ -12,8 +12,6 @@ using BowStringApp.Struct;
 
 using PassiveView;
 using PassiveView.Composition;
-using Presenter.Composition;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 namespace ApplicationGUI.Tools
 {

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using BowString;
-using BowString.Struct;
 using BowStringApp;
 using BowStringApp.Struct;
 using CalveVia;

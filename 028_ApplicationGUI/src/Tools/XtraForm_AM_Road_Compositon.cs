@@ -3,17 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BuildingApp;
-using CCES.AnalysisManagement;
-using CCES.AnalysisManagement.UnitsManagement;
-using CCES.BasicOperations;
-using CCES.SettingsManagement;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
-using MVPPglView.ComboBox;
 using PassiveView.Composition;
 
 using DevExpress.XtraBars;
@@ -575,102 +570,10 @@ namespace ApplicationGUI.Tools
         private SpinEdit spinEdit_brace_abr10;
         private SimpleButton simpleButton_hangerPrestress;
 
-        public XtraForm_AM_Road_Compositon()
-        {
-            //Hashtable for hanger type setting
-            hangerTypeToEnum = new Hashtable();
-
-            // In each table the key is the display text of a combo item and the value is the
-            // integer code kept in the data set. Keys must be unique, because Hashtable.Add throws
-            // on a duplicate.
-            hangerTypeToEnum.Add("None", 0);
-            hangerTypeToEnum.Add("Pendulum", 1);
-            hangerTypeToEnum.Add("Ball", 2);
-            hangerTypeToEnum.Add("Special", 3);
-
-            ldsTypeToEnum = new Hashtable();
-
-            ldsTypeToEnum.Add("Type 1", 0);
-            ldsTypeToEnum.Add("Type 2", 1);
-
-
-            cbTypeToEnum = new Hashtable();
-
-            cbTypeToEnum.Add("0 - No Crossbeam", 0);
-            cbTypeToEnum.Add("1 - Single Cross Beam", 1);
-            cbTypeToEnum.Add("2 - Double Cross Beam", 2);
-
-            cbKindToEnum = new Hashtable();
-
-            cbKindToEnum.Add("IsBeam_0", 0);
-            cbKindToEnum.Add("IsTruss_1", 1);
-            cbKindToEnum.Add("IsBox_2", 2);
-            
-            braceTypeToEnum = new Hashtable();
-
-            braceTypeToEnum.Add("Lower", 0);
-            braceTypeToEnum.Add("Upper", 1);
-            braceTypeToEnum.Add("None", 2);
-
-            braceStyleToEnum = new Hashtable();
-
-            braceStyleToEnum.Add("Fixed_Truss", 0);
-            braceStyleToEnum.Add("Free_Truss", 1);
-            braceStyleToEnum.Add("Truss", 2);
-			
-            brClassTypeToEnum = new Hashtable();
-            brClassTypeToEnum.Add("Motorway", 0);
-            brClassTypeToEnum.Add("Single Carriageway", 1);
-
-            //Le trafic
-            trafficDirTypeToEnum = new Hashtable();
-            trafficDirTypeToEnum.Add("2 Way 2 Lanes", 0);
-            trafficDirTypeToEnum.Add("2 Way 4 Lanes", 1);
-            // Codes are not in display order, so code 4 sits between 1 and 2. Look codes up by key
-            // and never by position.
-            trafficDirTypeToEnum.Add("2 Way Nx2 Lanes", 4);
-            trafficDirTypeToEnum.Add("1 Way 2 Lanes", 2);
-            trafficDirTypeToEnum.Add("1 Way 3 Lanes", 3);
-            trafficDirTypeToEnum.Add("1 Way Nx3 Lanes", 5);
-            //Le trafic de fatigue
-            fattrafficDirTypeToEnum = new Hashtable();
-            fattrafficDirTypeToEnum.Add("Left & Right", 0);
-            fattrafficDirTypeToEnum.Add("Right", 1);
-            fattrafficDirTypeToEnum.Add("Left", 2);
-
-            // Keys are the selectable yield strengths. Grades up to 315 map to 0 and grades from
-            // 355 upward map to 500.
-            m_list_Fy = new Dictionary<double, double>
-                                                {
-                                                {235, 0}, 
-                                                {275, 0}, 
-                                                {315, 0}, 
-                                                {355, 500}, 
-                                                {420, 500},
-                                                {460, 500},
-                                                {480, 500},
-                                                {550, 500},
-                                                {690, 500},
-                                                };
-            // The default yield strength is the lowest key in m_list_Fy.
-            m_val_fy = 235;
-            m_val_th = 0;
-
-            InitializeComponent();
-
-        }
 #region IApplicationForm Membres
 	#region Data (Gestion des données)
 
         // Aps Data source for passive view
-        public AM_DataSet Data
-        {
-            get { return m_data; }
-            // Setting Data refills every control from the new data set at once. Any edits not yet
-            // passed to ApplyData are lost. The value must not be null, and each indexed member
-            // read below must have an element at index 0.
-            set { m_data = value; adjustAllValues(); }
-        }
 
         private void adjustAllValues()
         {

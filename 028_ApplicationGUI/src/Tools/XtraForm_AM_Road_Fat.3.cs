@@ -1,24 +1,13 @@
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
 using ApplicationGUI.Properties;
-using Developers;
 using DevExpress.XtraEditors;
 using PassiveView;
 using PassiveView.Composition;
-using BasicOperations.CodeCollections;
-using CCES.BasicOperations.CodeCollections;
-using CCES.CS_Exports;
-using CCES.Kernel;
-using CCES.TP_CodeCollections;
-using CalveVia.CodeCollections;
-using CalveVia.FileManagement;
-using CalveVia.ImportExportReporting;
 using CS_Exports;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using C1.Win.C1Chart;
 
 namespace ApplicationGUI.Tools

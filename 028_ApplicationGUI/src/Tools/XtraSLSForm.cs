@@ -4,10 +4,7 @@ using System.Windows.Forms;
 namespace ApplicationGUI.Tools
 {
 	using Application_Inlosningselement.GUI.Composition;
-	using ApplicationGUI.ApplicationDB;
-	using ApplicationGUI.GUIComponents;
 	using System.ComponentModel;
-	using ApplicationGUI.DRG;
 
 	/// <summary>
 	/// Passive view for the serviceability inputs: it exposes raw values and change events and

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Drawing;
 using PassiveView;
 using PassiveView.ApplicationManagement.Section;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using PassiveView;
-using PassiveView.ApplicationManagement;
 using PassiveView.ApplicationManagement.Section;
 
 namespace ApplicationGUI.ApplicationForms.Section.Beams {

@@ -7,9 +7,7 @@ using CalveVia;
 using PassiveView.StructuralForms;
 using PassiveView;
 using BasicEnums;
-using VELVORIX_Exports;
 using BowstringStaticAnalysis;
-using PassiveView.ApplicationForms.Structural.StaticAnalysis.Forms;
 using AnalysisManagementKernel;
 
 namespace ApplicationGUI.ApplicationForms.Structural.Arch

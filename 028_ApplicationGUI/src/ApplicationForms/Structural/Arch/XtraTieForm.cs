@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using PassiveView;
 using PassiveView.StructuralForms;
-using PassiveView.ApplicationManagement;
 using PassiveView.ApplicationManagement.Structural;
 using CalveVia;
 using DevExpress.Utils;

@@ -390,47 +390,47 @@ namespace ApplicationGUI.ApplicationForms.Structural.Beam
                 m_silent = false;
             }
         }
-        public CalveVia.BasicEnums.BEAM_TYPE BeamType
+        public BasicEnums.BEAM_TYPE BeamType
         {
             get
             {
                 // Index 0 means primary and any other index means secondary, so an unselected
                 // group (index -1) reads as SECONDARY.
-                return (this.radioGroupPrSec.SelectedIndex == 0 ? CalveVia.BasicEnums.BEAM_TYPE.PRIMARY : CalveVia.BasicEnums.BEAM_TYPE.SECONDARY);
+                return (this.radioGroupPrSec.SelectedIndex == 0 ? BasicEnums.BEAM_TYPE.PRIMARY : BasicEnums.BEAM_TYPE.SECONDARY);
             }
             set
             {
                 m_silent = true;
                 // Any value other than PRIMARY selects index 1, the secondary item.
-                this.radioGroupPrSec.SelectedIndex = (value == CalveVia.BasicEnums.BEAM_TYPE.PRIMARY ? 0 : 1);
+                this.radioGroupPrSec.SelectedIndex = (value == BasicEnums.BEAM_TYPE.PRIMARY ? 0 : 1);
                 m_silent = false;
             }
         }
-        public CalveVia.BasicEnums.CONSTRAINT_TYPE StartConstraint
+        public BasicEnums.CONSTRAINT_TYPE StartConstraint
         {
             get
             {
                 // Index 0 is fixed and anything else, including no selection, reads as PINNED.
-                return (this.radioGroup1.SelectedIndex == 0 ? CalveVia.BasicEnums.CONSTRAINT_TYPE.FIXED : CalveVia.BasicEnums.CONSTRAINT_TYPE.PINNED);
+                return (this.radioGroup1.SelectedIndex == 0 ? BasicEnums.CONSTRAINT_TYPE.FIXED : BasicEnums.CONSTRAINT_TYPE.PINNED);
             }
             set
             {
                 m_silent = true;
                 // Any value other than FIXED selects the pinned item.
-                this.radioGroup1.SelectedIndex = (value == CalveVia.BasicEnums.CONSTRAINT_TYPE.FIXED ? 0 : 1);
+                this.radioGroup1.SelectedIndex = (value == BasicEnums.CONSTRAINT_TYPE.FIXED ? 0 : 1);
                 m_silent = false;
             }
         }
-        public CalveVia.BasicEnums.CONSTRAINT_TYPE EndConstraint
+        public BasicEnums.CONSTRAINT_TYPE EndConstraint
         {
             get
             {
-                return (this.radioGroup2.SelectedIndex == 0 ? CalveVia.BasicEnums.CONSTRAINT_TYPE.FIXED : CalveVia.BasicEnums.CONSTRAINT_TYPE.PINNED);
+                return (this.radioGroup2.SelectedIndex == 0 ? BasicEnums.CONSTRAINT_TYPE.FIXED : BasicEnums.CONSTRAINT_TYPE.PINNED);
             }
             set
             {
                 m_silent = true;
-                this.radioGroup2.SelectedIndex = (value == CalveVia.BasicEnums.CONSTRAINT_TYPE.FIXED ? 0 : 1);
+                this.radioGroup2.SelectedIndex = (value == BasicEnums.CONSTRAINT_TYPE.FIXED ? 0 : 1);
                 m_silent = false;
             }
         }

@@ -4,12 +4,8 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using ApplicationGUI.BaseOperations;
 using ApplicationGUI.ApplicationForms;
-using ApplicationGUI.BaseOperations.UIUtilities;
 
-using ot = DALVOVIO.TP_Operation.VELVORIX_Otl;
-using engine = DALVOVIO.TP_Operation.VELVORIX_Engine;
 using PassiveView;
 using PassiveView.StructuralForms;
 
