@@ -6,7 +6,6 @@ using System.Reflection ;
 using System.Resources ;
 
 using PelraNex.Database_Access ;
-using CalveVia.ConfigurationAdapter ;
 
 namespace PelraNex
 {
@@ -363,6 +362,9 @@ namespace PelraNex
 			WorkingFilePath = workpath ;
 			return null ;
 		}
+
+        public bool SaveDocumentToNewFile(string fullName) => SaveDocumentToNewFile(fullName, new object[0], new string[0]);
+        public bool SaveDocument() => SaveDocument(new object[0], new string[0]);
 
         public virtual bool SaveDocumentToNewFile(string fullName, object[] inVStates, string[] inVStateKeys)
         {
