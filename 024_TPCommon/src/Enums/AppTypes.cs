@@ -45,14 +45,15 @@ namespace TP_Common.Enums
         public enum ResultTypes
         {
             /// <summary>
-            /// None is -1 so that the valid result types stay at 0..4.
+            /// None is -1 so that the valid result types stay at 0..5.
             /// </summary>
             None = -1,
             Deflections = 0,
             Reactions = 1,
             AxialForces = 2,
             SLS = 3,
-            ULS = 4
+            ULS = 4,
+            MoC = 5
         }
 
         /// <summary>
@@ -183,7 +184,8 @@ namespace TP_Common.Enums
             SNOW,
             DIS_START,
             DIS_MID,
-            DIS_END
+            DIS_END,
+            Off
         }
 
         public enum RenderType

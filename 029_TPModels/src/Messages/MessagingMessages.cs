@@ -28,7 +28,7 @@ namespace TP_Models.Messages
         {
             Reset = reset;
 
-            RenderMode = AppTypes.RenderType.Skeleton;
+            RenderMode = AppTypes.RenderType.STRUCTURE;
             LoadsMode = AppTypes.LoadTypes.Off;
             ResultsMode = AppTypes.ResultTypes.MoC;
         }
@@ -37,7 +37,7 @@ namespace TP_Models.Messages
         {
             Reset = false;
 
-            RenderMode = AppTypes.RenderType.Skeleton;
+            RenderMode = AppTypes.RenderType.STRUCTURE;
             LoadsMode = AppTypes.LoadTypes.Off;
             ResultsMode = AppTypes.ResultTypes.MoC;
         }
@@ -72,17 +72,17 @@ namespace TP_Models.Messages
         {
             switch (renderMode)
             {
-                case AppTypes.RenderType.Skeleton:
+                case AppTypes.RenderType.STRUCTURE:
                     RenderMode = renderMode;
                     LoadsMode = AppTypes.LoadTypes.Off;
                     ResultsMode = AppTypes.ResultTypes.MoC;
                     break;
-                case AppTypes.RenderType.Loads:
+                case AppTypes.RenderType.LOADS:
                     RenderMode = renderMode;
                     LoadsMode = loadsMode;
                     ResultsMode = AppTypes.ResultTypes.MoC;
                     break;
-                case AppTypes.RenderType.Results:
+                case AppTypes.RenderType.RESULTS:
                     RenderMode = renderMode;
                     LoadsMode = loadsMode;
                     ResultsMode = resMode;

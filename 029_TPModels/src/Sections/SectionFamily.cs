@@ -20,8 +20,8 @@ namespace TP_Models.Sections
         {
             // Default values
             Name = string.Empty;
-            Type = AppTypes.SectionTypes.ISection;
-            Orientation = AppTypes.SecOrientation.Deg0;
+            Type = AppTypes.SectionTypes.I;
+            Orientation = AppTypes.SecOrientation.STRONG;
             iStandard = Defaults.DEF_S;
             Curve = Defaults.DEF_CURVE;
             Label = Defaults.DEF_LABEL;
@@ -41,7 +41,7 @@ namespace TP_Models.Sections
         /// <summary>
         /// Any type other than ISection gives "2L".
         /// </summary>
-        public string SerialName { get => (Type == AppTypes.SectionTypes.ISection) ? "I" : "2L"; }
+        public string SerialName { get => (Type == AppTypes.SectionTypes.I) ? "I" : "2L"; }
         public AppTypes.SectionTypes Type { get; set; }
         public AppTypes.SecOrientation Orientation { get; set; }
 
