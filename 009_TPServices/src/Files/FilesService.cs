@@ -107,7 +107,7 @@ namespace TP_Services.Files
         /// <summary>
         /// Static, so a change made through any instance applies to all of them.
         /// </summary>
-        private static string updateFileURI = @"https://updates.example/Bowstring/update.txt";
+        private static string updateFileURI = Properties.Settings.Default.UpdateFileUri;
 
         public string GetUpdateFileUri()
         {

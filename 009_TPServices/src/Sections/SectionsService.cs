@@ -60,9 +60,9 @@ namespace TP_Services.Sections
             // as IPE.
             switch (secType)
             {
-                case AppTypes.SectionTypes.Angle:
+                case AppTypes.SectionTypes.DOUBLE_L:
                     return this.m_SectionsMan.GetLCatalogues(removeSpaces);
-                case AppTypes.SectionTypes.IPE:
+                case AppTypes.SectionTypes.I:
                     return this.m_SectionsMan.GetICatalogues(removeSpaces);
             }
 
@@ -255,16 +255,16 @@ namespace TP_Services.Sections
             {
                 double attrValue = -1.0;
                 // A positive beta swaps the IRy and Iy names, so the other axis value is read.
-                if (beta > 0 && (attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.IRy]) ||
+                if (beta > 0 && (attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Iz]) ||
                   attrName == TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Iy]))
                 {
-                    if (attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.IRy]))
+                    if (attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Iz]))
                     {
                         attrName = TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Iy];
                     }
                     else
                     {
-                        attrName = TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.IRy];
+                        attrName = TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Iz];
                     }
                 }
 
@@ -275,18 +275,18 @@ namespace TP_Services.Sections
 
                 // Example: a stored 0.5 becomes 50, and 100 for an angle, because angle sections
                 // are reported as a pair.
-                if (attrName.Equals(TP_Common.Section.SecAttributes.LSecAttrNames[TP_Common.Section.LSecAttributes.BLy]) ||
-                    attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.BfUp]))
+                if (attrName.Equals(TP_Common.Section.SecAttributes.LSecAttrNames[TP_Common.Section.LSecAttributes.A]) ||
+                    attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Ax]))
                 {
                     attrValue = attrValue * 100.0;
-                    if (secType == AppTypes.SectionTypes.Angle)
+                    if (secType == AppTypes.SectionTypes.DOUBLE_L)
                     {
                         attrValue = 2.0 * attrValue;
                     }
                 }
-                else if (attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.IRy]) ||
+                else if (attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Iz]) ||
                          attrName.Equals(TP_Common.Section.SecAttributes.ISecAttrNames[TP_Common.Section.ISecAttributes.Iy]) ||
-                  attrName.Equals(TP_Common.Section.SecAttributes.LSecAttrNames[TP_Common.Section.LSecAttributes.Ix]) ||
+                  attrName.Equals(TP_Common.Section.SecAttributes.LSecAttrNames[TP_Common.Section.LSecAttributes.Iz]) ||
                   attrName.Equals(TP_Common.Section.SecAttributes.LSecAttrNames[TP_Common.Section.LSecAttributes.Iy]))
                 {
                     // Inertia values are multiplied by 10000, so 1.2 becomes 12000.
@@ -337,7 +337,7 @@ namespace TP_Services.Sections
             List<Section> allSections;
             List<Section> filteredSections = new List<Section>();
 
-            if (secType == AppTypes.SectionTypes.IPE)
+            if (secType == AppTypes.SectionTypes.I)
             {
                 allSections = this.m_SectionsMan.GetICatalogueProfiles(FamilyName.Trim());
             }
@@ -363,7 +363,7 @@ namespace TP_Services.Sections
                 chk = iStandard <= section.SData.Count && section.SData[iStandard - 1] == 1;
                 if (chk)
                 {
-                    if (secType == AppTypes.SectionTypes.Angle)
+                    if (secType == AppTypes.SectionTypes.DOUBLE_L)
                     {
                         tf = this.GetSecAttribute(section, TP_Common.Section.SecAttributes.LSecAttrNames[TP_Common.Section.LSecAttributes.t], 0, secType);
                         // Angles are renamed in place with a leading "2" to mark the paired
@@ -389,7 +389,7 @@ namespace TP_Services.Sections
 
         public List<Section> GetAllSections(string FamilyName, AppTypes.SectionTypes secType)
         {
-            if (secType == AppTypes.SectionTypes.IPE)
+            if (secType == AppTypes.SectionTypes.I)
             {
                 return this.m_SectionsMan.GetICatalogueProfiles(FamilyName.Trim());
             }
@@ -405,7 +405,7 @@ namespace TP_Services.Sections
                 return null;
 
             List<Section> allSections;
-            if (secType == AppTypes.SectionTypes.IPE)
+            if (secType == AppTypes.SectionTypes.I)
             {
                 allSections = this.m_SectionsMan.GetICatalogueProfiles(FamilyName.Trim());
             }

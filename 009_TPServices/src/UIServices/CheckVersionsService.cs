@@ -91,30 +91,30 @@ namespace TP_Services.UIServices
                     }
 
                 Version fileVsn = DBVersion.GetDbVerion(_secsSvc.GetIDbVersion());
-                Version newVsn = DBVersion.GetDbVerion(dict[AppTypes.UpdateTxtNode.SecI]);
+                Version newVsn = DBVersion.GetDbVerion(dict[AppTypes.UpdateTxtNode.Secs_I]);
                 if (fileVsn != null && newVsn != null)
                 {
                     if (newVsn.CompareTo(fileVsn) > 0)
                     {
-                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.SecI, true);
+                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.Secs_I, true);
                     }
                     else
                     {
-                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.SecI, false);
+                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.Secs_I, false);
                     }
                 }
 
                 fileVsn = DBVersion.GetDbVerion(_secsSvc.GetLDbVersion());
-                newVsn = DBVersion.GetDbVerion(dict[AppTypes.UpdateTxtNode.SecL]);
+                newVsn = DBVersion.GetDbVerion(dict[AppTypes.UpdateTxtNode.Secs_L]);
                 if (fileVsn != null && newVsn != null)
                 {
                     if (newVsn.CompareTo(fileVsn) > 0)
                     {
-                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.SecL, true);
+                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.Secs_L, true);
                     }
                     else
                     {
-                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.SecL, false);
+                        m_DbUpdates.Add(AppTypes.UpdateTxtNode.Secs_L, false);
                     }
                 }
 

@@ -84,9 +84,9 @@ namespace TP_Services.Updater
                     if (line.Contains(Software))
                         m_Versions.Add(AppTypes.UpdateTxtNode.Software, GetDataOfLine(line, Separator));
                     else if (line.Contains(SECS_I))
-                        m_Versions.Add(AppTypes.UpdateTxtNode.SecI, GetDataOfLine(line, Separator));
+                        m_Versions.Add(AppTypes.UpdateTxtNode.Secs_I, GetDataOfLine(line, Separator));
                     else if (line.Contains(SECS_L))
-                        m_Versions.Add(AppTypes.UpdateTxtNode.SecL, GetDataOfLine(line, Separator));
+                        m_Versions.Add(AppTypes.UpdateTxtNode.Secs_L, GetDataOfLine(line, Separator));
                     else if (line.Contains(Steel))
                         m_Versions.Add(AppTypes.UpdateTxtNode.Steel, GetDataOfLine(line, Separator));
                 }
@@ -95,9 +95,9 @@ namespace TP_Services.Updater
                     if (line.Contains(Software))
                         m_Uris.Add(AppTypes.UpdateTxtNode.Software, GetDataOfLine(line, Separator));
                     else if (line.Contains(SECS_I))
-                        m_Uris.Add(AppTypes.UpdateTxtNode.SecI, GetDataOfLine(line, Separator));
+                        m_Uris.Add(AppTypes.UpdateTxtNode.Secs_I, GetDataOfLine(line, Separator));
                     else if (line.Contains(SECS_L))
-                        m_Uris.Add(AppTypes.UpdateTxtNode.SecL, GetDataOfLine(line, Separator));
+                        m_Uris.Add(AppTypes.UpdateTxtNode.Secs_L, GetDataOfLine(line, Separator));
                     else if (line.Contains(Steel))
                         m_Uris.Add(AppTypes.UpdateTxtNode.Steel, GetDataOfLine(line, Separator));
                 }
@@ -159,10 +159,10 @@ namespace TP_Services.Updater
                     {
                         switch (kvp.Key)
                         {
-                            case AppTypes.UpdateTxtNode.SecI:
+                            case AppTypes.UpdateTxtNode.Secs_I:
                                 dbName = _filesSvc.GetISecFileName();
                                 break;
-                            case AppTypes.UpdateTxtNode.SecL:
+                            case AppTypes.UpdateTxtNode.Secs_L:
                                 dbName = _filesSvc.GetLSecFileName();
                                 break;
                             case AppTypes.UpdateTxtNode.Steel:
@@ -208,10 +208,10 @@ namespace TP_Services.Updater
                     {
                         switch (kvp.Key)
                         {
-                            case AppTypes.UpdateTxtNode.SecI:
+                            case AppTypes.UpdateTxtNode.Secs_I:
                                 dbName = _filesSvc.GetISecFileName();
                                 break;
-                            case AppTypes.UpdateTxtNode.SecL:
+                            case AppTypes.UpdateTxtNode.Secs_L:
                                 dbName = _filesSvc.GetLSecFileName();
                                 break;
                             case AppTypes.UpdateTxtNode.Steel:

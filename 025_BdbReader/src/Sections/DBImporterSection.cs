@@ -30,7 +30,7 @@ namespace Bdb_Reader.Sections
         public DBImporterSection(SectionType type)
         {
             SecType = type;
-            pBlockSecType = type == SectionType.I_Sections ? ProfileBlock.PROFILE_TYPE.I_PROFILE : ProfileBlock.PROFILE_TYPE.L_PROFILE;
+            pBlockSecType = type == SectionType.I_Sections ? ProfileBlock.PROFILE_TYPE.PROFILE_H_SECTIONS : ProfileBlock.PROFILE_TYPE.PROFILE_L_SECTIONS;
 
             SetFileDefExt("pdb");
 

@@ -280,8 +280,8 @@ namespace Bdb_Reader.Sections
                     }
                     // When B equals H, B is stored as -1; the exact float comparison only matches
                     // when the two values are stored identically.
-                    if (sbProfile.Data[SecAttributes.LSecAttrNames[LSecAttributes.CFS_Profile_Value_B]] == sbProfile.Data[SecAttributes.LSecAttrNames[LSecAttributes.CFS_Profile_Value_H]])
-                        sbProfile.Data[SecAttributes.LSecAttrNames[LSecAttributes.CFS_Profile_Value_B]] = -1;
+                    if (sbProfile.Data[SecAttributes.LSecAttrNames[LSecAttributes.b]] == sbProfile.Data[SecAttributes.LSecAttrNames[LSecAttributes.H]])
+                        sbProfile.Data[SecAttributes.LSecAttrNames[LSecAttributes.b]] = -1;
                     results.Add(sbProfile);
                 }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.IO;
 using MathLib.Tools;
-using TP_Common.Material;
 
 namespace Bdb_Reader.Steel
 {
@@ -71,7 +70,7 @@ namespace Bdb_Reader.Steel
                     Header.Read(sf, 0);
                     Standards.Read(sf, Header.ASB);
                     GradesBlock.Read(sf, Header.ASG);
-                    if (GradesBlock.IsValidMember((int)MaterialGradesBlock.MEM_DEF.Mem_nSteels) && GradesBlock.IsValidMember((int)MaterialGradesBlock.MEM_DEF.Mem_TSTE))
+                    if (GradesBlock.IsValidMember((int)MaterialGradesBlock.MEMBERS_DEF.Mem_nSteels) && GradesBlock.IsValidMember((int)MaterialGradesBlock.MEMBERS_DEF.Mem_TSTE))
                     {
                         GradesBlock.SteelData.Clear();
                         // The first steel record starts 6 bytes after the start of the grades
@@ -105,7 +104,7 @@ namespace Bdb_Reader.Steel
         public string GetStandardNameForGradeIndex(int index, bool bGenerateByIndex)
         {
             // Between(-1, index, Count) is assumed to hold for 0 up to Count - 1.
-            if (!GradesBlock.IsValidMember((int)MaterialGradesBlock.MEM_DEF.Mem_SteelData, index) || !CompareHelpers.Between(-1, index, GradesBlock.SteelData.Count) || !GradesBlock.SteelData[index].IsValidMember((int)MaterialSteelBlock.MEMBER_DEF.Mem_iStandard))
+            if (!GradesBlock.IsValidMember((int)MaterialGradesBlock.MEMBERS_DEF.Mem_SteelData, index) || !CompareHelpers.Between(-1, index, GradesBlock.SteelData.Count) || !GradesBlock.SteelData[index].IsValidMember((int)MaterialSteelBlock.MEMBERS_DEF.Mem_iStandard))
                 return string.Empty;
             return Standards.GetStandardName(GradesBlock.SteelData[index].iStandard, bGenerateByIndex);
         }

@@ -114,11 +114,11 @@ namespace Bdb_Reader.Steel
             Catalogues.Clear();
             int nbCat = 0;
             int nbValue = 0;
-            if (sb.GradesBlock.IsValidMember((int)MaterialGradesBlock.MEM_DEF.Mem_nSteels))
+            if (sb.GradesBlock.IsValidMember((int)MaterialGradesBlock.MEMBERS_DEF.Mem_nSteels))
             {
                 for (int i = 0; i < sb.GradesBlock.nSteels; ++i)
                 {
-                    if (!sb.GradesBlock.IsValidMember((int)MaterialGradesBlock.MEM_DEF.Mem_SteelData, i)) continue;
+                    if (!sb.GradesBlock.IsValidMember((int)MaterialGradesBlock.MEMBERS_DEF.Mem_SteelData, i)) continue;
                     // Records with no ranges or no thickness, fy or fu values are skipped.
                     if (sb.GradesBlock.SteelData[i].NbRanges <= 0
                         || sb.GradesBlock.SteelData[i].Ep.Count() <= 0
