@@ -160,7 +160,7 @@ namespace TP_Services.UIServices
 
         public void UpdateDBAsync()
         {
-            UpdateDelegate del = _updateSvc.UpdateDB;
+            UpdateDelegate del = _updateSvc.UpdateDBByZip;
             del.BeginInvoke(this.m_DbUpdates, AfterUpdate, del);
         }
 
