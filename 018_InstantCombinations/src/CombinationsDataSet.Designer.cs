@@ -63,21 +63,21 @@ namespace InstantCombinations {
             }
 
             private void InitClass() {
-                this.columnType = new global::System.Data.DataColumn("Type", typeof(string), null, global::System.Data.MappingType.Attribute);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnType);
-                this.columnQ = new global::System.Data.DataColumn("Q", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnQ = new global::System.Data.DataColumn("Q", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQ);
-                this.columnG = new global::System.Data.DataColumn("G", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnG = new global::System.Data.DataColumn("G", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnG);
-                this.columnSn = new global::System.Data.DataColumn("Sn", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnSn = new global::System.Data.DataColumn("Sn", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSn);
-                this.columnT = new global::System.Data.DataColumn("T", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnT = new global::System.Data.DataColumn("T", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnT);
-                this.columnWx = new global::System.Data.DataColumn("Wx", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnWx = new global::System.Data.DataColumn("Wx", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWx);
-                this.columnWy = new global::System.Data.DataColumn("Wy", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnWy = new global::System.Data.DataColumn("Wy", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWy);
-                this.columnSpectral = new global::System.Data.DataColumn("Spectral", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnSpectral = new global::System.Data.DataColumn("Spectral", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSpectral);
             }
 

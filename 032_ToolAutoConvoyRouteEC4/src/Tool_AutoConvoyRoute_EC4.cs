@@ -729,7 +729,7 @@ namespace Tool_AutoConvoyRoute_EC4
                         new CL3_Type("10xP (e=1,5m - P0=150kN)",         150000,  10, 0, 0,    1500, false),
                         new CL3_Type("12xP (e=1,5m - P0=150kN)",         150000,  12, 0, 0,    1500, false),
                         new CL3_Type("6xP (e=1,5m - P0=200kN)",          200000,   6, 0, 0,    1500, false),
-                        new CL3_Type("1x(P/2)+7xP (e=1,5m - P0=200kN)",  200000,   1,  7, 0,   1500, true),
+                        new CL3_Type("1x(P/2)+7xP (e=1,5m - P0=200kN)",  200000,   1,  7, 1500, 1500, true),
                         new CL3_Type("9xP (e=1,5m - P0=200kN)",          200000,   9, 0, 0,    1500, false),
                         new CL3_Type("12xP (e=1,5m - P0=200kN)",         200000,  12, 0, 0,    1500, false),
                         new CL3_Type("6xP+12m+6xP (e=1,5m - P0=200kN)",  200000,    6,  6, 12000, 1500, false),
@@ -737,7 +737,7 @@ namespace Tool_AutoConvoyRoute_EC4
                         new CL3_Type("8xP+12m+7xP (e=1,5m - P0=200kN)",  200000,    8,  7, 12000, 1500, false),
                         new CL3_Type("18xP (e=1,5m - P0=200kN)",         200000,  18, 0, 0,    1500, false),
                         new CL3_Type("10xP (e=1,5m - P0=240kN)",         240000,  10, 0, 0,    1500, false),
-                        new CL3_Type("1x(P/2)+12xP (e=1,5m - P0=240kN)", 240000,   1,  12, 0,  1500, true),
+                        new CL3_Type("1x(P/2)+12xP (e=1,5m - P0=240kN)", 240000,   1,  12, 1500, 1500, true),
                         new CL3_Type("15xP (e=1,5m - P0=240kN)",         240000,  15, 0, 0,    1500, false),
                         new CL3_Type("8xP+12m+7xP (e=1,5m - P0=240kN)",  240000,    8,  7, 12000, 1500, false),
                        }

@@ -460,7 +460,7 @@ namespace ConvoyLib
             t[0] = p;
             t[1] = F;
             list.Add(t);
-            // Each unit adds the pair of gaps d and D - 2*d, so the spacing stays D for every
+            // Each unit adds the pair of gaps d and D - d, so the spacing stays D for every
             // unit. N of zero or less adds no units.
             for (int i = 1; i <= N; i++)
             {
@@ -469,7 +469,7 @@ namespace ConvoyLib
                 t[1] = F;
                 list.Add(t);
                 t = new double[2];
-                t[0] = (D - 2 * d);
+                t[0] = (D - d);
                 t[1] = F;
                 list.Add(t);
 

@@ -104,11 +104,11 @@ namespace ConvoyLib {
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Attribute);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
-                this.columnname = new global::System.Data.DataColumn("name", typeof(string), null, global::System.Data.MappingType.Attribute);
+                this.columnname = new global::System.Data.DataColumn("name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnname);
-                this.columntype = new global::System.Data.DataColumn("type", typeof(string), null, global::System.Data.MappingType.Attribute);
+                this.columntype = new global::System.Data.DataColumn("type", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntype);
             }
 
@@ -179,15 +179,15 @@ namespace ConvoyLib {
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Attribute);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
-                this.columnconvoyId = new global::System.Data.DataColumn("convoyId", typeof(int), null, global::System.Data.MappingType.Attribute);
+                this.columnconvoyId = new global::System.Data.DataColumn("convoyId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconvoyId);
-                this.columnf = new global::System.Data.DataColumn("f", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnf = new global::System.Data.DataColumn("f", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnf);
-                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnx);
-                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columny);
             }
 
@@ -274,19 +274,19 @@ namespace ConvoyLib {
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Attribute);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
-                this.columnconvoyId = new global::System.Data.DataColumn("convoyId", typeof(int), null, global::System.Data.MappingType.Attribute);
+                this.columnconvoyId = new global::System.Data.DataColumn("convoyId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconvoyId);
-                this.columnf = new global::System.Data.DataColumn("f", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnf = new global::System.Data.DataColumn("f", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnf);
-                this.columnx1 = new global::System.Data.DataColumn("x1", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnx1 = new global::System.Data.DataColumn("x1", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnx1);
-                this.columny1 = new global::System.Data.DataColumn("y1", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columny1 = new global::System.Data.DataColumn("y1", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columny1);
-                this.columnx2 = new global::System.Data.DataColumn("x2", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnx2 = new global::System.Data.DataColumn("x2", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnx2);
-                this.columny2 = new global::System.Data.DataColumn("y2", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columny2 = new global::System.Data.DataColumn("y2", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columny2);
             }
 
@@ -362,15 +362,15 @@ namespace ConvoyLib {
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(string), null, global::System.Data.MappingType.Attribute);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
-                this.columnN = new global::System.Data.DataColumn("N", typeof(int), null, global::System.Data.MappingType.Attribute);
+                this.columnN = new global::System.Data.DataColumn("N", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnN);
-                this.columnD = new global::System.Data.DataColumn("D", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnD = new global::System.Data.DataColumn("D", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnD);
-                this.columnd = new global::System.Data.DataColumn("d", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnd = new global::System.Data.DataColumn("d", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnd);
-                this.columnforce = new global::System.Data.DataColumn("force", typeof(double), null, global::System.Data.MappingType.Attribute);
+                this.columnforce = new global::System.Data.DataColumn("force", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnforce);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
