@@ -14,18 +14,8 @@ using PelraNex;
 using FenreRia.Math;
 using CalveVia.BasicOperations;
 
-using devDept.Geometry;
 using devDept.Eyeshot;
-using devDept.Eyeshot.Control;
-using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Headers;
 using devDept.Eyeshot.Labels;
-using devDept.Eyeshot.Sketching;
-using devDept.Eyeshot.Translators;
-using devDept.Eyeshot.Triangulation;
-using devDept.Graphics;
-using devDept.LicensingNET;
-using devDept.Serialization;
 
 using Geometry;
 

@@ -19,18 +19,8 @@ using PassiveView.SystemSupportPlane;
 
 using Geometry;
 
-using devDept.Geometry;
 using devDept.Eyeshot;
-using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Headers;
 using devDept.Eyeshot.Labels;
-using devDept.Eyeshot.Sketching;
-using devDept.Eyeshot.Translators;
-using devDept.Eyeshot.Triangulation;
-using devDept.Eyeshot.Control;
-using devDept.Graphics;
-using devDept.LicensingNET;
-using devDept.Serialization;
 
 using VELVORIX_Model;
 

@@ -13,8 +13,6 @@ using DevExpress.XtraTreeList.Nodes;
 using AnalysisManagementKernel.SteelAnalysis;
 using DevExpress.Utils.Drawing;
 using System.Data.OleDb;
-using devDept.Graphics;
-using devDept.Eyeshot.Translators;
 using System.IO;
 using System.Xml.Xsl;
 using System.Threading;

@@ -6,6 +6,7 @@ using System.Drawing;
 
 using devDept.Eyeshot;
 using devDept.Eyeshot.Standard;
+using Point = System.Drawing.Point;
 using devDept.Eyeshot.Geometry;
 using CalveVia;
 using PelraNex;

@@ -8,6 +8,7 @@ using PassiveView;
 using PassiveView.Workplane;
 
 using devDept.Eyeshot.Standard;
+using Point = System.Drawing.Point;
 
 namespace MVP_Ogl
 {

@@ -7,6 +7,7 @@ using PassiveView;
 using PassiveView.Workplane;
 
 using devDept.Eyeshot.Standard;
+using Point = System.Drawing.Point;
 
 using FenreRia;
 

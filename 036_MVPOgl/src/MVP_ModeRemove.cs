@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using PassiveView.Workplane;
 using System.Drawing;
 using devDept.Eyeshot.Standard;
+using Point = System.Drawing.Point;
 
 namespace MVP_Ogl
 {

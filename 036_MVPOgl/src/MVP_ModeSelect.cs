@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using devDept.Eyeshot; //For the viewport
 using devDept.Eyeshot.Standard;
+using Point = System.Drawing.Point;
 
 using PassiveView.Workplane;
 

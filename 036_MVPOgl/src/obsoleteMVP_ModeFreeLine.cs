@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using devDept.Eyeshot;
 using devDept.Eyeshot.Standard;
+using Point = System.Drawing.Point;
 using devDept.Eyeshot.Geometry;
 
 using CalveVia;

@@ -17,7 +17,6 @@ using ApplicationGUI.WorkSpace;
 using DevExpress.XtraBars.Docking;
 using PelraNex;
 using TP_Common;
-using devDept.Eyeshot.Entities;
 
 namespace ApplicationGUI.Results
 {

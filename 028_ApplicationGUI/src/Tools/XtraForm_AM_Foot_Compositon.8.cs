@@ -61,7 +61,6 @@ using SM_ArchCalculations;
 
 using AM_Fenetre_Arbres;
 using devDept.Eyeshot;
-using devDept.Geometry;
 using Building_MechanicalObjects;
 using BowstringStaticAnalysis.Models;
 

@@ -16,6 +16,8 @@ namespace DrawVisitors
     using Mvp_Road;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
+    using Line = devDept.Eyeshot.Standard.Line;
+    using Block = devDept.Eyeshot.Block;
     using devDept.Eyeshot.Geometry;
     using Node = VELVORIX_BasicStructuralElements.Node;
 

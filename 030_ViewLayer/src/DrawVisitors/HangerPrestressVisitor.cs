@@ -16,6 +16,7 @@ namespace DrawVisitors
     using Mvp_Road;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
+    using Line = devDept.Eyeshot.Standard.Line;
     using devDept.Eyeshot.Geometry;
     using PassiveView.Composition;
     using devDept.Eyeshot;

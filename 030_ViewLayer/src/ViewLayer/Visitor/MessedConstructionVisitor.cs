@@ -10,7 +10,6 @@ using CCES_BasicStructuralElements;
 using DalsaRo;
 using BowstringStaticAnalysis.T3L;
 using CalveVia.ConfigurationAdapter;
-using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Standard;
 using Point=devDept.Eyeshot.Point3D;
 using Node = CCES_BasicStructuralElements.Node;
