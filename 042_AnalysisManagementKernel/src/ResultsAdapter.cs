@@ -109,26 +109,26 @@ namespace AnalysisManagementKernel
         }
 
         /// <summary>
-        /// Unlisted values map to CombType.None.
+        /// Unlisted values map to CombType.CT_NONE.
         /// </summary>
         private Combination.CombType ConvertInstantLimitState(INSTANT_LIMIT_STATE type)
         {
             switch (type)
             {
                 default:
-                    return Combination.CombType.None;
+                    return Combination.CombType.CT_NONE;
                 case INSTANT_LIMIT_STATE.SLS_FAT:
-                    return Combination.CombType.SLS_FAT;
+                    return Combination.CombType.CT_SLS_FAT;
                 case INSTANT_LIMIT_STATE.SLS_CHAR:
-                    return Combination.CombType.SLS_CHAR;
+                    return Combination.CombType.CT_SLS_CHAR;
                 case INSTANT_LIMIT_STATE.SLS_FREQ:
-                    return Combination.CombType.SLS_FREQ;
+                    return Combination.CombType.CT_SLS_FREQ;
                 case INSTANT_LIMIT_STATE.SLS_QP:
-                    return Combination.CombType.SLS_QP;
+                    return Combination.CombType.CT_SLS_QP;
                 case INSTANT_LIMIT_STATE.ULS:
-                    return Combination.CombType.ULS;
+                    return Combination.CombType.CT_ULS;
                 case INSTANT_LIMIT_STATE.ULA:
-                    return Combination.CombType.ULA;
+                    return Combination.CombType.CT_ULA;
             }
         }
         public ResultsReader ResReader
@@ -307,8 +307,8 @@ namespace AnalysisManagementKernel
                 case RESULT_TYPE.SMz:
                     return ResultsType.SMz;
             }
-            // Types that are not listed map to ResultsType.None.
-            return ResultsType.None;
+            // Types that are not listed map to ResultsType.Unknown.
+            return ResultsType.Unknown;
         }
         public IList<string> GetLoadList(RESLOAD_TYPE type, bool getRESX = false)
         {

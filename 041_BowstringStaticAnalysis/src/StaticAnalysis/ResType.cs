@@ -1,5 +1,4 @@
 using BowstringStaticAnalysis.T3L;
-using CCES.SLosBasicOperations;
 
 namespace BowstringStaticAnalysis.StaticAnalysis
 {

@@ -18,7 +18,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
 {
 	public class StaticAnalyzer
 	{
-		private static CalveVia.Resourcer Rm = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.STATICANALYSIS);
+		private static CalveVia.Resourcer Rm = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.ANALYSIS);
 
 		public enum AM
 		{

@@ -1,10 +1,4 @@
 using BuildingApp;
-using CCES.GeometricModel;
-using CCES.GeometricModel.BaseProject;
-using CCES.SLosBasicOperations;
-using Geometry;
-using Kernel;
-using Steel;
 using System.Collections.Generic;
 
 namespace BowstringStaticAnalysis.T3L

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DalsaRo;
-using BuildingApp.Models;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 using System.IO;
 
 
@@ -244,8 +243,8 @@ namespace BowstringStaticAnalysis.T3L
                         l.swBeams.Add(Convert.ToInt16(beam));
                     }
                 }
-                l.LCex.nType = (Int16)LCD_TYPES.T_NA;
-                l.LCex.nUsage = (Int16)LCD_USAGE.U_NONE;
+                l.LCex.nType = (sbyte)LCD_TYPES.T_NA;
+                l.LCex.nUsage = (sbyte)LCD_USAGE.U_NONE;
                 l.LCex.mMassFactor = 0;
 
                 #endregion
@@ -408,8 +407,8 @@ namespace BowstringStaticAnalysis.T3L
             swLCase.LC.I[Consts._JOIN] = nlIndex;
             swLCase.LC.I[Consts._DISP] = 0;
 
-            swLCase.LCex.nType = (Int16)LCD_TYPES.T_SWAY;
-            swLCase.LCex.nUsage = (Int16)LCD_USAGE.U_NONE;
+            swLCase.LCex.nType = (sbyte)LCD_TYPES.T_SWAY;
+            swLCase.LCex.nUsage = (sbyte)LCD_USAGE.U_NONE;
             swLCase.LCex.mMassFactor = 0;
 
             LoadingCases.Add(swLCase);

@@ -283,6 +283,6 @@ namespace BowstringStaticAnalysis.Static_Analysis.Readers_Writers
         }
         //- Private- resourses-------------------------------------------------
         private static Resourcer Rm =
-          new Resourcer(RESOURCE_TYPE.APP_RESOURCE);
+          new Resourcer(RESOURCE_TYPE.FULL);
     }
 }
