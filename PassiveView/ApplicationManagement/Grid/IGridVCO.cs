@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.ApplicationManagement.Grid
+{
+    public interface IGridVCO
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace PassiveView.ApplicationManagement.Section
+{
+    public interface IPlateSectionVco
+    {
+        double Thickness { get; set; }
+        event System.EventHandler Thickness_Changed;
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace PassiveView.ApplicationManagement.Section
+{
+    public interface IProfile_S_BarRolled_Vco
+    {
+        string Catalog { get; set; }
+        string SName { get; set; }
+        event System.EventHandler Catalog_Changed;
+        System.Collections.Generic.IList<string> CatalogList { set; }
+        double L { set; }
+        event System.EventHandler SName_Changed;
+        System.Collections.Generic.IList<string> SNameList { set; }
+        double T { set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace PassiveView.ApplicationManagement.Section
+{
+    public interface IProfile_S_HRolled_Vco
+    {
+        string Catalog { get; set; }
+        string SName { get; set; }
+        double B { set; }
+        event System.EventHandler Catalog_Changed;
+        System.Collections.Generic.IList<string> CatalogList { set; }
+        double H { set; }
+        double R { set; }
+        event System.EventHandler SName_Changed;
+        System.Collections.Generic.IList<string> SNameList { set; }
+        double Tf { set; }
+        double Tw { set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace PassiveView.ApplicationManagement.Section
+{
+    public interface IProfile_S_RodWelded_Vco
+    {
+        double R1 { get; set; }
+        event System.EventHandler R1_Changed;
+    }
+}

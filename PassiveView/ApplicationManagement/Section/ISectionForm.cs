@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.ApplicationManagement.Section
+{
+    public interface ISectionForm : ISectionVco
+    {
+        System.Windows.Forms.DialogResult ShowDialog();
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace PassiveView.ApplicationManagement.Section
+{
+    public class SteelProfileCatalog
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace PassiveView.Composition
+{
+    public interface AM_NA_DataVco
+    {
+        bool ExitOnOk { get; }
+        BowStringApp.Struct.NA ICON { get; set; }
+        event System.EventHandler Disposed;
+        System.Collections.Generic.IList<string> ICON_list { set; }
+        event System.EventHandler Loaded;
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Composition
+{
+    public interface AM_Quake_DataForm : AM_Quake_DataVco
+    {
+
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace PassiveView.Composition
+{
+    public enum BP_BRACE_ARRG_FIXED
+    {
+        I,
+        IX,
+        X
+    }
+}

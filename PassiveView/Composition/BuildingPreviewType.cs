@@ -1,0 +1,13 @@
+using System;
+
+namespace PassiveView.Composition
+{
+    public enum BuildingPreviewType
+    {
+        AS_DXF,
+        GeometricalView,
+        Preview,
+        ProfileView,
+        SimpleSection
+    }
+}

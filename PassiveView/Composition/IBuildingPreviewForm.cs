@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Composition
+{
+    public interface IBuildingPreviewForm : IBuildingPreviewVco
+    {
+
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace PassiveView.Composition
+{
+    public enum crossbeam_arrangement_enum
+    {
+        latticebeams,
+        polygonalbeams,
+        singlebeam
+    }
+}

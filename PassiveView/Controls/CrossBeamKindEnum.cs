@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Controls
+{
+    public enum CrossBeamKindEnum
+    {
+        GIRDER
+    }
+}

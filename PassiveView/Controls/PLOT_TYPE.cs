@@ -1,0 +1,10 @@
+using System;
+
+namespace PassiveView.Controls
+{
+    public enum PLOT_TYPE
+    {
+        ABSOLUTE_VALUE,
+        SCALED
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace PassiveView
+{
+    public interface IModelVco
+    {
+        event System.EventHandler Disposed;
+        event System.EventHandler Loaded;
+    }
+}

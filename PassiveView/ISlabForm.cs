@@ -1,0 +1,10 @@
+using System;
+using PassiveView.StructuralForms;
+
+namespace PassiveView
+{
+    public interface ISlabForm : ISlabVco
+    {
+
+    }
+}

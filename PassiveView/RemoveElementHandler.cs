@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView
+{
+    public delegate void RemoveElementHandler(object sender, SelectionByNameEventArgs e);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Results
+{
+    public delegate void CellValChangedHandler(object sender, CellChangedEventArgs e);
+}

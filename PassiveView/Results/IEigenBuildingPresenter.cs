@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Results
+{
+    public interface IEigenBuildingPresenter
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace PassiveView
+{
+    public enum ResultsType
+    {
+        BEAM,
+        NODE,
+        REAC,
+        SIGMA
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Sections
+{
+    public interface IObjectDrawArea
+    {
+
+    }
+}

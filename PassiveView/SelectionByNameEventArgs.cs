@@ -1,0 +1,17 @@
+using System;
+
+namespace PassiveView
+{
+    public class SelectionByNameEventArgs : EventArgs
+    {
+        public string name { get; set; }
+
+        public SelectionByNameEventArgs(object val)
+        {
+        }
+
+        public SelectionByNameEventArgs(string str)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.StructuralForms
+{
+    public interface ISupportForm : ISupportVco
+    {
+
+    }
+}

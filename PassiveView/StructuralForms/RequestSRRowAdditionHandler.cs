@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.StructuralForms
+{
+    public delegate void RequestSRRowAdditionHandler(object sender, System.EventArgs e);
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace PassiveView.Tools
+{
+    public enum Unit_Force
+    {
+        MN,
+        N,
+        Tf,
+        daN,
+        kN,
+        kgf
+    }
+}

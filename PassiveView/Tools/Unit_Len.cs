@@ -1,0 +1,11 @@
+using System;
+
+namespace PassiveView.Tools
+{
+    public enum Unit_Len
+    {
+        cms,
+        m,
+        mm
+    }
+}

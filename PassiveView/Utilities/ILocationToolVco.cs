@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Utilities
+{
+    public interface ILocationToolVco
+    {
+        event LocateByNameHandler LocateElement_Requested;
+    }
+}

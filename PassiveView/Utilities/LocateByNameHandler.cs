@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Utilities
+{
+    public delegate void LocateByNameHandler(object sender, PassiveView.SelectionByNameEventArgs e);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.WorkSpace
+{
+    public delegate void ActiveViewChangeEventHandler(object sender, ActiveViewChangeEventArgs e);
+}

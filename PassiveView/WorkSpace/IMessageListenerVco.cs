@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.WorkSpace
+{
+    public interface IMessageListenerVco
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.WorkSpace
+{
+    public delegate void RequestFileLoadSaveHandler(object sender, FileLoadSaveEventArgs e);
+}

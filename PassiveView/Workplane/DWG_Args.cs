@@ -1,0 +1,12 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public class DWG_Args : EventArgs
+    {
+
+        public DWG_Args(string str, bool val)
+        {
+        }
+    }
+}

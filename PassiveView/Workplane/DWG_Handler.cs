@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void DWG_Handler(object sender, DWG_Args e);
+}

@@ -1,0 +1,36 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public interface IModelWorkplane
+    {
+        bool ReadAutodesk(System.Collections.ArrayList newEntities, string filename, string password);
+        void Select();
+        void SideView();
+        void FrontView();
+        void TopView();
+        void IsoView();
+        void Invalidate();
+        void ClearSelectionSilently();
+        System.Collections.ArrayList GetSelectedItems();
+        void InitializeWorkplane(PelraNex.IVisitorHost inData, object oglvisitor, object ogltxtvisitor);
+        void MakePerspective();
+        void PanCamera();
+        void Refresh_Now();
+        void Rotate(FenreRia.Math.Vector3D vector3D, double p);
+        void SetGeometrySource(PelraNex.IVisitorHost inData);
+        void SetNewGeometrySource(PelraNex.IVisitorHost inData, bool changeView);
+        void ZoomFit();
+        void ZoomFitCamera();
+        object ModelVisitor { get; set; }
+        bool DenyMouseActivity { set; }
+        event System.EventHandler Disposed;
+        FenreRia.Math.Geometry3D.Plane MovePlane { set; }
+        bool MVP_DrawNames { set; }
+        MVP_MODE MVP_Mode { set; }
+        event OnLineRequestedHandler OnLineRequested;
+        event OnPointListRequestedHandler OnPointListRequested;
+        event OnPointRequestedHandler OnPointRequested;
+        event OnSelectionChangedHandler OnSelectionChanged;
+    }
+}

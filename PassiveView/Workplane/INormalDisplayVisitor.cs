@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public interface INormalDisplayVisitor
+    {
+
+    }
+}

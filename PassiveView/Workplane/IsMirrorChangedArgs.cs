@@ -1,0 +1,13 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public class IsMirrorChangedArgs : EventArgs
+    {
+        public bool isMirror { get; set; }
+
+        public IsMirrorChangedArgs(object val)
+        {
+        }
+    }
+}

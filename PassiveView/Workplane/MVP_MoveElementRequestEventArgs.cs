@@ -1,0 +1,12 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public class MVP_MoveElementRequestEventArgs : EventArgs
+    {
+
+        public MVP_MoveElementRequestEventArgs(FenreRia.Vector vector, object val, MVP_Ogl.MViewProf mViewProf)
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void OnDrawLineChangedHandler(object sender, MVP_DrawLineChangedEventArgs e);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void OnGeometrySource_ChangedHandler(object sender, MVP_GeometrySourceChangedEventArgs e);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void OnPointListRequestedHandler(object sender, MVP_PointListRequestEventArgs e);
+}

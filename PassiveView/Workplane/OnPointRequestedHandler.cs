@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void OnPointRequestedHandler(object sender, MVP_PointRequestEventArgs e);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void OnRemoveElementRequestedHandler(object sender, MVP_RemoveElementRequestEventArgs e);
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void OnUpdatedHandler(object sender, System.EventArgs e);
+}

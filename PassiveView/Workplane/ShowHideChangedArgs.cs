@@ -1,0 +1,9 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public class ShowHideChangedArgs : EventArgs
+    {
+        public bool show { get; set; }
+    }
+}

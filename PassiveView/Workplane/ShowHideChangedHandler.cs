@@ -1,0 +1,6 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public delegate void ShowHideChangedHandler(object sender, ShowHideChangedArgs e);
+}
