@@ -4,11 +4,13 @@ namespace PassiveView
 {
     public class Message
     {
-        public object message { get; set; } // type?
-        public object type { get; set; } // type?
+        public string message;
+        public CalveVia.MESSAGE_TYPE type;
 
-        public Message(string str, CalveVia.MESSAGE_TYPE mESSAGETYPE)
+        public Message(string message, CalveVia.MESSAGE_TYPE type)
         {
+            this.message = message;
+            this.type = type;
         }
     }
 }

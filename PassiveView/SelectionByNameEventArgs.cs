@@ -4,14 +4,11 @@ namespace PassiveView
 {
     public class SelectionByNameEventArgs : EventArgs
     {
-        public string name { get; set; }
+        public string name;
 
-        public SelectionByNameEventArgs(object val)
+        public SelectionByNameEventArgs(string name)
         {
-        }
-
-        public SelectionByNameEventArgs(string str)
-        {
+            this.name = name;
         }
     }
 }

@@ -4,11 +4,13 @@ namespace PassiveView.Composition
 {
     public class BuildingPreviewEventArgs : EventArgs
     {
-        public BuildingPreviewOption Option { get; set; }
-        public object Type { get; set; } // type?
+        public BuildingPreviewOption Option { get; private set; }
+        public BuildingPreviewType Type { get; private set; }
 
-        public BuildingPreviewEventArgs(object val, object val2)
+        public BuildingPreviewEventArgs(BuildingPreviewOption option, BuildingPreviewType type)
         {
+            Option = option;
+            Type = type;
         }
     }
 }

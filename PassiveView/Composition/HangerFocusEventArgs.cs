@@ -4,10 +4,11 @@ namespace PassiveView.Composition
 {
     public class HangerFocusEventArgs : EventArgs
     {
-        public int Index { get; set; }
+        public int Index { get; private set; }
 
-        public HangerFocusEventArgs(int val)
+        public HangerFocusEventArgs(int index)
         {
+            Index = index;
         }
     }
 }

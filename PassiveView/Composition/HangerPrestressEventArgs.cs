@@ -4,10 +4,11 @@ namespace PassiveView.Composition
 {
     public class HangerPrestressEventArgs : EventArgs
     {
-        public object Type { get; set; } // type?
+        public BuildingPreviewType Type { get; private set; }
 
-        public HangerPrestressEventArgs(object val)
+        public HangerPrestressEventArgs(BuildingPreviewType type)
         {
+            Type = type;
         }
     }
 }

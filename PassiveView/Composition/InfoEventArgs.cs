@@ -4,10 +4,11 @@ namespace PassiveView.Composition
 {
     public class InfoEventArgs : EventArgs
     {
-        public InfoReqType Action { get; set; }
+        public InfoReqType Action { get; private set; }
 
-        public InfoEventArgs(object val)
+        public InfoEventArgs(InfoReqType action)
         {
+            Action = action;
         }
     }
 }

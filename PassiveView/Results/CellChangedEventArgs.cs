@@ -4,12 +4,15 @@ namespace PassiveView.Results
 {
     public class CellChangedEventArgs : EventArgs
     {
-        public int column { get; set; }
-        public int row { get; set; }
-        public object value { get; set; }
+        public int row;
+        public int column;
+        public object value;
 
-        public CellChangedEventArgs(object val, int val2, object val3)
+        public CellChangedEventArgs(int row, int column, object value)
         {
+            this.row = row;
+            this.column = column;
+            this.value = value;
         }
     }
 }

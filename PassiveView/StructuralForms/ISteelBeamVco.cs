@@ -4,12 +4,12 @@ namespace PassiveView.StructuralForms
 {
     public interface ISteelBeamVco : IStructuralVco
     {
-        BEAM_TYPE BeamType { get; set; }
+        BasicEnums.BEAM_TYPE BeamType { get; set; }
         string ElementName { get; set; }
-        CONSTRAINT_TYPE EndConstraint { get; set; }
+        BasicEnums.CONSTRAINT_TYPE EndConstraint { get; set; }
         string Material { get; set; }
         string Section { get; set; }
-        CONSTRAINT_TYPE StartConstraint { get; set; }
+        BasicEnums.CONSTRAINT_TYPE StartConstraint { get; set; }
         double Angle { set; }
         event System.EventHandler Angle_Changed;
         event System.EventHandler BeamType_Changed;

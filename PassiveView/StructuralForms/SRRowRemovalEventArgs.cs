@@ -4,10 +4,11 @@ namespace PassiveView.StructuralForms
 {
     public class SRRowRemovalEventArgs : EventArgs
     {
-        public int Index { get; set; }
+        public int Index { get; private set; }
 
-        public SRRowRemovalEventArgs(int val)
+        public SRRowRemovalEventArgs(int index)
         {
+            Index = index;
         }
     }
 }

@@ -4,12 +4,8 @@ namespace PassiveView.StructuralForms
 {
     public class _SectionRegion
     {
-        public string Material { get; set; }
-        public string Section { get; set; }
         public double X { get; set; }
-
-        public _SectionRegion()
-        {
-        }
+        public string Section { get; set; }
+        public string Material { get; set; }
     }
 }

@@ -5,6 +5,11 @@ namespace PassiveView.WorkSpace
 {
     public class ActiveViewChangeEventArgs : EventArgs
     {
-        public IMainVco ActiveView { get; set; }
+        public IMainVco ActiveView { get; private set; }
+
+        public ActiveViewChangeEventArgs(IMainVco activeView)
+        {
+            ActiveView = activeView;
+        }
     }
 }

@@ -4,6 +4,11 @@ namespace PassiveView.WorkSpace
 {
     public class FileLoadSaveEventArgs : EventArgs
     {
-        public string File { get; set; }
+        public string File { get; private set; }
+
+        public FileLoadSaveEventArgs(string file)
+        {
+            File = file;
+        }
     }
 }

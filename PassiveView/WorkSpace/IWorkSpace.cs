@@ -9,7 +9,7 @@ namespace PassiveView.WorkSpace
     {
         void _BeginThread();
         void _EndThread();
-        void AddView(IApplicationForm iApplicationForm);
+        void AddView(ApplicationGUI.IApplicationForm iApplicationForm);
         void ClearMsgs();
         void FinishedInitializations();
         void Progress();

@@ -4,8 +4,7 @@ namespace PassiveView.Workplane
 {
     public class DWG_Args : EventArgs
     {
-
-        public DWG_Args(string str, bool val)
+        public DWG_Args(string file, bool grid)
         {
         }
     }

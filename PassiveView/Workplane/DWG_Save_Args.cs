@@ -4,11 +4,13 @@ namespace PassiveView.Workplane
 {
     public class DWG_Save_Args : EventArgs
     {
-        public object file { get; set; } // type?
-        public object layer { get; set; } // type?
+        public string file;
+        public string layer;
 
-        public DWG_Save_Args(string str, string str2)
+        public DWG_Save_Args(string file, string layer)
         {
+            this.file = file;
+            this.layer = layer;
         }
     }
 }

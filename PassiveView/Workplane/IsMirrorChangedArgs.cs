@@ -4,10 +4,11 @@ namespace PassiveView.Workplane
 {
     public class IsMirrorChangedArgs : EventArgs
     {
-        public bool isMirror { get; set; }
+        public bool isMirror;
 
-        public IsMirrorChangedArgs(object val)
+        public IsMirrorChangedArgs(bool isMirror)
         {
+            this.isMirror = isMirror;
         }
     }
 }

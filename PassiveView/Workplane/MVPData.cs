@@ -4,13 +4,27 @@ namespace PassiveView.Workplane
 {
     public class MVPData
     {
-        public bool containsSnapPoint { get; set; }
-        public object snapPoint { get; set; } // type?
+        public bool containsSnapPoint;
+        public FenreRia.Math.Vector3D snapPoint;
+        private bool m_movable;
+        private bool m_removable;
 
-        public MVPData(int val, bool val2, string str, FenreRia.Math.Vector3D vector3D, bool val3)
+        public MVPData(int id, bool movable, string name, FenreRia.Math.Vector3D snapPoint, bool removable)
         {
+            m_movable = movable;
+            m_removable = removable;
+            this.snapPoint = snapPoint;
+            containsSnapPoint = true;
         }
-        // TODO method IsMovable() -> bool
-        // TODO method IsRemovable() -> bool
+
+        public bool IsMovable()
+        {
+            return m_movable;
+        }
+
+        public bool IsRemovable()
+        {
+            return m_removable;
+        }
     }
 }

@@ -4,15 +4,13 @@ namespace PassiveView.Workplane
 {
     public class MVP_DrawLineChangedEventArgs : EventArgs
     {
-        public FenreRia.Vector end { get; set; }
-        public FenreRia.Vector start { get; set; }
+        public FenreRia.Vector start;
+        public FenreRia.Vector end;
 
-        public MVP_DrawLineChangedEventArgs(FenreRia.Vector vector, FenreRia.Vector vector2)
+        public MVP_DrawLineChangedEventArgs(FenreRia.Vector start, FenreRia.Vector end)
         {
-        }
-
-        public MVP_DrawLineChangedEventArgs(object val, object val2)
-        {
+            this.start = start;
+            this.end = end;
         }
     }
 }

@@ -4,14 +4,11 @@ namespace PassiveView.Workplane
 {
     public class MVP_DrawNodeChangedEventArgs : EventArgs
     {
-        public FenreRia.Vector point { get; set; }
+        public FenreRia.Vector point;
 
-        public MVP_DrawNodeChangedEventArgs(FenreRia.Vector vector)
+        public MVP_DrawNodeChangedEventArgs(FenreRia.Vector point)
         {
-        }
-
-        public MVP_DrawNodeChangedEventArgs(object val)
-        {
+            this.point = point;
         }
     }
 }

@@ -4,10 +4,11 @@ namespace PassiveView.Workplane
 {
     public class MVP_GeometrySourceChangedEventArgs : EventArgs
     {
-        public bool changeview { get; set; }
+        public bool changeview;
 
-        public MVP_GeometrySourceChangedEventArgs(bool val)
+        public MVP_GeometrySourceChangedEventArgs(bool changeview)
         {
+            this.changeview = changeview;
         }
     }
 }

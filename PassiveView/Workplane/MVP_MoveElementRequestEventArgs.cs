@@ -4,8 +4,7 @@ namespace PassiveView.Workplane
 {
     public class MVP_MoveElementRequestEventArgs : EventArgs
     {
-
-        public MVP_MoveElementRequestEventArgs(FenreRia.Vector vector, object val, MVP_Ogl.MViewProf mViewProf)
+        public MVP_MoveElementRequestEventArgs(FenreRia.Vector vector, object element, IModelWorkplane workplane)
         {
         }
     }

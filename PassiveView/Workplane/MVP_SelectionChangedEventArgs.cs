@@ -4,10 +4,11 @@ namespace PassiveView.Workplane
 {
     public class MVP_SelectionChangedEventArgs : EventArgs
     {
-        public System.Collections.ArrayList selectedItems { get; set; }
+        public System.Collections.ArrayList selectedItems;
 
-        public MVP_SelectionChangedEventArgs(System.Collections.ArrayList arrayList)
+        public MVP_SelectionChangedEventArgs(System.Collections.ArrayList selectedItems)
         {
+            this.selectedItems = selectedItems;
         }
     }
 }

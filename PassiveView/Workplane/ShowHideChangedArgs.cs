@@ -4,6 +4,11 @@ namespace PassiveView.Workplane
 {
     public class ShowHideChangedArgs : EventArgs
     {
-        public bool show { get; set; }
+        public bool show;
+
+        public ShowHideChangedArgs(bool show)
+        {
+            this.show = show;
+        }
     }
 }

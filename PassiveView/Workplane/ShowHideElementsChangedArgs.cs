@@ -4,11 +4,13 @@ namespace PassiveView.Workplane
 {
     public class ShowHideElementsChangedArgs : EventArgs
     {
-        public bool show { get; set; }
-        public ELEMENT_TYPE type { get; set; }
+        public ELEMENT_TYPE type;
+        public bool show;
 
-        public ShowHideElementsChangedArgs(ELEMENT_TYPE eLEMENTTYPE, bool val)
+        public ShowHideElementsChangedArgs(ELEMENT_TYPE type, bool show)
         {
+            this.type = type;
+            this.show = show;
         }
     }
 }

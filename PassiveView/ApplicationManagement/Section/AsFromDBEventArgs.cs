@@ -4,6 +4,11 @@ namespace PassiveView.ApplicationManagement.Section
 {
     public class AsFromDBEventArgs : EventArgs
     {
-        public string Id { get; set; }
+        public string Id { get; private set; }
+
+        public AsFromDBEventArgs(string id)
+        {
+            Id = id;
+        }
     }
 }

@@ -4,6 +4,11 @@ namespace PassiveView.ApplicationManagement.Section
 {
     public class CalculateAsEventArgs : EventArgs
     {
-        public double Phi { get; set; }
+        public double Phi { get; private set; }
+
+        public CalculateAsEventArgs(double phi)
+        {
+            Phi = phi;
+        }
     }
 }

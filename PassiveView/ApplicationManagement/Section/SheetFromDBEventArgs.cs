@@ -4,6 +4,11 @@ namespace PassiveView.ApplicationManagement.Section
 {
     public class SheetFromDBEventArgs : EventArgs
     {
-        public string Id { get; set; }
+        public string Id { get; private set; }
+
+        public SheetFromDBEventArgs(string id)
+        {
+            Id = id;
+        }
     }
 }

@@ -1,8 +1,0 @@
-using System;
-
-namespace PassiveView.ApplicationManagement.Section
-{
-    public class SteelProfileCatalog
-    {
-    }
-}

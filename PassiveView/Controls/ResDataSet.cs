@@ -1,0 +1,174 @@
+using System;
+using System.Data;
+
+namespace PassiveView.Controls
+{
+    [Serializable]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlRoot("ResDataSet")]
+    public partial class ResDataSet : DataSet
+    {
+        private tblResultNodeDataTable tabletblResultNode;
+
+        public ResDataSet()
+        {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+
+        public tblResultNodeDataTable tblResultNode
+        {
+            get { return this.tabletblResultNode; }
+        }
+
+        public override DataSet Clone()
+        {
+            ResDataSet cln = (ResDataSet)base.Clone();
+            cln.InitVars();
+            return cln;
+        }
+
+        internal void InitVars()
+        {
+            this.tabletblResultNode = (tblResultNodeDataTable)base.Tables["tblResultNode"];
+            if (this.tabletblResultNode != null)
+                this.tabletblResultNode.InitVars();
+        }
+
+        private void InitClass()
+        {
+            this.DataSetName = "ResDataSet";
+            this.tabletblResultNode = new tblResultNodeDataTable();
+            base.Tables.Add(this.tabletblResultNode);
+        }
+
+        public partial class tblResultNodeDataTable : TypedTableBase<tblResultNodeRow>
+        {
+            private DataColumn columnid;
+            private DataColumn columnparentId;
+            private DataColumn columnname;
+            private DataColumn columnnodeWithResults;
+            private DataColumn columnhasResults;
+
+            public tblResultNodeDataTable()
+            {
+                this.TableName = "tblResultNode";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public DataColumn idColumn
+            {
+                get { return this.columnid; }
+            }
+
+            public DataColumn parentIdColumn
+            {
+                get { return this.columnparentId; }
+            }
+
+            public DataColumn nameColumn
+            {
+                get { return this.columnname; }
+            }
+
+            public DataColumn nodeWithResultsColumn
+            {
+                get { return this.columnnodeWithResults; }
+            }
+
+            public DataColumn hasResultsColumn
+            {
+                get { return this.columnhasResults; }
+            }
+
+            public override DataTable Clone()
+            {
+                tblResultNodeDataTable cln = (tblResultNodeDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblResultNodeDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnid = base.Columns["id"];
+                this.columnparentId = base.Columns["parentId"];
+                this.columnname = base.Columns["name"];
+                this.columnnodeWithResults = base.Columns["nodeWithResults"];
+                this.columnhasResults = base.Columns["hasResults"];
+            }
+
+            private void InitClass()
+            {
+                this.columnid = new DataColumn("id", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnparentId = new DataColumn("parentId", typeof(int), null, MappingType.Element);
+                base.Columns.Add(this.columnparentId);
+                this.columnname = new DataColumn("name", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnname);
+                this.columnnodeWithResults = new DataColumn("nodeWithResults", typeof(bool), null, MappingType.Element);
+                base.Columns.Add(this.columnnodeWithResults);
+                this.columnhasResults = new DataColumn("hasResults", typeof(bool), null, MappingType.Element);
+                base.Columns.Add(this.columnhasResults);
+            }
+
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new tblResultNodeRow(builder);
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(tblResultNodeRow);
+            }
+        }
+
+        public partial class tblResultNodeRow : DataRow
+        {
+            private tblResultNodeDataTable tabletblResultNode;
+
+            internal tblResultNodeRow(DataRowBuilder rb) : base(rb)
+            {
+                this.tabletblResultNode = (tblResultNodeDataTable)this.Table;
+            }
+
+            public int id
+            {
+                get { return (int)this[this.tabletblResultNode.idColumn]; }
+                set { this[this.tabletblResultNode.idColumn] = value; }
+            }
+
+            public int parentId
+            {
+                get { return (int)this[this.tabletblResultNode.parentIdColumn]; }
+                set { this[this.tabletblResultNode.parentIdColumn] = value; }
+            }
+
+            public string name
+            {
+                get { return (string)this[this.tabletblResultNode.nameColumn]; }
+                set { this[this.tabletblResultNode.nameColumn] = value; }
+            }
+
+            public bool nodeWithResults
+            {
+                get { return (bool)this[this.tabletblResultNode.nodeWithResultsColumn]; }
+                set { this[this.tabletblResultNode.nodeWithResultsColumn] = value; }
+            }
+
+            public bool hasResults
+            {
+                get { return (bool)this[this.tabletblResultNode.hasResultsColumn]; }
+                set { this[this.tabletblResultNode.hasResultsColumn] = value; }
+            }
+        }
+    }
+}
