@@ -8,7 +8,7 @@ namespace PassiveView.Composition
     {
         void ShowMessageError(string str);
         BP_DataSet Data { get; set; }
-        object ExitMode { get; }
+        ExitMode ExitMode { get; }
         bool Fat_AutoData { get; }
         event System.EventHandler BeforeTriggeredAction_Applied;
         bool CanCloseSaveUpdate { set; }

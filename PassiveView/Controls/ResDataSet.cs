@@ -9,6 +9,7 @@ namespace PassiveView.Controls
     public partial class ResDataSet : DataSet
     {
         private tblResultNodeDataTable tabletblResultNode;
+        private tblMemberRes_SimpleDataTable tabletblMemberRes_Simple;
 
         public ResDataSet()
         {
@@ -20,6 +21,11 @@ namespace PassiveView.Controls
         public tblResultNodeDataTable tblResultNode
         {
             get { return this.tabletblResultNode; }
+        }
+
+        public tblMemberRes_SimpleDataTable tblMemberRes_Simple
+        {
+            get { return this.tabletblMemberRes_Simple; }
         }
 
         public override DataSet Clone()
@@ -34,6 +40,9 @@ namespace PassiveView.Controls
             this.tabletblResultNode = (tblResultNodeDataTable)base.Tables["tblResultNode"];
             if (this.tabletblResultNode != null)
                 this.tabletblResultNode.InitVars();
+            this.tabletblMemberRes_Simple = (tblMemberRes_SimpleDataTable)base.Tables["tblMemberRes_Simple"];
+            if (this.tabletblMemberRes_Simple != null)
+                this.tabletblMemberRes_Simple.InitVars();
         }
 
         private void InitClass()
@@ -41,6 +50,8 @@ namespace PassiveView.Controls
             this.DataSetName = "ResDataSet";
             this.tabletblResultNode = new tblResultNodeDataTable();
             base.Tables.Add(this.tabletblResultNode);
+            this.tabletblMemberRes_Simple = new tblMemberRes_SimpleDataTable();
+            base.Tables.Add(this.tabletblMemberRes_Simple);
         }
 
         public partial class tblResultNodeDataTable : TypedTableBase<tblResultNodeRow>
@@ -168,6 +179,89 @@ namespace PassiveView.Controls
             {
                 get { return (bool)this[this.tabletblResultNode.hasResultsColumn]; }
                 set { this[this.tabletblResultNode.hasResultsColumn] = value; }
+            }
+        }
+
+        public partial class tblMemberRes_SimpleDataTable : TypedTableBase<tblMemberRes_SimpleRow>
+        {
+            private DataColumn columnx;
+            private DataColumn columnvalue;
+
+            public tblMemberRes_SimpleDataTable()
+            {
+                this.TableName = "tblMemberRes_Simple";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            public DataColumn xColumn
+            {
+                get { return this.columnx; }
+            }
+
+            public DataColumn valueColumn
+            {
+                get { return this.columnvalue; }
+            }
+
+            public override DataTable Clone()
+            {
+                tblMemberRes_SimpleDataTable cln = (tblMemberRes_SimpleDataTable)base.Clone();
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblMemberRes_SimpleDataTable();
+            }
+
+            internal void InitVars()
+            {
+                this.columnx = base.Columns["x"];
+                this.columnvalue = base.Columns["value"];
+            }
+
+            private void InitClass()
+            {
+                this.columnx = new DataColumn("x", typeof(double), null, MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columnvalue = new DataColumn("value", typeof(double), null, MappingType.Element);
+                base.Columns.Add(this.columnvalue);
+            }
+
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return new tblMemberRes_SimpleRow(builder);
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(tblMemberRes_SimpleRow);
+            }
+        }
+
+        public partial class tblMemberRes_SimpleRow : DataRow
+        {
+            private tblMemberRes_SimpleDataTable tabletblMemberRes_Simple;
+
+            internal tblMemberRes_SimpleRow(DataRowBuilder rb) : base(rb)
+            {
+                this.tabletblMemberRes_Simple = (tblMemberRes_SimpleDataTable)this.Table;
+            }
+
+            public double x
+            {
+                get { return (double)this[this.tabletblMemberRes_Simple.xColumn]; }
+                set { this[this.tabletblMemberRes_Simple.xColumn] = value; }
+            }
+
+            public double value
+            {
+                get { return (double)this[this.tabletblMemberRes_Simple.valueColumn]; }
+                set { this[this.tabletblMemberRes_Simple.valueColumn] = value; }
             }
         }
     }

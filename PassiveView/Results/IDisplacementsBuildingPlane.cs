@@ -6,5 +6,10 @@ namespace PassiveView.Results
     {
         void StopAnimation();
         void StopAnimation_Proc();
+        void Redraw();
+        void SetupContextMenuBuildingPreview();
+        void StartAnimation();
+        PelraNex.IVisitorHost AnalysisStructure { set; }
+        PelraNex.VisitorBase Visitor { get; set; }
     }
 }

@@ -5,11 +5,11 @@ namespace PassiveView.Results
     public interface IDynResVco
     {
         event System.EventHandler Loaded;
-        object TableAccel { set; }
-        object TableAccelL { set; }
-        object TableDisp { set; }
-        object TableDispL { set; }
-        object TableRot { set; }
-        object TableRotL { set; }
+        DataSetDynLC.tblDynResDataTable TableAccel { set; }
+        DataSetDynLC.tblDynResDataTable TableAccelL { set; }
+        DataSetDynLC.tblDynResDataTable TableDisp { set; }
+        DataSetDynLC.tblDynResDataTable TableDispL { set; }
+        DataSetDynLC.tblDynResDataTable TableRot { set; }
+        DataSetDynLC.tblDynResDataTable TableRotL { set; }
     }
 }

@@ -4,7 +4,7 @@ namespace PassiveView.Results
 {
     public interface IEigenVco
     {
-        object Mode { get; }
+        int Mode { get; }
         string BasicCaption { set; }
         double Criterion { set; }
         event System.EventHandler Disposed;

@@ -15,5 +15,6 @@ namespace PassiveView.WorkSpace
         event SelectedItemChangedHandler Properties_Request;
         event SelectedItemChangedHandler SelectedItemChange_Requested;
         TreeDataSet.tblTreeNodeElementDataTable TreeTable { set; }
+        void Dispose();
     }
 }

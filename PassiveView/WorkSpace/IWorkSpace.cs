@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using PassiveView;
+using PassiveView.Workplane;
 
 namespace PassiveView.WorkSpace
 {
@@ -29,7 +30,7 @@ namespace PassiveView.WorkSpace
         event System.EventHandler BPFoot_Wizard_Requested;
         event System.EventHandler BPRoute_Wizard_Requested;
         event System.EventHandler BreakThread_Requested;
-        object Bridge_Type { set; }
+        TP_Common.Enums.AppTypes.BridgeType Bridge_Type { set; }
         bool CanClose { set; }
         event System.EventHandler CheckResults_ELR_Requested;
         event System.EventHandler CheckResults_Requested;
@@ -95,5 +96,6 @@ namespace PassiveView.WorkSpace
         string UnitsDescription { set; }
         bool UpdateMessageBoard { set; }
         bool Use_Licence { set; }
+        void AddView(IMainVco view);
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 
 namespace PassiveView.Workplane
 {
@@ -27,10 +29,28 @@ namespace PassiveView.Workplane
         event System.EventHandler Disposed;
         FenreRia.Math.Geometry3D.Plane MovePlane { set; }
         bool MVP_DrawNames { set; }
-        MVP_MODE MVP_Mode { set; }
+        MVP_MODE MVP_Mode { get; set; }
         event OnLineRequestedHandler OnLineRequested;
         event OnPointListRequestedHandler OnPointListRequested;
         event OnPointRequestedHandler OnPointRequested;
         event OnSelectionChangedHandler OnSelectionChanged;
+        event OnDrawLineChangedHandler OnDrawLineChanged;
+        event OnDrawNodeChangedHandler OnDrawNodeChanged;
+        event OnGeometrySource_ChangedHandler OnGeometrySource_Changed;
+        event OnSelectionChangedHandler OnTempSelectionChanged;
+        event OnUpdatedHandler OnUpdated;
+        bool WriteAutodesk(string filename, string layername);
+        object GetSelectedItem();
+        void ApplyVisibility(System.Type type, bool show);
+        void ApplyVisibilityIfContainsAny(System.Collections.Generic.IList<string> ar, bool show);
+        void ApplyVisibilityInGridLabels(bool show);
+        void ApplyVisibilityInSectionLabels(bool show);
+        void DoLeaveActions();
+        void MakeParallel();
+        void RenderEdges();
+        void RenderToImage(string file);
+        void SetNewGeometrySource(PelraNex.IVisitorHost inData);
+        void SetVisibilityStatus(bool ok);
+        void ZoomFctr(double amount);
     }
 }

@@ -1,10 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_2LRolled_Vco
+    public interface IProfile_S_2LRolled_Vco : IModelVco
     {
         double A { get; set; }
         string Catalog { get; set; }

@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_2LWelded_Vco
+    public interface IProfile_S_2LWelded_Vco : IModelVco
     {
         double A { get; set; }
         double B { get; set; }

@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_BarWelded_Vco
+    public interface IProfile_S_BarWelded_Vco : IModelVco
     {
         double L { get; set; }
         double T { get; set; }

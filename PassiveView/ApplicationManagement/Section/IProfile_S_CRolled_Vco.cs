@@ -1,10 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_CRolled_Vco
+    public interface IProfile_S_CRolled_Vco : IModelVco
     {
         string Catalog { get; set; }
         string SName { get; set; }

@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_CWelded_Vco
+    public interface IProfile_S_CWelded_Vco : IModelVco
     {
         double R1 { get; set; }
         double R2 { get; set; }

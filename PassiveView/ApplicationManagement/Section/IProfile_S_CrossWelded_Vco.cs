@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_CrossWelded_Vco
+    public interface IProfile_S_CrossWelded_Vco : IModelVco
     {
         double B1 { get; set; }
         double B1_ { get; set; }

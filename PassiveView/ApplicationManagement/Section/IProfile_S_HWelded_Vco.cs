@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_HWelded_Vco
+    public interface IProfile_S_HWelded_Vco : IModelVco
     {
         double Bl { get; set; }
         double Bu { get; set; }

@@ -1,10 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IRolledDouble_Vco
+    public interface IProfile_S_IRolledDouble_Vco : IModelVco
     {
         string Catalog { get; set; }
         double D { get; set; }

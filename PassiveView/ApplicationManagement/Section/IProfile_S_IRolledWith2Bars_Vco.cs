@@ -1,10 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IRolledWith2Bars_Vco
+    public interface IProfile_S_IRolledWith2Bars_Vco : IModelVco
     {
         string Catalog { get; set; }
         double L { get; set; }

@@ -1,10 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IRolled_Vco_X
+    public interface IProfile_S_IRolled_Vco_X : IModelVco
     {
         string Catalog { get; set; }
         bool IsH { get; set; }

@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IWeldedWith2Bars_Vco
+    public interface IProfile_S_IWeldedWith2Bars_Vco : IModelVco
     {
         double B { get; set; }
         double H { get; set; }

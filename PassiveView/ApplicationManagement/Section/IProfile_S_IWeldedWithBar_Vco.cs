@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IWeldedWithBar_Vco
+    public interface IProfile_S_IWeldedWithBar_Vco : IModelVco
     {
         double B { get; set; }
         double H { get; set; }

@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IWelded_Vco
+    public interface IProfile_S_IWelded_Vco : IModelVco
     {
         double Bl { get; set; }
         double Bu { get; set; }

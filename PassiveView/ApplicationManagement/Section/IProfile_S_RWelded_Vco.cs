@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_RWelded_Vco
+    public interface IProfile_S_RWelded_Vco : IModelVco
     {
         double B { get; set; }
         double H { get; set; }

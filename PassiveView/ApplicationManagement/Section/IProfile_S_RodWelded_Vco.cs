@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_RodWelded_Vco
+    public interface IProfile_S_RodWelded_Vco : IModelVco
     {
         double R1 { get; set; }
         event System.EventHandler R1_Changed;

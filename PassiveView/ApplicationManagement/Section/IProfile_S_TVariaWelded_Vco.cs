@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_TVariaWelded_Vco
+    public interface IProfile_S_TVariaWelded_Vco : IModelVco
     {
         double B1 { get; set; }
         double B2 { get; set; }

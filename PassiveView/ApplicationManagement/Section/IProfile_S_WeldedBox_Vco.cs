@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_WeldedBox_Vco
+    public interface IProfile_S_WeldedBox_Vco : IModelVco
     {
         double Bf1 { get; set; }
         double Bf2 { get; set; }

@@ -1,8 +1,9 @@
 using System;
+using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_WeldedTable_Vco
+    public interface IProfile_S_WeldedTable_Vco : IModelVco
     {
         double L1 { get; set; }
         double L2 { get; set; }

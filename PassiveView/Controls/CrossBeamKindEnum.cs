@@ -1,9 +1,0 @@
-using System;
-
-namespace PassiveView.Controls
-{
-    public enum CrossBeamKindEnum
-    {
-        GIRDER
-    }
-}
