@@ -15,7 +15,6 @@ using MVP_Ogl;
 
 using PelraNex;
 using FenreRia.Math;
-using CalveVia.BasicOperations;
 
 using devDept.Geometry;
 using devDept.Eyeshot;
@@ -30,15 +29,10 @@ using devDept.Graphics;
 using devDept.LicensingNET;
 using devDept.Serialization;
 
-using Geometry;
 
-using VELVORIX_Model;
 
-using VELVORIX_Sections;
 
-using VELVORIX_Results;
 
-using VELVORIX_Supports;
 
 using PassiveView.SystemSupportPlane;
 

@@ -13,11 +13,9 @@ using PelraNex;
 using PassiveView.Results;
 using PassiveView.Sections;
 using FenreRia.Math;
-using CalveVia.BasicOperations;
 using PassiveView.SystemSupportPlane;
 
 
-using Geometry;
 
 using devDept.Geometry;
 using devDept.Eyeshot;
@@ -32,13 +30,9 @@ using devDept.Graphics;
 using devDept.LicensingNET;
 using devDept.Serialization;
 
-using VELVORIX_Model;
 
-using VELVORIX_Sections;
 
-using VELVORIX_Results;
 
-using VELVORIX_Supports;
 
 
 #endregion Using directives

@@ -5,7 +5,6 @@ using devDept.Eyeshot.Geometry;
 
 using DalsaRo;
 using devDept.Eyeshot;
-using FenreRia.Math.Transformation;
 
 namespace MVP_Ogl
 {

@@ -11,7 +11,7 @@ using devDept.Eyeshot.Geometry;
 
 using PelraNex;
 using CalveVia;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace MVP_Ogl
 {

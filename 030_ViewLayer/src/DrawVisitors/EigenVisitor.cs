@@ -11,13 +11,11 @@ namespace DrawVisitors
     using DrawArea;
     using BowstringStaticAnalysis.T3L;
     using PassiveView.Results;
-    using CalveVia.ConfigurationAdapter;
-    using CalveVia.SupportClasses;
-    using Mvp_Road;
+    using static CalveVia.ConfigurationAdapter;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
     using devDept.Eyeshot.Geometry;
-    using Node = VELVORIX_BasicStructuralElements.Node;
+    using Node = CCES_BasicStructuralElements.Node;
 
     /// <summary>
     /// Draws a mode shape: the undeformed model, an animated copy, and the displaced model scaled
@@ -72,14 +70,14 @@ namespace DrawVisitors
             // displaced positions for the third drawing, so the order of these calls matters.
             List<Node> tempNodeCollection = MessedConstructionHelper.TransformToBuildingNodes(
                 analModel.Adapter.GetNodeList(true));
-            DrawMessedData(analModel, tempNodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ALWAYS_VISIBLE);
+            DrawMessedData(analModel, tempNodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ALLWAYS);
             // The animated set is drawn from undisplaced nodes; its lines carry their own
             // displacements as xtendedLine and go straight into Entities rather than a block.
-            DrawMessedData(analModel, tempNodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.ANIMATION_VISIBLE);
+            DrawMessedData(analModel, tempNodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.IN_ANIMATION);
 
             MakeDisplacedList(analModel, tempNodeCollection);
 
-            DrawMessedData(analModel, tempNodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.ANIMATION_VISIBLE_XTRA);
+            DrawMessedData(analModel, tempNodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.IN_FIXED);
         }
         private void MakeDisplacedList(IEigenModel analModel, List<Node> nodeCollection)
         {
@@ -136,9 +134,9 @@ namespace DrawVisitors
         {
             Block block = new Block(name);
 
-            // Only ANIMATION_VISIBLE gives animated lines; ALWAYS_VISIBLE and
-            // ANIMATION_VISIBLE_XTRA both go into a block.
-            bool isAnim = animationState == ANIMATION_VISIBILITY_STATE.ANIMATION_VISIBLE;
+            // Only IN_ANIMATION gives animated lines; ALLWAYS and
+            // IN_FIXED both go into a block.
+            bool isAnim = animationState == ANIMATION_VISIBILITY_STATE.IN_ANIMATION;
 
             ResultsAdapter resultAdapter = analModel.Adapter;
 

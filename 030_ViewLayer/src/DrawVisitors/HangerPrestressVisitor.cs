@@ -11,15 +11,13 @@ namespace DrawVisitors
     using DrawArea;
     using BowstringStaticAnalysis.T3L;
     using PassiveView.Results;
-    using CalveVia.ConfigurationAdapter;
-    using CalveVia.SupportClasses;
-    using Mvp_Road;
+    using static CalveVia.ConfigurationAdapter;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
     using devDept.Eyeshot.Geometry;
     using PassiveView.Composition;
     using devDept.Eyeshot;
-    using VELVORIX_BasicStructuralElements;
+    using CCES_BasicStructuralElements;
     using BowStringApp.Struct;
 
     /// <summary>
@@ -131,7 +129,7 @@ namespace DrawVisitors
             m_MVP.Entities.Add(bLine);
             // Marked always visible so the preview stays on screen whether or not an animation
             // runs.
-            m_MVP.AnimationStateTable.Add(bLine, ANIMATION_VISIBILITY_STATE.ALWAYS_VISIBLE);
+            m_MVP.AnimationStateTable.Add(bLine, ANIMATION_VISIBILITY_STATE.ALLWAYS);
         }
 
         private Line GenerateLine(IBuildingPreviewModel analModel, Color color, IPoint sNode, IPoint eNode)

@@ -1,7 +1,7 @@
 using System;
 using PelraNex;
 using BowStringApp.Struct;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace ViewLayer.Visitor
 {

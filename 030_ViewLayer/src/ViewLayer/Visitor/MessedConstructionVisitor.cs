@@ -9,7 +9,7 @@ using AnalysisManagementKernel;
 using CCES_BasicStructuralElements;
 using DalsaRo;
 using BowstringStaticAnalysis.T3L;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Standard;
 using Point=devDept.Eyeshot.Point3D;
@@ -161,11 +161,11 @@ namespace ViewLayer.Visitor
             List<Node> nodeCollection = MessedConstructionHelper.TransformToBuildingNodes(analModel.Adapter.GetNodeList(true));
             // The original and animated sets must be drawn before MakeDisplacedList, because it
             // overwrites the node list in place with displaced positions.
-            DrawMessedData(analModel, nodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ON_ANIMATION);
-            DrawMessedData(analModel, nodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.ONLY_ANIMATION);
+            DrawMessedData(analModel, nodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ALLWAYS);
+            DrawMessedData(analModel, nodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.IN_ANIMATION);
 
             MakeDisplacedList(analModel, nodeCollection);
-            DrawMessedData(analModel, nodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.OFF_ANIMATION);
+            DrawMessedData(analModel, nodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.IN_FIXED);
         }
 
         private void MakeDisplacedList(IDisplacedAnalysisModel analModel, List<Node> nodeCollection)
@@ -227,7 +227,7 @@ namespace ViewLayer.Visitor
             devDept.Eyeshot.Block block = new devDept.Eyeshot.Block(name);
             // The animated set goes straight into the view's entities, because each line animates
             // itself; the other sets are grouped in a named block.
-            bool isXtra = (animationState == ANIMATION_VISIBILITY_STATE.ONLY_ANIMATION);
+            bool isXtra = (animationState == ANIMATION_VISIBILITY_STATE.IN_ANIMATION);
 
             ResultsAdapter adapter = analModel.Adapter;
             List<Beam> beam = adapter.GetBeamList(true);

@@ -4,8 +4,8 @@ namespace ViewLayer.drawVisitor
     using System;
     using System.Drawing;
 
-    using CalveVia.ConfigurationAdapter;
-    using VELVORIX_BasicStructuralElements;
+    using static CalveVia.ConfigurationAdapter;
+    using CCES_BasicStructuralElements;
     using DalsaRo;
     using PelraNex;
     using DrawArea;

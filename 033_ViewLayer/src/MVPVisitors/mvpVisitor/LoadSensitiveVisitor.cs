@@ -1,5 +1,5 @@
 using PassiveView.Workplane;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 using ViewLayer.Visitor;
 using System.Drawing;
 using BowStringApp;

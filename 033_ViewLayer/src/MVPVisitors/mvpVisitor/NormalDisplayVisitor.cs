@@ -1,5 +1,5 @@
 using BowStringApp;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 using PassiveView.Workplane;
 using ViewLayer.Visitor;
 using PelraNex;

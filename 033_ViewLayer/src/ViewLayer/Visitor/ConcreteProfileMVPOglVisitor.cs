@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using PelraNex;
-using CalveVia.Point3D;
 using CalveVia.Point2D;
-using CalveVia.Integer2D;
-using BowStringApp.Geometry;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
 using Grid = GarteMex.Grid;

@@ -16,7 +16,6 @@ using BowStringApp.Struct.Section;
 using BowStringApp;
 
 using DalsaRo;
-using BowStringApp.Struct.Parameters;
 using ViewLayer.Visitor;
 using FenreRia;
 using devDept.Eyeshot.Geometry;
@@ -29,7 +28,7 @@ using GeomTransformations;
 
 using Plane = GarteMex.planes.Plane;
 
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace ViewLayer.Visitor
 {

@@ -1,15 +1,8 @@
 using PelraNex;
-using CalveVia.Point3D;
 using CalveVia.Point2D;
-using CalveVia.Integer2D;
-using BowStringApp.Geometry;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
-using BowStringApp.Struct.SectionStructure;
-using BowStringApp.Struct.Reinforcement;
-using BowStringApp.Struct.Reinforcement.GeometricalMacroElement;
 using Grid = GarteMex.Grid;
-using DalsaRo.Mesh;
 
 namespace ViewLayer.Visitor
 {
