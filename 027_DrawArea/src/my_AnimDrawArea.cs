@@ -16,18 +16,8 @@ using MVP_Ogl;
 using PelraNex;
 using FenreRia.Math;
 
-using devDept.Geometry;
 using devDept.Eyeshot;
-using devDept.Eyeshot.Control;
-using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Headers;
 using devDept.Eyeshot.Labels;
-using devDept.Eyeshot.Sketching;
-using devDept.Eyeshot.Translators;
-using devDept.Eyeshot.Triangulation;
-using devDept.Graphics;
-using devDept.LicensingNET;
-using devDept.Serialization;
 
 
 

@@ -14,6 +14,8 @@ namespace DrawVisitors
     using static CalveVia.ConfigurationAdapter;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
+    using Line = devDept.Eyeshot.Standard.Line;
+    using Block = devDept.Eyeshot.Block;
     using devDept.Eyeshot.Geometry;
     using Node = CCES_BasicStructuralElements.Node;
 

@@ -14,6 +14,7 @@ namespace DrawVisitors
     using static CalveVia.ConfigurationAdapter;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
+    using Line = devDept.Eyeshot.Standard.Line;
     using devDept.Eyeshot.Geometry;
     using PassiveView.Composition;
     using devDept.Eyeshot;
