@@ -307,10 +307,10 @@ namespace ChartView
 			m_chart.ChartGroups.Group0.CoordToDataCoord(e.X, e.Y,ref xData, ref yData);
 
 			//convert the x and y coordinates from external to internal units
-			double x = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, xData);
+			double x = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, xData);
 			// Both coordinates are converted as lengths, so the Y value is handled in length units
 			// as well.
-			double y = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, yData);
+			double y = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, yData);
 
 			//route event up to the browser.
 			if(PickInChart != null)

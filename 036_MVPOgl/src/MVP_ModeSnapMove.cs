@@ -126,10 +126,10 @@ namespace MVP_Ogl
 
         internal override bool GetCanSelectEntity(Entity entity)
         {
-            // Only entities carrying Workplane.MVPData that reports itself movable can be picked
+            // Only entities carrying PassiveView.Workplane.MVPData that reports itself movable can be picked
             // in this mode.
-            if (entity.EntityData is Workplane.MVPData)
-                return ((Workplane.MVPData)(entity.EntityData)).IsMovable();
+            if (entity.EntityData is PassiveView.Workplane.MVPData)
+                return ((PassiveView.Workplane.MVPData)(entity.EntityData)).IsMovable();
             else
                 return false;
         }

@@ -240,7 +240,7 @@ namespace MVP_Ogl
             m_reduceRotation = false;
             arSnapDeliverers = new ArrayList();
             m_IdTable = new Hashtable();
-            m_RM = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE._RESOURCER_INTERFACE_DEFINITION);
+            m_RM = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.VPROF);
 
 
             // The menu must exist before the mode is set, because the mode and its side effects

@@ -13,6 +13,7 @@ namespace CalveVia
 		private static ColorSettingsAdapter m_color;
 		private static AnalysisSettingsAdapter m_analysis;
 		private static GeneralSettingsAdapter m_general;
+		private static ViewOptionsAdapter m_viewOptions;
 
 		public static string Culture
 		{
@@ -48,6 +49,15 @@ namespace CalveVia
 			{
 				if (m_general == null) m_general = new GeneralSettingsAdapter();
 				return m_general;
+			}
+		}
+
+		public static ViewOptionsAdapter ViewOptionsAdapter
+		{
+			get
+			{
+				if (m_viewOptions == null) m_viewOptions = new ViewOptionsAdapter();
+				return m_viewOptions;
 			}
 		}
 	}

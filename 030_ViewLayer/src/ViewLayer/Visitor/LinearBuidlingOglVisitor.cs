@@ -186,7 +186,7 @@ namespace ViewLayer.Visitor
 
             }
             // The member label is anchored at the middle of its line.
-            DalsaRo.Point centerLine = elem.Line.GetMiddle();
+            DalsaRo.IPoint centerLine = elem.Line.GetMiddle();
             devDept.Eyeshot.Labels.TextAlignment alignment = System.Drawing.ContentAlignment.MiddleCenter;
             devDept.Eyeshot.Labels.TextOnly text = new devDept.Eyeshot.Labels.TextOnly(0, 0,
                 0, "", new System.Drawing.Font("Tahoma", 8.25F), m_TextColor, alignment);

@@ -4,7 +4,6 @@ using System.Collections;
 
 using System.Drawing;
 
-using System.Windows;
 using System.Windows.Forms;
 
 using PassiveView.Workplane;
@@ -163,7 +162,7 @@ namespace ViewLayer.Visitor
 
             m_MVP = (inmvp as MViewProf);
             m_sectHash = SectionHashTable;
-            m_plane = GRIDPLANE_PROJECTION.GPP_3D;
+            m_plane = GRIDPLANE_PROJECTION.PLANE_ALL;
             m_zLevel = 0;
 
             m_profileVisitor = new SteelProfileMVPOglVisitor(true);
@@ -375,30 +374,30 @@ namespace ViewLayer.Visitor
 
                     // Δημιουργία του σκαριφήματος της στήριξης 
                     double dim = 200;
-                    Mesh dx = GenerateDOF(supp.Dx, dim, true, DIRECTION.DIR_X);
+                    Mesh dx = GenerateDOF(supp.Dx, dim, true, DIRECTION.X);
                     dx.MoveX(-dim / 2);
                     block.Entities.Add(dx);
 
-                    Mesh dy = GenerateDOF(supp.Dy, dim, true, DIRECTION.DIR_Y);
+                    Mesh dy = GenerateDOF(supp.Dy, dim, true, DIRECTION.Y);
                     dy.MoveX(-dim / 2);
                     dy.MoveZ(-dim);
                     block.Entities.Add(dy);
 
-                    Mesh dz = GenerateDOF(supp.Dz, dim, true, DIRECTION.DIR_Z);
+                    Mesh dz = GenerateDOF(supp.Dz, dim, true, DIRECTION.Z);
                     dz.MoveX(-dim / 2);
                     dz.MoveZ(-2 * dim);
                     block.Entities.Add(dz);
 
-                    Mesh rx = GenerateDOF(supp.Rx, dim, false, DIRECTION.DIR_X);
+                    Mesh rx = GenerateDOF(supp.Rx, dim, false, DIRECTION.X);
                     rx.MoveX(dim / 2);
                     block.Entities.Add(rx);
 
-                    Mesh ry = GenerateDOF(supp.Ry, dim, false, DIRECTION.DIR_Y);
+                    Mesh ry = GenerateDOF(supp.Ry, dim, false, DIRECTION.Y);
                     ry.MoveX(dim / 2);
                     ry.MoveZ(-dim);
                     block.Entities.Add(ry);
 
-                    Mesh rz = GenerateDOF(supp.Rz, dim, false, DIRECTION.DIR_Z);
+                    Mesh rz = GenerateDOF(supp.Rz, dim, false, DIRECTION.Z);
                     rz.MoveX(dim / 2);
                     rz.MoveZ(-2 * dim);
                     block.Entities.Add(rz);
@@ -482,7 +481,7 @@ namespace ViewLayer.Visitor
         {
             // In 3D views, or before a grid plane has been chosen in this pass, all supports are
             // drawn normally.
-            if (m_plane == GRIDPLANE_PROJECTION.GPP_3D
+            if (m_plane == GRIDPLANE_PROJECTION.PLANE_ALL
                 || the_plane_for_supports == null)  // untill now the null value is for 3 d views
                 return false;
 
@@ -767,7 +766,7 @@ namespace ViewLayer.Visitor
                         devDept.Eyeshot.Standard.Entity entity = CreateSnap();
                         if (entity != null)
                         {
-                            FenreRia.Math.Vector3D cur = moveToLocal(x.SnapPoint - elem.Line.SNode.IPoint_2_Vector(), beta, alpha);
+                            FenreRia.Math.Vector3D cur = moveToLocal(x.SnapPoint - Transformer.IPoint_2_Vector(elem.Line.SNode), beta, alpha);
                             entity.Move(cur.X, cur.Y, cur.Z);
 
                             FenreRia.Vector vv = (FenreRia.Vector)cur;
@@ -919,7 +918,7 @@ namespace ViewLayer.Visitor
                         devDept.Eyeshot.Standard.Entity enti = CreateSnap();
                         if (enti != null)
                         {
-                            FenreRia.Math.Vector3D cur = moveToLocal(x.SnapPoint - elem.Line.SNode.IPoint_2_Vector(), beta, alpha);
+                            FenreRia.Math.Vector3D cur = moveToLocal(x.SnapPoint - Transformer.IPoint_2_Vector(elem.Line.SNode), beta, alpha);
                             enti.Move(cur.X, cur.Y, cur.Z);
 
                             FenreRia.Vector vv = (FenreRia.Vector)cur;
@@ -2162,7 +2161,7 @@ namespace ViewLayer.Visitor
                 CalculateMaxDimension(grid, m_plane);
 
 
-                if (m_plane != GRIDPLANE_PROJECTION.GPP_3D)
+                if (m_plane != GRIDPLANE_PROJECTION.PLANE_ALL)
                 {
                     Block block = new Block(grid.Name);
 
@@ -2171,10 +2170,10 @@ namespace ViewLayer.Visitor
 
 
                     // Plan plane
-                    if (m_plane == GRIDPLANE_PROJECTION.GPP_PLAN)
+                    if (m_plane == GRIDPLANE_PROJECTION.PLANE_XY)
                         plane = grid.getPlane3(m_zLevel);
                     // Front plane
-                    else if (m_plane == GRIDPLANE_PROJECTION.GPP_FRONT)
+                    else if (m_plane == GRIDPLANE_PROJECTION.PLANE_YZ)
                         plane = grid.getPlane1(m_zLevel);
                     // Left plane
                     else
@@ -2260,12 +2259,12 @@ namespace ViewLayer.Visitor
 
         private void AddCartesianGridLabels(GarteMex.CartesianGrid grid)
         {
-            if (m_plane == GRIDPLANE_PROJECTION.GPP_FRONT
-                || m_plane == GRIDPLANE_PROJECTION.GPP_LEFT)
+            if (m_plane == GRIDPLANE_PROJECTION.PLANE_YZ
+                || m_plane == GRIDPLANE_PROJECTION.PLANE_ZX)
                 return; // front && left views do not have such labels
 
             int _zl = m_zLevel;
-            if (m_plane == GRIDPLANE_PROJECTION.GPP_3D
+            if (m_plane == GRIDPLANE_PROJECTION.PLANE_ALL
                 || !grid.IsBasicGrid)
                 _zl = 0;
 
@@ -2324,18 +2323,18 @@ namespace ViewLayer.Visitor
             // views use Y or Z colours for LinesN where plan uses X.
             if (p)
             {
-                if (m_plane == GRIDPLANE_PROJECTION.GPP_PLAN)
+                if (m_plane == GRIDPLANE_PROJECTION.PLANE_XY)
                     return m_ColorGridLinesX;
-                else if (m_plane == GRIDPLANE_PROJECTION.GPP_FRONT)
+                else if (m_plane == GRIDPLANE_PROJECTION.PLANE_YZ)
                     return m_ColorGridLinesY;
                 else
                     return m_ColorGridLinesX;
             }
             else
             {
-                if (m_plane == GRIDPLANE_PROJECTION.GPP_PLAN)
+                if (m_plane == GRIDPLANE_PROJECTION.PLANE_XY)
                     return m_ColorGridLinesY;
-                else if (m_plane == GRIDPLANE_PROJECTION.GPP_FRONT)
+                else if (m_plane == GRIDPLANE_PROJECTION.PLANE_YZ)
                     return m_ColorGridLinesZ;
                 else
                     return m_ColorGridLinesZ;
@@ -2552,7 +2551,7 @@ namespace ViewLayer.Visitor
             IPoint c0 = lines[0].SNode;
             IPoint c1 = lines[1].ENode;
 
-            Vector vec = new DalsaRo.Point(c0.X - c1.X, c0.Y - c1.Y, c0.Z - c1.Z).IPoint_2_Vector();
+            Vector vec = Transformer.IPoint_2_Vector(new DalsaRo.Point(c0.X - c1.X, c0.Y - c1.Y, c0.Z - c1.Z));
 
             vec = vec * (move_scale_factor - 1) / 2;
 
@@ -2629,9 +2628,9 @@ namespace ViewLayer.Visitor
 
             if (blocked)
             {
-                if (dir == DIRECTION.DIR_X)
+                if (dir == DIRECTION.X)
                     return col_1;
-                else if (dir == DIRECTION.DIR_Y)
+                else if (dir == DIRECTION.Y)
                     return col_2;
                 else
                     return col_3;

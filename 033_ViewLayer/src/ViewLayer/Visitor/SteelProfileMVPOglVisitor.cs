@@ -158,7 +158,7 @@ namespace ViewLayer.Visitor
 
             // The generator's success flag is not checked here; GenerateProfiles only guards
             // against an empty outer list.
-            bool ret = ProfileMesher.SectionOutline.BoxWeldedProfile((float)prof.Bf1, (float)prof.Bf2, (float)prof.Tf1, (float)prof.Tf2, (float)prof.Tw, (float)prof.H, (float)prof.D, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.BoxWeldedProfile((float)prof.Bf1, (float)prof.Bf2, (float)prof.Tf1, (float)prof.Tf2, (float)prof.Tw, (float)prof.H, (float)prof.D, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -175,8 +175,8 @@ namespace ViewLayer.Visitor
 				(float)prof.T1,
 				(float)prof.T2,
 				(float)prof.T3,
-				out dataOut,
-				out dataIn);
+				ref dataOut,
+				ref dataIn);
 
 			this.GenerateProfiles(dataOut, dataIn);
 		}
@@ -186,7 +186,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.IBarRolledProfile((float)prof.H, (float)prof.Tflange, (float)prof.B, (float)prof.Tweb, (float)prof.L, (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.IBarRolledProfile((float)prof.H, (float)prof.Tflange, (float)prof.B, (float)prof.Tweb, (float)prof.L, (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -196,7 +196,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.IBarWeldedProfile((float)prof.H, (float)prof.Tf1, (float)prof.Tf2, (float)prof.B, (float)prof.Tw, (float)prof.L, (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.IBarWeldedProfile((float)prof.H, (float)prof.Tf1, (float)prof.Tf2, (float)prof.B, (float)prof.Tw, (float)prof.L, (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -207,7 +207,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut_2 = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.I2BarRolledProfile((float)prof.H, (float)prof.Tflange, (float)prof.B, (float)prof.Tweb, (float)prof.L, (float)prof.T, out dataOut, out dataOut_2, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.I2BarRolledProfile((float)prof.H, (float)prof.Tflange, (float)prof.B, (float)prof.Tweb, (float)prof.L, (float)prof.T, ref dataOut, ref dataOut_2, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataOut_2, dataIn, null);
         }
@@ -218,7 +218,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut_2 = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.I2BarWeldedProfile((float)prof.H, (float)prof.Tf1, (float)prof.Tf2, (float)prof.B, (float)prof.Tw, (float)prof.L, (float)prof.T, out dataOut, out dataOut_2, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.I2BarWeldedProfile((float)prof.H, (float)prof.Tf1, (float)prof.Tf2, (float)prof.B, (float)prof.Tw, (float)prof.L, (float)prof.T, ref dataOut, ref dataOut_2, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataOut_2, dataIn, null);
 
@@ -229,7 +229,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.RHSProfile((float)prof.H, (float)prof.B, (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.RHSProfile((float)prof.H, (float)prof.B, (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -241,7 +241,7 @@ namespace ViewLayer.Visitor
 
             // The welded RHS uses the same generator and the same three dimensions as the rolled
             // RHS.
-            bool ret = ProfileMesher.SectionOutline.RHSProfile((float)prof.H, (float)prof.B, (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.RHSProfile((float)prof.H, (float)prof.B, (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -258,13 +258,13 @@ namespace ViewLayer.Visitor
 
             if (m_draw)
             {
-                ret = ProfileMesher.SectionOutline.L2Profile((float)prof.H, (float)prof.B, (float)prof.T, (float)prof.Tp, m_draw, out dataOut, out dataOut_2);
+                ret = ProfileMesher.SectionOutline.L2Profile((float)prof.H, (float)prof.B, (float)prof.T, (float)prof.Tp, m_draw, ref dataOut, ref dataOut_2);
 
                 this.GenerateProfiles(dataOut, dataOut_2, null, null);
             }
             else
             { 
-                ret = ProfileMesher.SectionOutline.L2Profile((float)prof.H, (float)prof.B, (float)prof.T, (float)prof.Tp, m_draw, out dataOut, out dataIn);
+                ret = ProfileMesher.SectionOutline.L2Profile((float)prof.H, (float)prof.B, (float)prof.T, (float)prof.Tp, m_draw, ref dataOut, ref dataIn);
 
                 this.GenerateProfiles(dataOut, dataIn);
             }
@@ -280,13 +280,13 @@ namespace ViewLayer.Visitor
 
             if (m_draw)
             {
-                ret = ProfileMesher.SectionOutline.L2WeldedProfile((float)prof.H, (float)prof.B, (float)prof.Th, (float)prof.Tb, (float)prof.Tp, m_draw, out dataOut, out dataOut_2);
+                ret = ProfileMesher.SectionOutline.L2WeldedProfile((float)prof.H, (float)prof.B, (float)prof.Th, (float)prof.Tb, (float)prof.Tp, m_draw, ref dataOut, ref dataOut_2);
 
                 this.GenerateProfiles(dataOut, dataOut_2, null, null);
             }
             else
             {
-                ret = ProfileMesher.SectionOutline.L2WeldedProfile((float)prof.H, (float)prof.B, (float)prof.Th, (float)prof.Tb, (float)prof.Tp, m_draw, out dataOut, out dataIn);
+                ret = ProfileMesher.SectionOutline.L2WeldedProfile((float)prof.H, (float)prof.B, (float)prof.Th, (float)prof.Tb, (float)prof.Tp, m_draw, ref dataOut, ref dataIn);
 
                 this.GenerateProfiles(dataOut, dataIn);
             }
@@ -299,7 +299,7 @@ namespace ViewLayer.Visitor
 
             // CHSProfile takes outer and inner radii: for D = 100 and T = 5 it receives 50 and 45.
             // If T is at least D/2, the inner radius is zero or negative.
-            bool ret = ProfileMesher.SectionOutline.CHSProfile((float)(prof.D / 2.0), (float)(prof.D / 2.0) - (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.CHSProfile((float)(prof.D / 2.0), (float)(prof.D / 2.0) - (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -309,7 +309,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.CHSProfile((float)(prof.D / 2.0), (float)(prof.D / 2.0) - (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.CHSProfile((float)(prof.D / 2.0), (float)(prof.D / 2.0) - (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -320,7 +320,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
             // The rod generator takes the full diameter, unlike CHSProfile, which takes radii.
-            bool ret = ProfileMesher.SectionOutline.RodProfile((float)prof.D, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.RodProfile((float)prof.D, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -330,7 +330,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.RodProfile((float)prof.D, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.RodProfile((float)prof.D, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -340,7 +340,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.BarProfile((float)prof.L, (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.BarProfile((float)prof.L, (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -350,7 +350,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.BarProfile((float)prof.L, (float)prof.T, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.BarProfile((float)prof.L, (float)prof.T, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -446,7 +446,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.IProfile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.IProfile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -456,7 +456,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.IProfile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.IProfile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -474,20 +474,20 @@ namespace ViewLayer.Visitor
             // two-part path.
             if (prof.D == 0.0)
             {
-                ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, out dataOut, out dataIn);
+                ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, ref dataOut, ref dataIn);
                 this.GenerateProfiles(dataOut, dataIn);
             }
             else
             { 
                 if (m_draw)
                 { 
-                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, out dataOut, out dataOut_2);
+                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, ref dataOut, ref dataOut_2);
 
                     this.GenerateProfiles(dataOut, dataOut_2, null, null);
                 }
                 else
                 {
-                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, out dataOut, out dataIn);
+                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, ref dataOut, ref dataIn);
 
                     this.GenerateProfiles(dataOut, dataIn);
                 }
@@ -504,20 +504,20 @@ namespace ViewLayer.Visitor
 
             if (prof.D == 0.0)
             {
-                ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, out dataOut, out dataIn);
+                ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, ref dataOut, ref dataIn);
                 this.GenerateProfiles(dataOut, dataIn);
             }
             else
             { 
                 if (m_draw)
                 { 
-                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, out dataOut, out dataOut_2);
+                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, ref dataOut, ref dataOut_2);
 
                     this.GenerateProfiles(dataOut, dataOut_2, null, null);
                 }
                 else
                 {
-                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, out dataOut, out dataIn);
+                    ret = ProfileMesher.SectionOutline.I2Profile((float)prof.H, (float)prof.B, (float)prof.Tweb, (float)prof.Tflange, (float)prof.D, m_draw, ref dataOut, ref dataIn);
 
                     this.GenerateProfiles(dataOut, dataIn);
                 }
@@ -529,7 +529,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.IWeldedProfile((float)prof.H, (float)prof.Blf, (float)prof.Buf, (float)prof.Tw, (float)prof.Tlf, (float)prof.Tuf, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.IWeldedProfile((float)prof.H, (float)prof.Blf, (float)prof.Buf, (float)prof.Tw, (float)prof.Tlf, (float)prof.Tuf, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -541,7 +541,7 @@ namespace ViewLayer.Visitor
 
             // Welded H sections share the welded I-section generator, which has separate lower and
             // upper flange widths and thicknesses.
-            bool ret = ProfileMesher.SectionOutline.IWeldedProfile((float)prof.H, (float)prof.Blf, (float)prof.Buf, (float)prof.Tw, (float)prof.Tlf, (float)prof.Tuf, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.IWeldedProfile((float)prof.H, (float)prof.Blf, (float)prof.Buf, (float)prof.Tw, (float)prof.Tlf, (float)prof.Tuf, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
@@ -551,7 +551,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
 
-            bool ret = ProfileMesher.SectionOutline.TWeldedProfile((float)prof.H, (float)prof.B, (float)prof.Tw, (float)prof.Tf, out dataOut, out dataIn);
+            bool ret = ProfileMesher.SectionOutline.TWeldedProfile((float)prof.H, (float)prof.B, (float)prof.Tw, (float)prof.Tf, ref dataOut, ref dataIn);
 
             this.GenerateProfiles(dataOut, dataIn);
         }
