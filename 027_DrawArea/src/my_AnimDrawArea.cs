@@ -24,7 +24,6 @@ using devDept.Eyeshot.Labels;
 
 
 
-using PassiveView.SystemSupportPlane;
 
 using PassiveView.Results;
 using PassiveView.Sections;

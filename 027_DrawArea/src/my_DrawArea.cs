@@ -21,7 +21,6 @@ using devDept.Eyeshot.Labels;
 
 
 
-using PassiveView.SystemSupportPlane;
 
 using PassiveView.Results;
 using PassiveView.Sections;

@@ -13,7 +13,6 @@ using PelraNex;
 using PassiveView.Results;
 using PassiveView.Sections;
 using FenreRia.Math;
-using PassiveView.SystemSupportPlane;
 
 
 
