@@ -248,7 +248,7 @@ namespace MVP_Ogl
             SetupContextMenu();
 
             //setting mode
-            this.MVP_Mode = PassiveView.Workplane.MVP_MODE._MVPOGL_MODE_STADIUM;
+            this.MVP_Mode = PassiveView.Workplane.MVP_MODE.MVP_STANDARD;
 
             // The default movement plane passes through the origin with a +Z normal, which is the
             // XY plane.
