@@ -70,8 +70,8 @@ namespace BowStringApp.Struct
 			RegisterHandlers();
 			// Every element starts pinned at both ends. The constraint is keyed by this element on
 			// each node.
-			SetConstraintOnStartNode(CCES_BasicStructuralElements.Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PIN_JOINT_XYZ));
-			SetConstraintOnEndNode(CCES_BasicStructuralElements.Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PIN_JOINT_XYZ));
+			SetConstraintOnStartNode(CCES_BasicStructuralElements.Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PINNED));
+			SetConstraintOnEndNode(CCES_BasicStructuralElements.Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PINNED));
 		}
 
 		private void RegisterHandlers()
@@ -233,13 +233,13 @@ namespace BowStringApp.Struct
 			Node sn=this.Line.SNode as Node;
 			// A missing constraint is created lazily as a pin joint, so reading it can modify the
 			// node.
-			if(sn[this]==null)sn[this]=Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PIN_JOINT_XYZ);
+			if(sn[this]==null)sn[this]=Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PINNED);
 			return sn[this] ;
 		}
 		public Constraint GetConstraintOnEndNode()
 		{
 			Node en=this.Line.ENode as Node;
-			if(en[this]==null)en[this]=Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PIN_JOINT_XYZ);
+			if(en[this]==null)en[this]=Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PINNED);
 			return en[this] ;
 		}
 		public void RotateToPoint(DalsaRo.IPoint point,Vector3D angles)

@@ -90,7 +90,7 @@ namespace BowStringApp.Struct
 					return supportedNode[this] ;
 				else
 				{
-					supportedNode[this]=CCES_BasicStructuralElements.Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PIN_JOINT_XYZ);
+					supportedNode[this]=CCES_BasicStructuralElements.Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PINNED);
 					return supportedNode[this];
 				}
 

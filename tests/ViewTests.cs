@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using BowStringApp;
+using BowStringApp.Struct;
+using BowStringApp.Struct.Section;
+using C1.Win.C1Chart;
+using ChartView;
+using MVP_Ogl;
+using MVPVisitors.mvpVisitor;
+using PassiveView.Controls;
+using PelraNex;
+using ViewLayer.Visitor;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 036/033/030/034: the 3-D model view (J10), its DXF export (J11) and the results chart (J18).
+    public class ViewTests
+    {
+        static ViewTests()
+        {
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+        }
+
+        static BowStringDocument NewBridge()
+        {
+            BowStringApplication app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            BowStringDocument doc = (BowStringDocument)app.Document;
+            Construction c = (Construction)doc.Construction;
+            c.ActiveBridgeCollection.Bridges.Add(new AM_FootBridge("B1", c.Mediator));
+            // One arch of 40 m rising 8 m over a tie, and one hanger at mid-span, all of a welded tube.
+            c.AddSectionType(new ArchSectionType("A", false, new SteelProfileCHSWelded("CHS", 0.5, 0.02), null));
+            c.AddSectionType(new TieSectionType("T", false, new SteelProfileCHSWelded("CHS", 0.5, 0.02), null));
+            c.AddSectionType(new HangerSectionType("H", false, new SteelProfileCHSWelded("CHS", 0.1, 0.01), null));
+            c.ActiveBridge.Arches.Add(Arch.Generate(40, 8, 0, "A", "S355", "A1", 0, c.Mediator));
+            c.ActiveBridge.Ties.Add(new Tie(BasicEnums.BEAM_TYPE.BS_MAIN_BEAM, "T", "S355",
+                new CCES_BasicStructuralElements.Node(0, 0, 0), new CCES_BasicStructuralElements.Node(40, 0, 0), "T1", 0, c.Mediator));
+            c.ActiveBridge.Hangers.Add(new Hanger(BasicEnums.BEAM_TYPE.BS_MAIN_BEAM, "H", "S355",
+                new CCES_BasicStructuralElements.Node(20, 0, 0), new CCES_BasicStructuralElements.Node(20, 0, 8), "H1", 0, c.Mediator));
+            return doc;
+        }
+
+        static void Members(ModelComponent c, List<LinearElement> into)
+        {
+            if (c is LinearElement) into.Add((LinearElement)c);
+            Composite comp = c as Composite;
+            if (comp != null)
+                for (int i = 0; i < comp.NumberOfChildren; i++) Members(comp[i], into);
+        }
+
+        static void Draw(MViewProf view, BowStringDocument doc, object visitor)
+        {
+            IntPtr handle = view.Handle; // Refresh_Now draws through Invoke
+            view.InitializeWorkplane(null, visitor, null);
+            view.SetGeometrySource(((Construction)doc.Construction).ActiveBridgeCollection);
+            view.Refresh_Now();
+        }
+
+        static double[] Values(ChartDataArray a)
+        {
+            return Enumerable.Range(0, a.Length).Select(i => a[i]).ToArray();
+        }
+
+        [Fact]
+        public void ModelViewDrawsEachMemberOfANewBridgeAsOneSelectableReference()
+        {
+            BowStringDocument doc = NewBridge();
+            List<LinearElement> members = new List<LinearElement>();
+            Members(((Construction)doc.Construction).ActiveBridgeCollection, members);
+            Assert.Equal(3, members.Count);
+
+            using (MViewProf view = new MViewProf())
+            {
+                Draw(view, doc, new NormalDisplayVisitor(view, doc.Construction.Sections));
+                foreach (LinearElement m in members)
+                {
+                    List<object> refs = view.MVP_IdTable.Keys.Cast<object>().Where(k => view.MVP_IdTable[k] == m).ToList();
+                    Assert.Single(refs);
+                    Assert.Contains(refs[0], view.Entities.Cast<object>());
+                }
+            }
+        }
+
+        [Fact]
+        public void WireFrameDxfHoldsOneLinePerMemberSegment()
+        {
+            BowStringDocument doc = NewBridge();
+            List<LinearElement> members = new List<LinearElement>();
+            Members(((Construction)doc.Construction).ActiveBridgeCollection, members);
+            int segments = members.Sum(m => m.Line.Count - 1);
+
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxf");
+            MViewProf view = new MViewProf();
+            try
+            {
+                Draw(view, doc, new DwgLinearBuidlingOglVisitor(view));
+                Assert.True(view.WriteAutodesk(file, "wireframe"));
+
+                string[] dxf = File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
+                Assert.Equal(segments, dxf.Count(l => l == "LINE"));
+                Assert.Contains("wireframe", dxf);
+            }
+            finally
+            {
+                view.Dispose();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ChartHoldsTheDrawnDiagramBesideNodesAndSupports()
+        {
+            using (Chart_Area chart = new Chart_Area())
+            {
+                ctrlChartView view = new ctrlChartView(chart);
+                view.DoBeforeDrawing("My, beam 3", new double[] { 0, 12.5, 25 }, new double[] { 0, 25 }, "nodes", "supports");
+                PointF[] moment = { new PointF(0, 0), new PointF(12.5f, -840.5f), new PointF(25, 0) };
+                view.Draw(moment, Color.Red, "My", PLOT_TYPE.ABSOLUTE_VALUE);
+
+                Assert.Equal("My, beam 3", chart.Header.Text);
+                ChartDataSeries[] series = chart.ChartGroups.Group0.ChartData.SeriesList.Cast<ChartDataSeries>().ToArray();
+                Assert.Equal(new[] { "nodes", "supports", "My" }, series.Select(s => s.Label));
+                Assert.Equal(new[] { 0, 12.5, 25.0 }, Values(series[2].X));
+                Assert.Equal(new[] { 0, -840.5, 0.0 }, Values(series[2].Y));
+                Assert.Equal(new[] { "0", "12.5", "25" }, chart.ChartArea.AxisX.ValueLabels.Cast<ValueLabel>().Select(v => v.Text));
+
+                // A new diagram starts from an empty chart: the old series go.
+                view.Reset();
+                Assert.Equal(0, chart.ChartGroups.Group0.ChartData.SeriesList.Count);
+                Assert.Equal("", chart.Header.Text);
+            }
+        }
+    }
+}
