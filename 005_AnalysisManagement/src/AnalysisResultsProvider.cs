@@ -3,15 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using AnalysisManagementKernel;
 using BowStringApp.Struct;
-using BowStringApp.Building;
 using CalveVia;
 using CalveVia.Point2D;
-using VELVORIX_BasicStructuralElements;
-using BowstringStaticAnalysis.StaticAnalysis.ResReader;
+using CCES_BasicStructuralElements;
+using static BowstringStaticAnalysis.StaticAnalysis.ResReader;
 
 namespace AnalysisManagement
 {
-    public class AnalysisResultsProvider : AnalysisManagementKernel.IAnalysisResultsProvider
+    public class AnalysisResultsProvider : IAnalysisResultsProvider
     {
         private string m_cult;
         bool m_external = false;
@@ -58,20 +57,20 @@ namespace AnalysisManagement
             // LOADING CASES
             IList<Instant_LoadingCase> loadList = m_adapter.GetRunLoadingCaseList();
             // MULTELEMENTAL COMB
-            IList<Instant_Combination> SLS_FAT_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE);
-            IList<Instant_Combination> SLS_CH_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_CHARACTERISTIC);
-            IList<Instant_Combination> SLS_F_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_FREQUENCY);
-            IList<Instant_Combination> SLS_QP_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_QUASI_PERMANENT);
-            IList<Instant_Combination> ULS_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_ULTIMATE);
-            IList<Instant_Combination> ULA_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_ULTIMATE_ACCIDENTAL);
+            IList<Instant_Combination> SLS_FAT_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_FAT);
+            IList<Instant_Combination> SLS_CH_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_CHAR);
+            IList<Instant_Combination> SLS_F_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_FREQ);
+            IList<Instant_Combination> SLS_QP_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_QP);
+            IList<Instant_Combination> ULS_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
+            IList<Instant_Combination> ULA_list = m_adapter.GetRunCombinationList(INSTANT_LIMIT_STATE.ULA);
 
             // ENVELOPS
-            IList<Instant_Envelop> envList_SLSFat = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE);
-            IList<Instant_Envelop> envList_SLSChar = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_CHARACTERISTIC);
-            IList<Instant_Envelop> envList_SLSFreq = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_FREQUENCY);
-            IList<Instant_Envelop> envList_SLSQP = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_QUASI_PERMANENT);
-            IList<Instant_Envelop> envList_ULS = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_ULTIMATE);
-            IList<Instant_Envelop> envList_ULA = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_ULTIMATE_ACCIDENTAL);
+            IList<Instant_Envelop> envList_SLSFat = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_FAT);
+            IList<Instant_Envelop> envList_SLSChar = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_CHAR);
+            IList<Instant_Envelop> envList_SLSFreq = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_FREQ);
+            IList<Instant_Envelop> envList_SLSQP = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_QP);
+            IList<Instant_Envelop> envList_ULS = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.ULS);
+            IList<Instant_Envelop> envList_ULA = m_adapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.ULA);
 
             m_load_name_dictionary = new Dictionary<string, string>();
             m_external_load_name_dictionary = new Dictionary<string, string>();
@@ -257,13 +256,13 @@ namespace AnalysisManagement
                     {
                         // Combinations are regrouped starting at their "Max Fx" entry. Every other
                         // type is regrouped starting at "Max Mx".
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_CHAR:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_FAT:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_FREQ:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_QP:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_ULA:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_ULS:
+                        case RESLOAD_TYPE.Combination:
+                        case RESLOAD_TYPE.CombinationSLS_CHAR:
+                        case RESLOAD_TYPE.CombinationSLS_FAT:
+                        case RESLOAD_TYPE.CombinationSLS_FREQ:
+                        case RESLOAD_TYPE.CombinationSLS_QP:
+                        case RESLOAD_TYPE.CombinationULA:
+                        case RESLOAD_TYPE.CombinationULS:
                             tmp = _makePretty(tmp1, true);
                             break;
                         default:
@@ -307,13 +306,13 @@ namespace AnalysisManagement
                 {
                     switch (type)
                     {
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_CHAR:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_FAT:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_FREQ:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_SLS_QP:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_ULA:
-                        case RESLOAD_TYPE.RESLOAD_TYPE_COMBINATION_ULS:
+                        case RESLOAD_TYPE.Combination:
+                        case RESLOAD_TYPE.CombinationSLS_CHAR:
+                        case RESLOAD_TYPE.CombinationSLS_FAT:
+                        case RESLOAD_TYPE.CombinationSLS_FREQ:
+                        case RESLOAD_TYPE.CombinationSLS_QP:
+                        case RESLOAD_TYPE.CombinationULA:
+                        case RESLOAD_TYPE.CombinationULS:
                             tmp = _makePretty(tmp1, true);
                             break;
                         default:
@@ -364,13 +363,13 @@ namespace AnalysisManagement
         /// </summary>
         private void makeCombinationsList()
         {
-            combin_uls_list = GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_ULTIMATE);
-            combin_ula_list = GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_ULTIMATE_ACCIDENTAL);
+            combin_uls_list = GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
+            combin_ula_list = GetRunCombinationList(INSTANT_LIMIT_STATE.ULA);
 
-            combin_sls_fat_list = GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE);
-            combin_sls_char_list = GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_CHARACTERISTIC);
-            combin_sls_freq_list = GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_FREQUENCY);
-            combin_sls_qp_list = GetRunCombinationList(INSTANT_LIMIT_STATE.INST_LIMIT_STATE_SERVICE_QUASI_PERMANENT);
+            combin_sls_fat_list = GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_FAT);
+            combin_sls_char_list = GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_CHAR);
+            combin_sls_freq_list = GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_FREQ);
+            combin_sls_qp_list = GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_QP);
 
             full_combin_list = new List<Instant_Combination>();
 
@@ -564,17 +563,17 @@ namespace AnalysisManagement
             if (!m_external) return m_res;
             else
             {
-                if (m_res == RESULT_TYPE.RESULT_TYPE_MY || m_res == RESULT_TYPE.RESULT_TYPE_MAJOR_MAX || m_res == RESULT_TYPE.RESULT_TYPE_MINOR_MAX
-                    || m_res == RESULT_TYPE.RESULT_TYPE_SHEAR_Y)
+                if (m_res == RESULT_TYPE.My || m_res == RESULT_TYPE.MajorMax || m_res == RESULT_TYPE.MinorMax
+                    || m_res == RESULT_TYPE.Fy)
                     sign = -1;
-                     if (m_res == RESULT_TYPE.RESULT_TYPE_MY)    return RESULT_TYPE.RESULT_TYPE_MZ;
-                else if (m_res == RESULT_TYPE.RESULT_TYPE_MZ)    return RESULT_TYPE.RESULT_TYPE_MY;
-                else if (m_res == RESULT_TYPE.RESULT_TYPE_MAJOR_MAX) return RESULT_TYPE.RESULT_TYPE_MAJOR_MIN;
-                else if (m_res == RESULT_TYPE.RESULT_TYPE_MAJOR_MIN) return RESULT_TYPE.RESULT_TYPE_MAJOR_MAX;
-                else if (m_res == RESULT_TYPE.RESULT_TYPE_MINOR_MAX) return RESULT_TYPE.RESULT_TYPE_MINOR_MIN;
-                else if (m_res == RESULT_TYPE.RESULT_TYPE_MINOR_MIN) return RESULT_TYPE.RESULT_TYPE_MINOR_MAX;
-                else if (m_res == RESULT_TYPE.RESULT_TYPE_SHEAR_Y)   return RESULT_TYPE.RESULT_TYPE_SHEAR_Z;
-                else if (m_res == RESULT_TYPE.RESULT_TYPE_SHEAR_Z)   return RESULT_TYPE.RESULT_TYPE_SHEAR_Y;
+                     if (m_res == RESULT_TYPE.My)    return RESULT_TYPE.Mz;
+                else if (m_res == RESULT_TYPE.Mz)    return RESULT_TYPE.My;
+                else if (m_res == RESULT_TYPE.MajorMax) return RESULT_TYPE.MajorMin;
+                else if (m_res == RESULT_TYPE.MajorMin) return RESULT_TYPE.MajorMax;
+                else if (m_res == RESULT_TYPE.MinorMax) return RESULT_TYPE.MinorMin;
+                else if (m_res == RESULT_TYPE.MinorMin) return RESULT_TYPE.MinorMax;
+                else if (m_res == RESULT_TYPE.Fy)   return RESULT_TYPE.Fz;
+                else if (m_res == RESULT_TYPE.Fz)   return RESULT_TYPE.Fy;
                 else return m_res;
             }
         }
@@ -709,8 +708,8 @@ namespace AnalysisManagement
         /// </summary>
         private bool _needAbs(RESULT_TYPE res)
         {
-            if (res == RESULT_TYPE.RESULT_TYPE_DX || res == RESULT_TYPE.RESULT_TYPE_DY ||
-                res == RESULT_TYPE.RESULT_TYPE_DZ) return true;
+            if (res == RESULT_TYPE.Dx || res == RESULT_TYPE.Dy ||
+                res == RESULT_TYPE.Dz) return true;
             return false;
         }
     }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using DalsaRo;
 using AnalysisManagementKernel;
 using BowstringStaticAnalysis;
+using Static_Analysis = BowstringStaticAnalysis.Static_Analysis;
 using CCES_BasicStructuralElements;
 using CalveVia;
 
@@ -62,7 +63,7 @@ namespace AnalysisManagement
 		/// </summary>
 		public DisplacedAnalysisModelFacade(Resourcer rm)
 		{
-			resAdapter = new ResultsAdapter(rm, Static_Analysis.FVI_TYP.经典非线性);
+			resAdapter = new ResultsAdapter(rm, Static_Analysis.FVI_TYP.NORMAL);
 			
 			// The name dictionary must exist before GetLoadList or Load are used.
 			InitDictionary();
@@ -141,18 +142,18 @@ namespace AnalysisManagement
 		private void InitDictionary()
 		{
 			var loadingcaseList = resAdapter.GetRunLoadingCaseList();
-			var comList_static = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.使用极限状态下标准);
-			var comList_pseudo = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.使用极限状态下拟永久);
-			var comList_frequent = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.使用极限状态下频遇);
-			var comList_solid_static = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.承载能力极限状态下基本);
-			var comList_solid_special = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.承载能力极限状态下地震);
-			var comList_solid_accidental = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.承载能力极限状态下偶然);
-			var envList_static = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.使用极限状态下标准);
-			var envList_pseudo = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.使用极限状态下拟永久);
-			var envList_frequent = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.使用极限状态下频遇);
-			var envList_solid_static = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.承载能力极限状态下基本);
-			var envList_solid_special = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.承载能力极限状态下地震);
-			var envList_solid_accidental = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.承载能力极限状态下偶然);
+			var comList_static = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_CHAR);
+			var comList_pseudo = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_QP);
+			var comList_frequent = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_FREQ);
+			var comList_solid_static = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
+			var comList_solid_special = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_FAT);
+			var comList_solid_accidental = resAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.ULA);
+			var envList_static = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_CHAR);
+			var envList_pseudo = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_QP);
+			var envList_frequent = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_FREQ);
+			var envList_solid_static = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.ULS);
+			var envList_solid_special = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.SLS_FAT);
+			var envList_solid_accidental = resAdapter.GetRunEnvelopList(INSTANT_LIMIT_STATE.ULA);
 			
 
 			// Add throws on duplicates, so a name repeated across cases, combinations or envelopes

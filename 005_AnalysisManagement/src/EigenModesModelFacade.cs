@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using AnalysisManagementKernel;
 using BowstringStaticAnalysis;
+using Static_Analysis = BowstringStaticAnalysis.Static_Analysis;
 using CalveVia;
 using PelraNex;
 
@@ -39,7 +40,7 @@ namespace AnalysisManagement
 			resAdapter = new ResultsAdapter(null, tp);
 			// The linear-elastic branch takes Euler results unscaled and skips findCriticalT, so
 			// the Tcrit values stay 0.
-			if (tp == Static_Analysis.FVI_TYP.线弹性)
+			if (tp == Static_Analysis.FVI_TYP.EULER)
 			{
 				genList = resAdapter.GetEigenResults_Euler();
 			}

@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using System.IO;
-using BowstringStaticAnalysis.Global_Parameters;
 using AnalysisManagementKernel;
 using PelraNex;
 using BowStringApp;
 using CalveVia;
 using CalveVia.Point2D;
-using BowstringStaticAnalysis.StaticAnalysis.ResReader;
+using static BowstringStaticAnalysis.StaticAnalysis.ResReader;
 using BowstringStaticAnalysis.StaticAnalysis;
 using BowStringApp.Struct;
-using BowstringStaticAnalysis.ThreeD_Elements;
-using DalsaRo.Geometry;
 using BowstringStaticAnalysis.T3L;
 using CCES_BasicStructuralElements;
 

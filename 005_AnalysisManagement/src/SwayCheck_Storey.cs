@@ -29,7 +29,7 @@ namespace AnalysisManagement
             new System.Collections.Generic.List<SwayCheck_PhysicalColumn>();
 
         public Instant_PermutabilityResult FullRes =
-            new Instant_PermutabilityResult(CalveVia.DIRECTION.UX, 0, 0, 0, 0);
+            new Instant_PermutabilityResult(CalveVia.DIRECTION.X, 0, 0, 0, 0);
 
         public double Result = 0;
 

@@ -36,10 +36,12 @@ namespace AnalysisManagementKernel
         EnvelopSLS_QP,
         EnvelopULS,
         EnvelopULA,
+        Combination,
     }
     public enum RESULT_TYPE
     {
-        Dx, Dy, Dz, Rx, Ry, Rz, RFx, RFy, RFz, RMx, RMy, RMz, Fx, Fy, Fz, Mx, My, Mz, SFx, SFy, SFz, SMx, SMy, SMz
+        Dx, Dy, Dz, Rx, Ry, Rz, RFx, RFy, RFz, RMx, RMy, RMz, Fx, Fy, Fz, Mx, My, Mz, SFx, SFy, SFz, SMx, SMy, SMz,
+        MajorMax, MajorMin, MinorMax, MinorMin
     }
     /// <summary>
     /// Minimal view of analysis results: the load lists, whether results are current, and single
