@@ -115,7 +115,7 @@ namespace DrawVisitors
             else
             {
                 valuesDisplacements = new double[3];
-                analModel.FetchResults(id, out f_dx, out f_dy, out f_dz);
+                analModel.FetchResults(id, ref f_dx, ref f_dy, ref f_dz);
 
                 valuesDisplacements[0] = f_dx;
                 valuesDisplacements[1] = f_dy;
@@ -142,7 +142,7 @@ namespace DrawVisitors
 
             ResultsAdapter resultAdapter = analModel.Adapter;
 
-            List<Beam> lstBeams = resultAdapter.GetBeamList(true);
+            IList<Beam> lstBeams = resultAdapter.GetBeamList(true);
             for (int i = 0; i < lstBeams.Count; i++)
             {
                 string startNode = lstBeams[i].n1.Id;

@@ -32,7 +32,7 @@ namespace ViewLayer.Visitor
                     Composite((Composite)host);
                     break;
                 case "Arch":
-                    Arch((Arch)host);
+                    Beam((Arch)host);
                     break;
 
                 case "CrossBeam":

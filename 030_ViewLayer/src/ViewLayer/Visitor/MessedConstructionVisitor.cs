@@ -24,7 +24,7 @@ namespace ViewLayer.Visitor
     public static class MessedConstructionHelper
     {
 
-        internal static List<CCES_BasicStructuralElements.Node> TransformToBuildingNodes(List<BowstringStaticAnalysis.T3L.Node> list)
+        internal static List<CCES_BasicStructuralElements.Node> TransformToBuildingNodes(IList<BowstringStaticAnalysis.T3L.Node> list)
         {
             List<CCES_BasicStructuralElements.Node> nodes = new List<CCES_BasicStructuralElements.Node>();
             foreach (BowstringStaticAnalysis.T3L.Node item in list)
@@ -40,7 +40,7 @@ namespace ViewLayer.Visitor
         /// <summary>
         /// Displacements pass through unchanged; the axes of both models are taken as the same.
         /// </summary>
-        internal static void TransformToBuildingResults(double ddx, double ddy, double ddz, ref double dx, ref double dy, ref double dz)
+        internal static void TransformToBuildingResults(double ddx, double ddy, double ddz, out double dx, out double dy, out double dz)
         {
             dx = ddx;
             dy = ddy;
@@ -209,7 +209,7 @@ namespace ViewLayer.Visitor
             dx1 *= m_scale;
             dy1 *= m_scale;
             dz1 *= m_scale;
-            MessedConstructionHelper.TransformToBuildingResults(dx1, dy1, dz1, ref dx, ref dy, ref dz);
+            MessedConstructionHelper.TransformToBuildingResults(dx1, dy1, dz1, out dx, out dy, out dz);
 
         }
 
@@ -229,7 +229,7 @@ namespace ViewLayer.Visitor
             bool isXtra = (animationState == ANIMATION_VISIBILITY_STATE.IN_ANIMATION);
 
             ResultsAdapter adapter = analModel.Adapter;
-            List<Beam> beam = adapter.GetBeamList(true);
+            IList<Beam> beam = adapter.GetBeamList(true);
             for (int i = 0; i < beam.Count; i++)
             {
 
