@@ -9,10 +9,8 @@ using BowStringApp.Struct.Section;
 using C1.Win.C1Chart;
 using ChartView;
 using MVP_Ogl;
-using MVPVisitors.mvpVisitor;
 using PassiveView.Controls;
 using PelraNex;
-using ViewLayer.Visitor;
 using Xunit;
 
 namespace BowstringPRO.Tests
@@ -75,7 +73,7 @@ namespace BowstringPRO.Tests
 
             using (MViewProf view = new MViewProf())
             {
-                Draw(view, doc, new NormalDisplayVisitor(view, doc.Construction.Sections));
+                Draw(view, doc, Orchestrator.VisitorFactory.GenerateDrawVisitor(view, doc.Construction.Sections));
                 foreach (LinearElement m in members)
                 {
                     List<object> refs = view.MVP_IdTable.Keys.Cast<object>().Where(k => view.MVP_IdTable[k] == m).ToList();
@@ -97,7 +95,7 @@ namespace BowstringPRO.Tests
             MViewProf view = new MViewProf();
             try
             {
-                Draw(view, doc, new DwgLinearBuidlingOglVisitor(view));
+                Draw(view, doc, Orchestrator.VisitorFactory.GenerateDwgLinearBuildingVisitor(view));
                 Assert.True(view.WriteAutodesk(file, "wireframe"));
 
                 string[] dxf = File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
