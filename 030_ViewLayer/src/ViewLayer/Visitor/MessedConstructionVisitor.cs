@@ -9,7 +9,7 @@ using AnalysisManagementKernel;
 using CCES_BasicStructuralElements;
 using DalsaRo;
 using BowstringStaticAnalysis.T3L;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 using devDept.Eyeshot.Standard;
 using Point=devDept.Eyeshot.Point3D;
 using Node = CCES_BasicStructuralElements.Node;
@@ -24,7 +24,7 @@ namespace ViewLayer.Visitor
     public static class MessedConstructionHelper
     {
 
-        internal static List<CCES_BasicStructuralElements.Node> TransformToBuildingNodes(List<BowstringStaticAnalysis.T3L.Node> list)
+        internal static List<CCES_BasicStructuralElements.Node> TransformToBuildingNodes(IList<BowstringStaticAnalysis.T3L.Node> list)
         {
             List<CCES_BasicStructuralElements.Node> nodes = new List<CCES_BasicStructuralElements.Node>();
             foreach (BowstringStaticAnalysis.T3L.Node item in list)
@@ -40,7 +40,7 @@ namespace ViewLayer.Visitor
         /// <summary>
         /// Displacements pass through unchanged; the axes of both models are taken as the same.
         /// </summary>
-        internal static void TransformToBuildingResults(double ddx, double ddy, double ddz, ref double dx, ref double dy, ref double dz)
+        internal static void TransformToBuildingResults(double ddx, double ddy, double ddz, out double dx, out double dy, out double dz)
         {
             dx = ddx;
             dy = ddy;
@@ -160,11 +160,11 @@ namespace ViewLayer.Visitor
             List<Node> nodeCollection = MessedConstructionHelper.TransformToBuildingNodes(analModel.Adapter.GetNodeList(true));
             // The original and animated sets must be drawn before MakeDisplacedList, because it
             // overwrites the node list in place with displaced positions.
-            DrawMessedData(analModel, nodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ON_ANIMATION);
-            DrawMessedData(analModel, nodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.ONLY_ANIMATION);
+            DrawMessedData(analModel, nodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ALLWAYS);
+            DrawMessedData(analModel, nodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.IN_ANIMATION);
 
             MakeDisplacedList(analModel, nodeCollection);
-            DrawMessedData(analModel, nodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.OFF_ANIMATION);
+            DrawMessedData(analModel, nodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.IN_FIXED);
         }
 
         private void MakeDisplacedList(IDisplacedAnalysisModel analModel, List<Node> nodeCollection)
@@ -209,7 +209,7 @@ namespace ViewLayer.Visitor
             dx1 *= m_scale;
             dy1 *= m_scale;
             dz1 *= m_scale;
-            MessedConstructionHelper.TransformToBuildingResults(dx1, dy1, dz1, ref dx, ref dy, ref dz);
+            MessedConstructionHelper.TransformToBuildingResults(dx1, dy1, dz1, out dx, out dy, out dz);
 
         }
 
@@ -226,10 +226,10 @@ namespace ViewLayer.Visitor
             devDept.Eyeshot.Block block = new devDept.Eyeshot.Block(name);
             // The animated set goes straight into the view's entities, because each line animates
             // itself; the other sets are grouped in a named block.
-            bool isXtra = (animationState == ANIMATION_VISIBILITY_STATE.ONLY_ANIMATION);
+            bool isXtra = (animationState == ANIMATION_VISIBILITY_STATE.IN_ANIMATION);
 
             ResultsAdapter adapter = analModel.Adapter;
-            List<Beam> beam = adapter.GetBeamList(true);
+            IList<Beam> beam = adapter.GetBeamList(true);
             for (int i = 0; i < beam.Count; i++)
             {
 
