@@ -8,22 +8,18 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 
-using PelraNex.Reports;
-using AM_RepDataGen;
 
-using VELVORIX;
 using CalveVia;
 using BowStringApp;
 using BowStringApp.Struct;
 using PresentationLayer;
-using BowStringApp.Properties;
 
 namespace InfragisticsReports
 {
     /// <summary>
     ///  Reports
     /// </summary>
-    public partial class ReportsMain : PelraNex.Reports.IReportsMain
+    public partial class ReportsMain : IReportsMain
     {
         #region добавить сводную ведомость по результатам РС
 

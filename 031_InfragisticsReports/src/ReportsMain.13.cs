@@ -1,12 +1,8 @@
 using System;
 using System.Text;
 using Infragistics.Documents.Word;
-using VELVORIX.Tools.BuildingApp.Resources.LanguageResources;
 using System.Xml;
 using System.Windows.Media;
-using BasicGraphs.Tools;
-using Infragistics.Documents.Word.SaveOptions;
-using Infragistics.Documents.Word.Axml;
 using PassiveView;
 using System.Resources;
 

@@ -6,38 +6,16 @@ using System.IO;
 using System.Linq;
 using System.Windows.Media;
 using AM_RepData;
-using CCES;
 using CalveVia;
-using CalveVia.DLLImport;
-using InfragisticsReports.Classes;
 using PassiveView.Results;
-using PresentationLayer.Presenter.Global;
-using PresentationLayer.Presenter.GroupResults;
 using PresentationLayer.Presenter.Results;
-using PassiveView.CostsOptimization;
-using PresentationLayer.Presenter.CostsOptimization;
 using Infragistics.Documents.Word;
 using System.Windows;
 using System.Windows.Threading;
-using PresentationLayer.Views.Results;
 using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.IO.Packaging;
-using PresentationLayer.Presenter.EDITOR;
-using PresentationLayer.Views.EDITOR.GeometryInput;
-using PassiveView.Editor.GeometryInput;
-using PresentationLayer.Presenter.EDITOR.GeometryInput;
-using PresentationLayer.Views.EDITOR.MaterialsAndSteel;
-using PassiveView.Editor.MaterialsAndSteel;
-using PresentationLayer.Presenter.EDITOR.MaterialsAndSteel;
-using PassiveView.Editor.Composer;
-using PresentationLayer.Views.EDITOR.Composer;
-using PresentationLayer.Presenter.EDITOR.Composer;
-using PresentationLayer.Views.Results.PostcheckResults;
-using PresentationLayer.Views.Results.InfluenceLinesResults;
-using CCES.SMM.BusinessLogic.Assemblers.CalculationInput;
-using PassiveView.Results.DataSetChecksResults;
 
 
 namespace InfragisticsReports
@@ -66,16 +44,16 @@ namespace InfragisticsReports
             string title = "";
             switch (type)
             {
-                case DesignResultsPresenter.DES_TYPE.SD:
+                case DesignResultsPresenter.DES_TYPE.Section:
                     title = rm.GetString("DesignChecksSummary_SD");
                     break;
-                case DesignResultsPresenter.DES_TYPE.MD:
+                case DesignResultsPresenter.DES_TYPE.Member:
                     title = rm.GetString("DesignChecksSummary_MD");
                     break;
-                case DesignResultsPresenter.DES_TYPE.SD_CP:
+                case DesignResultsPresenter.DES_TYPE.Section_CP:
                     title = rm.GetString("DesignChecksSummary_SD_CP");
                     break;
-                case DesignResultsPresenter.DES_TYPE.MD_CP:
+                case DesignResultsPresenter.DES_TYPE.Member_CP:
                     title = rm.GetString("DesignChecksSummary_MD_CP");
                     break;
                 case DesignResultsPresenter.DES_TYPE.SLS:
@@ -88,35 +66,35 @@ namespace InfragisticsReports
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_SLSGLOB");
                     break;
-                case DesignResultsPresenter.DES_TYPE.FAT_CRT_NORMAL:
+                case DesignResultsPresenter.DES_TYPE.FatNormal:
                     elemloadtype = true;
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_FAT_Normal");
                     break;
-                case DesignResultsPresenter.DES_TYPE.FAT_CRT_SHEAR:
+                case DesignResultsPresenter.DES_TYPE.FatShear:
                     elemloadtype = true;
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_FAT_Shear");
                     break;
-                case DesignResultsPresenter.DES_TYPE.FAT_CRT_STUDS:
+                case DesignResultsPresenter.DES_TYPE.FatStuds:
                     elemloadtype = true;
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_FAT_Studs");
                     break;
-                case DesignResultsPresenter.DES_TYPE.SC:
+                case DesignResultsPresenter.DES_TYPE.Studs:
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_Studs");
                     break;
-                case DesignResultsPresenter.DES_TYPE.RF:
+                case DesignResultsPresenter.DES_TYPE.Reinf:
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_Reinf");
                     break;
-                case DesignResultsPresenter.DES_TYPE.FAT_CRT_BETON1:
+                case DesignResultsPresenter.DES_TYPE.FatBeton1:
                     elemloadtype = true;
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_Beton1");
                     break;
-                case DesignResultsPresenter.DES_TYPE.FAT_CRT_BETON2:
+                case DesignResultsPresenter.DES_TYPE.FatBeton2:
                     elemloadtype = true;
                     freletiv = true;
                     title = rm.GetString("DesignChecksSummary_Beton2");
@@ -291,22 +269,22 @@ namespace InfragisticsReports
             // other types keep the rounded value.
             bool isSC = false;
             string filename = "";
-            if (t == DesignResultsPresenter.DES_TYPE.MD)
+            if (t == DesignResultsPresenter.DES_TYPE.Member)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:MD_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.SD)
+            else if (t == DesignResultsPresenter.DES_TYPE.Section)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:SD_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.MD_CP)
+            else if (t == DesignResultsPresenter.DES_TYPE.Member_CP)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:MDCP_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.SD_CP)
+            else if (t == DesignResultsPresenter.DES_TYPE.Section_CP)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:SDCP_FName", nsmgr);
                 filename = fname.InnerText;
@@ -321,38 +299,38 @@ namespace InfragisticsReports
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:SLSGLOB_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.FAT_CRT_NORMAL)
+            else if (t == DesignResultsPresenter.DES_TYPE.FatNormal)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:FAT_CRT_NORMAL_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.FAT_CRT_SHEAR)
+            else if (t == DesignResultsPresenter.DES_TYPE.FatShear)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:FAT_CRT_SHEAR_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.FAT_CRT_STUDS)
+            else if (t == DesignResultsPresenter.DES_TYPE.FatStuds)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:FAT_CRT_STUDS_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.SC)
+            else if (t == DesignResultsPresenter.DES_TYPE.Studs)
             {
                 isSC = true;
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:SC_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.RF)
+            else if (t == DesignResultsPresenter.DES_TYPE.Reinf)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:RF_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.FAT_CRT_BETON1)
+            else if (t == DesignResultsPresenter.DES_TYPE.FatBeton1)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:FAT_CRT_BETON1_FName", nsmgr);
                 filename = fname.InnerText;
             }
-            else if (t == DesignResultsPresenter.DES_TYPE.FAT_CRT_BETON2)
+            else if (t == DesignResultsPresenter.DES_TYPE.FatBeton2)
             {
                 var fname = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblDesignChecks/MsBuild:FAT_CRT_BETON2_FName", nsmgr);
                 filename = fname.InnerText;

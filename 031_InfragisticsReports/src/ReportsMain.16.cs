@@ -6,12 +6,9 @@ namespace InfragisticsReports
     using Infragistics.Documents.Word;
     using System.Windows.Media;
     using System.Xml.XPath;
-    using BIM;
     using PresentationLayer;
     using System.Xml.Schema;
-    using UtilityGlobal;
     using System.Data;
-    using RENROTROReportsDataGen;
     using System.Text;
 
     public partial class ReportsMain : IReportsMain

@@ -1,4 +1,3 @@
-using VELVORIX;
 using PassiveView;
 using PassiveView.Results;
 using System;
@@ -601,55 +600,55 @@ namespace InfragisticsReports
         {
             switch (type)
             {
-                case CalveVia.STYPE.I_ROLLED_SECTION:
+                case CalveVia.STYPE.IROLLED:
                     return "images\\reports\\sections\\sec_i_rolled.png";
-                case CalveVia.STYPE.I_WELDED_SECTION:
+                case CalveVia.STYPE.IWELDED:
                     return "images\\reports\\sections\\sec_i_welded.png";
-                case CalveVia.STYPE.H_ROLLED_SECTION:
+                case CalveVia.STYPE.HROLLED:
                     return "images\\reports\\sections\\sec_h_rolled.png";
-                case CalveVia.STYPE.H_WELDED_SECTION:
+                case CalveVia.STYPE.HWELDED:
                     return "images\\reports\\sections\\sec_h_welded.png";
-                case CalveVia.STYPE.DOUBLE_I_ROLLED_SECTION:
+                case CalveVia.STYPE.IROLLEDDOUBLE:
                     return "images\\reports\\sections\\sec_i_rolled_double.png";
-                case CalveVia.STYPE.DOUBLE_H_ROLLED_SECTION:
+                case CalveVia.STYPE.HROLLEDDOUBLE:
                     return "images\\reports\\sections\\sec_h_rolled_double.png";
-                case CalveVia.STYPE.WELDED_BOX_SECTION:
+                case CalveVia.STYPE.WELDEDBOX:
                     return "images\\reports\\sections\\sec_welded_box.png";
-                case CalveVia.STYPE.I_ROLLED_2BAR_SECTION:
+                case CalveVia.STYPE.IROLLEDBAR:
                     return "images\\reports\\sections\\sec_irolled_bar.png";
-                case CalveVia.STYPE.I_WELDED_2BAR_SECTION:
+                case CalveVia.STYPE.IWELDEDBAR:
                     return "images\\reports\\sections\\sec_iwelded_bar.png";
-                case CalveVia.STYPE.I_ROLLED_4BAR_SECTION:
+                case CalveVia.STYPE.IROLLED2BARS:
                     return "images\\reports\\sections\\sec_irolled_2bars.png";
-                case CalveVia.STYPE.I_WELDED_4BAR_SECTION:
+                case CalveVia.STYPE.IWELDED2BARS:
                     return "images\\reports\\sections\\sec_iwelded_2bars_.png";
-                case CalveVia.STYPE.FLANGE_BARS:
+                case CalveVia.STYPE.WELDEDTABLE:
                     return "images\\reports\\sections\\sec_welded_table.png";
-                case CalveVia.STYPE.UNIVERSAL_ROLLED_SECTION:
+                case CalveVia.STYPE.CWELDED:
                     return "images\\reports\\sections\\sec_chs.png";
-                case CalveVia.STYPE.CHANNEL_ROLLED_SECTION:
+                case CalveVia.STYPE.CROLLED:
                     return "images\\reports\\sections\\sec_chs.png";
-                case CalveVia.STYPE.SOLID_ROUND_SECTION:
+                case CalveVia.STYPE.BARROLLED:
                     return "images\\reports\\sections\\sec_bar.png";
-                case CalveVia.STYPE.SOLID_SQUARE_SECTION:
+                case CalveVia.STYPE.BARWELDED:
                     return "images\\reports\\sections\\sec_bar.png";
-                case CalveVia.STYPE.SOLID_ROUND_2BAR_SECTION:
+                case CalveVia.STYPE.RODROLLED:
                     return "images\\reports\\sections\\sec_rod.png";
-                case CalveVia.STYPE.SOLID_SQUARE_2BAR_SECTION:
+                case CalveVia.STYPE.RODWELDED:
                     return "images\\reports\\sections\\sec_rod.png";
-                case CalveVia.STYPE.L2_ROLLED_SECTION:
+                case CalveVia.STYPE.L2ROLLED:
                     return "images\\reports\\sections\\sec_l2_rolled.png";
-                case CalveVia.STYPE.L2_WELDED_SECTION:
+                case CalveVia.STYPE.L2WELDED:
                     return "images\\reports\\sections\\sec_l2_welded.png";
-                case CalveVia.STYPE.CROSS_SECTION:
+                case CalveVia.STYPE.CROSS:
                     return "images\\reports\\sections\\sec_cross.png";
-                case CalveVia.STYPE.RHS_ROLLED_SECTION:
+                case CalveVia.STYPE.RROLLED:
                     return "images\\reports\\sections\\sec_rhs.png";
-                case CalveVia.STYPE.SHS_ROLLED_SECTION:
+                case CalveVia.STYPE.RWELDED:
                     return "images\\reports\\sections\\sec_rhs.png";
-                case CalveVia.STYPE.MASONRY_CONST_30:
+                case CalveVia.STYPE.TCONST:
                     return "images\\reports\\sections\\sec_t_const.png";
-                case CalveVia.STYPE.MASONRY_VARIA_30:
+                case CalveVia.STYPE.TVARIA:
                     return "images\\reports\\sections\\sec_t_varia.png";
                 default:
                     return string.Empty;
@@ -664,55 +663,55 @@ namespace InfragisticsReports
         {
             switch (type)
             {
-                case CalveVia.STYPE.I_ROLLED_SECTION:
+                case CalveVia.STYPE.IROLLED:
                     return "images\\sec_i_rolled.png";
-                case CalveVia.STYPE.I_WELDED_SECTION:
+                case CalveVia.STYPE.IWELDED:
                     return "images\\sec_i_welded.png";
-                case CalveVia.STYPE.H_ROLLED_SECTION:
+                case CalveVia.STYPE.HROLLED:
                     return "images\\sec_h_rolled.png";
-                case CalveVia.STYPE.H_WELDED_SECTION:
+                case CalveVia.STYPE.HWELDED:
                     return "images\\sec_h_welded.png";
-                case CalveVia.STYPE.DOUBLE_I_ROLLED_SECTION:
+                case CalveVia.STYPE.IROLLEDDOUBLE:
                     return "images\\sec_i_rolled_double.png";
-                case CalveVia.STYPE.DOUBLE_H_ROLLED_SECTION:
+                case CalveVia.STYPE.HROLLEDDOUBLE:
                     return "images\\sec_h_rolled_double.png";
-                case CalveVia.STYPE.WELDED_BOX_SECTION:
+                case CalveVia.STYPE.WELDEDBOX:
                     return "images\\sec_welded_box.png";
-                case CalveVia.STYPE.I_ROLLED_2BAR_SECTION:
+                case CalveVia.STYPE.IROLLEDBAR:
                     return "images\\sec_irolled_bar.png";
-                case CalveVia.STYPE.I_WELDED_2BAR_SECTION:
+                case CalveVia.STYPE.IWELDEDBAR:
                     return "images\\sec_iwelded_bar.png";
-                case CalveVia.STYPE.I_ROLLED_4BAR_SECTION:
+                case CalveVia.STYPE.IROLLED2BARS:
                     return "images\\sec_irolled_2bars.png";
-                case CalveVia.STYPE.I_WELDED_4BAR_SECTION:
+                case CalveVia.STYPE.IWELDED2BARS:
                     return "images\\sec_iwelded_2bars_.png";
-                case CalveVia.STYPE.FLANGE_BARS:
+                case CalveVia.STYPE.WELDEDTABLE:
                     return "images\\sec_welded_table.png";
-                case CalveVia.STYPE.UNIVERSAL_ROLLED_SECTION:
+                case CalveVia.STYPE.CWELDED:
                     return "images\\sec_chs.png";
-                case CalveVia.STYPE.CHANNEL_ROLLED_SECTION:
+                case CalveVia.STYPE.CROLLED:
                     return "images\\sec_chs.png";
-                case CalveVia.STYPE.SOLID_ROUND_SECTION:
+                case CalveVia.STYPE.BARROLLED:
                     return "images\\sec_bar.png";
-                case CalveVia.STYPE.SOLID_SQUARE_SECTION:
+                case CalveVia.STYPE.BARWELDED:
                     return "images\\sec_bar.png";
-                case CalveVia.STYPE.SOLID_ROUND_2BAR_SECTION:
+                case CalveVia.STYPE.RODROLLED:
                     return "images\\sec_rod.png";
-                case CalveVia.STYPE.SOLID_SQUARE_2BAR_SECTION:
+                case CalveVia.STYPE.RODWELDED:
                     return "images\\sec_rod.png";
-                case CalveVia.STYPE.L2_ROLLED_SECTION:
+                case CalveVia.STYPE.L2ROLLED:
                     return "images\\sec_l2_rolled.png";
-                case CalveVia.STYPE.L2_WELDED_SECTION:
+                case CalveVia.STYPE.L2WELDED:
                     return "images\\sec_l2_welded.png";
-                case CalveVia.STYPE.CROSS_SECTION:
+                case CalveVia.STYPE.CROSS:
                     return "images\\sec_cross.png";
-                case CalveVia.STYPE.RHS_ROLLED_SECTION:
+                case CalveVia.STYPE.RROLLED:
                     return "images\\sec_rhs.png";
-                case CalveVia.STYPE.SHS_ROLLED_SECTION:
+                case CalveVia.STYPE.RWELDED:
                     return "images\\sec_rhs.png";
-                case CalveVia.STYPE.MASONRY_CONST_30:
+                case CalveVia.STYPE.TCONST:
                     return "images\\sec_t_const.png";
-                case CalveVia.STYPE.MASONRY_VARIA_30:
+                case CalveVia.STYPE.TVARIA:
                     return "images\\sec_t_varia.png";
                 default:
                     return string.Empty;

@@ -3,16 +3,8 @@ using Infragistics.Documents.Word;
 using System.Resources;
 using System;
 using AM_RepData;
-using BuildingModel;
-using AM_Kernel;
 using System.Windows.Media;
-using BuildingApp.Properties;
 using CalveVia;
-using BuildingApp;
-using BuildingApp.BuildControls.CSCheckControls;
-using BuildingModel.AM;
-using BasicOperations;
-using MemberCheckData;
 
 namespace InfragisticsReports
 {

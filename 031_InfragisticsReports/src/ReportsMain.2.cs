@@ -6,14 +6,8 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Xml;
-using JalreRo;
-using JalreRo.Utility;
 using BowStringApp.Struct;
-using DRARINIX.Reports;
-using CCES;
 using Infragistics.Documents.Word;
-using MathUtility;
-using UtilPanelControls.Data;
 
 namespace InfragisticsReports {
 	public partial class ReportsMain : IReportsMain {
@@ -256,9 +250,9 @@ namespace InfragisticsReports {
 				// text. Any number that matches none of the three kinds leaves the cell blank
 				// instead of failing.
 				switch ((BP_CB_KIND) int.Parse(value_type_enum)) {
-					case BP_CB_KIND.COMPOSITE: valueCType = rm.GetString("CBTypeComposite"); break;
-					case BP_CB_KIND.FILLER: valueCType = rm.GetString("CBTypeFiller"); break;
-					case BP_CB_KIND.STEEL: valueCType = rm.GetString("CBTypeSteel"); break;
+					case BP_CB_KIND.Composite: valueCType = rm.GetString("CBTypeComposite"); break;
+					case BP_CB_KIND.Filler: valueCType = rm.GetString("CBTypeFiller"); break;
+					case BP_CB_KIND.Steel: valueCType = rm.GetString("CBTypeSteel"); break;
 					default: valueCType = string.Empty; break;
 				}
 

@@ -7,10 +7,8 @@ using Infragistics.Documents.Word;
 using System.Xml;
 using System.Resources;
 using System.Windows.Media.Imaging;
-using InfragisticsReports.AM_RepDataGen;
 using BowStringApp.Struct;
 using System.Windows;
-using BowStringApp.Comp;
 using System.Windows.Media;
 using System.Reflection;
 
@@ -45,11 +43,11 @@ namespace InfragisticsReports
             string arrangementType = string.Empty;
             // The enum comes from a plain int cast, so any integer is accepted. For a value
             // outside A to E, the subtitle stays an empty string.
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_A) arrangementType = rm.GetString("HangerTypeATitle");
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_B) arrangementType = rm.GetString("HangerTypeBTitle");
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_C) arrangementType = rm.GetString("HangerTypeCTitle");
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_D) arrangementType = rm.GetString("HangerTypeDTitle");
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_E) arrangementType = rm.GetString("HangerTypeETitle");
+            if (tp == BP_HANGER_TYPE.VERTICAL) arrangementType = rm.GetString("HangerTypeATitle");
+            else if (tp == BP_HANGER_TYPE.RADIAL) arrangementType = rm.GetString("HangerTypeBTitle");
+            else if (tp == BP_HANGER_TYPE.FAN) arrangementType = rm.GetString("HangerTypeCTitle");
+            else if (tp == BP_HANGER_TYPE.TRUSS) arrangementType = rm.GetString("HangerTypeDTitle");
+            else if (tp == BP_HANGER_TYPE.NETWORK) arrangementType = rm.GetString("HangerTypeETitle");
 
             SetHeading2Font();
             m_Doc = AddParagraph(m_Doc, arrangementType, 1, null);
@@ -129,9 +127,9 @@ namespace InfragisticsReports
 
             // Add data rows
             // 'nh' -- TYPE_A, TYPE_B, TYPE_C
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_A || 
-                tp == BP_HANGER_TYPE.BP_HANGER_TYPE_B || 
-                tp == BP_HANGER_TYPE.BP_HANGER_TYPE_C)
+            if (tp == BP_HANGER_TYPE.VERTICAL || 
+                tp == BP_HANGER_TYPE.RADIAL || 
+                tp == BP_HANGER_TYPE.FAN)
             {
                 // Which rows appear depends on the hanger type. nh appears for A, B and C. ah1
                 // appears for A to D. afs appears only for C. nst appears for D and E. β, and and
@@ -159,10 +157,10 @@ namespace InfragisticsReports
             }
 
             // 'ah1' -- TYPE_A, TYPE_B, TYPE_C, TYPE_D
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_A ||
-               tp == BP_HANGER_TYPE.BP_HANGER_TYPE_B ||
-               tp == BP_HANGER_TYPE.BP_HANGER_TYPE_C ||
-               tp == BP_HANGER_TYPE.BP_HANGER_TYPE_D)
+            if (tp == BP_HANGER_TYPE.VERTICAL ||
+               tp == BP_HANGER_TYPE.RADIAL ||
+               tp == BP_HANGER_TYPE.FAN ||
+               tp == BP_HANGER_TYPE.TRUSS)
             {
                 string ah1 = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblHanger/MsBuild:ah1", nsmgr).InnerText;
 
@@ -187,7 +185,7 @@ namespace InfragisticsReports
             }
 
             // 'afs' -- TYPE_C
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_C)
+            if (tp == BP_HANGER_TYPE.FAN)
             {
                 string afs = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblHanger/MsBuild:afs", nsmgr).InnerText;
 
@@ -209,8 +207,8 @@ namespace InfragisticsReports
             }
 
             // 'nst' -- TYPE_D, TYPE_E
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_D ||
-               tp == BP_HANGER_TYPE.BP_HANGER_TYPE_E)
+            if (tp == BP_HANGER_TYPE.TRUSS ||
+               tp == BP_HANGER_TYPE.NETWORK)
             {
                 string nst = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblHanger/MsBuild:nst", nsmgr).InnerText;
 
@@ -232,7 +230,7 @@ namespace InfragisticsReports
             }
 
             // 'b', 'and', 'anh' -- TYPE_E
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_E)
+            if (tp == BP_HANGER_TYPE.NETWORK)
             {
                 string beta = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblHanger/MsBuild:b", nsmgr).InnerText;
                 string and = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblHanger/MsBuild:and", nsmgr).InnerText;
@@ -297,8 +295,8 @@ namespace InfragisticsReports
 
             // The omit-edge-hangers line is written only for types D and E, which are also the
             // only types that read ar1.
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_D ||
-               tp == BP_HANGER_TYPE.BP_HANGER_TYPE_E)
+            if (tp == BP_HANGER_TYPE.TRUSS ||
+               tp == BP_HANGER_TYPE.NETWORK)
             {
                 string ar1 = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblHanger/MsBuild:ar1", nsmgr).InnerText;
 
@@ -318,7 +316,7 @@ namespace InfragisticsReports
             string imgPath = "";
             string figTitle = "";
 
-            if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_A)
+            if (tp == BP_HANGER_TYPE.VERTICAL)
             {
                 // Image paths are resolved against the directory of the executing assembly. The
                 // images folder must therefore sit next to that assembly, with one file per hanger
@@ -326,22 +324,22 @@ namespace InfragisticsReports
                 imgPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\Hanger_Type_A.png");
                 figTitle = rm.GetString("FigHangerTypeA");
             }
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_B)
+            else if (tp == BP_HANGER_TYPE.RADIAL)
             {
                 imgPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\Hanger_Type_B.png");
                 figTitle = rm.GetString("FigHangerTypeB");
             }
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_C)
+            else if (tp == BP_HANGER_TYPE.FAN)
             {
                 imgPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\Hanger_Type_C.png");
                 figTitle = rm.GetString("FigHangerTypeC");
             }
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_D)
+            else if (tp == BP_HANGER_TYPE.TRUSS)
             {
                 imgPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\Hanger_Type_D.png");
                 figTitle = rm.GetString("FigHangerTypeD");
             }
-            else if (tp == BP_HANGER_TYPE.BP_HANGER_TYPE_E)
+            else if (tp == BP_HANGER_TYPE.NETWORK)
             {
                 imgPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\Hanger_Type_E.png");
                 figTitle = rm.GetString("FigHangerTypeE");
@@ -389,19 +387,19 @@ namespace InfragisticsReports
             // type:" is still written.
             switch (tp)
             {
-                case BP_CB_TYPE.BP_CB_TYPE_FIXED:
+                case BP_CB_TYPE.FIXED:
                     arrangementType = rm.GetString("CBArrangementTypeFixed");
                     break;
-                case BP_CB_TYPE.BP_CB_TYPE_FIXED_1:
+                case BP_CB_TYPE.FIXED1:
                     arrangementType = rm.GetString("CBArrangementTypeFixed1");
                     break;
-                case BP_CB_TYPE.BP_CB_TYPE_FIXED_2:
+                case BP_CB_TYPE.FIXED2:
                     arrangementType = rm.GetString("CBArrangementTypeFixed2");
                     break;
-                case BP_CB_TYPE.BP_CB_TYPE_FREE_ALIGNED:
+                case BP_CB_TYPE.FREALLIGNED:
                     arrangementType = rm.GetString("CBArrangementTypeFreeAligned");
                     break;
-                case BP_CB_TYPE.BP_CB_TYPE_FREE:
+                case BP_CB_TYPE.FREE:
                     arrangementType = rm.GetString("CBArrangementTypeFree");
                     break;
             }
@@ -419,13 +417,13 @@ namespace InfragisticsReports
             // of the arrangement type.
             switch (cb_kind)
             {
-                case BP_CB_KIND.BP_CB_KIND_COMPOSITE:
+                case BP_CB_KIND.Composite:
                     type = rm.GetString("CBTypeComposite");
                     break;
-                case BP_CB_KIND.BP_CB_KIND_FILLER:
+                case BP_CB_KIND.Filler:
                     type = rm.GetString("CBTypeFiller");
                     break;
-                case BP_CB_KIND.BP_CB_KIND_STEEL:
+                case BP_CB_KIND.Steel:
                     type = rm.GetString("CBTypeSteel");
                     break;
             }

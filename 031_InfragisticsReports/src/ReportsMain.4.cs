@@ -5,15 +5,9 @@ using System.Resources;
 using BowStringApp;
 using BowStringApp.Struct;
 using Infragistics.Documents.Word;
-using VELVORIX.BuildingApp.Abutment;
-using VELVORIX.BuildingApp.CrossBeam;
-using VELVORIX.BuildingApp.Design;
-using VELVORIX.WPF.PresentationLayer.Utility;
 using System.Windows.Media.Imaging;
 using System.Windows;
-using VELVORIX.SettingsManager;
 using System.Windows.Media;
-using VELVORIX.WPF.PresentationLayer.Forms;
 
 
 namespace InfragisticsReports
@@ -49,7 +43,7 @@ namespace InfragisticsReports
                 source = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"images\cross_beam_fixed2.png");
                 size = new Size(304, 140);
             }
-            else if (crossbeamType == BP_CB_TYPE.FREE_ALIGNED)
+            else if (crossbeamType == BP_CB_TYPE.FREALLIGNED)
             {
                 source = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"images\cross_beam_free_aligned.png");
                 size = new Size(304, 146);
@@ -261,7 +255,7 @@ namespace InfragisticsReports
                 m_Doc.EndTableCell();
                 m_Doc.EndTableRow();
             }
-            else if (crossbeamType == BP_CB_TYPE.FREE_ALIGNED)
+            else if (crossbeamType == BP_CB_TYPE.FREALLIGNED)
             {
                 m_Doc.StartTableRow();
                 m_Doc.StartTableCell(cellShadeAndSize1TextBold);

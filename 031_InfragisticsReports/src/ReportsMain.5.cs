@@ -6,29 +6,12 @@ using System.Reflection;
 using System.Resources;
 using System.Windows;
 
-using OpenXmlPowerTools;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Validation;
 
 using PL=PresentationLayer;
 using PV=PassiveView;
-using BA = BuildingApp;
-using KE=CCES.Kernel;
-using CCES.Kernel.Data;
-using BO=CCES.BasicOperations.Numbers;
-using CCES.BasicOperations.Strings;
-using CCES.BasicOperations.Word2003XML;
-using CCES.KernelWrapper.GlobalOperations;
-using BEUtilitiesClass = AM.BempUtilities.BempUtilitiesClass;
-using PR = AM.REP.PROJECT;
-using INF = AM.REP.INFORMATION;
-using CCES.BasicOperations.DateTime;
-using CCES.Kernel.Detailing;
-using CCES.Kernel.WriteReadStandard;
-using CCES.Kernel.WriteReadResults;
-using CCES.BasicOperations.CrossPlatform;
-using AM.BempUtilities;
 
 namespace InfragisticsReports
 {
@@ -42,7 +25,7 @@ namespace InfragisticsReports
         /// block begins. The XML document must hold a tblSections node under ReportsData, and nsmgr
         /// must map the MsBuild prefix, or the lookups below fail.
         /// </summary>
-        private Infragistics.Documents.Word.WordDocumentWriter AddSections(List<KE.Section> sections, Infragistics.Documents.Word.WordDocumentWriter m_Doc, System.Xml.XmlDocument doc, System.Xml.XmlNamespaceManager nsmgr, ResourceManager rm)
+        private Infragistics.Documents.Word.WordDocumentWriter AddSections(List<Section> sections, Infragistics.Documents.Word.WordDocumentWriter m_Doc, System.Xml.XmlDocument doc, System.Xml.XmlNamespaceManager nsmgr, ResourceManager rm)
         {
             string TitleSection = GetTitleNumberedText(rm.GetString("TitleSections"));
 
@@ -544,7 +527,7 @@ namespace InfragisticsReports
             // order of the list. Element and type labels come from resource keys built as SID_ and
             // STYPE_ plus the id and enum name, so every id and type in the list needs a matching
             // resource entry to show a label.
-            foreach (KE.Section item in sections)
+            foreach (Section item in sections)
             {
 
                 m_Doc.StartTableRow(rowProperties);

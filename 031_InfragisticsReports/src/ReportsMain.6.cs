@@ -10,10 +10,8 @@ using System.Resources;
 
 using Infragistics.Documents.Word;
 
-using BowStringApp.Data;
 using BowStringApp.Struct;
 
-using RepDataGenApp.Data;
 
 namespace InfragisticsReports {
     public partial class ReportsMain : IReportsMain {
@@ -57,9 +55,9 @@ namespace InfragisticsReports {
             // The cross beam kind only chooses between the filler drawing and the plain drawing.
             // It does not change which table rows appear.
             BP_CB_KIND type_enum = (BP_CB_KIND) int.Parse(doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblCrossBeam/MsBuild:type_enum", nsmgr).InnerText);
-            bool isFiller = (type_enum == BP_CB_KIND.BP_CB_KIND_FILLER);
+            bool isFiller = (type_enum == BP_CB_KIND.Filler);
 
-            if (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_A) {
+            if (dewatering_type == BP_LDS_TYPE.A) {
                 dewatering_type_name = rm.GetString("ExtraGeomDewateringTypeA");
                 // Image paths are built from the folder of the executing assembly, not from the
                 // working directory, so the images folder must be deployed next to the assembly.
@@ -67,23 +65,23 @@ namespace InfragisticsReports {
                 // kept in step with the shipped files.
                 if (isFiller) dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_A_rail_filler.jpg");
                 else dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_A_rail.png");
-            } else if (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_B) {
+            } else if (dewatering_type == BP_LDS_TYPE.B) {
                 dewatering_type_name = rm.GetString("ExtraGeomDewateringTypeB");
                 if (isFiller) dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_B_rail_filler.jpg");
                 else dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_B_rail.png");
-            } else if (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_C) {
+            } else if (dewatering_type == BP_LDS_TYPE.C) {
                 dewatering_type_name = rm.GetString("ExtraGeomDewateringTypeC");
                 if (isFiller) dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_C_rail_filler.jpg");
                 else dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_C_rail.png");
-            } else if (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_D) {
+            } else if (dewatering_type == BP_LDS_TYPE.D) {
                 dewatering_type_name = rm.GetString("ExtraGeomDewateringTypeD");
                 if (isFiller) dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_D_rail_filler.jpg");
                 else dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_D_rail.png");
-            } else if (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_E) {
+            } else if (dewatering_type == BP_LDS_TYPE.E) {
                 dewatering_type_name = rm.GetString("ExtraGeomDewateringTypeE");
                 if (isFiller) dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_E_rail_filler.jpg");
                 else dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_E_rail.png");
-            } else if (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_F) {
+            } else if (dewatering_type == BP_LDS_TYPE.F) {
                 dewatering_type_name = rm.GetString("ExtraGeomDewateringTypeF");
                 if (isFiller) dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_F_rail_filler.jpg");
                 else dewatering_image_name = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), @"images\extra_geom_dewatering_type_F_rail.png");
@@ -156,7 +154,7 @@ namespace InfragisticsReports {
             String valueString;
             // Types A and B report the minimum height h c,min. All other types report h c. Either
             // way exactly one row is written here.
-            if ((dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_A) || (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_B)) {
+            if ((dewatering_type == BP_LDS_TYPE.A) || (dewatering_type == BP_LDS_TYPE.B)) {
                 m_Doc.StartTableRow(rowProps);
                 m_Doc = this.AddTableCell(m_Doc, rm.GetString("ExtraGeomDewatering_hcmin"), cellProps);
                 m_Doc.StartTableCell(cellProps);
@@ -188,7 +186,7 @@ namespace InfragisticsReports {
                 m_Doc.EndTableRow();
             }
             // Only type C shows h s,min. Every other type, including an unmatched one, shows h s.
-            if (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_C) {
+            if (dewatering_type == BP_LDS_TYPE.C) {
                 m_Doc.StartTableRow(rowProps);
                 m_Doc = this.AddTableCell(m_Doc, rm.GetString("ExtraGeomDewatering_hsmin_rail"), cellProps);
                 m_Doc.StartTableCell(cellProps);
@@ -231,10 +229,10 @@ namespace InfragisticsReports {
             // The S tr row, in percent, appears only for types A to D. Types A to C also get the y
             // tr row below. For example, type A gets 6 data rows (h c,min, h s, h i, S tr, y tr
             // and concrete) and type E gets 4.
-            if ((dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_A)
-                || (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_B)
-                || (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_C)
-                || (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_D)) {
+            if ((dewatering_type == BP_LDS_TYPE.A)
+                || (dewatering_type == BP_LDS_TYPE.B)
+                || (dewatering_type == BP_LDS_TYPE.C)
+                || (dewatering_type == BP_LDS_TYPE.D)) {
                 m_Doc.StartTableRow(rowProps);
                 m_Doc = this.AddTableCell(m_Doc, rm.GetString("ExtraGeomDewatering_str"), cellProps);
                 m_Doc.StartTableCell(cellProps);
@@ -248,9 +246,9 @@ namespace InfragisticsReports {
                 m_Doc = this.AddTableCell(m_Doc, "[%]", cellProps);
                 m_Doc.EndTableRow();
             }
-            if ((dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_A)
-                || (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_B)
-                || (dewatering_type == BP_LDS_TYPE.BP_LDS_TYPE_C)) {
+            if ((dewatering_type == BP_LDS_TYPE.A)
+                || (dewatering_type == BP_LDS_TYPE.B)
+                || (dewatering_type == BP_LDS_TYPE.C)) {
                 m_Doc.StartTableRow(rowProps);
                 m_Doc = this.AddTableCell(m_Doc, rm.GetString("ExtraGeomDewatering_ytr"), cellProps);
                 m_Doc.StartTableCell(cellProps);
@@ -271,7 +269,7 @@ namespace InfragisticsReports {
             m_Doc = this.AddTableCell(m_Doc, "-", cellProps);
             valueString = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblExtraGeometry/MsBuild:dewatering_concrete_type", nsmgr).InnerText;
             m_Doc = this.AddTableCell(m_Doc, valueString, cellProps);
-            m_Doc = this.AddTableCell(m_Doc, this.emptyUnit, cellProps);
+            m_Doc = this.AddTableCell(m_Doc, emptyUnit, cellProps);
             m_Doc.EndTableRow();
             m_Doc.EndTable();
             // The empty paragraphs separate the table from the indented note and the note from the
@@ -391,7 +389,7 @@ namespace InfragisticsReports {
             m_Doc = this.AddTableCell(m_Doc, "-", cellProps);
             valueString = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblRailExtraGeometry/MsBuild:tracks_uncertainty", nsmgr).InnerText;
             m_Doc = this.AddTableCell(m_Doc, ParseAndFormatNumeric(valueString), cellProps);
-            m_Doc = this.AddTableCell(m_Doc, this.emptyUnit, cellProps);
+            m_Doc = this.AddTableCell(m_Doc, emptyUnit, cellProps);
             m_Doc.EndTableRow();
 
             // F r is the only row in these tables with a unit of [kN/m]. The others use [mm] or

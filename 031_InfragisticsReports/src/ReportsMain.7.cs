@@ -1,10 +1,6 @@
-using AM_RepDataGen;
 using BowStringApp;
 using BowStringApp.Struct;
-using BuildingApp;
-using BuildingApp.Struct;
 using CalveVia;
-using CalveVia.Struct;
 using PelraNex;
 using Infragistics.Documents.Word;
 using PassiveView;
@@ -1374,8 +1370,8 @@ namespace InfragisticsReports
             // last assigned above, which is the speed-coefficient line.
             switch ((BP_LOAD_TRAFFIC_MIX)Int32.Parse(doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblLoadsFatigueRail/MsBuild:type", nsmgr).InnerText))
             {
-                case BP_LOAD_TRAFFIC_MIX.MIX_EC: line = rm.GetString("LoadsFatigue_EC"); break;
-                case BP_LOAD_TRAFFIC_MIX.MIX_25T: line = rm.GetString("LoadsFatigue_25T"); break;
+                case BP_LOAD_TRAFFIC_MIX._EC: line = rm.GetString("LoadsFatigue_EC"); break;
+                case BP_LOAD_TRAFFIC_MIX._25T: line = rm.GetString("LoadsFatigue_25T"); break;
             }
             m_Doc = AddParagraph(m_Doc, line, 1, paragraphProps);
             //Fatigue table

@@ -1,4 +1,5 @@
 using BowStringApp;
+using Struct = BowStringApp.Struct;
 using Infragistics.Documents.Word;
 using System;
 using System.Reflection;
@@ -76,18 +77,18 @@ namespace InfragisticsReports
                 // enum values can render.
                 switch (tram_ped_enum)
                 {
-                    case Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_BOTH:
+                    case Struct.BP_TRAM_PED_TYPE.BOTH:
                         str_header += rm.GetString("ExtraGeomTramPosition_Both");
                         // Diagram files are resolved against the directory of the executing
                         // assembly, not the working directory, so the images folder must sit next
                         // to the assembly.
                         imagePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_tram_both.png");
                         break;
-                    case Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_LEFT:
+                    case Struct.BP_TRAM_PED_TYPE.LEFT:
                         str_header += rm.GetString("ExtraGeomTramPosition_Left");
                         imagePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_tram_left.png");
                         break;
-                    case Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_RIGHT:
+                    case Struct.BP_TRAM_PED_TYPE.RIGHT:
                         str_header += rm.GetString("ExtraGeomTramPosition_Right");
                         imagePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_tram_right.png");
                         break;
@@ -100,8 +101,8 @@ namespace InfragisticsReports
                 // The picture is inserted at the bitmap's own size. The footway diagram, by
                 // contrast, is given a fixed size.
                 BitmapSource bitmapSource = new BitmapImage(new Uri(imagePath));
-                InlinePicture inlinePicture = m_Doc.CreateInlinePicture(bitmapSource);
-                m_Doc.AddInlinePicture(inlinePicture);
+                InlinePicture tramPicture = m_Doc.CreateInlinePicture(bitmapSource);
+                m_Doc.AddInlinePicture(tramPicture);
                 m_Doc.EndParagraph();
                 m_Doc = AddFigureCaption(m_Doc, rm.GetString("FigExtraGeomTram"));
 
@@ -150,7 +151,7 @@ namespace InfragisticsReports
                 // The w with subscript l row is written for BOTH and RIGHT. The w with subscript r
                 // row below is written for BOTH and LEFT. The row count therefore differs by
                 // position: BOTH adds the e with subscript axv row as well.
-                if (tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_BOTH || tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_RIGHT)
+                if (tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BOTH || tram_ped_enum == Struct.BP_TRAM_PED_TYPE.RIGHT)
                 {
                     m_Doc.StartTableRow(rowProperties);
                     m_Doc = AddTableCell(m_Doc, rm.GetString("ExtraGeomTram_wl"), style4);
@@ -167,7 +168,7 @@ namespace InfragisticsReports
                     m_Doc = AddTableCell(m_Doc, "[mm]", style4);
                     m_Doc.EndTableRow();
                 }
-                if (tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_BOTH || tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_LEFT)
+                if (tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BOTH || tram_ped_enum == Struct.BP_TRAM_PED_TYPE.LEFT)
                 {
                     m_Doc.StartTableRow(rowProperties);
                     m_Doc = AddTableCell(m_Doc, rm.GetString("ExtraGeomTram_wr"), style4);
@@ -196,7 +197,7 @@ namespace InfragisticsReports
                 m_Doc = AddTableCell(m_Doc, "[mm]", style4);
                 m_Doc.EndTableRow();
 
-                if (tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BP_TRAM_PED_BOTH)
+                if (tram_ped_enum == Struct.BP_TRAM_PED_TYPE.BOTH)
                 {
                     m_Doc.StartTableRow(rowProperties);
                     m_Doc = AddTableCell(m_Doc, rm.GetString("ExtraGeomTram_eaxv"), style4);

@@ -162,11 +162,11 @@ namespace InfragisticsReports
             BP_CB_KIND cb_kind = (BP_CB_KIND)(int.Parse(doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblCrossBeam/MsBuild:type_enum", nsmgr).InnerText));
             // Filler plate slab cross beams use their own .jpg layout pictures; every other kind
             // uses the .png pictures.
-            bool is_filler = cb_kind == BP_CB_KIND.FPSLAB;
+            bool is_filler = cb_kind == BP_CB_KIND.Filler;
 
             // Each dewatering type selects its label and its picture file. A type outside these
             // six leaves imageFile empty, and the Uri built from it later fails.
-            if (dewatering_type == BP_LDS_TYPE.TYPEA)
+            if (dewatering_type == BP_LDS_TYPE.A)
             {
                 dewatering_type_text = rm.GetString("ExtraGeomDewateringTypeA");
                 if (is_filler)
@@ -180,7 +180,7 @@ namespace InfragisticsReports
                     imageFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_dewatering_type_A.png");
                 }
             }
-            else if (dewatering_type == BP_LDS_TYPE.TYPEB)
+            else if (dewatering_type == BP_LDS_TYPE.B)
             {
                 dewatering_type_text = rm.GetString("ExtraGeomDewateringTypeB");
                 if (is_filler)
@@ -192,7 +192,7 @@ namespace InfragisticsReports
                     imageFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_dewatering_type_B.png");
                 }
             }
-            else if (dewatering_type == BP_LDS_TYPE.TYPEC)
+            else if (dewatering_type == BP_LDS_TYPE.C)
             {
                 dewatering_type_text = rm.GetString("ExtraGeomDewateringTypeC");
                 if (is_filler)
@@ -204,7 +204,7 @@ namespace InfragisticsReports
                     imageFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_dewatering_type_C.png");
                 }
             }
-            else if (dewatering_type == BP_LDS_TYPE.TYPED)
+            else if (dewatering_type == BP_LDS_TYPE.D)
             {
                 dewatering_type_text = rm.GetString("ExtraGeomDewateringTypeD");
                 if (is_filler)
@@ -216,7 +216,7 @@ namespace InfragisticsReports
                     imageFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_dewatering_type_D.png");
                 }
             }
-            else if (dewatering_type == BP_LDS_TYPE.TYPEE)
+            else if (dewatering_type == BP_LDS_TYPE.E)
             {
                 dewatering_type_text = rm.GetString("ExtraGeomDewateringTypeE");
                 if (is_filler)
@@ -228,7 +228,7 @@ namespace InfragisticsReports
                     imageFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "images\\extra_geom_dewatering_type_E.png");
                 }
             }
-            else if (dewatering_type == BP_LDS_TYPE.CONTINUOUS)
+            else if (dewatering_type == BP_LDS_TYPE.F)
             {
                 // The CONTINUOUS type is shown with the "F" label and pictures.
                 dewatering_type_text = rm.GetString("ExtraGeomDewateringTypeF");
@@ -307,7 +307,7 @@ namespace InfragisticsReports
 
             // Types A and B report the minimum value h_c,min; every other type reports h_c. Each
             // type therefore gets exactly one h_c row.
-            if (dewatering_type == BP_LDS_TYPE.TYPEA || dewatering_type == BP_LDS_TYPE.TYPEB)
+            if (dewatering_type == BP_LDS_TYPE.A || dewatering_type == BP_LDS_TYPE.B)
             {
                 m_Doc.StartTableRow(rowProps);
 
@@ -348,7 +348,7 @@ namespace InfragisticsReports
 
             // Only type C reports h_s,min; all other types report h_s, so there is always one h_s
             // row.
-            if (dewatering_type == BP_LDS_TYPE.TYPEC)
+            if (dewatering_type == BP_LDS_TYPE.C)
             {
                 m_Doc.StartTableRow(rowProps);
 
@@ -402,8 +402,8 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
 
             // The S_tr row applies to types A to D only; E and CONTINUOUS leave it out.
-            if (dewatering_type == BP_LDS_TYPE.TYPEA || dewatering_type == BP_LDS_TYPE.TYPEB ||
-                dewatering_type == BP_LDS_TYPE.TYPEC || dewatering_type == BP_LDS_TYPE.TYPED)
+            if (dewatering_type == BP_LDS_TYPE.A || dewatering_type == BP_LDS_TYPE.B ||
+                dewatering_type == BP_LDS_TYPE.C || dewatering_type == BP_LDS_TYPE.D)
             {
                 m_Doc.StartTableRow(rowProps);
                 m_Doc = AddTableCell(m_Doc, rm.GetString("ExtraGeomDewatering_str"), cellProps);
@@ -423,8 +423,8 @@ namespace InfragisticsReports
             }
 
             // The y_tr row applies to types A to C only, so type D has S_tr but no y_tr.
-            if (dewatering_type == BP_LDS_TYPE.TYPEA || dewatering_type == BP_LDS_TYPE.TYPEB ||
-                dewatering_type == BP_LDS_TYPE.TYPEC)
+            if (dewatering_type == BP_LDS_TYPE.A || dewatering_type == BP_LDS_TYPE.B ||
+                dewatering_type == BP_LDS_TYPE.C)
             {
                 m_Doc.StartTableRow(rowProps);
                 m_Doc = AddTableCell(m_Doc, rm.GetString("ExtraGeomDewatering_ytr"), cellProps);

@@ -12,16 +12,13 @@ using CalveVia;
 using PelraNex;
 using AM_RepData;
 using System.IO;
-using CalveVia.Operations.Processing;
 using BowStringApp.Struct;
-using P01406_public;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Media.Imaging;
 using System.Windows;
 using System.Resources;
 using System.Reflection;
-using Infragistics.Documents.Word.Drawing;
 
 namespace InfragisticsReports
 {

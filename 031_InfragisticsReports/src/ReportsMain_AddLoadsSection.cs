@@ -4,8 +4,6 @@ using System.Text;
 using System.Xml;
 using System.Resources;
 using System.Xml.XPath;
-using BowStringApp.FiniteElement.Solution;
-using BowStringApp.LoadCase;
 using System.Windows.Media.Imaging;
 using System.Windows.Media;
 using System.IO;
@@ -1689,11 +1687,11 @@ namespace InfragisticsReports
             BP_LOAD_TRAFFIC_DIR direction = (BP_LOAD_TRAFFIC_DIR)int.Parse(doc.SelectSingleNode(@"/MsBuild:ReportsData/MsBuild:tblLoadsSlowLanesForFatigue/MsBuild:traffic_dir", nsmgr).InnerText);
 
             // Each direction value has its own localized sentence.
-            if (direction == BP_LOAD_TRAFFIC_DIR.BP_LOAD_TRAFFIC_dir_both)
+            if (direction == BP_LOAD_TRAFFIC_DIR.BOTH)
                 m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsSlowLanesFatigue_DirectionsBoth"), 0, pp);
-            else if (direction == BP_LOAD_TRAFFIC_DIR.BP_LOAD_TRAFFIC_dir_left)
+            else if (direction == BP_LOAD_TRAFFIC_DIR.LHS)
                 m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsSlowLanesFatigue_DirectionsLeft"), 0, pp);
-            else if (direction == BP_LOAD_TRAFFIC_DIR.BP_LOAD_TRAFFIC_dir_right)
+            else if (direction == BP_LOAD_TRAFFIC_DIR.RHS)
                 m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsSlowLanesFatigue_DirectionsRight"), 0, pp);
 
             // Each automatic flag is printed here and also decides below whether that side's
@@ -1815,19 +1813,19 @@ namespace InfragisticsReports
             // reads "label: " with nothing after it rather than failing.
             switch ((BP_FATLOAD_TRAFFIC_ENUM)int.Parse(doc.SelectSingleNode(@"/MsBuild:ReportsData/MsBuild:tblLoadsFatigue/MsBuild:type", nsmgr).InnerText))
             {
-                case BP_FATLOAD_TRAFFIC_ENUM.BP_FATLOAD_MOTOR_HIGH:
+                case BP_FATLOAD_TRAFFIC_ENUM.MOTOR_HIGH:
                     traffic = rm.GetString("LoadsFatigue_TypeOfTraffic_MOTOR_HIGH");
                     break;
-                case BP_FATLOAD_TRAFFIC_ENUM.BP_FATLOAD_MOTOR_MED:
+                case BP_FATLOAD_TRAFFIC_ENUM.MOTOR_MED:
                     traffic = rm.GetString("LoadsFatigue_TypeOfTraffic_MOTOR_MED");
                     break;
-                case BP_FATLOAD_TRAFFIC_ENUM.BP_FATLOAD_MAIN_LOW:
+                case BP_FATLOAD_TRAFFIC_ENUM.MAIN_LOW:
                     traffic = rm.GetString("LoadsFatigue_TypeOfTraffic_MAIN_LOW");
                     break;
-                case BP_FATLOAD_TRAFFIC_ENUM.BP_FATLOAD_LOCAL_LOW:
+                case BP_FATLOAD_TRAFFIC_ENUM.LOCAL_LOW:
                     traffic = rm.GetString("LoadsFatigue_TypeOfTraffic_LOCAL_LOW");
                     break;
-                case BP_FATLOAD_TRAFFIC_ENUM.BP_FATLOAD_CUSTOM:
+                case BP_FATLOAD_TRAFFIC_ENUM.CUSTOM:
                     traffic = rm.GetString("LoadsFatigue_TypeOfTraffic_CUSTOM");
                     break;
                 default:

@@ -12,7 +12,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_HANGER_TYPE { VERTICAL, RADIAL, FAN, TRUSS, NETWORK }
 
-	public enum BP_CB_KIND { Steel, Composite, Filler, NONE };
+	public enum BP_CB_KIND { Steel, Composite, Filler, NONE, CBK_RAIL, I, Box, LightCb, TrainCb, BP_CB_TIE, BP_CB_ARCH };
 
 	public enum TERRAIN_CATEGORY { O, I, II, III, IV }
 

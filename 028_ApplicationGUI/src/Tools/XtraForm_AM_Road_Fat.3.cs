@@ -8,7 +8,6 @@ using PassiveView.Composition;
 using BasicOperations.CodeCollections;
 using CCES.BasicOperations.CodeCollections;
 using CCES.CS_Exports;
-using CCES.Kernel;
 using CCES.TP_CodeCollections;
 using CalveVia.CodeCollections;
 using CalveVia.FileManagement;

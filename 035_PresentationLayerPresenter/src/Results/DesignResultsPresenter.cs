@@ -56,7 +56,10 @@ namespace PresentationLayer.Presenter.Results
             SLSGLOBCP,
             SLSGLOBCPX,
 
-            None
+            None,
+            // check families of the reports' design checks summary (031)
+            CHECK_SECTY, CHECK_FATIGUE, CHECK_BUCK_TIEB, CHECK_LTB_TIEB, CHECK_BUCK_ARCH, CHECK_BUCKT_ARCH, CHECK_BUCKY_ARCH,
+            CHECK_BUCKZ_ARCH, CHECK_BUCK_CB, CHECK_BUCKT_CB, CHECK_BUCKZ_CB, CHECK_SLENDR_BRACE, CHECK_SLENDR_HANGER
         }
 
         private UnitStringHelper unit_helper;
