@@ -160,5 +160,33 @@ namespace CCES.SectionsDBAccess
                     return;
                 }
         }
+
+        /// <summary>
+        /// The yield strength of an AM steel by thickness band: band upper thickness (mm) to fy
+        /// (MPa), ordered by thickness; empty for an unknown steel.
+        /// </summary>
+        public Dictionary<double, double> Get_Material_Grades(string name)
+        {
+            return Bands(name, "fy");
+        }
+
+        /// <summary>
+        /// The ultimate strength of an AM steel by thickness band, as Get_Material_Grades.
+        /// </summary>
+        public Dictionary<double, double> Get_Material_Grades_Fu(string name)
+        {
+            return Bands(name, "fu");
+        }
+
+        private Dictionary<double, double> Bands(string name, string value)
+        {
+            SortedDictionary<double, double> bands = new SortedDictionary<double, double>();
+            foreach (XmlElement mat in m_am.DocumentElement.SelectNodes("Material"))
+                if (mat.GetAttribute("Name") == name)
+                    foreach (XmlElement band in mat.SelectNodes("Band"))
+                        bands[double.Parse(band.GetAttribute("T"), CultureInfo.InvariantCulture)] =
+                            double.Parse(band.GetAttribute(value), CultureInfo.InvariantCulture);
+            return new Dictionary<double, double>(bands);
+        }
     }
 }

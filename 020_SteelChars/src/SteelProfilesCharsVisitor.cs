@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using PelraNex;
 
 
-using BowStringApp.Struct.Bridge;
 using BowStringApp.Struct.Section;
 using BowStringApp.Struct.Material;
 using CalveVia;
-using CalveVia.Matrix;
 using CalveVia.Point2D;
 
 using PassiveView.ApplicationManagement.Section;
  
-using PassiveView.ApplicationManagement.Section.Members;
-using BowStringApp.Struct.Members.DeckMembers;
-using BowStringApp.Struct.Members.ArchMembers;
 
 namespace SteelChars
 {

@@ -84,36 +84,36 @@ namespace SteelChars
         /// </summary>
         public double GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X attribute)
         {
-            if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.AxAvgY)
+            if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Ax)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[0][2]) * 100;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.AyAvgZ)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Ay)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[1][2]) * 100;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.AzAvgX)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Az)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[2][2]) * 100;
 
 
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.IxAvgY)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Ix)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[3][2]) * 10000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.IyAvgZ)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Iy)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[4][2]) * 10000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.IzAvgX)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Iz)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[5][2]) * 10000;
 
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.WpYAvgZ_min)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Welzp)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[6][2]) * 1000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.WpZAvgX_min)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Welzm)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[7][2]) * 1000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.WpAvgXY)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Wplz)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[8][2]) * 1000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Wp2YAvgX)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Welyp)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[9][2]) * 1000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Wp2ZAvgY)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Welym)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[10][2]) * 1000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.WpYAvgX_min)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Wply)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[11][2]) * 1000;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.WpZ_Max)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Zcg)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[12][2])*10;
-            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.WpY_Max)
+            else if (attribute == BowStringApp.Struct.Section.ProfileAttribute_X.Ycg)
                 return Convert.ToDouble(m_ds.tblSteelSecChars.Rows[13][2])*10;
             
             else
@@ -855,8 +855,8 @@ namespace SteelChars
 
             float FYD = _getFy(thethick, m_mat);
             float A1 = (float)BowStringApp.Struct.Section.SteelProfileAdapter.Instance.GetProfileAttribute(prof.Catalog, prof.Name, BowStringApp.Struct.Section.ProfileAttribute.Ax);
-            float YS1 = (float)BowStringApp.Struct.Section.SteelProfileAdapter.Instance.GetProfileAttribute(prof.Catalog, prof.Name, BowStringApp.Struct.Section.ProfileAttribute.Ycm);
-            float ZS1 = (float)BowStringApp.Struct.Section.SteelProfileAdapter.Instance.GetProfileAttribute(prof.Catalog, prof.Name, BowStringApp.Struct.Section.ProfileAttribute.Zcm);
+            float YS1 = (float)BowStringApp.Struct.Section.SteelProfileAdapter.Instance.GetProfileAttribute(prof.Catalog, prof.Name, BowStringApp.Struct.Section.ProfileAttribute.Ys);
+            float ZS1 = (float)BowStringApp.Struct.Section.SteelProfileAdapter.Instance.GetProfileAttribute(prof.Catalog, prof.Name, BowStringApp.Struct.Section.ProfileAttribute.Zs);
             float IZ1 = (float)BowStringApp.Struct.Section.SteelProfileAdapter.Instance.GetProfileAttribute(prof.Catalog, prof.Name, BowStringApp.Struct.Section.ProfileAttribute.Iz);
             float IY1 = (float)BowStringApp.Struct.Section.SteelProfileAdapter.Instance.GetProfileAttribute(prof.Catalog, prof.Name, BowStringApp.Struct.Section.ProfileAttribute.Iy);
 
