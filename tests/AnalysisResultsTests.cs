@@ -149,6 +149,25 @@ namespace BowstringPRO.Tests
             Assert.Equal(-2, reader.ReadEigenVector(4));
         }
 
+        // 020: the section properties of a welded I come from the SECTION library; the plastic
+        // moduli come back divided by the design strength the steel's thickness band gives.
+        [Fact]
+        public void WeldedIProfileGetsItsSectionPropertiesFromTheSectionLibrary()
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            PelraNex.DirectoriesManager.Instance.InitializeDirectories(baseDir);
+            var sdb = new CCES.SectionsDBAccess.SectionsDBAccess(Path.Combine(baseDir, "SectionsDB.xml"), Path.Combine(baseDir, "AMDB"));
+            Assert.Equal(345.0, sdb.Get_Material_Grades("S355 K2")[40.0]);
+
+            var visitor = new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, false);
+            visitor.Visit(new BowStringApp.Struct.Section.SteelProfileIWelded("I500", 460, 10, 200, 200, 20, 20));
+
+            Assert.Equal(12600.0, visitor.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Ax), 1);
+            Assert.Equal(542180000.0, visitor.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Iy), tolerance: 1e3);
+            Assert.Equal(26705000.0, visitor.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Iz), tolerance: 1e3);
+            Assert.Equal(2449000.0, visitor.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Wply), tolerance: 1e2);
+        }
+
         // A 32-byte mode-shape record: 8-char node name and six floats.
         private static void NodeRecord2(BinaryWriter w, string name, float dx, float dy)
         {

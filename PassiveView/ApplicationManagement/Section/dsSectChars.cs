@@ -103,12 +103,13 @@ namespace PassiveView.ApplicationManagement.Section
 
             private void InitClass()
             {
-                this.columnattribute = new DataColumn("attribute", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnattribute);
+                // id, name, attribute: 020 reads the value as column 2.
                 this.columnid = new DataColumn("id", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnid);
                 this.columnname = new DataColumn("name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnname);
+                this.columnattribute = new DataColumn("attribute", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnattribute);
             }
 
 
