@@ -6,7 +6,6 @@ using DalsaRo;
 using FenreRia;
 using CalveVia;
 using CCES_BasicStructuralElements;
-using SupervisingController.Orchestration;
 using SupervisingController.WorkSpace;
 using PassiveView;
 using PassiveView.StructuralForms;

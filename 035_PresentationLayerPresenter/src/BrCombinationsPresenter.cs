@@ -2,7 +2,6 @@ using System;
 using CalveVia;
 using PelraNex;
 using BowStringApp.Struct;
-using BowStringApp.Struct.Semantics;
 using PassiveView;
 using PassiveView.StructuralForms;
 using PassiveView.ApplicationManagement.Structural;

@@ -9,7 +9,6 @@ using PelraNex.Database_Access;
 using BowStringApp;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
-using BowStringApp.Struct.Cable;
 
 using PassiveView.ApplicationManagement.Section;
 using SupervisingController.ApplicationManagement.Section;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using SupervisingController.MainView.View;
 using BowStringApp;
 using BowStringApp.Struct;
 using SupervisingController.MainView;

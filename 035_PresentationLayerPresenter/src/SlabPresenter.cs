@@ -6,14 +6,9 @@ using FenreRia;
 using PassiveView.ApplicationManagement.Structural;
 using BowStringApp.Struct.Section;
 using CCES_BasicStructuralElements;
-using PresentationLayer.Visitor.MVP_Visitor;
 using BowStringApp.Struct;
 using BowStringApp;
 using PelraNex;
-using BowStringApp.Reservoirs;
-using Convoy_Library;
-using Tool_AutoConvoyRoute_Eurocode4;
-using PresentationLayer.Visitor.Draw_Visitor;
 
 namespace PresentationLayer.Presenter
 {

@@ -1,23 +1,16 @@
 using System;
 
 using BasicOperations;
-using SectionsDBAccess;
 
 using SupervisingController;
 using PassiveView;
 using PassiveView.ApplicationManagement.Section;
 using SupervisingController.ApplicationManagement.Section;
 
-using SupervisingController.Persistence;
-using SupervisingController.Persistence.XmlBinding;
 
 using TP_Common;
-using TP_Common.TableDeclaration;
-using TP_Common.Interfaces;
 
 using ConvoyLib;
-using ConvoyLib.SupportedConvoys;
-using ConvoyLib.ConcreteFactories;
 
 namespace PresentationLayer.Presenter
 {

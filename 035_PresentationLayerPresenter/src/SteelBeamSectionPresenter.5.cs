@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using PresentationLayer.Controller;
 using SupervisingController.ApplicationManagement.Section;
 using PassiveView.ApplicationManagement.Section;
 using BowStringApp.Struct.Section;
 using CalveVia;
-using SectionsDBAccess;
 using BuildingApp.Structure.Section.SteelBeams.SteelProfiles;
-using MathematicsCore;
 using MVPVisitors;
 
 namespace PresentationLayer.Presenter

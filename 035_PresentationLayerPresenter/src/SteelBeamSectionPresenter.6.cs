@@ -4,7 +4,6 @@ using SupervisingController.ApplicationManagement.Section;
 using CalveVia;
 using PassiveView.ApplicationManagement.Section;
 using BowStringApp.Struct.Section;
-using BuildingApp.Structure.Section.SteelBeams.SteelJoints;
 using BuildingApp.Structure.Section.SteelBeams.SteelProfiles;
 using Orchestrator;
 

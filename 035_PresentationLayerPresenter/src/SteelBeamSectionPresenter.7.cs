@@ -5,8 +5,6 @@ using BuildingApp.Structure.Section.SteelBeams.SteelProfiles;
 using PelraNex;
 using CalveVia;
 using PassiveView.ApplicationManagement.Section;
-using PassiveView.Shell.DesignManager;
-using PassiveView.Shell.DocumentManagement;
 using SteelChars;
 using SupervisingController.ApplicationManagement;
 using SupervisingController.ApplicationManagement.Section;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PresentationLayer.Presenter.Document;
 using BowStringApp.Struct.Section;
 using PassiveView.ApplicationManagement.Section;
 
@@ -11,8 +10,6 @@ using PelraNex;
 using CalveVia;
 using SteelChars;
 using TP_Common;
-using BowStringApp.Steelbow;
-using DalsaRoPrimitives;
 using BowStringApp.Struct;
 
 namespace PresentationLayer.Presenter
@@ -204,13 +201,13 @@ namespace PresentationLayer.Presenter
             string strIR = res.GetResourceString("IDS_IRolled");
             string strIW = res.GetResourceString("IDS_IWelded");
 
-            if (kind == BP_CB_KIND.FILLER)
+            if (kind == BP_CB_KIND.Filler)
             {
                 strIR += "(" + strFiller + ")";
                 strIW += "(" + strFiller + ")";
             }
             else
-                if (kind == BP_CB_KIND.COMPOSITE)
+                if (kind == BP_CB_KIND.Composite)
                 {
                     strIR += "(" + strComposite + ")";
                     strIW += "(" + strComposite + ")";

@@ -11,7 +11,6 @@ using DalsaRo;
 using SupervisingController.ApplicationManagement.Structural;
 using SupervisingController.WorkSpace;
 using BasicEnums;
-using PresentationLayer.Properties;
 using BowStringShell;
 
 namespace PresentationLayer.Presenter

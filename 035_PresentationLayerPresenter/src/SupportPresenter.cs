@@ -6,10 +6,8 @@ using PassiveView.ApplicationManagement.Structural;
 using System.Data;
 using PelraNex;
 using BowStringApp.Struct;
-using PresentationLayer.Visitor.MVP_Visitor;
 using CCES_BasicStructuralElements;
 using BowStringApp;
-using Convoy_Library;
 using CalveVia;
 
 using System.Windows.Forms;

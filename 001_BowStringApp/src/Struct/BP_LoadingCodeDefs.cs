@@ -12,7 +12,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_HANGER_TYPE { VERTICAL, RADIAL, FAN, TRUSS, NETWORK }
 
-	public enum BP_CB_KIND { Steel, Composite, Filler, NONE };
+	public enum BP_CB_KIND { Steel, Composite, Filler, NONE, CBK_RAIL };
 
 	public enum TERRAIN_CATEGORY { O, I, II, III, IV }
 

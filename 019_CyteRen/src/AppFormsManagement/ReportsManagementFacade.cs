@@ -139,12 +139,12 @@ namespace CyteRen.AppFormsManagement
                     File.Delete(m_file_name);
                 }
                 MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenGeneratingReport"), MESSAGE_TYPE.MSG_COMMENT);
-                // For a detailed report no Word document is created here, so the existence check
-                // then reports a failure unless the file was produced elsewhere.
                 if (m_reportType == ReportType.REPORT_TYPE_SUMMARY)
                     RepGen.CreateSummaryReport(m_file_name, repFileName);
                 else
-                    if (m_reportType != ReportType.REPORT_TYPE_DETAILED)
+                    if (m_reportType == ReportType.REPORT_TYPE_DETAILED)
+                        RepGen.CreateDetailedReport(m_file_name, repFileName);
+                    else
                         RepGen.CreateIntermediateReport(m_file_name, repFileName);
                 if (File.Exists(m_file_name))
                 {

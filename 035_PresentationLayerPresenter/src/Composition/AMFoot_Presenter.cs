@@ -5,7 +5,6 @@ using CalveVia;
 
 using BowStringApp.Struct;
 using SupervisingController.WorkSpace;
-using BuildingApp.Structure.AM.Common;
 
 namespace PresentationLayer.Presenter.Composition
 {

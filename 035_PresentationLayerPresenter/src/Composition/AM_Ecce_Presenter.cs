@@ -82,7 +82,7 @@ namespace PresentationLayer.Presenter.Composition
             // For any cable-beam kind other than steel, the only restriction in the list is the
             // fixed one, so a stored hinge of another kind is forced to BOX_FIXED before it is
             // shown.
-            if (theSource.Cb_data.Cb_kind != BP_CB_KIND.bCB_Steel && m_data_util.Bhinge != BP_BHINGE_TYPE.BOX_FIXED)
+            if (theSource.Cb_data.Cb_kind != BP_CB_KIND.Steel && m_data_util.Bhinge != BP_BHINGE_TYPE.BOX_FIXED)
                 m_data_util.Bhinge = BP_BHINGE_TYPE.BOX_FIXED;
             ShowModel();
         }
@@ -125,7 +125,7 @@ namespace PresentationLayer.Presenter.Composition
             arrayCBrestList.Add(cbrest0);
             // The hinged options are offered only for the steel kind; this must agree with the
             // forcing of BOX_FIXED in the Loaded handler.
-            if (theSource.Cb_data.Cb_kind == BP_CB_KIND.bCB_Steel)
+            if (theSource.Cb_data.Cb_kind == BP_CB_KIND.Steel)
             {
                 arrayCBrestList.Add(cbrest12);
                 arrayCBrestList.Add(cbrest23);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using PresentationLayer.Model;
-using PresentationLayer.Passive_View;
 
 namespace PresentationLayer.Presenter.Composition
 {

@@ -12,13 +12,11 @@ using BowStringApp.Struct;
 using CCES.SectionsDBAccess;
 using SteelChars;
 using PelraNex;
-using BowStringApp.Utils;
 using System.Collections.Generic;
 using PelraNex.Database_Access;
 using BowstringStaticAnalysis;
 using CCES_BasicStructuralElements;
 using BowStringShell;
-using PelraNex.VisualFeedBack;
 using AnalysisManagement;
 using BridgeType = TP_Common.Enums.AppTypes.BridgeType;
 
@@ -154,10 +152,10 @@ namespace PresentationLayer.Presenter.Composition
             // hangers
             bool hastie = (data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.CBT_CUSTOM);
             bool noties = (data.Ab == 0) && (data.Hanger_data.Hanger_type != BP_HANGER_TYPE.HNG_ADVANCED)
-                                && !(data.Cb_data.Cb_kind == BP_CB_KIND.CK_STEEL_WITH_FILLERS);
-            bool hasint = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.CK_STEEL_WITH_FILLERS);
-            bool hasdip = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.CK_STEEL_WITH_FILLERS);
-            bool hasdop = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.CK_STEEL_WITH_FILLERS);
+                                && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
+            bool hasint = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
+            bool hasdip = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
+            bool hasdop = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
             bool hastype4 = !(data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED);
             bool hasferms = !(data.Ab == 0);
             // braces
@@ -231,9 +229,9 @@ namespace PresentationLayer.Presenter.Composition
             cbtypes.Add(t3);
             m_view.CrossBeamKinds_List = cbtypes;
             Hashtable ht_kinds = new Hashtable();
-            ht_kinds.Add(t1, BP_CB_KIND.CK_STEEL);
-            ht_kinds.Add(t2, BP_CB_KIND.CK_COMPOSITE);
-            ht_kinds.Add(t3, BP_CB_KIND.CK_STEEL_WITH_FILLERS);
+            ht_kinds.Add(t1, BP_CB_KIND.Steel);
+            ht_kinds.Add(t2, BP_CB_KIND.Composite);
+            ht_kinds.Add(t3, BP_CB_KIND.Filler);
             m_view.CBKindToEnum = ht_kinds;
 
             values = new List<string>();
@@ -913,9 +911,9 @@ namespace PresentationLayer.Presenter.Composition
         /// <summary>
         /// The dummy must be a BeamSectionTypeBase, otherwise the cast yields null and the access
         /// throws. The cross beam kind is passed only for cross beam changes; all others use
-        /// CK_STEEL.
+        /// Steel.
         /// </summary>
-        private BowStringApp.Struct.Section.SteelProfile _changeSection(SectionTypeBase dummy, ref bool res, BP_CB_KIND kind = BP_CB_KIND.CK_STEEL
+        private BowStringApp.Struct.Section.SteelProfile _changeSection(SectionTypeBase dummy, ref bool res, BP_CB_KIND kind = BP_CB_KIND.Steel
 )
         {
             res = m_operator.RequestChangeSection(dummy, kind);
@@ -1794,7 +1792,7 @@ namespace PresentationLayer.Presenter.Composition
             geom_row.matConc = data.Material_concrete;
             geom_row.matReinf = data.Material_reinf;
 
-            geom_row.matReinf_active = (data.Cb_data.Cb_kind == BP_CB_KIND.CK_COMPOSITE || data.Cb_data.Cb_kind == BP_CB_KIND.CK_STEEL_WITH_FILLERS);
+            geom_row.matReinf_active = (data.Cb_data.Cb_kind == BP_CB_KIND.Composite || data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
             geom_row.hangerId = "hanger";
             geom_row.crossbeamId = "cross";
             geom_row.braceId = "brace";
@@ -1893,7 +1891,7 @@ namespace PresentationLayer.Presenter.Composition
             cross_row.stud_h = _getOutLen(data.Cb_data.Stud_h);
             cross_row.stud_fu = _getOutPressure(data.Cb_data.Stud_fu);
 
-            cross_row.stud_active = data.Cb_data.Cb_kind == BP_CB_KIND.CK_COMPOSITE;
+            cross_row.stud_active = data.Cb_data.Cb_kind == BP_CB_KIND.Composite;
             ds.tblCrossBeam.Rows.Add(cross_row);
 
             AM_DataSet.tblBraceRow brac_row = ds.tblBrace.NewtblBraceRow();
@@ -2041,7 +2039,7 @@ namespace PresentationLayer.Presenter.Composition
             // The kind is read after both branches, so the filler kind always overrides whatever
             // cross beam arrangement was chosen above.
             data.Cb_data.Cb_kind = (BP_CB_KIND)cross_row.type_enum;
-            if (data.Cb_data.Cb_kind == BP_CB_KIND.CK_STEEL_WITH_FILLERS)
+            if (data.Cb_data.Cb_kind == BP_CB_KIND.Filler)
             {
                 data.Cb_data.Cb_type = BP_CB_TYPE.CBT_CUSTOM;
             }

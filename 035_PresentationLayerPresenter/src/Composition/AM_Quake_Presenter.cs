@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 using BasicEnums;
 
-using PresentationLayer.Model;
-using PresentationLayer.Passive_View;
 
 namespace PresentationLayer.Presenter.Composition
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 
 using Orchestrator;
-using Orchestrator.Splitter;
 
 using CalveVia;
 using SupervisingController.WorkSpace;
@@ -161,8 +160,8 @@ namespace PresentationLayer.Presenter.Composition
             bool arch_s_active = (theSource.Section_data.Aa_cs > 0.0);
             bool tie_s_active = (theSource.Section_data.At_cs > 0.0);
 
-            // Stud inputs apply only to welded cross beams.
-            bool studsActive = (theSource.Cb_data.Cb_kind == BP_CB_KIND.WELDED);
+            // Stud inputs apply only to composite cross beams.
+            bool studsActive = (theSource.Cb_data.Cb_kind == BP_CB_KIND.Composite);
 
             m_view.Arch_s_Active = arch_s_active;
             m_view.Tie_s_Active = tie_s_active;

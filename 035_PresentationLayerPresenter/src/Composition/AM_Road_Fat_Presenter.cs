@@ -149,7 +149,7 @@ namespace PresentationLayer.Presenter.Composition
             bool at_cs_active = theSource.Section_data.At_cs > 0;
             // Cross-beam shear fields are shown whatever the studs flag is set to. This flag only
             // toggles the stud-related controls.
-            bool stud_active = theSource.Cb_data.Cb_kind == BP_CB_KIND.HasStuds;
+            bool stud_active = theSource.Cb_data.Cb_kind == BP_CB_KIND.Composite;
             
             m_view.Arch_s_Active = aa_cs_active;
             m_view.Tie_s_Active = at_cs_active;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using SupervisingController.BridgeDef;
 using SupervisingController.WorkSpace;
 using CalveVia;
 using BowStringApp.Struct;

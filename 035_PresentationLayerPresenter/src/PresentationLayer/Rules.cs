@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BowStringApp;
+using Struct = BowStringApp.Struct;
 using CalveVia;
 
 namespace PresentationLayer

@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using CalveVia;
-using CCES_BasicStructuralElements.Structure.Section;
-using CS_Exports.SectionGeometry;
-using PassiveView.ApplicationManagement;
 using PassiveView.ApplicationManagement.Section;
 using SupervisingController.ApplicationManagement.Section;
 using BowStringApp.Struct.Section;
 using BuildingApp.Structure.Section.SteelBeams.SteelProfiles;
-using PelraNex.Output.PopupWindows;
-using PelraNex.Output.PopupWindows.HelperPopups;
 
 namespace PresentationLayer
 {

@@ -8,7 +8,6 @@ using FenreRia.Math;
 using System.IO;
 using BowStringShell;
 using PassiveView.Reports;
-using BowStringApp._enum;
 using CalveVia;
 using PassiveView;
 using SupervisingController;

@@ -12,7 +12,6 @@ using CalveVia;
 
 using System.IO;
 using System.Data;
-using BowStringApp.study.Words;
 using System.Globalization;
 using System.Threading;
 

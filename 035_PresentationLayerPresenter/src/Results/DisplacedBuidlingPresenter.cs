@@ -6,7 +6,6 @@ using AnalysisManagementKernel;
 using AnalysisManagement;
 using Orchestrator;
 using SupervisingController.Results;
-using PresentationLayer.Interface;
 using CalveVia;
 using CCES_BasicStructuralElements;
 using PassiveView.Results;

@@ -1,5 +1,6 @@
 using System;
 using SupervisingController;
+using SupervisingController.Results;
 using PassiveView.Results;
 using CalveVia;
 using System.IO;

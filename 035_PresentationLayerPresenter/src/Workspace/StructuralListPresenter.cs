@@ -14,8 +14,6 @@ using SupervisingController.MainView;
 using PassiveView;
 using PassiveView.WorkSpace;
 using PassiveView.Workplane;
-using PassiveView.Forms;
-using PassiveView.Commands;
 using BowStringShell;
 using CalveVia;
 using TreeNodeElement = PassiveView.MainView.TreeDataSet.tblTreeNodeElementRow;

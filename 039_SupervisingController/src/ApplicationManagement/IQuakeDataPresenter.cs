@@ -1,0 +1,9 @@
+namespace SupervisingController.ApplicationManagement
+{
+    /// <summary>
+    /// The generic quake data contract merged into IQuakePresenter.
+    /// </summary>
+    public interface IQuakeDataPresenter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SupervisingController.ApplicationManagement.Section
+{
+    /// <summary>
+    /// Plate section editor.
+    /// </summary>
+    public interface IPlateSectionPresenter : ISectionPresenter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SupervisingController.Results
+{
+    /// <summary>
+    /// Displaced shape of the bridge for a chosen load.
+    /// </summary>
+    public interface IDisplacementsBuildingPresenter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SupervisingController.Results
+{
+    /// <summary>
+    /// Dynamic analysis results view.
+    /// </summary>
+    public interface IDynResPresenter
+    {
+    }
+}
