@@ -1,6 +1,5 @@
 using System;
 
-using BasicOperations;
 
 using SupervisingController;
 using PassiveView;
