@@ -11,7 +11,7 @@ using devDept.Eyeshot.Geometry;
 
 using PelraNex;
 using CalveVia;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace MVP_Ogl
 {
@@ -240,7 +240,7 @@ namespace MVP_Ogl
             m_reduceRotation = false;
             arSnapDeliverers = new ArrayList();
             m_IdTable = new Hashtable();
-            m_RM = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE._RESOURCER_INTERFACE_DEFINITION);
+            m_RM = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.VPROF);
 
 
             // The menu must exist before the mode is set, because the mode and its side effects
@@ -248,7 +248,7 @@ namespace MVP_Ogl
             SetupContextMenu();
 
             //setting mode
-            this.MVP_Mode = PassiveView.Workplane.MVP_MODE._MVPOGL_MODE_STADIUM;
+            this.MVP_Mode = PassiveView.Workplane.MVP_MODE.MVP_STANDARD;
 
             // The default movement plane passes through the origin with a +Z normal, which is the
             // XY plane.

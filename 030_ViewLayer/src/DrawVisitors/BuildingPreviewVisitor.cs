@@ -11,16 +11,14 @@ namespace DrawVisitors
     using DrawArea;
     using BowstringStaticAnalysis.T3L;
     using PassiveView.Results;
-    using CalveVia.ConfigurationAdapter;
-    using CalveVia.SupportClasses;
-    using Mvp_Road;
+    using static CalveVia.ConfigurationAdapter;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
     using Line = devDept.Eyeshot.Standard.Line;
     using devDept.Eyeshot.Geometry;
     using PassiveView.Composition;
     using devDept.Eyeshot;
-    using VELVORIX_BasicStructuralElements;
+    using CCES_BasicStructuralElements;
     using BowStringApp.Struct;
 
     /// <summary>
@@ -130,7 +128,7 @@ namespace DrawVisitors
             BlockReference bLine = new BlockReference(tms, block.Name);
             m_MVP.Entities.Add(bLine);
             // Always visible, so the preview stays shown regardless of animation state.
-            m_MVP.AnimationStateTable.Add(bLine, ANIMATION_VISIBILITY_STATE.ALWAYS_VISIBLE);
+            m_MVP.AnimationStateTable.Add(bLine, ANIMATION_VISIBILITY_STATE.ALLWAYS);
         }
 
         private Line GenerateLine(IBuildingPreviewModel analModel, Color color,
