@@ -1,21 +1,10 @@
 using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using CCES;
-using TestEC4;
-using CCES.Geometry;
-using CCES.Grid;
 using System.Linq;
-using CCES.BasicStructuralElements;
 using BowStringApp;
-using BowStringApp.UI;
-using CCES.BasicStructuralElements.PropertyGrid;
-using CCES_TTM;
-using BuildingApp.Structure.Misc;
 using BuildingApp.Structure.AM.Dynamic;
-using BuildingApp.FinalPort;
 using Tool_AutoConvoyRoute_EC4;
-using CCES.BasicOperations;
 using BowStringApp.Struct.Section;
 
 namespace BowStringApp.Struct
