@@ -17,7 +17,7 @@ using PelraNex.Database_Access;
 using CS_Exports.RunAnalysis;
 using CS_Exports.Source_Files;
 using CS_Exports.Structures;
-using AnalysisAdapter = CalveVia.ConfigurationAdapter.AnalysisAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace CS_Exports
 {

@@ -1,24 +1,18 @@
 using System.IO;
 
 using BowStringApp;
-using BowStringApp.Load;
-using BowStringApp.Combinations;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
 using BowStringApp.Visitor;
-using BowStringApp.Load.ForceInterpreters;
 using BowStringShell.Selection;
 
 using PelraNex;
 using DalsaRo;
 using FenreRia;
-using FenreRia.Geom;
 using GarteMex;
 using GarteMex.planes;
-using CCES_Color_MCOT;
 using FenreRia.Math;
 using System.Runtime.Serialization.Formatters.Binary;
-using PelraNex.Load;
 
 namespace BowStringShell
 {

@@ -1,6 +1,5 @@
 using BowStringApp;
 using PelraNex;
-using TP_Common.Database;
 
 namespace CyteRen
 {

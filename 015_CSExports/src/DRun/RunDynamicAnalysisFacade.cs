@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using PelraNex;
-using BuildingApp.Struct;
 using BuildingApp.Structure.AM.Dynamic;
 using BowStringApp;
 using ConvoyLib;
@@ -13,11 +12,9 @@ using CS_Exports.Source_Files;
 using BowstringStaticAnalysis.StaticAnalysis;
 using BowstringStaticAnalysis.Static_Analysis;
 using BowStringApp.Struct.Loadings;
-using DalsaRo.MembersDS;
 using BowStringApp.Struct;
 using AnalysisManagement;
 using System.Linq;
-using BowStringApp.Result;
 
 
 namespace CS_Exports.DRun

@@ -1,26 +1,16 @@
 using System.Collections.Generic;
 using BowStringApp;
-using BowStringApp.Result;
 using BowStringApp.Struct.Loadings;
 using CalveVia;
 using PelraNex;
 using BowstringStaticAnalysis;
-using CS_Exports.Process;
 using CS_Exports.Structures;
 using BowstringStaticAnalysis.Static_Analysis;
 using ConvoyLib;
-using GenericDataStructures;
-using GenericMath;
 using BowStringApp.Struct;
-using BuildingApp.Struct;
-using CS_Exports.PE_Beam;
 using BowstringStaticAnalysis.StaticAnalysis;
 using CS_Exports.Source_Files;
-using BowStringApp.Struct.LoadComb;
-using DalsaRo.MembersDS;
-using DalsaRo.Calculations;
 using AnalysisManagementKernel;
-using CS_Exports.UI_Panels.Modeler;
 
 namespace CS_Exports.RunAnalysis
 {

@@ -1,5 +1,4 @@
 using PelraNex;
-using BuildingApp.Struct.ANAL;
 
 
 

@@ -1,5 +1,4 @@
 using CS_Exports.Structures;
-using CS_Exports.Callers;
 
 namespace CS_Exports.Source_Files
 {

@@ -1,21 +1,14 @@
 using BowStringApp;
 using BuildingApp;
-using BuildingApp.Sections;
 using BuildingApp.Structure.AM.Dynamic;
 using DalsaRo;
-using DalsaRo.MembersDS;
-using DalsaRo.MembersDS.ConstLines;
 using PelraNex;
 using CS_Exports.Structures;
 using CpBr = BuildingApp.Members.CompBeam;
 using BowStringApp.Struct;
-using BowStringApp.Struct.ANAL;
 using BowStringApp.Struct.Loadings;
-using BuildingApp.Members;
 using BuildingApp.Structure.AM;
-using BuildingApp.Structure.AM.Loads;
 using CS_Exports.RunAnalysis;
-using BowStringApp.Struct.Loadings.Traffic;
 
 
 namespace CS_Exports.Source_Files

@@ -1,7 +1,6 @@
 using System;
 
 using CS_Exports.Structures;
-using CS_Exports.Callers;
 using CS_Exports.Source_Files;
 
 

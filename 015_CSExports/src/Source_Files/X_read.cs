@@ -5,7 +5,6 @@ using System.Linq;
 using BowStringApp.Struct;
 using BowstringStaticAnalysis.T3L;
 
-using CCES_Exceptions;
 
 using BowStringApp.Struct.Loadings;
 using DalsaRo;
@@ -14,7 +13,6 @@ using DataRow = BowstringStaticAnalysis.EC8DataSet.IsospectraRow;
 using DataAdapter = BowstringStaticAnalysis.EC8DataAdapter;
 
 using BowstringStaticAnalysis.Static_Analysis.Readers_Writers;
-using BowstringStaticAnalysis.Dynamic_Analysis.Readers_Writers;
 using Consts = BowstringStaticAnalysis.T3L.Consts;
 
 using PelraNex;
@@ -26,8 +24,7 @@ using CS_Exports.RunAnalysis;
 using System.Data;
 using FenreRia;
 using CS_Exports.Structures;
-using CalveVia.ConfigurationAdapter;
-using BowStringApp.Struct.Steel;
+using static CalveVia.ConfigurationAdapter;
 
 namespace CS_Exports.Source_Files
 {

@@ -1,5 +1,4 @@
 using System;
-using CCES.Bowstring.Application;
 
 namespace CS_Exports.Source_Files
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using CS_Exports.Structures;
-using CCES.Bowstring.Application;
 
 namespace CS_Exports.Source_Files
 {

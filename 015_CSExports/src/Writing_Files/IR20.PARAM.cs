@@ -5,7 +5,7 @@ using CS_Exports.Source_Files;
 using CS_Exports.Properties;
 using CCES_BasicStructuralElements;
 using FenreRia;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace CS_Exports.Writing_Files
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.IO;
 using CS_Exports.Structures;
 using CS_Exports.Source_Files;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace CS_Exports.Writing_Files
 {

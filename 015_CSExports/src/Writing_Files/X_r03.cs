@@ -9,14 +9,14 @@ namespace CS_Exports.Writing_Files
     {
 
         VIGN_REC Vign;
-        LBUF_REC[] buffs = new LBUF_REC[4];
+        LBuff[] buffs = new LBuff[4];
 
         public X_r03(VIGN_REC vignRec)
         {
             Vign = vignRec;
             for (int k = 0; k <= 3; k++)
             {
-                buffs[k] = new LBUF_REC();
+                buffs[k] = new LBuff();
             }
         }
 

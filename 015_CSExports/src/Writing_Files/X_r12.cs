@@ -1,6 +1,6 @@
 using CS_Exports.Structures;
 using CS_Exports.Source_Files;
-using CalveVia.ConfigurationAdapter;
+using static CalveVia.ConfigurationAdapter;
 
 namespace CS_Exports.Writing_Files
 {

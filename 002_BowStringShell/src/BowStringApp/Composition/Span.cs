@@ -1,5 +1,4 @@
 using System;
-using TP_Preferences;
 
 namespace BowStringApp.Composition
 {

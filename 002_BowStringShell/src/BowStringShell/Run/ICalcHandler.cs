@@ -11,7 +11,6 @@ using FenreRia;
 using PelraNex;
 using CalveVia;
 
-using BasicEnums.Analysis;
 
 namespace BowStringShell.Run
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using BowStringApp;
-using BowStringApp.Load;
 using BowStringApp.Struct;
 
 using CalveVia;

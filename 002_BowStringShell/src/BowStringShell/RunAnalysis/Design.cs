@@ -13,9 +13,6 @@ using PelraNex;
 using PelraNex.Database_Access;
 using System.IO;
 using AnalysisManagementKernel; using CalveVia;
-using PelraNex.Materials;
-using PelraNex.ResourceDatabase.PropertyPanel.CommonUserControls;
-using PelraNex.UI;
 using System.Threading;
 using DalsaRo;
 using BowstringStaticAnalysis.Static_Analysis;
@@ -26,7 +23,6 @@ using BowStringApp.Struct.Loadings;
 using AnalysisManagement;
 using CalveVia.Point2D;
 using FenreRia;
-using SectionsDBAccess;
 
 using ConvoyLib;
 

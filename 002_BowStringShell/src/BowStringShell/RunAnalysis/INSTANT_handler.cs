@@ -10,7 +10,6 @@ using BowStringApp;
 using BowStringApp.Struct;
 using BasicEnums;
 using CCES_BasicStructuralElements;
-using BasicEnums.BuildingElements;
 using BowStringApp.Composition;
 using BowStringApp.Struct.Loadings;
 using FenreRia;
@@ -18,33 +17,19 @@ using DalsaRo;
 using GarteMex;
 
 using BuildingApp;
-using BuildingApp.BuildingElements;
-using BuildingApp.Options;
 using BuildingApp.Structure.AM;
-using BuildingApp.InstantIntegration;
-using BuildingApp.Steel_Design;
 
-using CommandInterfaces;
 
 using CalveVia;
 
-using FenreRiaTools.MathTools;
-using FenreRiaTools.TypeInterfaces;
 
-using BasicEnums.Analysis;
 
-using Standards;
-using Standards.Class;
 
 using BowStringShell.Classes.Tools;
 
 using SteelChars;
 
-using Instant;
-using Instant.Struct;
 
-using CalveVia.Common;
-using BowStringApp.Struct.SectionInfo;
 
 namespace BowStringShell.RunAnalysis
 {

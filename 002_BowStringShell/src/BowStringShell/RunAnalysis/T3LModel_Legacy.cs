@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using BasicOperations;
 using CalveVia;
 using CCES_BasicStructuralElements;
 using DalsaRo;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using BowStringApp;
 using BowStringApp.Struct;
-using BowStringApp.Load;
 
 using PelraNex;
 

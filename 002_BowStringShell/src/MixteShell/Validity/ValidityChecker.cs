@@ -1,16 +1,10 @@
 using BuildingApp.Structure.AM;
-using BuildingApp.Structure.AM.Common;
-using BuildingApp.Structure.Common;
 using BuildingApp;
 using CalveVia;
 using CCES_BasicStructuralElements;
 using DalsaRo;
 using PelraNex;
-using FenreRia.LinearAlgebra;
-using CCES_SteelCalc;
 using SteelChars;
-using SteelChars.Forms;
-using SteelChars.Sections;
 using TP_Common;
 
 namespace MixteShell.Validity

@@ -7,13 +7,8 @@ using PelraNex;
 using BowStringApp.Struct;
 using BasicEnums;
 using CalveVia;
-using CalveVia.Common_Message;
 using Tool_CombinationGeneration;
-using CalveVia.ProgramStatus;
-using CCES_Mediator;
-using BowStringApp.Struct.ConstructionStage;
-using CalveVia.ConfigurationAdapter;
-using PelraNex.Bases;
+using static CalveVia.ConfigurationAdapter;
 using Tool_AutoConvoyRoute_EC4;
 
 namespace BowStringShell.Classes.LoadG

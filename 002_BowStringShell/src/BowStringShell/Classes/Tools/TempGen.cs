@@ -3,16 +3,11 @@ using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
 using BowStringApp.Struct.Material;
 using BasicEnums;
-using BowStringApp.Struct.HSS;
 using CalveVia;
 using DalsaRo;
 using FenreRia;
 using PelraNex;
-using PelraNex.Document;
-using ResourceManager;
-using TP_InterProcessCommunication;
 using TP_Common;
-using SectionsDBAccess;
 using BowStringShell.RunAnalysis;
 
 namespace BowStringShell.Classes.Tools

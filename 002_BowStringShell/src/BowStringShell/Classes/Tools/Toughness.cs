@@ -6,7 +6,6 @@ using AnalysisManagement;
 using AnalysisManagementKernel;
 using BowStringShell.RunAnalysis;
 using BowStringApp;
-using BowStringApp.RunAnalysis;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Material;
 using BowStringApp.Struct.Section;

@@ -2,7 +2,6 @@ using BowStringApp;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Loadings;
 using BowStringShell.Classes.LoadG.Foot;
-using BowStringStaticAnalysis;
 using DalsaRo;
 using FenreRia;
 using System;

@@ -1,30 +1,10 @@
-using BuildingApp.Structure.Managees;
-using BuildingApp.Structure.Forte;
-using FenreRia.ComputationClasses;
-using FenreRia.LinearAlgebra;
-using DalsaRo.MathTools;
-using Tools.GeometryDefinition;
-using DalsaRo.StructuralGeometryTools;
 using BuildingApp;
-using BuildingApp.Structure.Managees.StructElements;
-using SteelChars.Forms;
-using CCES_Curve;
 using DalsaRo;
 using CalveVia;
 using CCES_BasicStructuralElements;
-using BuildingApp.Structure.AM.SubElements;
-using FenreRia.Functions;
 using System.Windows.Forms;
 using SteelChars;
-using BuildingApp.Structure.AM.NonLinearDef;
-using BuildingApp.Structure.AM.Common;
-using BuildingApp.Structure.AM.NonLinearExchangeClasses;
 using TP_Common;
-using TP_Common.DBUtils;
-using TP_Common.XML;
-using TP_Common.Geom.LinkedTree;
-using TP_Common.Math.TpTrigonometry;
-using BuildingApp.Structure.AM.StudScripts;
 
 namespace BuildingApp.Structure.AM
 {

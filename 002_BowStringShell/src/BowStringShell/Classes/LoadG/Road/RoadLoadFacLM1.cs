@@ -1,7 +1,6 @@
 using System;
 using BasicEnums;
 using BowStringApp;
-using BowStringApp.Struct.Analysis;
 using BowStringApp.Struct.Loadings;
 using CalveVia;
 using FenreRia;

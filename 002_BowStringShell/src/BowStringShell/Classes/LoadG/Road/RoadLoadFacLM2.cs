@@ -1,4 +1,3 @@
-using BowStringApp.Struct.Analysis;
 using BowStringApp.Struct.Loadings;
 using FenreRia;
 using BuildingApp.Structure.AM;
