@@ -86,7 +86,7 @@ namespace CS_Exports
             // handler configured with it.
             handler.SetMEQ(fEST);
 
-            if (checker.PerformErrorChecks() == RUN_CHECK_STATE.RUN_CHECK_INVALID)
+            if (checker.PerformErrorChecks() == RUN_CHECK_STATE.Errors)
                 return false;
 
             MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
@@ -208,7 +208,7 @@ namespace CS_Exports
             
             handler.SetMEQ(fEST);
 
-            if (checker.PerformErrorChecks() == RUN_CHECK_STATE.RUN_CHECK_INVALID)
+            if (checker.PerformErrorChecks() == RUN_CHECK_STATE.Errors)
                 return false;
 
             MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.MT_DEBUG);

@@ -31,7 +31,6 @@ using SteelChars;
 using BuildingApp;
 
 using BowStringShell.Classes;
-using ras = CalveVia.ResourcesLib.ResourceNames_AddStruct;
 
 # endregion
 

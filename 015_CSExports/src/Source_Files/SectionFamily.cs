@@ -4,7 +4,6 @@ using BuildingApp.Structure.AM.Dynamic;
 using DalsaRo;
 using PelraNex;
 using CS_Exports.Structures;
-using CpBr = BuildingApp.Members.CompBeam;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Loadings;
 using BuildingApp.Structure.AM;
@@ -19,6 +18,7 @@ namespace CS_Exports.Source_Files
     /// </summary>
     public enum SectionFamily
     {
+        SEC_GENE = 0,
         SEC_IPE = 12,
         SEC_IPEA = 13,
         SEC_IPER = 14,

@@ -17,6 +17,8 @@ using Consts = BowstringStaticAnalysis.T3L.Consts;
 
 using PelraNex;
 using CCES_BasicStructuralElements;
+using Node = CCES_BasicStructuralElements.Node;
+using Constraint = CCES_BasicStructuralElements.Constraint;
 using CalveVia;
 using BowStringApp.Quake;
 using BowstringStaticAnalysis;

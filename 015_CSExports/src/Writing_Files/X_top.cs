@@ -160,8 +160,8 @@ namespace CS_Exports.Writing_Files
                 fam = (SectionFamily)(Vign.SecArr[i].Code / 1000);
                 switch (fam)
                 {
-                    case SectionFamily.SEC_CIRC:
-                    case SectionFamily.SEC_TUBE:
+                    case SectionFamily.SEC_TAP:
+                    case SectionFamily.SEC_TAPI:
                     case SectionFamily.SEC_WALL:
                     case SectionFamily.SEC_EC4_COMPOSITE:
                         // A record is written only for the listed families that have a Prs. The

@@ -15,16 +15,6 @@ using CalveVia;
 namespace BowStringShell.Run
 {
     /// <summary>
-    /// Calculation handler that exports the construction to Instant analysis and reports whether
-    /// its results are current.
-    /// </summary>
-    public interface IInstantCalculationHandler : BowstringStaticAnalysis.IT3LConstruction
-    {
-        bool ExportToInstant();
-        bool ResultsAreCurrent();
-        BowStringDocument Document { get; set; }
-    }
-    /// <summary>
     /// Interface for calculation handler classes.
     /// </summary>
     public interface ICalculationHandler

@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using CalveVia;
 using CCES_BasicStructuralElements;
+using Constraint = CCES_BasicStructuralElements.Constraint;
 using DalsaRo;
 using FenreRia;
 using PelraNex;
@@ -277,7 +278,7 @@ namespace BowStringShell.RunAnalysis
 			bool treat_IPE = TreatAsSteel(element);
 			if (treat_IPE)
 			{
-				string sectionId = GetSection(Ax, Ay, Az, Ix, Iy, Iz, h, BowstringStaticAnalysis.SECTION_TYPE.BeamSectionSteel);
+				string sectionId = GetSection(Ax, Ay, Az, Ix, Iy, Iz, h, SECTION_TYPE.BeamSectionSteel);
 				// Sections that match within tolerance in all seven properties and the section
 				// type share one row; otherwise a new id is taken from the counter.
 				if (sectionId == "-1")
@@ -401,7 +402,7 @@ namespace BowStringShell.RunAnalysis
 		private String GetSection(
             double Ax, double Ay, double Az, 
             double Ix, double Iy, double Iz, double h,
-            BowstringStaticAnalysis.SECTION_TYPE stype)
+            SECTION_TYPE stype)
 		{
 			foreach (ConstructionDataSet.SectionRow row in m_dataSet.Section.Rows)
 				if (this.SectionsEqual(row, Ax, Ay, Az, Ix, Iy, Iz, h, stype))

@@ -63,7 +63,7 @@ namespace BowStringShell.Selection
 			m_showProjected=false;
 		}
 
-		public void Build(Plane workPlane, ELEMENTS_SELECTOR selector)
+		public void Build(Plane workPlane, Containment_Selector selector)
 		{
 			// Filtering by projection needs a non-null plane here.
 			m_showProjected=true;
@@ -75,7 +75,7 @@ namespace BowStringShell.Selection
 			_addElements(workPlane, m_inConstr.ActiveBridge, selector);
 		}
 
-		public void Build(ELEMENTS_SELECTOR selector)
+		public void Build(Containment_Selector selector)
 		{
 			// Without projection every selected member is copied and the plane is never used.
 			m_showProjected=false;
@@ -108,15 +108,15 @@ namespace BowStringShell.Selection
 
 			//Fill collection
 			AM_Bridge _building=m_inConstr.ActiveBridge;
-			_addElements(workPlane, _building, ELEMENTS_SELECTOR.All);
+			_addElements(workPlane, _building, Containment_Selector.All);
 			return;
 		}
 
-		private void _addElements(Plane workPlane, AM_Bridge building, ELEMENTS_SELECTOR selector)
+		private void _addElements(Plane workPlane, AM_Bridge building, Containment_Selector selector)
 		{
 			// Beams and composite beams are taken for All or Beams, and supports for All or
 			// Supports. Arches and decks are taken only for All.
-			if(selector==ELEMENTS_SELECTOR.All || selector==ELEMENTS_SELECTOR.Beams)
+			if(selector==Containment_Selector.All || selector==Containment_Selector.Beams)
 			{
 				for(int i=0; i<building.CrossBeams.NumberOfChildren; i++)
 				{
@@ -144,7 +144,7 @@ namespace BowStringShell.Selection
 				}
 			}
 
-			if(selector==ELEMENTS_SELECTOR.All)
+			if(selector==Containment_Selector.All)
 			{
 				for(int i=0; i<building.Arches.NumberOfChildren; i++)
 				{
@@ -171,7 +171,7 @@ namespace BowStringShell.Selection
 				}
 			}
 
-			if(selector==ELEMENTS_SELECTOR.All || selector==ELEMENTS_SELECTOR.Beams)
+			if(selector==Containment_Selector.All || selector==Containment_Selector.Beams)
 			{
 				for(int i=0; i<building.CompositeCrossBeams.NumberOfChildren; i++)
 				{
@@ -198,7 +198,7 @@ namespace BowStringShell.Selection
 				}
 			}
 
-			if(selector==ELEMENTS_SELECTOR.All)
+			if(selector==Containment_Selector.All)
 			{
 				for(int i=0; i<building.Decks.NumberOfChildren; i++)
 				{
@@ -220,7 +220,7 @@ namespace BowStringShell.Selection
 				}
 			}
 
-			if(selector==ELEMENTS_SELECTOR.All || selector==ELEMENTS_SELECTOR.Supports)
+			if(selector==Containment_Selector.All || selector==Containment_Selector.Supports)
 			{
 				for(int i=0; i<building.Supports.NumberOfChildren; i++)
 				{

@@ -203,7 +203,7 @@ namespace BowStringShell.Classes.Tools
 						// A region passes when its thickest plate does not exceed the allowed
 						// thickness. A lookup that returns 0 therefore fails any plate thicker
 						// than 0.
-						tstrc.Ok[iRegIdx] = maxThick <= thick ? TOUGH_STRCT_RES.OK : TOUGH_STRCT_RES.NOT_OK;
+						tstrc.Ok[iRegIdx] = maxThick <= thick ? TOUGH_STRCT_RES.OK : TOUGH_STRCT_RES.FAIL;
 					}
 
 					tstrc.ElemThick[iRegIdx] = maxThick;
