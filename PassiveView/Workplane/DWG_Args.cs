@@ -1,0 +1,11 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public class DWG_Args : EventArgs
+    {
+        public DWG_Args(string file, bool grid)
+        {
+        }
+    }
+}

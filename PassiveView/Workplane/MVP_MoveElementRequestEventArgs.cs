@@ -1,0 +1,11 @@
+using System;
+
+namespace PassiveView.Workplane
+{
+    public class MVP_MoveElementRequestEventArgs : EventArgs
+    {
+        public MVP_MoveElementRequestEventArgs(FenreRia.Vector vector, object element, IModelWorkplane workplane)
+        {
+        }
+    }
+}
