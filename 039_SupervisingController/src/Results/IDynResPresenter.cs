@@ -1,9 +1,0 @@
-namespace SupervisingController.Results
-{
-    /// <summary>
-    /// Dynamic analysis results view.
-    /// </summary>
-    public interface IDynResPresenter
-    {
-    }
-}
