@@ -110,7 +110,7 @@ namespace PresentationLayer.Presenter{
 
             List<double> pos = new List<double>();
             foreach (string key in l.Keys)
-                pos.Add(VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.NONE, l[key].X));
+                pos.Add(VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED, l[key].X));
 
             double length = m_elem.Length();
             // All regions are deleted before rebuilding, so regions are renamed reg1, reg2 and so
@@ -207,16 +207,16 @@ namespace PresentationLayer.Presenter{
         #region units
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            L = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            D = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            inclin = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PLANE_ANGLE_DEG);
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PLANE_ANGLE_DEG);
+            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            L = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            D = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            inclin = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
         }
         public void OnUnitsChanged(object anObj, EventArgs args) {
             this.ShowModel();
@@ -334,7 +334,7 @@ namespace PresentationLayer.Presenter{
                 // Zone start is rounded to one decimal in internal units before conversion, so
                 // close starts can show the same value.
                 double regPos= System.Math.Round(sr.RegionPosition.X,1);
-                double xl = (double)VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.NONE, regPos);
+                double xl = (double)VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED, regPos);
                 _SectionRegion sr_t; sr_t.X = xl;
                 sr_t.Section = m_sectionInfoProvider.GetSectionDescription(sr.Section_ID);
                 sr_t.Material = m_materialInfoProvider.GetMaterialDescription(sr.Material_ID);

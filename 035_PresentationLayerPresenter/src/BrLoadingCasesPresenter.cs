@@ -66,7 +66,7 @@ namespace PresentationLayer.Presenter
         /// <summary>
         /// The digits to be used in the output dependent on the units the user has selected.
         /// </summary>
-        private int m_xdigits = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
+        private int m_xdigits = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
         /// <summary>
         /// If true the methods that handle <see cref="m_elem"/> will not fire for this instance.
@@ -365,7 +365,7 @@ namespace PresentationLayer.Presenter
         {
             // The output digits are read again before redrawing, so origins and steps are rounded
             // for the newly chosen length unit.
-            m_xdigits = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
+            m_xdigits = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             ShowModel();
         }
 
@@ -419,8 +419,8 @@ namespace PresentationLayer.Presenter
                 string step = m_RM.GetResourceString("IDS_STEP");
                 // The value is rounded to m_xdigits before U_I2E converts it from internal to
                 // display units.
-                addInfoOrigin = origin + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(lc.Origin, m_xdigits));
-                addInfoOrigin = addInfoOrigin + ", " + step + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(lc.Pas, m_xdigits));
+                addInfoOrigin = origin + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(lc.Origin, m_xdigits));
+                addInfoOrigin = addInfoOrigin + ", " + step + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(lc.Pas, m_xdigits));
             }
             // Convoy cases always store false in the flag column, unlike linear cases.
             ds.tblBrLC.Rows.Add(new object[] { lc.Name,
@@ -442,9 +442,9 @@ namespace PresentationLayer.Presenter
                 string aux = "";
                 // Only force per length and pressure have a generic name. Any other unit gives an
                 // empty string.
-                if (unitdist == DERIVATIVE_PHYSICAL_UNITS.F_Length)
+                if (unitdist == DERIVATIVE_PHYSICAL_UNITS.UFORLEN)
                     aux = m_RM.GetResourceString("NAME_DISTR_FORLEN");
-                else if (unitdist == DERIVATIVE_PHYSICAL_UNITS.F_Pressure)
+                else if (unitdist == DERIVATIVE_PHYSICAL_UNITS.UPRESSURE)
                     aux = m_RM.GetResourceString("NAME_DISTR_PRESSURE");
                 return aux;
             }
@@ -459,9 +459,9 @@ namespace PresentationLayer.Presenter
                 string aux = "";
                 // Only force and force per length have a generic name. Any other unit gives an
                 // empty string.
-                if (unitconc == DERIVATIVE_PHYSICAL_UNITS.F)
+                if (unitconc == DERIVATIVE_PHYSICAL_UNITS.UFORCE)
                     aux = m_RM.GetResourceString("NAME_CONC_FORCE");
-                else if (unitconc == DERIVATIVE_PHYSICAL_UNITS.F_Length)
+                else if (unitconc == DERIVATIVE_PHYSICAL_UNITS.UFORLEN)
                     aux = m_RM.GetResourceString("NAME_CONC_FORLEN");
                 return aux;
             }

@@ -142,7 +142,7 @@ namespace PresentationLayer.Presenter
             // The grid gives the position in the user's length unit. It is turned into internal
             // units before it goes into the model, and only the X of the support's position is
             // set. Y and Z are always written as zero.
-            double x = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, args.Val);
+            double x = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, args.Val);
             int index = args.Index;
             (m_elem.TemporarySupports[index] as TemporarySupport).Position = new FenreRia.Vector(x, 0, 0);
             // The position setter is not relied on to notify. The owner is told explicitly, then
@@ -234,25 +234,25 @@ namespace PresentationLayer.Presenter
         
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            longDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            transDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NUMBER);
+            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            longDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            transDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 
             tableStud = new Unit_Table();
 
-            tableStud.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NOTHING);
-            tableStud.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableStud.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableStud.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableStud.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableStud.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableStud.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            tableStud.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            tableStud.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             tableStud.PrimaryKey = new System.Data.DataColumn[] { tableStud.Table.Columns[0] };
         }
 
@@ -475,7 +475,7 @@ namespace PresentationLayer.Presenter
                 var temp_supp_elem = (TemporarySupport)(object)m_elem.TemporarySupports[i];
                 // Only the X of each support's position is listed, converted into the user's
                 // length unit.
-                double position = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, temp_supp_elem.Position.X);
+                double position = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, temp_supp_elem.Position.X);
                 temp_supps_pos.Add(temp_supp_elem.Name, position);
             }
             m_view.TempSupportsList = temp_supps_pos;

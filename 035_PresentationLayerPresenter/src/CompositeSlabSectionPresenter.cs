@@ -84,46 +84,46 @@ namespace PresentationLayer.Presenter
         {
             base.InitUnits();
 
-            thickness = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            Hf = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            Hpredalle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            thickness = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            Hf = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            Hpredalle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            H = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tw = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            bwc = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            bwe = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            t = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            A = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SECTION);
-            Iy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.INERTIAL_MOMENT);
-            zG = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            k = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NONE);
-            Mpos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.BENDING_MOMENT);
-            Mneg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.BENDING_MOMENT);
+            H = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tw = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            bwc = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            bwe = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            t = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            A = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            Iy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UINERTIA);
+            zG = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            k = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            Mpos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
+            Mneg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
 
-            As1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As1Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As2Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As3 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As3Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As1phi = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As2phi = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            As1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As1Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As2Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As3 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As3Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As1phi = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As2phi = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             // The phi values start at zero. A calculation run before phi is entered therefore
             // gives an area of 0.0.
             As1phi.InternalValue = As2phi.InternalValue = 0.0;
 
             tableSheet = new Unit_Table();
-            tableSheet.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NONE);
-            tableSheet.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableSheet.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableSheet.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableSheet.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableSheet.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tableSheet.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.NONE);
-            tableSheet.AddColumn("a7", typeof(double), DERIVATIVE_PHYSICAL_UNITS.NONE);
-            tableSheet.AddColumn("a8", typeof(double), DERIVATIVE_PHYSICAL_UNITS.BENDING_MOMENT);
-            tableSheet.AddColumn("a9", typeof(double), DERIVATIVE_PHYSICAL_UNITS.BENDING_MOMENT);
+            tableSheet.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            tableSheet.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableSheet.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableSheet.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableSheet.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableSheet.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableSheet.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            tableSheet.AddColumn("a7", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            tableSheet.AddColumn("a8", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
+            tableSheet.AddColumn("a9", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
             // ID is the primary key, so catalogue IDs must be unique and lookups by ID use
             // Rows.Find.
             tableSheet.PrimaryKey = new DataColumn[] { tableSheet.Table.Columns[0] };
@@ -771,7 +771,7 @@ namespace PresentationLayer.Presenter
         {
             // CompareDouble uses the LENGTH tolerance, so a tiny nonzero value also counts as zero
             // and yields 0.0.
-            if (FenreRia.CompareDouble(philValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != 0)
+            if (FenreRia.CompareDouble(philValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != 0)
             {
                 double area = DatabaseFacade.Instance.GetReinforcementArea(diam);
                 return area / philValue;

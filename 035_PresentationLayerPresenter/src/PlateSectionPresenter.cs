@@ -68,7 +68,7 @@ namespace PresentationLayer.Presenter
             base.InitUnits();
             // Thickness is a length, so it follows the user's length unit; this must run before
             // ShowModel or an edit reads it.
-            thickness = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            thickness = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         protected override void ShowModel()

@@ -116,7 +116,7 @@ namespace PresentationLayer.Presenter
         private void m_view_RequestChangeValue(object obj, TempSuppRowChangeEventArgs args)
         {
            i_am_responsible = true;
-           double len = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Dimension_length, args.Val);
+           double len = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, args.Val);
            int suppNum = args.Index;
 
            // Index comes straight from the view row and is not range checked; the slab must be a
@@ -149,29 +149,29 @@ namespace PresentationLayer.Presenter
         private void InitUnits()
         {
            table = new Unit_Table();
-           table.AddColumn("x", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
-           table.AddColumn("y", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
-           table.AddColumn("z", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
-           table.AddColumn("ID", typeof(string),DERIVATIVE_PHYSICAL_UNITS.Dimensionless); 
+           table.AddColumn("x", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+           table.AddColumn("y", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+           table.AddColumn("z", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+           table.AddColumn("ID", typeof(string),DERIVATIVE_PHYSICAL_UNITS.UNDEFINED); 
            // Column 3 is the "ID" column added just above.
            table.PrimaryKey = new System.Data.DataColumn[] { table.Table.Columns[3] };
            
-           or_x = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
-           or_y = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
-           or_z = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
+           or_x = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+           or_y = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+           or_z = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
            
-           dir = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_rotation);
+           dir = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
            // Starts at zero so a rotation request is read as a step from the current direction
            // rather than an absolute angle.
            dir.InternalValue = 0.0;
 
-           load_g = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_area);
-           load_q = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_area);
-           load_sn = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_area);
+           load_g = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+           load_q = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+           load_sn = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
 
-           reg_g = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_area);
-           reg_q = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_area);
-           reg_sn = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_area);
+           reg_g = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+           reg_q = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+           reg_sn = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
         }
 
        public void OnUnitsChanged(object anObj, EventArgs args)
@@ -278,7 +278,7 @@ namespace PresentationLayer.Presenter
         private void ShowModel()
         {
             m_view.ElementName = m_elem.Name;
-            UnitNumber x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
+            UnitNumber x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             // Thickness comes back in internal units and is passed through x1 to show it in the
             // current display unit.
             double thick = m_sectionInfoProvider.GetSlabSectionThick(m_elem.Section_ID);

@@ -36,7 +36,7 @@ namespace PresentationLayer.Presenter
             {
 
                 #region  S_IWELDED
-                case STYPE.S_IWELDED:
+                case STYPE.IWELDED:
                     {
                         SteelProfileIWelded pr = profile as SteelProfileIWelded;
                         IProfile_S_IWelded_Vco vco = this.myView.ActiveView as IProfile_S_IWelded_Vco;
@@ -53,7 +53,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_IROLLED
-                case STYPE.S_IROLLED:
+                case STYPE.IROLLED:
                     {
                         IProfile_S_IRolled_Vco_X vco= this.myView.ActiveView as IProfile_S_IRolled_Vco_X;
 
@@ -82,7 +82,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_IROLLED_DOUBLE
-                case STYPE.S_IROLLED_DOUBLE:
+                case STYPE.IROLLEDDOUBLE:
                     {
                         SteelProfileI2Rolled pr = profile as SteelProfileI2Rolled;
                         IProfile_S_IRolledDouble_Vco vco = this.myView.ActiveView as IProfile_S_IRolledDouble_Vco;
@@ -105,7 +105,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_HWELDED
-                case STYPE.S_HWELDED:
+                case STYPE.HWELDED:
                     {
                         SteelProfileHWelded pr = (profile as SteelProfileHWelded);
                         IProfile_S_HWelded_Vco vco = this.myView.ActiveView as IProfile_S_HWelded_Vco;
@@ -122,7 +122,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_HROLLED
-                case STYPE.S_HROLLED:
+                case STYPE.HROLLED:
                     {
                         SteelProfileHRolled pr = profile as SteelProfileHRolled;
                         IProfile_S_HRolled_Vco vco = this.myView.ActiveView as IProfile_S_HRolled_Vco;
@@ -137,7 +137,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_HROLLED_DOUBLE
-                case STYPE.S_HROLLED_DOUBLE:
+                case STYPE.HROLLEDDOUBLE:
                     {
                         SteelProfileH2Rolled pr = profile as SteelProfileH2Rolled;
                         IProfile_S_HRolledDouble_Vco  vco = this.myView.ActiveView as IProfile_S_HRolledDouble_Vco ;
@@ -153,7 +153,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_WELDEDBOX
-                case STYPE.S_WELDEDBOX:
+                case STYPE.WELDEDBOX:
                     {
                         SteelProfileBoxWelded pr = profile as SteelProfileBoxWelded;
                         IProfile_S_WeldedBox_Vco vco = this.myView.ActiveView as IProfile_S_WeldedBox_Vco;
@@ -171,7 +171,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_WELDEDTABLE
-                case STYPE.S_WELDEDTABLE:
+                case STYPE.WELDEDTABLE:
                     {
                         SteelProfileTableWelded pr = profile as SteelProfileTableWelded;
                         IProfile_S_WeldedTable_Vco vco = this.myView.ActiveView as IProfile_S_WeldedTable_Vco;
@@ -189,7 +189,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_IROLLEDWITHBAR
-                case STYPE.S_IROLLEDWITHBAR:
+                case STYPE.IROLLEDBAR:
                     {
                         SteelProfileIBarRolled pr = profile as SteelProfileIBarRolled;
                         IProfile_S_IRolledWithBar_Vco vco = this.myView.ActiveView as IProfile_S_IRolledWithBar_Vco;
@@ -207,7 +207,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_IWELDEDWITHBAR
-                case STYPE.S_IWELDEDWITHBAR:
+                case STYPE.IWELDEDBAR:
                     {
                         SteelProfileIBarWelded pr = profile as SteelProfileIBarWelded;
                         IProfile_S_IWeldedWithBar_Vco vco = this.myView.ActiveView as IProfile_S_IWeldedWithBar_Vco;
@@ -225,7 +225,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_IROLLED2BARS
-                case STYPE.S_IROLLED2BARS:
+                case STYPE.IROLLED2BARS:
                     {
                         SteelProfileI2BarRolled pr = profile as SteelProfileI2BarRolled;
                         IProfile_S_IRolledWith2Bars_Vco vco = this.myView.ActiveView as IProfile_S_IRolledWith2Bars_Vco;
@@ -242,7 +242,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_IWELDED2BARS
-                case STYPE.S_IWELDED2BARS:
+                case STYPE.IWELDED2BARS:
                     {
                         SteelProfileI2BarWelded pr = profile as SteelProfileI2BarWelded;
                         IProfile_S_IWeldedWith2Bars_Vco vco = this.myView.ActiveView as IProfile_S_IWeldedWith2Bars_Vco;
@@ -260,7 +260,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_CROLLED
-                case STYPE.S_CROLLED:
+                case STYPE.CROLLED:
                     {
                         SteelProfileCHS pr = profile as SteelProfileCHS;
                         IProfile_S_CRolled_Vco vco = this.myView.ActiveView as IProfile_S_CRolled_Vco;
@@ -278,7 +278,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region  S_CWELDED
-                case STYPE.S_CWELDED:
+                case STYPE.CWELDED:
                     {
                         SteelProfileCHSWelded pr = profile as SteelProfileCHSWelded;
                         IProfile_S_CWelded_Vco vco = this.myView.ActiveView as IProfile_S_CWelded_Vco;
@@ -291,7 +291,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_RROLLED
-                case STYPE.S_RROLLED:
+                case STYPE.RROLLED:
                     {
                         SteelProfileRHS pr = profile as SteelProfileRHS;
                         IProfile_S_RRolled_Vco vco = this.myView.ActiveView as IProfile_S_RRolled_Vco;
@@ -307,7 +307,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_RWELDED
-                case STYPE.S_RWELDED:
+                case STYPE.RWELDED:
                     {
                         SteelProfileRHSWelded pr = profile as SteelProfileRHSWelded;
                         IProfile_S_RWelded_Vco vco = this.myView.ActiveView as IProfile_S_RWelded_Vco;
@@ -321,7 +321,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_RODROLLED
-                case STYPE.S_RODROLLED:
+                case STYPE.RODROLLED:
                     {
                         SteelProfileRod pr = profile as SteelProfileRod;
                         IProfile_S_RodRolled_Vco vco = this.myView.ActiveView as IProfile_S_RodRolled_Vco;
@@ -338,7 +338,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_RODWELDED
-                case STYPE.S_RODWELDED:
+                case STYPE.RODWELDED:
                     {
                         SteelProfileRodWelded pr = profile as SteelProfileRodWelded;
                         IProfile_S_RodWelded_Vco vco = this.myView.ActiveView as IProfile_S_RodWelded_Vco;
@@ -350,7 +350,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_BARROLLED
-                case STYPE.S_BARROLLED:
+                case STYPE.BARROLLED:
                     {
                         SteelProfileBar pr = profile as SteelProfileBar;
                         IProfile_S_BarRolled_Vco vco = this.myView.ActiveView as IProfile_S_BarRolled_Vco;
@@ -367,7 +367,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_BARWELDED
-                case STYPE.S_BARWELDED:
+                case STYPE.BARWELDED:
                     {
                         SteelProfileBarWelded pr = profile as SteelProfileBarWelded;
                         IProfile_S_BarWelded_Vco vco = this.myView.ActiveView as IProfile_S_BarWelded_Vco;
@@ -379,7 +379,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_2LROLLED
-                case STYPE.S_2LROLLED:
+                case STYPE.L2ROLLED:
                     {
                         SteelProfileL2 pr = profile as SteelProfileL2;
                         IProfile_S_2LRolled_Vco vco = this.myView.ActiveView as IProfile_S_2LRolled_Vco;
@@ -397,7 +397,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_2LWELDED
-                case STYPE.S_2LWELDED:
+                case STYPE.L2WELDED:
                     {
                         SteelProfileL2Welded pr = profile as SteelProfileL2Welded;
                         IProfile_S_2LWelded_Vco vco = this.myView.ActiveView as IProfile_S_2LWelded_Vco;
@@ -414,7 +414,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_CROSS
-                case STYPE.S_CROSS:
+                case STYPE.CROSS:
                     {
                         SteelProfileCross pr = profile as SteelProfileCross;
                         IProfile_S_CrossWelded_Vco vco = this.myView.ActiveView as IProfile_S_CrossWelded_Vco;
@@ -432,7 +432,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_TWELDED
-                case STYPE.S_TWELDED:
+                case STYPE.TCONST:
                     {
                         SteelProfileTWelded pr = profile as SteelProfileTWelded;
                         IProfile_S_TConstWelded_Vco vco = this.myView.ActiveView as IProfile_S_TConstWelded_Vco;
@@ -447,7 +447,7 @@ namespace PresentationLayer.Presenter
                 #endregion
 
                 #region S_TWELDEDVAR
-                case STYPE.S_TWELDEDVAR:
+                case STYPE.TVARIA:
                     {
                         SteelProfileTVARWelded pr = profile as SteelProfileTVARWelded;
                         IProfile_S_TVariaWelded_Vco vco = this.myView.ActiveView as IProfile_S_TVariaWelded_Vco;
@@ -511,7 +511,7 @@ namespace PresentationLayer.Presenter
         void vco_irolled_double_SName_Changed(object sender, EventArgs e)
         {
             IProfile_S_IRolledDouble_Vco vco = this.myView.ActiveView as IProfile_S_IRolledDouble_Vco;
-            SteelProfileI2Rolled pr = SteelProfileFactory.Create(STYPE.S_IROLLED_DOUBLE
+            SteelProfileI2Rolled pr = SteelProfileFactory.Create(STYPE.IROLLEDDOUBLE
                                                                , vco.SName
                                                                , vco.Catalog) as SteelProfileI2Rolled;
             // The factory builds the double section from the catalogue name only, so the spacing D
@@ -550,7 +550,7 @@ namespace PresentationLayer.Presenter
 
             // Switching catalogue always selects the first section of the new catalogue, because
             // the old section name may not exist in it.
-            SteelProfileI2Rolled pr = SteelProfileFactory.Create(STYPE.S_IROLLED_DOUBLE
+            SteelProfileI2Rolled pr = SteelProfileFactory.Create(STYPE.IROLLEDDOUBLE
                                                                , sectionsNameList[0]
                                                                , vco.Catalog) as SteelProfileI2Rolled;
             // The spacing D belongs to the pair, not to the catalogue entry, so it is carried over

@@ -54,7 +54,7 @@ namespace PresentationLayer.Presenter
         {
             IProfile_S_HRolledDouble_Vco vco = myView.ActiveView as IProfile_S_HRolledDouble_Vco;
 
-            SteelProfileH2Rolled w = SteelProfileFactory.Create(STYPE.SREC_2H, vco.SName, vco.Catalog) as SteelProfileH2Rolled;
+            SteelProfileH2Rolled w = SteelProfileFactory.Create(STYPE.HROLLEDDOUBLE, vco.SName, vco.Catalog) as SteelProfileH2Rolled;
             // D is read from the old ProfileStart before it is replaced, because the factory
             // section carries the catalogue D, not the user's.
             w.D = (mySource.ProfileStart as SteelProfileH2Rolled).D;            
@@ -83,7 +83,7 @@ namespace PresentationLayer.Presenter
             }
             else
             {
-                SteelProfileH2Rolled prof = SteelProfileFactory.Create(STYPE.SREC_2H, sectionnames[0], vco.Catalog) as SteelProfileH2Rolled;
+                SteelProfileH2Rolled prof = SteelProfileFactory.Create(STYPE.HROLLEDDOUBLE, sectionnames[0], vco.Catalog) as SteelProfileH2Rolled;
                 // Copies D across the catalogue switch in the same way the name handler does.
                 prof.D = (mySource.ProfileStart as SteelProfileH2Rolled).D;
                 mySource.ProfileStart = (SteelProfile)prof;
@@ -136,7 +136,7 @@ namespace PresentationLayer.Presenter
         {
             IProfile_S_CRolled_Vco vco = myView.ActiveView as IProfile_S_CRolled_Vco;
 
-            SteelProfileCHS w = SteelProfileFactory.Create(STYPE.SCHS, vco.SName, vco.Catalog) as SteelProfileCHS;
+            SteelProfileCHS w = SteelProfileFactory.Create(STYPE.CROLLED, vco.SName, vco.Catalog) as SteelProfileCHS;
             mySource.ProfileStart = (SteelProfile)w;
             SteelProfileCHS m_W = mySource.ProfileStart as SteelProfileCHS;
 
@@ -155,7 +155,7 @@ namespace PresentationLayer.Presenter
             }
             else
             {
-                SteelProfileCHS prof = SteelProfileFactory.Create(STYPE.SCHS, sectionnames[0], vco.Catalog) as SteelProfileCHS;
+                SteelProfileCHS prof = SteelProfileFactory.Create(STYPE.CROLLED, sectionnames[0], vco.Catalog) as SteelProfileCHS;
                 mySource.ProfileStart = (SteelProfile)prof;
                 m_W = mySource.ProfileStart as SteelProfileCHS;
 
@@ -189,7 +189,7 @@ namespace PresentationLayer.Presenter
         {
             IProfile_S_RRolled_Vco vco = myView.ActiveView as IProfile_S_RRolled_Vco;
 
-            SteelProfileRHS w = SteelProfileFactory.Create(STYPE.SREC_RHS, vco.SName, vco.Catalog) as SteelProfileRHS;
+            SteelProfileRHS w = SteelProfileFactory.Create(STYPE.RROLLED, vco.SName, vco.Catalog) as SteelProfileRHS;
             mySource.ProfileStart = (SteelProfile)w;
             SteelProfileRHS m_W = mySource.ProfileStart as SteelProfileRHS;
 
@@ -208,7 +208,7 @@ namespace PresentationLayer.Presenter
             }
             else
             {
-                SteelProfileRHS prof = SteelProfileFactory.Create(STYPE.SREC_RHS, sectionnames[0], vco.Catalog) as SteelProfileRHS;
+                SteelProfileRHS prof = SteelProfileFactory.Create(STYPE.RROLLED, sectionnames[0], vco.Catalog) as SteelProfileRHS;
                 mySource.ProfileStart = (SteelProfile)prof;
                 m_W = mySource.ProfileStart as SteelProfileRHS;
 
@@ -237,7 +237,7 @@ namespace PresentationLayer.Presenter
         {
             IProfile_S_RodRolled_Vco vco = myView.ActiveView as IProfile_S_RodRolled_Vco;
 
-            SteelProfileRod w = SteelProfileFactory.Create(STYPE.SROUND_BAR, vco.SName, vco.Catalog) as SteelProfileRod;
+            SteelProfileRod w = SteelProfileFactory.Create(STYPE.RODROLLED, vco.SName, vco.Catalog) as SteelProfileRod;
             mySource.ProfileStart = (SteelProfile)w;
             SteelProfileRod m_W = mySource.ProfileStart as SteelProfileRod;
 
@@ -256,7 +256,7 @@ namespace PresentationLayer.Presenter
             }
             else
             {
-                SteelProfileRod prof = SteelProfileFactory.Create(STYPE.SROUND_BAR, sectionnames[0], vco.Catalog) as SteelProfileRod;
+                SteelProfileRod prof = SteelProfileFactory.Create(STYPE.RODROLLED, sectionnames[0], vco.Catalog) as SteelProfileRod;
                 mySource.ProfileStart = (SteelProfile)prof;
                 m_W = mySource.ProfileStart as SteelProfileRod;
 
@@ -288,7 +288,7 @@ namespace PresentationLayer.Presenter
         {
             IProfile_S_BarRolled_Vco vco = myView.ActiveView as IProfile_S_BarRolled_Vco;
 
-            SteelProfileBar w = SteelProfileFactory.Create(STYPE.SREC_RECT, vco.SName, vco.Catalog) as SteelProfileBar;
+            SteelProfileBar w = SteelProfileFactory.Create(STYPE.BARROLLED, vco.SName, vco.Catalog) as SteelProfileBar;
             mySource.ProfileStart = (SteelProfile)w;
             SteelProfileBar m_W = mySource.ProfileStart as SteelProfileBar;
 
@@ -307,7 +307,7 @@ namespace PresentationLayer.Presenter
             }
             else
             {
-                SteelProfileBar prof = SteelProfileFactory.Create(STYPE.SREC_RECT, sectionnames[0], vco.Catalog) as SteelProfileBar;
+                SteelProfileBar prof = SteelProfileFactory.Create(STYPE.BARROLLED, sectionnames[0], vco.Catalog) as SteelProfileBar;
                 mySource.ProfileStart = (SteelProfile)prof;
                 m_W = mySource.ProfileStart as SteelProfileBar;
 
@@ -353,7 +353,7 @@ namespace PresentationLayer.Presenter
             // the branch that ran.
             if (!vco.IsH)
             {
-                SteelProfileIRolled w = SteelProfileFactory.Create(STYPE.SI_ROLLED, vco.SName, vco.Catalog) as SteelProfileIRolled;
+                SteelProfileIRolled w = SteelProfileFactory.Create(STYPE.IROLLED, vco.SName, vco.Catalog) as SteelProfileIRolled;
                 mySource.ProfileStart = (SteelProfile)w;
                 SteelProfileIRolled m_W = mySource.ProfileStart as SteelProfileIRolled;
 
@@ -361,7 +361,7 @@ namespace PresentationLayer.Presenter
             }
             else
             {
-                SteelProfileHRolled w = SteelProfileFactory.Create(STYPE.SH_ROLLED, vco.SName, vco.Catalog) as SteelProfileHRolled;
+                SteelProfileHRolled w = SteelProfileFactory.Create(STYPE.HROLLED, vco.SName, vco.Catalog) as SteelProfileHRolled;
                 mySource.ProfileStart = (SteelProfile)w;
                 SteelProfileHRolled m_W = mySource.ProfileStart as SteelProfileHRolled;
 
@@ -378,7 +378,7 @@ namespace PresentationLayer.Presenter
 
             if (!vco.IsH)
             {
-                SteelProfileIRolled w = SteelProfileFactory.Create(STYPE.SI_ROLLED, vco.SName, vco.Catalog) as SteelProfileIRolled;
+                SteelProfileIRolled w = SteelProfileFactory.Create(STYPE.IROLLED, vco.SName, vco.Catalog) as SteelProfileIRolled;
                 mySource.ProfileStart = (SteelProfile)w;
                 SteelProfileIRolled m_W = mySource.ProfileStart as SteelProfileIRolled;
 
@@ -386,7 +386,7 @@ namespace PresentationLayer.Presenter
             }
             else
             {
-                SteelProfileHRolled w = SteelProfileFactory.Create(STYPE.SH_ROLLED, vco.SName, vco.Catalog) as SteelProfileHRolled;
+                SteelProfileHRolled w = SteelProfileFactory.Create(STYPE.HROLLED, vco.SName, vco.Catalog) as SteelProfileHRolled;
                 mySource.ProfileStart = (SteelProfile)w;
                 SteelProfileHRolled m_W = mySource.ProfileStart as SteelProfileHRolled;
 
@@ -412,7 +412,7 @@ namespace PresentationLayer.Presenter
                 }
                 else
                 {
-                    SteelProfileIRolled prof = SteelProfileFactory.Create(STYPE.SI_ROLLED, sectionnames[0], vco.Catalog) as SteelProfileIRolled;
+                    SteelProfileIRolled prof = SteelProfileFactory.Create(STYPE.IROLLED, sectionnames[0], vco.Catalog) as SteelProfileIRolled;
                     mySource.ProfileStart = (SteelProfile)prof;
                     m_W = mySource.ProfileStart as SteelProfileIRolled;
 
@@ -429,7 +429,7 @@ namespace PresentationLayer.Presenter
                 }
                 else
                 {
-                    SteelProfileHRolled prof = SteelProfileFactory.Create(STYPE.SH_ROLLED, sectionnames[0], vco.Catalog) as SteelProfileHRolled;
+                    SteelProfileHRolled prof = SteelProfileFactory.Create(STYPE.HROLLED, sectionnames[0], vco.Catalog) as SteelProfileHRolled;
                     mySource.ProfileStart = (SteelProfile)prof;
                     m_W = mySource.ProfileStart as SteelProfileHRolled;
 

@@ -58,7 +58,7 @@ namespace PresentationLayer.Presenter
 
             // Picking a section name rebuilds the whole profile from the catalog, so any bar
             // thickness or length edited earlier is replaced by the factory result.
-            SteelProfileIBarRolled propertyOwner = SteelProfileFactory.Create(STYPE._I_BAR, vco.SName, vco.Catalog) as SteelProfileIBarRolled;
+            SteelProfileIBarRolled propertyOwner = SteelProfileFactory.Create(STYPE.IROLLEDBAR, vco.SName, vco.Catalog) as SteelProfileIBarRolled;
             this.mySource.ProfileStart = (SteelProfile)propertyOwner;
             // The profile is read back from mySource so that ShowData works on the instance the
             // source actually holds.
@@ -84,7 +84,7 @@ namespace PresentationLayer.Presenter
 
             // A catalog change always selects the first section name of the new catalog and
             // replaces the start profile with a new one built from it.
-            SteelProfileIBarRolled propertyOwner = SteelProfileFactory.Create(STYPE._I_BAR, snames[0], vco.Catalog) as SteelProfileIBarRolled;
+            SteelProfileIBarRolled propertyOwner = SteelProfileFactory.Create(STYPE.IROLLEDBAR, snames[0], vco.Catalog) as SteelProfileIBarRolled;
             this.mySource.ProfileStart = (SteelProfile)propertyOwner;
             profile = this.mySource.ProfileStart as SteelProfileIBarRolled;
 

@@ -100,7 +100,7 @@ namespace PresentationLayer.Presenter
             string name = vco.SName;
             SteelProfileCatalog catalog = vco.Catalog;
 
-            SteelProfileI2BarRolled sp = SteelProfileFactory.Create(STYPE.S_I_ROLLED_WITH_2_BARS, name, catalog) as SteelProfileI2BarRolled;
+            SteelProfileI2BarRolled sp = SteelProfileFactory.Create(STYPE.IROLLED2BARS, name, catalog) as SteelProfileI2BarRolled;
 
             mySource.ProfileStart = sp;
             // The profile is read back from mySource rather than using sp directly, so the view
@@ -130,7 +130,7 @@ namespace PresentationLayer.Presenter
                 string name = snames[0];
                 SteelProfileCatalog catalog = vco.Catalog;
 
-                SteelProfileI2BarRolled sp = SteelProfileFactory.Create(STYPE.S_I_ROLLED_WITH_2_BARS, name, catalog) as SteelProfileI2BarRolled;
+                SteelProfileI2BarRolled sp = SteelProfileFactory.Create(STYPE.IROLLED2BARS, name, catalog) as SteelProfileI2BarRolled;
 
                 mySource.ProfileStart = sp;
                 profile = mySource.ProfileStart as SteelProfileI2BarRolled;
@@ -299,32 +299,32 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private STYPE TypeFromProfile()
         {
-            STYPE type = STYPE.S_NONE;
-            if (mySource.ProfileStart is SteelProfileBar) type = STYPE.S_BAR_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileBarWelded) type = STYPE.S_BAR_WELDED;
-            else if (mySource.ProfileStart is SteelProfileCHS) type = STYPE.S_CHS_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileCross) type = STYPE.S_CROSS_WELDED;
-            else if (mySource.ProfileStart is SteelProfileCHSWelded) type = STYPE.S_CHS_WELDED;
-            else if (mySource.ProfileStart is SteelProfileIRolled) type = STYPE.S_I_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileHRolled) type = STYPE.S_H_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileI2BarRolled) type = STYPE.S_I_ROLLED_WITH_2_BARS;
-            else if (mySource.ProfileStart is SteelProfileIBarRolled) type = STYPE.S_I_ROLLED_WITH_BAR;
-            else if (mySource.ProfileStart is SteelProfileI2Rolled) type = STYPE.S_I_2_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileH2Rolled) type = STYPE.S_H_2_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileIWelded) type = STYPE.S_I_WELDED;
-            else if (mySource.ProfileStart is SteelProfileHWelded) type = STYPE.S_H_WELDED;
-            else if (mySource.ProfileStart is SteelProfileI2BarWelded) type = STYPE.S_I_WELDED_WITH_2_BARS;
-            else if (mySource.ProfileStart is SteelProfileIBarWelded) type = STYPE.S_I_WELDED_WITH_BAR;
-            else if (mySource.ProfileStart is SteelProfileL2) type = STYPE.S_L2_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileL2Welded) type = STYPE.S_L2_WELDED;
-            else if (mySource.ProfileStart is SteelProfileRod) type = STYPE.S_ROD_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileRodWelded) type = STYPE.S_ROD_WELDED;
-            else if (mySource.ProfileStart is SteelProfileRHS) type = STYPE.S_RHS_ROLLED;
-            else if (mySource.ProfileStart is SteelProfileRHSWelded) type = STYPE.S_RHS_WELDED;
-            else if (mySource.ProfileStart is SteelProfileTWelded) type = STYPE.S_T_WELDED;
-            else if (mySource.ProfileStart is SteelProfileTVARWelded) type = STYPE.S_T_VAR_WELDED;
-            else if (mySource.ProfileStart is SteelProfileBoxWelded) type = STYPE.S_BOX_WELDED;
-            else if (mySource.ProfileStart is SteelProfileTableWelded) type = STYPE.S_TABLE_WELDED;
+            STYPE type = STYPE.UNDEF;
+            if (mySource.ProfileStart is SteelProfileBar) type = STYPE.BARROLLED;
+            else if (mySource.ProfileStart is SteelProfileBarWelded) type = STYPE.BARWELDED;
+            else if (mySource.ProfileStart is SteelProfileCHS) type = STYPE.CROLLED;
+            else if (mySource.ProfileStart is SteelProfileCross) type = STYPE.CROSS;
+            else if (mySource.ProfileStart is SteelProfileCHSWelded) type = STYPE.CWELDED;
+            else if (mySource.ProfileStart is SteelProfileIRolled) type = STYPE.IROLLED;
+            else if (mySource.ProfileStart is SteelProfileHRolled) type = STYPE.HROLLED;
+            else if (mySource.ProfileStart is SteelProfileI2BarRolled) type = STYPE.IROLLED2BARS;
+            else if (mySource.ProfileStart is SteelProfileIBarRolled) type = STYPE.IROLLEDBAR;
+            else if (mySource.ProfileStart is SteelProfileI2Rolled) type = STYPE.IROLLEDDOUBLE;
+            else if (mySource.ProfileStart is SteelProfileH2Rolled) type = STYPE.HROLLEDDOUBLE;
+            else if (mySource.ProfileStart is SteelProfileIWelded) type = STYPE.IWELDED;
+            else if (mySource.ProfileStart is SteelProfileHWelded) type = STYPE.HWELDED;
+            else if (mySource.ProfileStart is SteelProfileI2BarWelded) type = STYPE.IWELDED2BARS;
+            else if (mySource.ProfileStart is SteelProfileIBarWelded) type = STYPE.IWELDEDBAR;
+            else if (mySource.ProfileStart is SteelProfileL2) type = STYPE.L2ROLLED;
+            else if (mySource.ProfileStart is SteelProfileL2Welded) type = STYPE.L2WELDED;
+            else if (mySource.ProfileStart is SteelProfileRod) type = STYPE.RODROLLED;
+            else if (mySource.ProfileStart is SteelProfileRodWelded) type = STYPE.RODWELDED;
+            else if (mySource.ProfileStart is SteelProfileRHS) type = STYPE.RROLLED;
+            else if (mySource.ProfileStart is SteelProfileRHSWelded) type = STYPE.RWELDED;
+            else if (mySource.ProfileStart is SteelProfileTWelded) type = STYPE.TCONST;
+            else if (mySource.ProfileStart is SteelProfileTVARWelded) type = STYPE.TVARIA;
+            else if (mySource.ProfileStart is SteelProfileBoxWelded) type = STYPE.WELDEDBOX;
+            else if (mySource.ProfileStart is SteelProfileTableWelded) type = STYPE.WELDEDTABLE;
             return type;
         }
         #endregion //type workaround
@@ -380,7 +380,7 @@ namespace PresentationLayer.Presenter
         private STYPE TypeFromStr(string str)
         {
             foreach (STYPE key in m_hashStrings.Keys) if (((string)m_hashStrings[key]) == str) return key;
-            return STYPE.S_NONE;
+            return STYPE.UNDEF;
         }
         #endregion //загрузка данных
         #endregion //УСТАНОВКА ПРОФИЛЯ И ТИПА СЕЧЕНИЯ
@@ -408,17 +408,17 @@ namespace PresentationLayer.Presenter
             // that shape is still null.
             SteelProfile sp = SectionTypeFactory.GetDefaultSteelProfile(type);
 
-            if (type == STYPE.S_I_ROLLED)
+            if (type == STYPE.IROLLED)
             {
                 if (m_sp_irolled == null) m_sp_irolled = sp as SteelProfileIRolled;
                 mySource.ProfileStart = m_sp_irolled;
             }
-            else if (type == STYPE.S_I_WELDED)
+            else if (type == STYPE.IWELDED)
             {
                 if (m_sp_iwelded == null) m_sp_iwelded = sp as SteelProfileIWelded;
                 mySource.ProfileStart = m_sp_iwelded;
             }
-            else if (type == STYPE.S_I_2_ROLLED)
+            else if (type == STYPE.IROLLEDDOUBLE)
             {
                 if (m_sp_irolled_double == null) m_sp_irolled_double = sp as SteelProfileI2Rolled;
                 mySource.ProfileStart = m_sp_irolled_double;
@@ -426,125 +426,125 @@ namespace PresentationLayer.Presenter
 
             // This chain starts with a plain if, separate from the I-shape chain above. For the
             // three I-shape types none of its branches match, so the profile chosen above is kept.
-            if (type == STYPE.S_H_ROLLED)
+            if (type == STYPE.HROLLED)
             {
                 if (m_sp_hrolled == null) m_sp_hrolled = sp as SteelProfileHRolled;
                 mySource.ProfileStart = m_sp_hrolled;
             }
-            else if (type == STYPE.S_H_WELDED)
+            else if (type == STYPE.HWELDED)
             {
                 if (m_sp_hwelded == null) m_sp_hwelded = sp as SteelProfileHWelded;
                 mySource.ProfileStart = m_sp_hwelded;
             }
-            else if (type == STYPE.S_H_2_ROLLED)
+            else if (type == STYPE.HROLLEDDOUBLE)
             {
                 if (m_sp_hrolled_double == null) m_sp_hrolled_double = sp as SteelProfileH2Rolled;
                 mySource.ProfileStart = m_sp_hrolled_double;
             }
 
-            else if (type == STYPE.S_BOX_WELDED)
+            else if (type == STYPE.WELDEDBOX)
             {
                 if (m_sp_boxwelded == null) m_sp_boxwelded = sp as SteelProfileBoxWelded;
                 mySource.ProfileStart = m_sp_boxwelded;
             }
-            else if (type == STYPE.S_TABLE_WELDED)
+            else if (type == STYPE.WELDEDTABLE)
             {
                 if (m_sp_tablewelded == null) m_sp_tablewelded = sp as SteelProfileTableWelded;
                 mySource.ProfileStart = m_sp_tablewelded;
             }
 
 
-            else if (type == STYPE.S_I_ROLLED_WITH_BAR)
+            else if (type == STYPE.IROLLEDBAR)
             {
                 if (m_sp_irolled_bar == null) m_sp_irolled_bar = sp as SteelProfileIBarRolled;
                 mySource.ProfileStart = m_sp_irolled_bar;
             }
 
-            else if (type == STYPE.S_I_WELDED_WITH_BAR)
+            else if (type == STYPE.IWELDEDBAR)
             {
                 if (m_sp_iwelded_bar == null) m_sp_iwelded_bar = sp as SteelProfileIBarWelded;
                 mySource.ProfileStart = m_sp_iwelded_bar;
             }
 
-            else if (type == STYPE.S_I_ROLLED_WITH_2_BARS)
+            else if (type == STYPE.IROLLED2BARS)
             {
                 if (m_sp_irolled_2bars == null) m_sp_irolled_2bars = sp as SteelProfileI2BarRolled;
                 mySource.ProfileStart = m_sp_irolled_2bars;
             }
 
-            else if (type == STYPE.S_I_WELDED_WITH_2_BARS)
+            else if (type == STYPE.IWELDED2BARS)
             {
                 if (m_sp_iwelded_2bars == null) m_sp_iwelded_2bars = sp as SteelProfileI2BarWelded;
                 mySource.ProfileStart = m_sp_iwelded_2bars;
             }
 
-            else if (type == STYPE.S_CHS_ROLLED)
+            else if (type == STYPE.CROLLED)
             {
                 if (m_sp_crolled == null) m_sp_crolled = sp as SteelProfileCHS;
                 mySource.ProfileStart = m_sp_crolled;
             }
-            else if (type == STYPE.S_CHS_WELDED)
+            else if (type == STYPE.CWELDED)
             {
                 if (m_sp_cwelded == null) m_sp_cwelded = sp as SteelProfileCHSWelded;
                 mySource.ProfileStart = m_sp_cwelded;
             }
 
-            else if (type == STYPE.S_RHS_ROLLED)
+            else if (type == STYPE.RROLLED)
             {
                 if (m_sp_rrolled == null) m_sp_rrolled = sp as SteelProfileRHS;
                 mySource.ProfileStart = m_sp_rrolled;
             }
-            else if (type == STYPE.S_RHS_WELDED)
+            else if (type == STYPE.RWELDED)
             {
                 if (m_sp_rwelded == null) m_sp_rwelded = sp as SteelProfileRHSWelded;
                 mySource.ProfileStart = m_sp_rwelded;
             }
 
-            else if (type == STYPE.S_ROD_ROLLED)
+            else if (type == STYPE.RODROLLED)
             {
                 if (m_sp_rodrolled == null) m_sp_rodrolled = sp as SteelProfileRod;
                 mySource.ProfileStart = m_sp_rodrolled;
             }
-            else if (type == STYPE.S_ROD_WELDED)
+            else if (type == STYPE.RODWELDED)
             {
                 if (m_sp_rodwelded == null) m_sp_rodwelded = sp as SteelProfileRodWelded;
                 mySource.ProfileStart = m_sp_rodwelded;
             }
 
-            else if (type == STYPE.S_BAR_ROLLED)
+            else if (type == STYPE.BARROLLED)
             {
                 if (m_sp_barrolled == null) m_sp_barrolled = sp as SteelProfileBar;
                 mySource.ProfileStart = m_sp_barrolled;
             }
-            else if (type == STYPE.S_BAR_WELDED)
+            else if (type == STYPE.BARWELDED)
             {
                 if (m_sp_barwelded == null) m_sp_barwelded = sp as SteelProfileBarWelded;
                 mySource.ProfileStart = m_sp_barwelded;
             }
 
-            else if (type == STYPE.S_L2_ROLLED)
+            else if (type == STYPE.L2ROLLED)
             {
                 if (m_sp_l2rolled == null) m_sp_l2rolled = sp as SteelProfileL2;
                 mySource.ProfileStart = (SteelProfile)m_sp_l2rolled;
             }
-            else if (type == STYPE.S_L2_WELDED)
+            else if (type == STYPE.L2WELDED)
             {
                 if (m_sp_l2welded == null) m_sp_l2welded = sp as SteelProfileL2Welded;
                 mySource.ProfileStart = m_sp_l2welded;
             }
-            else if (type == STYPE.S_CROSS_WELDED)
+            else if (type == STYPE.CROSS)
             {
                 if (m_sp_crosswelded == null) m_sp_crosswelded = sp as SteelProfileCross;
                 mySource.ProfileStart = m_sp_crosswelded;
             }
 
-            else if (type == STYPE.S_T_WELDED)
+            else if (type == STYPE.TCONST)
             {
                 if (m_sp_t == null) m_sp_t = sp as SteelProfileTWelded;
                 mySource.ProfileStart = m_sp_t;
             }
 
-            else if (type == STYPE.S_T_VAR_WELDED)
+            else if (type == STYPE.TVARIA)
             {
                 if (m_sp_v == null) m_sp_v = sp as SteelProfileTVARWelded;
                 mySource.ProfileStart = m_sp_v;

@@ -241,36 +241,36 @@ namespace PresentationLayer.Presenter
 
             // Each STYPE may be added only once. Hashtable.Add throws ArgumentException on a
             // duplicate key, so registering a type twice breaks the constructor.
-            m_hashStrings.Add(STYPE.ST_ROLLED_BAR, strBarRolled);
-            m_hashStrings.Add(STYPE.ST_WELDED_BAR, strBarWelded);
-            m_hashStrings.Add(STYPE.ST_ROLLED_CHS, strCR);
-            m_hashStrings.Add(STYPE.ST_CROSS_SECTION, strCross);
-            m_hashStrings.Add(STYPE.ST_WELDED_CHS, strCW);
+            m_hashStrings.Add(STYPE.BARROLLED, strBarRolled);
+            m_hashStrings.Add(STYPE.BARWELDED, strBarWelded);
+            m_hashStrings.Add(STYPE.CROLLED, strCR);
+            m_hashStrings.Add(STYPE.CROSS, strCross);
+            m_hashStrings.Add(STYPE.CWELDED, strCW);
 
-            m_hashStrings.Add(STYPE.ST_ROLLED_I, strIR);
-            m_hashStrings.Add(STYPE.ST_ROLLED_H, strHR);
-            m_hashStrings.Add(STYPE.ST_ROLLED_2BAR, strIR2B);
+            m_hashStrings.Add(STYPE.IROLLED, strIR);
+            m_hashStrings.Add(STYPE.HROLLED, strHR);
+            m_hashStrings.Add(STYPE.IROLLED2BARS, strIR2B);
             // ST_ROLLED2_I takes the IRolledBar label and ST_WELDED2_I takes the IWeldedBar label.
             // Keep these pairings if the enum or the resource ids are renamed.
-            m_hashStrings.Add(STYPE.ST_ROLLED2_I, strIRB);
-            m_hashStrings.Add(STYPE.ST_ROLLED_2I, strIRD);
-            m_hashStrings.Add(STYPE.ST_ROLLED_2H, strHRD);
-            m_hashStrings.Add(STYPE.ST_WELDED_I, strIW);
-            m_hashStrings.Add(STYPE.ST_WELDED_H, strHW);
-            m_hashStrings.Add(STYPE.ST_WELDED_2BAR, strIW2B);
-            m_hashStrings.Add(STYPE.ST_WELDED2_I, strIWB);
+            m_hashStrings.Add(STYPE.IROLLEDBAR, strIRB);
+            m_hashStrings.Add(STYPE.IROLLEDDOUBLE, strIRD);
+            m_hashStrings.Add(STYPE.HROLLEDDOUBLE, strHRD);
+            m_hashStrings.Add(STYPE.IWELDED, strIW);
+            m_hashStrings.Add(STYPE.HWELDED, strHW);
+            m_hashStrings.Add(STYPE.IWELDED2BARS, strIW2B);
+            m_hashStrings.Add(STYPE.IWELDEDBAR, strIWB);
              
-            m_hashStrings.Add(STYPE.ST_ROLLED_L2, strL2R);
-            m_hashStrings.Add(STYPE.ST_WELDED_L2, strL2W);
-            m_hashStrings.Add(STYPE.ST_ROLLED_ROD, strRodR);
-            m_hashStrings.Add(STYPE.ST_WELDED_ROD, strRodW);
-            m_hashStrings.Add(STYPE.ST_ROLLED_RHS, strRHSR);
-            m_hashStrings.Add(STYPE.ST_WELDED_RHS, strRHSW);
-            m_hashStrings.Add(STYPE.ST_T_CONST_SECTION, strTConst);
-            m_hashStrings.Add(STYPE.ST_T_VAR_SECTION, strTVaria);
+            m_hashStrings.Add(STYPE.L2ROLLED, strL2R);
+            m_hashStrings.Add(STYPE.L2WELDED, strL2W);
+            m_hashStrings.Add(STYPE.RODROLLED, strRodR);
+            m_hashStrings.Add(STYPE.RODWELDED, strRodW);
+            m_hashStrings.Add(STYPE.RROLLED, strRHSR);
+            m_hashStrings.Add(STYPE.RWELDED, strRHSW);
+            m_hashStrings.Add(STYPE.TCONST, strTConst);
+            m_hashStrings.Add(STYPE.TVARIA, strTVaria);
 
-            m_hashStrings.Add(STYPE.ST_WELDED_BOX, strWB);
-            m_hashStrings.Add(STYPE.ST_WELDEDTABLE_SECTION, strWT);
+            m_hashStrings.Add(STYPE.WELDEDBOX, strWB);
+            m_hashStrings.Add(STYPE.WELDEDTABLE, strWT);
 
 
 

@@ -213,15 +213,15 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH); 
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH); 
+            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH); 
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH); 
+            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
     
 
         }

@@ -164,7 +164,7 @@ namespace PresentationLayer.Presenter
         }
         private double _LenVal_Internal(double p)
         {
-           UnitNumber aNumber = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
+           UnitNumber aNumber = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
            aNumber.ExternalValue = p;
            return aNumber.InternalValue;
         }
@@ -173,17 +173,17 @@ namespace PresentationLayer.Presenter
         {
 
            //Location of the supports on the girder in local coordinates
-           x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
-           y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
-           z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_length);
+           x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+           y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+           z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
            // Stiffness of the yielding supports 
-           kdx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_length);
-           kdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_length);
-           kdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_force_per_length);
-           krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_moment_per_rotation);
-           kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_moment_per_rotation);
-           krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Dimension_moment_per_rotation);
+           kdx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+           kdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+           kdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+           krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UROTMOM);
+           kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UROTMOM);
+           krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UROTMOM);
         }
        public void OnUnitsChanged(object anObj, EventArgs args)
        {

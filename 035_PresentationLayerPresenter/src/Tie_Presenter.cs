@@ -180,7 +180,7 @@ namespace PresentationLayer.Presenter
             List<double> secLengths = new List<double>();
             // Start positions are converted from display units back to internal length units
             // before any length is worked out.
-            foreach (string key in sections.Keys) secLengths.Add(VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, sections[key].X));
+            foreach (string key in sections.Keys) secLengths.Add(VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, sections[key].X));
   
             //lista de longitudes de las subregiones de sección del elemento
             double spLength = m_elem.Length();
@@ -328,15 +328,15 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 
 
         }
@@ -442,7 +442,7 @@ namespace PresentationLayer.Presenter
                 // Start positions are rounded to one decimal in internal units before conversion,
                 // so the displayed value can differ slightly from the stored one.
                 double aux = Math.Round(sr.RegionPosition.X, 1);
-                double data_len = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aux);
+                double data_len = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aux);
                 _SectionRegion xsr = new _SectionRegion() 
                 {
                     X=data_len, 

@@ -237,11 +237,11 @@ namespace PresentationLayer.Presenter.Composition
         {
             // Lengths are held in internal units and shown in the current external units; _collect
             // converts them back with U_E2I.
-            m_view.Ecce_CB2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_data_util.Cb_to_tie_d);
+            m_view.Ecce_CB2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_data_util.Cb_to_tie_d);
             // A center eccentricity has no distance, so the distance field is locked for it.
             m_view.Ecce_CB2T_d_enabled = !(m_data_util.Cb_to_tie_type == BP_ECCE_TYPE.ECCE_CENTER);
 
-            m_view.Ecce_H2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_data_util.Hang_to_tie_d);
+            m_view.Ecce_H2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_data_util.Hang_to_tie_d);
             m_view.Ecce_H2T_d_enabled = !(m_data_util.Hang_to_tie_type == BP_ECCE_TYPE.ECCE_CENTER);
             
             m_view.Ecce_CB2T_type = (string)m_hashEcceTypes[m_data_util.Cb_to_tie_type];
@@ -325,8 +325,8 @@ namespace PresentationLayer.Presenter.Composition
 		{
             // _collect calls ShowModel, which sets view properties; if the view raises its Changed
             // events when these are set by code, this cycle runs again.
-            m_data_util.Cb_to_tie_d = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_view.Ecce_CB2T_d);
-            m_data_util.Hang_to_tie_d = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNIT_LENGTH, m_view.Ecce_H2T_d);
+            m_data_util.Cb_to_tie_d = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.Ecce_CB2T_d);
+            m_data_util.Hang_to_tie_d = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.Ecce_H2T_d);
             m_data_util.Cb_to_tie_type = EcceStringToType(m_view.Ecce_CB2T_type);
             m_data_util.Hang_to_tie_type = EcceStringToType(m_view.Ecce_H2T_type);
             m_data_util.SetHangerConstraints(HrestStringToType(m_view.Rest_H2T_type));

@@ -1010,9 +1010,9 @@ namespace PresentationLayer.Presenter.Composition
         /// </summary>
         protected double _getOutLen(double inval)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_LENGTH);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             un.InternalValue = inval;
-            int numdec = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UPT_LENGTH);
+            int numdec = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             return System.Math.Round(un.ExternalValue, numdec);
         }
 
@@ -1121,83 +1121,83 @@ namespace PresentationLayer.Presenter.Composition
         /// </summary>
         private CalveVia.STYPE TypeFromProfile(BowStringApp.Struct.Section.SteelProfile p)
         {
-            STYPE type = STYPE.STYPE_NONE;
+            STYPE type = STYPE.UNDEF;
 
 
             if (p is BowStringApp.Struct.Section.SteelProfileBar)
-                type = STYPE.STYPE_BARROLLED;
+                type = STYPE.BARROLLED;
             else
                 if (p is BowStringApp.Struct.Section.SteelProfileBarWelded)
-                type = STYPE.STYPE_BARWELDED;
+                type = STYPE.BARWELDED;
             else
                     if (p is BowStringApp.Struct.Section.SteelProfileCHS)
-                type = STYPE.STYPE_CHS;
+                type = STYPE.CROLLED;
             else
                         if (p is BowStringApp.Struct.Section.SteelProfileCross)
-                type = STYPE.STYPE_CROSS;
+                type = STYPE.CROSS;
             else
                             if (p is BowStringApp.Struct.Section.SteelProfileCHSWelded)
-                type = STYPE.STYPE_CHSWELDED;
+                type = STYPE.CWELDED;
             else
                                 if (p is BowStringApp.Struct.Section.SteelProfileIRolled)
-                type = STYPE.STYPE_IROLLED;
+                type = STYPE.IROLLED;
             else
                                     if (p is BowStringApp.Struct.Section.SteelProfileHRolled)
-                type = STYPE.STYPE_HROLLED;
+                type = STYPE.HROLLED;
             else
                                         if (p is BowStringApp.Struct.Section.SteelProfileI2BarRolled)
-                type = STYPE.STYPE_I2BARROLLED;
+                type = STYPE.IROLLED2BARS;
             else
                                             if (p is BowStringApp.Struct.Section.SteelProfileIBarRolled)
-                type = STYPE.STYPE_IBARROLLED;
+                type = STYPE.IROLLEDBAR;
             else
                                                 if (p is BowStringApp.Struct.Section.SteelProfileI2Rolled)
-                type = STYPE.STYPE_I2ROLLED;
+                type = STYPE.IROLLEDDOUBLE;
             else
                                                     if (p is BowStringApp.Struct.Section.SteelProfileH2Rolled)
-                type = STYPE.STYPE_H2ROLLED;
+                type = STYPE.HROLLEDDOUBLE;
             else
                                                         if (p is BowStringApp.Struct.Section.SteelProfileIWelded)
-                type = STYPE.STYPE_IWELDED;
+                type = STYPE.IWELDED;
             else
                                                             if (p is BowStringApp.Struct.Section.SteelProfileHWelded)
-                type = STYPE.STYPE_HWELDED;
+                type = STYPE.HWELDED;
             else
                                                                 if (p is BowStringApp.Struct.Section.SteelProfileI2BarWelded)
-                type = STYPE.STYPE_I2BARWELDED;
+                type = STYPE.IWELDED2BARS;
             else
                                                                     if (p is BowStringApp.Struct.Section.SteelProfileIBarWelded)
-                type = STYPE.STYPE_IBARWELDED;
+                type = STYPE.IWELDEDBAR;
             else
                                                                         if (p is BowStringApp.Struct.Section.SteelProfileL2)
-                type = STYPE.STYPE_L2;
+                type = STYPE.L2ROLLED;
             else
                                                                         if (p is BowStringApp.Struct.Section.SteelProfileL2Welded)
-                type = STYPE.STYPE_L2WELDED;
+                type = STYPE.L2WELDED;
             else
                                                                         if (p is BowStringApp.Struct.Section.SteelProfileRod)
-                type = STYPE.STYPE_RODROLLED;
+                type = STYPE.RODROLLED;
             else
                                                                             if (p is BowStringApp.Struct.Section.SteelProfileRodWelded)
-                type = STYPE.STYPE_RODWELDED;
+                type = STYPE.RODWELDED;
             else
                                                                             if (p is BowStringApp.Struct.Section.SteelProfileRHS)
-                type = STYPE.STYPE_RHSROLLED;
+                type = STYPE.RROLLED;
             else
                                                                             if (p is BowStringApp.Struct.Section.SteelProfileRHSWelded)
-                type = STYPE.STYPE_RHSWELDED;
+                type = STYPE.RWELDED;
             else
                                                                             if (p is BowStringApp.Struct.Section.SteelProfileTWelded)
-                type = STYPE.STYPE_TWELDED;
+                type = STYPE.TCONST;
             else
                                                                             if (p is BowStringApp.Struct.Section.SteelProfileTVARWelded)
-                type = STYPE.STYPE_TVARWELDED;
+                type = STYPE.TVARIA;
             else
                                                                             if (p is BowStringApp.Struct.Section.SteelProfileBoxWelded)
-                type = STYPE.STYPE_BOXWELDED;
+                type = STYPE.WELDEDBOX;
             else
                                                                             if (p is BowStringApp.Struct.Section.SteelProfileTableWelded)
-                type = STYPE.STYPE_TABLE;
+                type = STYPE.WELDEDTABLE;
             return type;
         }
 
@@ -1280,7 +1280,7 @@ namespace PresentationLayer.Presenter.Composition
 
         protected double _getInLen(double val)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_LENGTH);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             un.ExternalValue = val;
             return un.InternalValue;
         }

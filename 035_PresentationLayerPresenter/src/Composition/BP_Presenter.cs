@@ -226,7 +226,7 @@ namespace PresentationLayer.Presenter.Composition
 		/// </summary>
 		private double _getOutAngle(double inval)
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DEGREE);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 			aNum.InternalValue = inval;
 			return Math.Round(aNum.ExternalValue, 2);
 		}
@@ -238,7 +238,7 @@ namespace PresentationLayer.Presenter.Composition
 		/// </summary>
 		private double _getOutForLen(double inval)
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.KN_M);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
 			aNum.InternalValue = Math.Round(inval,3);
 			return aNum.ExternalValue;
 		}
@@ -249,28 +249,28 @@ namespace PresentationLayer.Presenter.Composition
 		/// </summary>
 		private double _getOutLen(double inval)
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.METER);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			aNum.InternalValue = inval;
 			return aNum.ExternalValue;
 		}
 
 		private double _getInForLen(double val)//Input contents of view to internal distant object
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.KN_M);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
 			aNum.ExternalValue = val;
 			return aNum.InternalValue;
 		}
 
 		private double _getInLen(double val)//Input contents of view to internal distant object
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.METER);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			aNum.ExternalValue = val;
 			return aNum.InternalValue;
 		}
 
 		private double _getInAngle(double val)//Input contents of view to internal distant object
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DEGREE);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 			aNum.ExternalValue = val;
 			return aNum.InternalValue;
 		}

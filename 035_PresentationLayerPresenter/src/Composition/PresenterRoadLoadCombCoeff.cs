@@ -628,7 +628,7 @@ namespace PresentationLayer.Presenter.Composition
             m_view.Cseason = m_data_util.W_cseason;
             m_view.Co = m_data_util.W_co;
             m_view.Kj = m_data_util.W_kj;
-            m_view.Z = CalveVia.VELVORIX_UNITS.U_I2E(CalveVia.DERIVATIVE_PHYSICAL_UNITS.LENGTH,
+            m_view.Z = CalveVia.VELVORIX_UNITS.U_I2E(CalveVia.DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                                              m_data_util.W_z);
 
 
@@ -707,7 +707,7 @@ namespace PresentationLayer.Presenter.Composition
             m_data_util.W_cseason = m_view.Cseason;
             m_data_util.W_co = m_view.Co;
             m_data_util.W_kj = m_view.Kj;
-            m_data_util.W_z = CalveVia.VELVORIX_UNITS.U_E2I(CalveVia.DERIVATIVE_PHYSICAL_UNITS.LENGTH,
+            m_data_util.W_z = CalveVia.VELVORIX_UNITS.U_E2I(CalveVia.DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                                              m_view.Z);
 
             // The category is stored from the selected text, so changing a display string here

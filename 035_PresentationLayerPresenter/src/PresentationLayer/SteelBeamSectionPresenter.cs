@@ -20,7 +20,7 @@ namespace PresentationLayer
                 // The factory builds the profile from the chosen name and catalogue. The profile
                 // is then stored as the start profile, and the display reads it back from there,
                 // so what is shown is what the source holds.
-                SteelProfileHRolled hrolled = SteelProfileFactory.Create(STYPE.HRolled, vco.SName, vco.Catalog) as SteelProfileHRolled;
+                SteelProfileHRolled hrolled = SteelProfileFactory.Create(STYPE.HROLLED, vco.SName, vco.Catalog) as SteelProfileHRolled;
                 mySource.ProfileStart = hrolled;
 
                 SteelProfileHRolled profile = mySource.ProfileStart as SteelProfileHRolled;
@@ -43,7 +43,7 @@ namespace PresentationLayer
                 }
                 else
                 {
-                    SteelProfileHRolled hrolled = SteelProfileFactory.Create(STYPE.HRolled, names[0], vco.Catalog) as SteelProfileHRolled;
+                    SteelProfileHRolled hrolled = SteelProfileFactory.Create(STYPE.HROLLED, names[0], vco.Catalog) as SteelProfileHRolled;
                     mySource.ProfileStart = hrolled;
                 }
                 SteelProfileHRolled profile = mySource.ProfileStart as SteelProfileHRolled;

@@ -789,7 +789,7 @@ namespace PresentationLayer.Presenter.Results
                     {
                         // Stud criteria are converted from internal to display units. For that
                         // reason OnUnitsChanged rebuilds the table.
-                        row.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Mass, row.Criterion);
+                        row.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMASS, row.Criterion);
                     }
 
 

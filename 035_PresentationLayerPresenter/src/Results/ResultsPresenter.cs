@@ -580,20 +580,20 @@ namespace PresentationLayer.Presenter.Results
         private void CreateUnitResults(ref double[] ar_nodes, ref double[] ar_supports, ref PointF[] ar_res)
         {
             DERIVATIVE_PHYSICAL_UNITS
-                d_y_unit = DERIVATIVE_PHYSICAL_UNITS.NONE;
+                d_y_unit = DERIVATIVE_PHYSICAL_UNITS.UNDEFINED;
             for (int i = 0; i < ar_nodes.Length; i++)
-                ar_nodes[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_result_nodes[i]);
+                ar_nodes[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)ar_result_nodes[i]);
             if (ar_supports != null)
             {
                 for (int i = 0; i < ar_supports.Length; i++)
-                    ar_supports[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_result_supports[i]);
+                    ar_supports[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)ar_result_supports[i]);
             }
             // Depends on m_res, so the quantity must be set before this runs; NONE is returned for
             // any quantity not listed.
             d_y_unit = getResUnit();
             for (int i = 0; i < ar_res.Length; i++)
             {
-                ar_res[i].X = (float)VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)ar_results[i].X);
+                ar_res[i].X = (float)VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)ar_results[i].X);
                 ar_res[i].Y = (float)VELVORIX_UNITS.U_I2E(d_y_unit, (double)ar_results[i].Y);
             }
         }
@@ -609,36 +609,36 @@ namespace PresentationLayer.Presenter.Results
                 case RESULT_TYPE.DX:
                 case RESULT_TYPE.DY:
                 case RESULT_TYPE.DZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.LENGTH;
+                    return DERIVATIVE_PHYSICAL_UNITS.ULENGTH;
                 case RESULT_TYPE.RX:
                 case RESULT_TYPE.RY:
                 case RESULT_TYPE.RZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.ROTATION;
+                    return DERIVATIVE_PHYSICAL_UNITS.UANGLE;
                 case RESULT_TYPE.RFX:
                 case RESULT_TYPE.RFY:
                 case RESULT_TYPE.RFZ:
                 case RESULT_TYPE.FX:
                 case RESULT_TYPE.FY:
                 case RESULT_TYPE.FZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.FORCE;
+                    return DERIVATIVE_PHYSICAL_UNITS.UFORCE;
                 case RESULT_TYPE.RMX:
                 case RESULT_TYPE.RMY:
                 case RESULT_TYPE.RMZ:
                 case RESULT_TYPE.MX:
                 case RESULT_TYPE.MY:
                 case RESULT_TYPE.MZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.TORQUE;
+                    return DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
                 case RESULT_TYPE.SFX:
                 case RESULT_TYPE.SFY:
                 case RESULT_TYPE.SFZ:
                 case RESULT_TYPE.SMX:
                 case RESULT_TYPE.SMY:
                     // SMZ is left out of this group on purpose; it has its own unit below.
-                    return DERIVATIVE_PHYSICAL_UNITS.STRESS;
+                    return DERIVATIVE_PHYSICAL_UNITS.UPRESSURE;
                 case RESULT_TYPE.SMZ:
                     return DERIVATIVE_PHYSICAL_UNITS.STRESSSQ;
                 default:
-                    return DERIVATIVE_PHYSICAL_UNITS.NONE;
+                    return DERIVATIVE_PHYSICAL_UNITS.UNDEFINED;
             }
         }
 
@@ -757,7 +757,7 @@ namespace PresentationLayer.Presenter.Results
             // Positions are rounded to the digits of the user's length format, while values use
             // one fixed general output tolerance whatever their unit.
             int
-                er_length_format = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH),
+                er_length_format = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH),
                 er_tol = FenreRia.Geometry._Decimals_Gen_Output_Tolerance;
             // The four families build the same simple two-column table of position and value; each
             // one assigns its own table to the view.

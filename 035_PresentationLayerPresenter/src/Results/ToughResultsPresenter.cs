@@ -211,8 +211,8 @@ namespace PresentationLayer.Presenter.Results
                                 }
                                 // Thicknesses are stored in metres and converted here to the
                                 // user's current length unit, so unit changes trigger a rebuild.
-                                string Thick = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.U_LENGTH_M, Obj.Thick[j]),3).ToString();
-                                string ElemThick = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.U_LENGTH_M, Obj.ElemThick[j]), 3).ToString();
+                                string Thick = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Obj.Thick[j]),3).ToString();
+                                string ElemThick = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Obj.ElemThick[j]), 3).ToString();
                                 double max = Math.Round(Obj.MAX_YIELD_TO_STRENGTH[j], 3);
                                 string Max = max.ToString("0.000");
                                 string Name = Resourcer.GetRESXDecodedName(sect_name);
@@ -262,8 +262,8 @@ namespace PresentationLayer.Presenter.Results
                     }
                 }
 
-                m_view.Radius = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.U_LENGTH_M, radius);
-                m_view.SecH =VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.U_LENGTH_M, h);
+                m_view.Radius = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, radius);
+                m_view.SecH =VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, h);
                 m_view.Ecf1 = ecf1;
                 m_view.Ecf2 = ecf2;
                 m_view.DT = dt;

@@ -47,9 +47,9 @@ namespace PresentationLayer.Presenter.Tools
 
             // Fields the user did not touch still hold what Present loaded, so those units are
             // written back unchanged.
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH, _tostring(unitLen));
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE, _tostring(unitAngle));
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE, _tostring(unitForce));
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, _tostring(unitLen));
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQANGLE, _tostring(unitAngle));
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, _tostring(unitForce));
 
             VELVORIX_UNITS.RaiseUnitsChanged();
         }
@@ -112,9 +112,9 @@ namespace PresentationLayer.Presenter.Tools
         /// </summary>
         private void Present()
         {
-            string cur_unitAngle = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE);
-            string cur_unitForce = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE);
-            string cur_unitLen = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH);
+            string cur_unitAngle = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQANGLE);
+            string cur_unitForce = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE);
+            string cur_unitLen = VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH);
 
             if (cur_unitLen == "mm") unitLen = Unit_Len.mm;
             else if (cur_unitLen == "cm") unitLen = Unit_Len.cms;

@@ -72,11 +72,11 @@ namespace PresentationLayer.Presenter.Workspace
             // The units file must be read before the current units are set, since each unit is
             // chosen by its name from that file.
             VELVORIX_UNITS.U_ReadUnitsFile(PelraNex.DirectoriesManager.Instance.DirUnitsFile);
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_ANG, "deg"); 
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_FOR, "kN"); 
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_LEN, "m"); 
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_MAS, "Kg"); 
-            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.U_TIM, "sec"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQANGLE, "deg"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, "kN"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQMASS, "Kg"); 
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQTIME, "sec"); 
             // Handlers are attached after the defaults are set, so the defaults do not trigger a
             // refresh of the units text before the view has loaded.
             VELVORIX_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
@@ -248,7 +248,7 @@ namespace PresentationLayer.Presenter.Workspace
             if (superman.Allow_foot)
                 superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.FootBridge);
             else
-                CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.MESSAGE_ERROR);
+                CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.ERROR);
         }
 
         private void m_space_BPRoute_Wizard_Requested(object sender, EventArgs e)
@@ -256,7 +256,7 @@ namespace PresentationLayer.Presenter.Workspace
             if(superman.Allow_route)
                 superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.RoadBridge);
             else
-                CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.MESSAGE_ERROR);
+                CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.ERROR);
         }
 
         private void m_space_BP_Wizard_Requested(object sender, EventArgs e)
@@ -264,7 +264,7 @@ namespace PresentationLayer.Presenter.Workspace
             if(superman.Allow_rail)
                 superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.RailBridge);
             else
-                CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.MESSAGE_ERROR);
+                CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.ERROR);
         }
 
         /// <summary>
@@ -606,8 +606,8 @@ namespace PresentationLayer.Presenter.Workspace
             MESSAGE_TYPE m_type = args.type;
             // Only errors, warnings and task messages ask the message board to refresh; every
             // message is still sent.
-            if ( m_type == MESSAGE_TYPE.MESSAGE_ERROR ||
-            m_type == MESSAGE_TYPE.MESSAGE_WARNING ||
+            if ( m_type == MESSAGE_TYPE.ERROR ||
+            m_type == MESSAGE_TYPE.WARNING ||
             m_type == MESSAGE_TYPE.MESSAGE_TASK)
             {
                 m_space.UpdateMessageBoard = true;
