@@ -61,10 +61,10 @@ namespace PresentationLayer.Presenter
 
 		private void InitializeHashDirs()
 		{
-			hashDirections.Add(m_RM.GetResourceString("NAME_FULLPROJECTION"), GRIDPLANE_PROJECTION.PROJECTION_PERSPECTIVE);
-			hashDirections.Add(m_RM.GetResourceString("NAME_ELEVATION"), GRIDPLANE_PROJECTION.PROJECTION_ELEVATION);
-			hashDirections.Add(m_RM.GetResourceString("NAME_XDIR"), GRIDPLANE_PROJECTION.PROJECTION_XDIR);
-			hashDirections.Add(m_RM.GetResourceString("NAME_YDIR"), GRIDPLANE_PROJECTION.PROJECTION_YDIR);
+			hashDirections.Add(m_RM.GetResourceString("NAME_FULLPROJECTION"), GRIDPLANE_PROJECTION.PLANE_ALL);
+			hashDirections.Add(m_RM.GetResourceString("NAME_ELEVATION"), GRIDPLANE_PROJECTION.PLANE_XY);
+			hashDirections.Add(m_RM.GetResourceString("NAME_XDIR"), GRIDPLANE_PROJECTION.PLANE_YZ);
+			hashDirections.Add(m_RM.GetResourceString("NAME_YDIR"), GRIDPLANE_PROJECTION.PLANE_ZX);
 		}
 
 		#region IMainPresenter members
@@ -93,7 +93,7 @@ namespace PresentationLayer.Presenter
         private bool m_showGrids = true;
 		private bool m_showSectionLabels = false;
 
-		private GRIDPLANE_PROJECTION m_gridPlaneProjection = GRIDPLANE_PROJECTION.PROJECTION_PERSPECTIVE;
+		private GRIDPLANE_PROJECTION m_gridPlaneProjection = GRIDPLANE_PROJECTION.PLANE_ALL;
 		private int m_level = -1;
 		private string m_gridName = null;
 
@@ -114,7 +114,7 @@ namespace PresentationLayer.Presenter
 
 		public void ShowModel()
 		{
-			m_gridPlaneProjection = GRIDPLANE_PROJECTION.PROJECTION_PERSPECTIVE;
+			m_gridPlaneProjection = GRIDPLANE_PROJECTION.PLANE_ALL;
 			m_level = -1;
 			HideAll();
 			// The cast requires the provider to return a List<string>. An empty or null list
@@ -207,7 +207,7 @@ namespace PresentationLayer.Presenter
 		{
 			// The load flag chooses the check kind for the bracketed block. Every _BeginLoud must
 			// be matched by _EndLoud, which runs only if nothing in between throws.
-			m_operator._BeginLoud(load?LOUD_CHECK.LOUD_CHECK_INT:LOUD_CHECK.LOUD_CHECK_LOAD);
+			m_operator._BeginLoud(load?LOUD_CHECK.NORMAL:LOUD_CHECK.LOADS);
 			setViewOptions();
 			m_requestManager.RequestLoadSensitivity(m_view.WorkPlane, load);
 			m_operator._EndLoud();
@@ -336,7 +336,7 @@ namespace PresentationLayer.Presenter
 
 			// Redraw runs inside a REDRAW check block opened on the operator and closed before the
 			// show status is updated.
-			m_operator._BeginLoud(LOUD_CHECK.LOUD_CHECK_REDRAW);
+			m_operator._BeginLoud(LOUD_CHECK.ALL);
 			setViewOptions();
 			Redraw();
 			m_operator._EndLoud();
@@ -472,17 +472,17 @@ namespace PresentationLayer.Presenter
 			Vector sub = e - s;
 			// The display precision is two digits more than the unit's format setting. For
 			// example, a format of 3 rounds to 5 decimals.
-			int sz = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH) + 2;
+			int sz = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH) + 2;
 			// Coordinates are converted from internal to external units before rounding, so the
 			// shown text matches the user's unit system.
-			double l = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, sub.Length()), sz);
-			double x1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.X), sz);
-			double y1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.Y), sz);
-			double z1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, s.Z), sz);
+			double l = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, sub.Length()), sz);
+			double x1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, s.X), sz);
+			double y1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, s.Y), sz);
+			double z1 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, s.Z), sz);
 
-			double x2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.X), sz);
-			double y2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.Y), sz);
-			double z2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, e.Z), sz);
+			double x2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, e.X), sz);
+			double y2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, e.Y), sz);
+			double z2 = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, e.Z), sz);
 			
 			m_view.InfoText = " (x1 = "+x1+" , y1 = "+y1+" , z1 = "+z1+") (x2 = "+x2+" , y2 = "+y2+" , z2 = "+z2+")" +
 				"             "+l.ToString() ;
@@ -495,12 +495,12 @@ namespace PresentationLayer.Presenter
 		{
 			
 			Vector p = args.point;
-			int sz = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH) + 2;
+			int sz = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH) + 2;
 			if (p != null)
 			{
-				double x = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.X), sz);
-				double y = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.Y), sz);
-				double z = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, p.Z), sz);
+				double x = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.X), sz);
+				double y = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Y), sz);
+				double z = Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Z), sz);
 
 				m_view.InfoText = "x = " + x + " , y = " + y + " , z = " + z ;
 
@@ -585,7 +585,7 @@ namespace PresentationLayer.Presenter
 
 		private void MakeActionsList()
 		{
-			InitializeActionCombo((m_gridPlaneProjection != GRIDPLANE_PROJECTION.PROJECTION_ELEVATION) ? true : false);
+			InitializeActionCombo((m_gridPlaneProjection != GRIDPLANE_PROJECTION.PLANE_XY) ? true : false);
 			m_view.SelectedAction = getAction(currentAction);
 			ChangeActiveAction(getAction(currentAction));
 		}
@@ -647,7 +647,7 @@ namespace PresentationLayer.Presenter
 
 			// Mouse interaction is allowed only in perspective; every plan or elevation projection
 			// denies it.
-			m_view.WorkPlane.DenyMouseActivity = (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PROJECTION_PERSPECTIVE ? false : true);
+			m_view.WorkPlane.DenyMouseActivity = (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PLANE_ALL ? false : true);
 			ShowCorrectModelProjection();
 			Show(View.WorkPlane);
 		}
@@ -661,13 +661,13 @@ namespace PresentationLayer.Presenter
 			// The grid angle is in the same units Rotate takes, and the view is rotated by its
 			// negative to align the grid with the screen. For example, a grid at 30 is turned by
 			// -30 so it appears square.
-			if (m_gridPlaneProjection != GRIDPLANE_PROJECTION.PROJECTION_PERSPECTIVE)
+			if (m_gridPlaneProjection != GRIDPLANE_PROJECTION.PLANE_ALL)
 			{
 				//Level of grid plane is normale, Viewer's Front is the normale too.
 				//Always the Viewer looks in -ve direction of the normale (i.e. Front is at -Y)
 				double ang = m_gridInfoProvider.GetGridAngle(m_gridName);
 				m_view.WorkPlane.MakeParallel();
-				if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PROJECTION_ELEVATION)
+				if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PLANE_XY)
 				{
 					m_view.WorkPlane.TopView();
 
@@ -678,7 +678,7 @@ namespace PresentationLayer.Presenter
 					if(isMirrored)
 						m_view.WorkPlane.Rotate(new Vector3D(0,1,0),180);
 				}
-				else if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PROJECTION_YDIR)
+				else if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PLANE_ZX)
 				{
 					m_view.WorkPlane.FrontView();
 					if(isMirrored)
@@ -728,7 +728,7 @@ namespace PresentationLayer.Presenter
 			m_requestManager.ShowStuds = bShowingStuds;
 			// Mirroring only makes sense for parallel projections, so it is disabled in
 			// perspective.
-			m_view.EnableMirror = (m_gridPlaneProjection != GRIDPLANE_PROJECTION.PROJECTION_PERSPECTIVE ? true : false);
+			m_view.EnableMirror = (m_gridPlaneProjection != GRIDPLANE_PROJECTION.PLANE_ALL ? true : false);
 		}
 		private void updateShowStatus()
 		{
@@ -758,7 +758,7 @@ namespace PresentationLayer.Presenter
 			m_gridPlaneProjection = (GRIDPLANE_PROJECTION)hashDirections[str];
 			MakeActionsList();
 			ShowAppropriateProjection(true);
-			if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PROJECTION_PERSPECTIVE)
+			if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PLANE_ALL)
 			{
 				// The perspective camera is reset to a fixed isometric-like pose each time
 				// perspective is selected. That pose is front view turned -33 about Y and 33 about
@@ -772,11 +772,11 @@ namespace PresentationLayer.Presenter
 		}
 		private void ChangeActiveLevel(string pos)
 		{
-			if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PROJECTION_ELEVATION)
+			if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.PLANE_XY)
 			{
 				// In elevation the text is a coordinate in external units that is mapped to a
 				// level index. Otherwise it is a 1-based level number, so "1" becomes index 0.
-				double p = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS_LENGTH, Convert.ToDouble(pos));
+				double p = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToDouble(pos));
 				m_level = m_gridInfoProvider.GetZLevelIndex(m_gridName, p);
 				ShowAppropriateProjection(true);
 			}

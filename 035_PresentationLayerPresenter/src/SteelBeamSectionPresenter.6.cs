@@ -155,7 +155,7 @@ namespace PresentationLayer.Presenter
 
             // Picking a section name rebuilds the profile from the catalog, so a previously edited
             // A (Tp) is replaced by the factory result.
-            SteelProfileL2 propertyOwner = SteelProfileFactory.Create(STYPE._2L, vco.SName, vco.Catalog) as SteelProfileL2;
+            SteelProfileL2 propertyOwner = SteelProfileFactory.Create(STYPE.L2ROLLED, vco.SName, vco.Catalog) as SteelProfileL2;
             this.mySource.ProfileStart = (SteelProfile)propertyOwner;
             SteelProfileL2 profile = this.mySource.ProfileStart as SteelProfileL2;
 
@@ -179,7 +179,7 @@ namespace PresentationLayer.Presenter
 
             // A catalog change always selects the first section name of the new catalog and
             // replaces the start profile with a new one built from it.
-            SteelProfileL2 propertyOwner = SteelProfileFactory.Create(STYPE._2L, snames[0], vco.Catalog) as SteelProfileL2;
+            SteelProfileL2 propertyOwner = SteelProfileFactory.Create(STYPE.L2ROLLED, snames[0], vco.Catalog) as SteelProfileL2;
             this.mySource.ProfileStart = (SteelProfile)propertyOwner;
             profile = this.mySource.ProfileStart as SteelProfileL2;
 

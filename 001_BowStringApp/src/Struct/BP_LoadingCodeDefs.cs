@@ -3,7 +3,7 @@ namespace BowStringApp.Struct
     /// <summary>
     /// National annex kinds
     /// </summary>
-    public enum NA { UNDEF, EC, LUX, FR, BEL, GE, IT, UK, POL }
+    public enum NA { UNDEF, EC, LUX, FR, BEL, GE, IT, UK, POL, PT_LG }
 
 	/// <summary>
 	/// Six kinds of loading, named A to F.

@@ -69,7 +69,10 @@ namespace TP_Common.Enums
             Empty = 0,
             Road = 1,
             Rail = 2,
-            Foot = 3
+            Foot = 3,
+            BT_BOWSTRING,
+            BT_HALFTHROUGH,
+            BT_THROUGH
         }
 
         public enum Modes

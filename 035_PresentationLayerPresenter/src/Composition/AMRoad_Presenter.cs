@@ -81,9 +81,9 @@ namespace PresentationLayer.Presenter.Composition
             // Each table is keyed by the translated display string. Two identical resource strings
             // would make Hashtable.Add throw ArgumentException.
             Hashtable fullnames = new Hashtable();
-            fullnames.Add(backup,BP_LOAD_BRCLASS_ENUM.System);
-            fullnames.Add(rland, BP_LOAD_BRCLASS_ENUM.UK_Highway);
-            fullnames.Add(rail, BP_LOAD_BRCLASS_ENUM.Rail);
+            fullnames.Add(backup,BP_LOAD_BRCLASS_ENUM.CLASS_1);
+            fullnames.Add(rland, BP_LOAD_BRCLASS_ENUM.CLASS_2);
+            fullnames.Add(rail, BP_LOAD_BRCLASS_ENUM.CLASS_3);
             View.BrClassTypeToEnum = fullnames;
 
             string left = m_res.GetResourceString("IDS_TRAFFIC_DIR_LHS");
@@ -97,9 +97,9 @@ namespace PresentationLayer.Presenter.Composition
             View.TrafficDirsTypes_List = tdList;
 
             Hashtable fullnames1 = new Hashtable();
-            fullnames1.Add(left, BP_LOAD_TRAFFIC_DIR.Left_hand);
-            fullnames1.Add(right, BP_LOAD_TRAFFIC_DIR.Right_hand);
-            fullnames1.Add(both, BP_LOAD_TRAFFIC_DIR.Both);
+            fullnames1.Add(left, BP_LOAD_TRAFFIC_DIR.LHS);
+            fullnames1.Add(right, BP_LOAD_TRAFFIC_DIR.RHS);
+            fullnames1.Add(both, BP_LOAD_TRAFFIC_DIR.BOTH);
             View.TrafficDirTypeToEnum = fullnames1;
 
             string f1 = m_res.GetResourceString("IDS_FATTRAFFIC_1");
@@ -117,11 +117,11 @@ namespace PresentationLayer.Presenter.Composition
             View.Fatige_Traffic_List = ftList;
 
             Hashtable fullnames2 = new Hashtable();
-            fullnames2.Add(f1, BP_FATLOAD_TRAFFIC_ENUM.Highway_2lanes_each_direction);
-            fullnames2.Add(f2, BP_FATLOAD_TRAFFIC_ENUM.Highway_1lane_each_direction);
-            fullnames2.Add(f3, BP_FATLOAD_TRAFFIC_ENUM.Road_2lanes);
-            fullnames2.Add(f4, BP_FATLOAD_TRAFFIC_ENUM.Road_1lane);
-            fullnames2.Add(f5, BP_FATLOAD_TRAFFIC_ENUM.Custom);
+            fullnames2.Add(f1, BP_FATLOAD_TRAFFIC_ENUM.MOTOR_HIGH);
+            fullnames2.Add(f2, BP_FATLOAD_TRAFFIC_ENUM.MOTOR_MED);
+            fullnames2.Add(f3, BP_FATLOAD_TRAFFIC_ENUM.MAIN_LOW);
+            fullnames2.Add(f4, BP_FATLOAD_TRAFFIC_ENUM.LOCAL_LOW);
+            fullnames2.Add(f5, BP_FATLOAD_TRAFFIC_ENUM.CUSTOM);
             View.FatigueTrafficTypeToEnum = fullnames2;
 
 
@@ -204,10 +204,10 @@ namespace PresentationLayer.Presenter.Composition
 
             // A slow lane is editable unless all traffic runs on the other side. Its distance is
             // editable only when placement is not automatic.
-            newrow.left_slow_lane_auto_active = fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.Right_hand;
-            newrow.left_slow_lane_dist_active = fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.Right_hand && !fdata.Lmf_slowlane_left_auto;
-            newrow.right_slow_lane_auto_active = fdata.Lfm_traffic_dir!=BP_LOAD_TRAFFIC_DIR.Left_hand;
-            newrow.right_slow_lane_dist_active = fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.Left_hand && !fdata.Lmf_slowlane_right_auto;
+            newrow.left_slow_lane_auto_active = fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.RHS;
+            newrow.left_slow_lane_dist_active = fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.RHS && !fdata.Lmf_slowlane_left_auto;
+            newrow.right_slow_lane_auto_active = fdata.Lfm_traffic_dir!=BP_LOAD_TRAFFIC_DIR.LHS;
+            newrow.right_slow_lane_dist_active = fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.LHS && !fdata.Lmf_slowlane_right_auto;
             newrow.slow_lane_width_active=false;
 
             newrow.left_footway_width =_getOutLen( fdata.Footway_left_width);
@@ -281,7 +281,7 @@ namespace PresentationLayer.Presenter.Composition
             newrow.fat_ncycl=fdata.Fat_ntruck;
             // This is editable only for Custom, because _generateData overwrites the count for
             // every preset.
-            newrow.fat_ncycl_active = fdata.Fat_traffic==BP_FATLOAD_TRAFFIC_ENUM.Custom;
+            newrow.fat_ncycl_active = fdata.Fat_traffic==BP_FATLOAD_TRAFFIC_ENUM.CUSTOM;
             newrow.fat_nyears = fdata.Fat_nyears;
             newrow.fat_truck_w = _getOutFor(fdata.Fat_truck_weight);
             newrow.fat_traffic = (int)fdata.Fat_traffic;
@@ -333,11 +333,11 @@ namespace PresentationLayer.Presenter.Composition
             newrow.tram_load = fdata.Tram_name;
 
             newrow.tram_ped_enum_active = fdata.Tram_exists;
-            newrow.tram_ped_w1_active = fdata.Tram_exists && (fdata.Tram_ped == BP_TRAM_PED_TYPE.Left || fdata.Tram_ped == BP_TRAM_PED_TYPE.Both);
-            newrow.tram_ped_w2_active = fdata.Tram_exists && (fdata.Tram_ped == BP_TRAM_PED_TYPE.Right || fdata.Tram_ped == BP_TRAM_PED_TYPE.Both);
+            newrow.tram_ped_w1_active = fdata.Tram_exists && (fdata.Tram_ped == BP_TRAM_PED_TYPE.LEFT || fdata.Tram_ped == BP_TRAM_PED_TYPE.BOTH);
+            newrow.tram_ped_w2_active = fdata.Tram_exists && (fdata.Tram_ped == BP_TRAM_PED_TYPE.RIGHT || fdata.Tram_ped == BP_TRAM_PED_TYPE.BOTH);
             
             newrow.tram_voie_nv_active = fdata.Tram_exists;
-            newrow.tram_voie_pos_active = fdata.Tram_exists && fdata.Tram_ped == BP_TRAM_PED_TYPE.Both;
+            newrow.tram_voie_pos_active = fdata.Tram_exists && fdata.Tram_ped == BP_TRAM_PED_TYPE.BOTH;
             newrow.tram_voie_pos_v1_active = fdata.Tram_exists;
             newrow.tram_voie_pos_v2_active = fdata.Tram_exists && fdata.Tram_nv == 2;
             newrow.tram_voie_w_active = fdata.Tram_exists;
@@ -494,11 +494,11 @@ namespace PresentationLayer.Presenter.Composition
             
             // Traffic in one direction only clears the slow-lane settings of the unused side. This
             // mirrors the *_slow_lane_*_active flags set when the dataset is built.
-            if (fdata.Lfm_traffic_dir == BP_LOAD_TRAFFIC_DIR.Left_hand)
+            if (fdata.Lfm_traffic_dir == BP_LOAD_TRAFFIC_DIR.LHS)
             {
                 fdata.Lmf_slowlane_right_auto = false; fdata.Lmf_slowlane_right_location = 0;
              }
-            if (fdata.Lfm_traffic_dir == BP_LOAD_TRAFFIC_DIR.Right_hand)
+            if (fdata.Lfm_traffic_dir == BP_LOAD_TRAFFIC_DIR.RHS)
             {
                 fdata.Lmf_slowlane_left_auto = false;
                 fdata.Lmf_slowlane_left_location = 0;
@@ -509,9 +509,9 @@ namespace PresentationLayer.Presenter.Composition
             // gives 9000.
             if (fdata.Lmf_slowlane_left_auto) fdata.Lmf_slowlane_left_location = 0;
             if (fdata.Lmf_slowlane_right_auto) fdata.Lmf_slowlane_right_location = 0;
-            if (fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.Right_hand && !fdata.Lmf_slowlane_left_auto) 
+            if (fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.RHS && !fdata.Lmf_slowlane_left_auto) 
                 fdata.Lmf_slowlane_left_location = Math.Min(Math.Max(fdata.Lmf_slowlane_left_location, 1000), data.Bb-1000);
-            if (fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.Left_hand && !fdata.Lmf_slowlane_right_auto) 
+            if (fdata.Lfm_traffic_dir != BP_LOAD_TRAFFIC_DIR.LHS && !fdata.Lmf_slowlane_right_auto) 
                 fdata.Lmf_slowlane_right_location = Math.Min(Math.Max(fdata.Lmf_slowlane_right_location, 1000), data.Bb - 1000);
 
             // The distance is clamped first, so the width correction below can never go negative.
@@ -528,17 +528,17 @@ namespace PresentationLayer.Presenter.Composition
             // Every preset traffic type overwrites the truck count, so only Custom keeps the
             // entered value. This matches fat_ncycl_active, which is true only for Custom.
             // Example: Road_2lanes gives 2/16 = 0.125.
-            if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.Highway_2lanes_each_direction) fdata.Fat_ntruck = 2.0;
-            else if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.Highway_1lane_each_direction) fdata.Fat_ntruck = 0.5;
-            else if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.Road_2lanes) fdata.Fat_ntruck = (2.0 / 16.0);
-            else if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.Road_1lane) fdata.Fat_ntruck = (1.0 / 20.0);
+            if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.MOTOR_HIGH) fdata.Fat_ntruck = 2.0;
+            else if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.MOTOR_MED) fdata.Fat_ntruck = 0.5;
+            else if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.MAIN_LOW) fdata.Fat_ntruck = (2.0 / 16.0);
+            else if (fdata.Fat_traffic == BP_FATLOAD_TRAFFIC_ENUM.LOCAL_LOW) fdata.Fat_ntruck = (1.0 / 20.0);
 
             // With no tram, all tram geometry is zeroed and the pedestrian side is reset to Both,
             // so no stale values remain in the model.
             if (!fdata.Tram_exists)
             {
                 fdata.Tram_exists = false;
-                fdata.Tram_ped = BP_TRAM_PED_TYPE.Both;
+                fdata.Tram_ped = BP_TRAM_PED_TYPE.BOTH;
                 fdata.Tram_ped_w1 = 0; fdata.Tram_ped_w2 = 0;
                 fdata.Tram_voie_w = 0; fdata.Tram_voie_pos = 0;
                 fdata.Tram_nv = 0; fdata.Tram_v1_dist = 0; fdata.Tram_v2_dist = 0;
@@ -549,11 +549,11 @@ namespace PresentationLayer.Presenter.Composition
                 // A footway on one side only clears the other side's width and the track position.
                 // This matches the rule in the dataset, where tram_voie_pos is editable only when
                 // pedestrians are on both sides.
-                if (fdata.Tram_ped == BP_TRAM_PED_TYPE.Left)
+                if (fdata.Tram_ped == BP_TRAM_PED_TYPE.LEFT)
                 {
                     fdata.Tram_voie_pos = 0; fdata.Tram_ped_w2 = 0;
                 }
-                else if (fdata.Tram_ped == BP_TRAM_PED_TYPE.Right)
+                else if (fdata.Tram_ped == BP_TRAM_PED_TYPE.RIGHT)
                 {
                     fdata.Tram_voie_pos = 0; fdata.Tram_ped_w1 = 0;
                 }

@@ -82,8 +82,8 @@ namespace PresentationLayer.Presenter.Composition
             // For any cable-beam kind other than steel, the only restriction in the list is the
             // fixed one, so a stored hinge of another kind is forced to BOX_FIXED before it is
             // shown.
-            if (theSource.Cb_data.Cb_kind != BP_CB_KIND.Steel && m_data_util.Bhinge != BP_BHINGE_TYPE.BOX_FIXED)
-                m_data_util.Bhinge = BP_BHINGE_TYPE.BOX_FIXED;
+            if (theSource.Cb_data.Cb_kind != BP_CB_KIND.Steel && m_data_util.Bhinge != BP_BHINGE_TYPE.BH_0)
+                m_data_util.Bhinge = BP_BHINGE_TYPE.BH_0;
             ShowModel();
         }
         #endregion
@@ -99,9 +99,9 @@ namespace PresentationLayer.Presenter.Composition
             IList<string> arrayCBList = new List<string>();
             IList<string> arrayH2TList = new List<string>();
 
-            m_hashEcceTypes.Add(BP_ECCE_TYPE.ECCE_TOP, top);
-            m_hashEcceTypes.Add(BP_ECCE_TYPE.ECCE_BOTTOM, bottom);
-            m_hashEcceTypes.Add(BP_ECCE_TYPE.ECCE_CENTER, center);
+            m_hashEcceTypes.Add(BP_ECCE_TYPE.TOP, top);
+            m_hashEcceTypes.Add(BP_ECCE_TYPE.BOTTOM, bottom);
+            m_hashEcceTypes.Add(BP_ECCE_TYPE.CENTER, center);
 
             arrayCBList.Add(top);
             arrayCBList.Add(bottom);
@@ -118,9 +118,9 @@ namespace PresentationLayer.Presenter.Composition
 
             IList<string> arrayCBrestList = new List<string>();
 
-            m_hashCBrestTypes.Add(BP_BHINGE_TYPE.BOX_FIXED, cbrest0);
-            m_hashCBrestTypes.Add(BP_BHINGE_TYPE.BOX_12, cbrest12);
-            m_hashCBrestTypes.Add(BP_BHINGE_TYPE.BOX_23, cbrest23);
+            m_hashCBrestTypes.Add(BP_BHINGE_TYPE.BH_0, cbrest0);
+            m_hashCBrestTypes.Add(BP_BHINGE_TYPE.BH_12, cbrest12);
+            m_hashCBrestTypes.Add(BP_BHINGE_TYPE.BH_23, cbrest23);
 
             arrayCBrestList.Add(cbrest0);
             // The hinged options are offered only for the steel kind; this must agree with the
@@ -149,22 +149,22 @@ namespace PresentationLayer.Presenter.Composition
 		    string hrest15 = m_res.GetResourceString("IDS_HREST_TYPE_15");
 		    string hrest16 = m_res.GetResourceString("IDS_HREST_TYPE_16");
 
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_N, hrest1);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_NV, hrest2); 
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_Q, hrest3);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_M, hrest4);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_NH, hrest5);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_ROLLER, hrest6);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_PINNED_N, hrest7);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_NV_ROLLER, hrest8);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_NH_ROLLER, hrest9);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_PINNED, hrest10);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_M_Nh, hrest11);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_PINNED_RX, hrest12);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_RX, hrest13);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_PINNED_RZ, hrest14);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED_RZ, hrest15);
-            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.NP_FIXED, hrest16);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BBBB, hrest1);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BBBL, hrest2); 
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BBLB, hrest3);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BBLL, hrest4);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BLBB, hrest5);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BLBL, hrest6);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BLLB, hrest7);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.BLLL, hrest8);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LBBB, hrest9);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LBBL, hrest10);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LBLB, hrest11);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LBLL, hrest12);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LLBB, hrest13);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LLBL, hrest14);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LLLB, hrest15);
+            m_hashHrestTypes.Add(BP_HANGERCONSTR_TYPE.LLLL, hrest16);
 
             IList<string> arrayHResList = new List<string>();
             // The hanger list follows the rule set for the current mode, so in non-expert mode it
@@ -201,7 +201,7 @@ namespace PresentationLayer.Presenter.Composition
             foreach (BP_ECCE_TYPE indexType in m_hashEcceTypes.Keys)
                 if ((string)m_hashEcceTypes[indexType] == str)
                     return indexType;
-            return BP_ECCE_TYPE.ECCE_CENTER;
+            return BP_ECCE_TYPE.CENTER;
         }
 
         private BP_BHINGE_TYPE CBrestStringToType(string str)
@@ -209,14 +209,14 @@ namespace PresentationLayer.Presenter.Composition
             foreach (BP_BHINGE_TYPE indexType in m_hashCBrestTypes.Keys)
                 if ((string)m_hashCBrestTypes[indexType] == str)
                     return indexType;
-            return BP_BHINGE_TYPE.BOX_FIXED;
+            return BP_BHINGE_TYPE.BH_0;
         }
 
         private BP_HANGERCONSTR_TYPE HrestStringToType(string str){
             foreach (BP_HANGERCONSTR_TYPE indexType in m_hashHrestTypes.Keys)
                 if ((string)m_hashHrestTypes[indexType] == str)
                     return indexType;
-            return BP_HANGERCONSTR_TYPE.NP_FIXED_N;
+            return BP_HANGERCONSTR_TYPE.BBBB;
         }
 
         private CONSTRAINT_TYPE BRrestStringToType(string str) {
@@ -239,10 +239,10 @@ namespace PresentationLayer.Presenter.Composition
             // converts them back with U_E2I.
             m_view.Ecce_CB2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_data_util.Cb_to_tie_d);
             // A center eccentricity has no distance, so the distance field is locked for it.
-            m_view.Ecce_CB2T_d_enabled = !(m_data_util.Cb_to_tie_type == BP_ECCE_TYPE.ECCE_CENTER);
+            m_view.Ecce_CB2T_d_enabled = !(m_data_util.Cb_to_tie_type == BP_ECCE_TYPE.CENTER);
 
             m_view.Ecce_H2T_d = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_data_util.Hang_to_tie_d);
-            m_view.Ecce_H2T_d_enabled = !(m_data_util.Hang_to_tie_type == BP_ECCE_TYPE.ECCE_CENTER);
+            m_view.Ecce_H2T_d_enabled = !(m_data_util.Hang_to_tie_type == BP_ECCE_TYPE.CENTER);
             
             m_view.Ecce_CB2T_type = (string)m_hashEcceTypes[m_data_util.Cb_to_tie_type];
             m_view.Ecce_H2T_type = (string)m_hashEcceTypes[m_data_util.Hang_to_tie_type];

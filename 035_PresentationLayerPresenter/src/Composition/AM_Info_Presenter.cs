@@ -53,24 +53,24 @@ namespace PresentationLayer.Presenter.Composition
             }
             else if (m_reqType == InfoReqType.HANGER_EXPLAIN)
             {
-                if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.a)
+                if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.VERTICAL)
                 {
                     m_view.image_path = "images\\Info_Hanger_A.png";                    
                 }
-                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.b)
+                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.RADIAL)
                 {
                     m_view.image_path = "images\\Info_Hanger_B.png";                    
                 }
-                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.c)
+                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.FAN)
                 {
                     m_view.image_path = "images\\Info_Hanger_C.png";                    
                 }
-                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.d)
+                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.TRUSS)
                 {
                     m_view.image_path = "images\\Info_Hanger_D.png";
                     bulletInfo.Add(m_res.GetResourceString("INFO_HANGER_D1"));
                 }
-                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.e)
+                else if (theSource.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK)
                 {
                     m_view.image_path = "images\\Info_Hanger_E.png";
                     bulletInfo.Add(m_res.GetResourceString("INFO_HANGER_E1"));
@@ -81,14 +81,14 @@ namespace PresentationLayer.Presenter.Composition
             {
                 // Only aligned2 and aligned have content; any other brace type gives neither an
                 // image nor notes.
-                if (theSource.Brace_data.Br_type == BP_BRACE_TYPE.aligned2)
+                if (theSource.Brace_data.Br_type == BP_BRACE_TYPE.FREE)
                 {
                     m_view.image_path = "images\\Info_Bracings_Free_Arr.png";                    
                     bulletInfo.Add(m_res.GetResourceString("INFO_BRACE_FREE1"));
                     bulletInfo.Add(m_res.GetResourceString("INFO_BRACE_FREE2"));
                     bulletInfo.Add(m_res.GetResourceString("INFO_BRACE_FREE3"));                     
                 }
-                else if (theSource.Brace_data.Br_type == BP_BRACE_TYPE.aligned)
+                else if (theSource.Brace_data.Br_type == BP_BRACE_TYPE.FIXED)
                 {
                     m_view.image_path = "images\\Info_Bracings_Fixed_Arr.png";
                     bulletInfo.Add(m_res.GetResourceString("INFO_BRACE_FIXED1"));                    
@@ -96,7 +96,7 @@ namespace PresentationLayer.Presenter.Composition
             }
             else if (m_reqType == InfoReqType.CB_EXPLAIN)
             {
-                if (theSource.Cb_data.Cb_type == BP_CB_TYPE.fixedHanger)
+                if (theSource.Cb_data.Cb_type == BP_CB_TYPE.FIXED)
                 {
                     m_view.image_path = "images\\Info_CrossBeamsFixed.png";
                     bulletInfo.Add(m_res.GetResourceString("INFO_CB_FIXED1"));
@@ -104,7 +104,7 @@ namespace PresentationLayer.Presenter.Composition
                     bulletInfo.Add(m_res.GetResourceString("INFO_CB_FIXED3"));
                     
                 }
-                else if (theSource.Cb_data.Cb_type == BP_CB_TYPE.freeHanger)
+                else if (theSource.Cb_data.Cb_type == BP_CB_TYPE.FREE)
                 {
                     m_view.image_path = "images\\Info_CrossBeamsFree.png";
                     bulletInfo.Add(m_res.GetResourceString("INFO_CB_FREE1"));

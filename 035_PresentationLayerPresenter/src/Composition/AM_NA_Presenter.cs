@@ -77,8 +77,8 @@ namespace PresentationLayer.Presenter.Composition
 		{
             // An undefined annex is shown as the EC standard entry, so after an OK the EC value is
             // saved in its place.
-            NA n = NA.AN_EC_STANDARD;
-            if (theSource.Na != NA.UNDEFINED) {
+            NA n = NA.EC;
+            if (theSource.Na != NA.UNDEF) {
                 n = theSource.Na;
             }
             m_view.ICON = (int)n;

@@ -56,15 +56,15 @@ namespace PresentationLayer.Presenter.Composition
 
         private readonly Dictionary<NA, string> _naResourceKeys = new Dictionary<NA, string>
         {
-            { NA.NA_EC, "IDS_NA_EC" },
-            { NA.NA_EC_PT_LG, "IDS_NA_EC" },
-            { NA.NA_EC_PT_LUX, "IDS_NA_LUX" },
-            { NA.NA_EC_FR, "IDS_NA_FR" },
-            { NA.NA_EC_BE, "IDS_NA_BEL" },
-            { NA.NA_EC_DE, "IDS_NA_GE" },
-            { NA.NA_EC_IT, "IDS_NA_IT" },
-            { NA.NA_EC_GB, "IDS_NA_UK" },
-            { NA.NA_EC_PL, "IDS_NA_POL" }
+            { NA.EC, "IDS_NA_EC" },
+            { NA.PT_LG, "IDS_NA_EC" },
+            { NA.LUX, "IDS_NA_LUX" },
+            { NA.FR, "IDS_NA_FR" },
+            { NA.BEL, "IDS_NA_BEL" },
+            { NA.GE, "IDS_NA_GE" },
+            { NA.IT, "IDS_NA_IT" },
+            { NA.UK, "IDS_NA_UK" },
+            { NA.POL, "IDS_NA_POL" }
         };
 
         private CCES.SectionsDBAccess.SectionsDBAccess m_sdb = new CCES.SectionsDBAccess.SectionsDBAccess(PelraNex.DirectoriesManager.Instance.DirSectionProfiles,
@@ -150,19 +150,19 @@ namespace PresentationLayer.Presenter.Composition
         protected virtual void _attachViewLists(CommonComposition_Data data)
         {
             // hangers
-            bool hastie = (data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.CBT_CUSTOM);
-            bool noties = (data.Ab == 0) && (data.Hanger_data.Hanger_type != BP_HANGER_TYPE.HNG_ADVANCED)
+            bool hastie = (data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1);
+            bool noties = (data.Ab == 0) && (data.Hanger_data.Hanger_type != BP_HANGER_TYPE.NETWORK)
                                 && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
             bool hasint = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
             bool hasdip = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
             bool hasdop = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
-            bool hastype4 = !(data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED);
+            bool hastype4 = !(data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK);
             bool hasferms = !(data.Ab == 0);
             // braces
-            bool has1 = !(data.Brace_data.Br_type == BP_BRACE_TYPE.BT_3);
-            bool has2 = (data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2);
-            bool has3 = (data.Brace_data.Br_type == BP_BRACE_TYPE.BT_1);
-            bool has4 = (data.Ab == 0 && data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2);
+            bool has1 = !(data.Brace_data.Br_type == BP_BRACE_TYPE.FIXEDORTHO);
+            bool has2 = (data.Brace_data.Br_type == BP_BRACE_TYPE.FREE);
+            bool has3 = (data.Brace_data.Br_type == BP_BRACE_TYPE.FIXED);
+            bool has4 = (data.Ab == 0 && data.Brace_data.Br_type == BP_BRACE_TYPE.FREE);
 
             string s1 = m_res.GetResourceString("IDS_HangerA");
             string s2 = m_res.GetResourceString("IDS_HangerB");
@@ -181,11 +181,11 @@ namespace PresentationLayer.Presenter.Composition
             // earlier can therefore still be mapped back. They are keyed by translated text, so
             // two resources with the same text would make Add throw.
             Hashtable ht = new Hashtable();
-            ht.Add(s1, BP_HANGER_TYPE.HNG_VERTICAL);
-            ht.Add(s2, BP_HANGER_TYPE.HNG_VERTICAL_NH);
-            ht.Add(s3, BP_HANGER_TYPE.HNG_BOW_TRUSS);
-            ht.Add(s4, BP_HANGER_TYPE.HNG_INCLINED);
-            ht.Add(s5, BP_HANGER_TYPE.HNG_ADVANCED);
+            ht.Add(s1, BP_HANGER_TYPE.VERTICAL);
+            ht.Add(s2, BP_HANGER_TYPE.RADIAL);
+            ht.Add(s3, BP_HANGER_TYPE.FAN);
+            ht.Add(s4, BP_HANGER_TYPE.TRUSS);
+            ht.Add(s5, BP_HANGER_TYPE.NETWORK);
             m_view.HangerTypeToEnum = ht;
 
             s1 = m_res.GetResourceString("IDS_LDS_A");
@@ -203,12 +203,12 @@ namespace PresentationLayer.Presenter.Composition
             values.Add(s6);
             m_view.LDSTypes_List = values;
             ht = new Hashtable();
-            ht.Add(s1, BP_LDS_TYPE.LDS_LIST_1);
-            ht.Add(s2, BP_LDS_TYPE.LDS_LIST_2);
-            ht.Add(s3, BP_LDS_TYPE.LDS_LIST_3);
-            ht.Add(s4, BP_LDS_TYPE.LDS_LIST_4);
-            ht.Add(s5, BP_LDS_TYPE.LDS_LIST_5);
-            ht.Add(s6, BP_LDS_TYPE.LDS_LIST_6);
+            ht.Add(s1, BP_LDS_TYPE.A);
+            ht.Add(s2, BP_LDS_TYPE.B);
+            ht.Add(s3, BP_LDS_TYPE.C);
+            ht.Add(s4, BP_LDS_TYPE.D);
+            ht.Add(s5, BP_LDS_TYPE.E);
+            ht.Add(s6, BP_LDS_TYPE.F);
             m_view.LDSTypeToEnum = ht;
 
             s1 = m_res.GetResourceString("IDS_CB_A");
@@ -243,11 +243,11 @@ namespace PresentationLayer.Presenter.Composition
 
             m_view.CrossBeamTypes_List = values;
             ht = new Hashtable();
-            ht.Add(s1, BP_CB_TYPE.CBT_STEEL);
-            ht.Add(s2, BP_CB_TYPE.CBT_CUSTOM);
-            ht.Add(s3, BP_CB_TYPE.CBT_SINGLE_N);
-            ht.Add(s4, BP_CB_TYPE.CBT_SINGLE_DP);
-            ht.Add(s5E, BP_CB_TYPE.CBT_SINGLE_DO);
+            ht.Add(s1, BP_CB_TYPE.FIXED);
+            ht.Add(s2, BP_CB_TYPE.FIXED1);
+            ht.Add(s3, BP_CB_TYPE.FIXED2);
+            ht.Add(s4, BP_CB_TYPE.FREALLIGNED);
+            ht.Add(s5E, BP_CB_TYPE.FREE);
             m_view.CBTypeToEnum = ht;
 
             // braces
@@ -261,9 +261,9 @@ namespace PresentationLayer.Presenter.Composition
             m_view.BraceTypes_List = values;
 
             ht = new Hashtable();
-            ht.Add(s1, BP_BRACE_TYPE.BT_1);
-            ht.Add(s2, BP_BRACE_TYPE.BT_2);
-            ht.Add(s3, BP_BRACE_TYPE.BT_3);
+            ht.Add(s1, BP_BRACE_TYPE.FIXED);
+            ht.Add(s2, BP_BRACE_TYPE.FREE);
+            ht.Add(s3, BP_BRACE_TYPE.FIXEDORTHO);
             m_view.BraceTypeToEnum = ht;
 
             s1 = "X";
@@ -280,11 +280,11 @@ namespace PresentationLayer.Presenter.Composition
             if (has4) values.Add(s5b);
             m_view.BraceStyles_List = values;
             ht = new Hashtable();
-            ht.Add(s1, BP_BRACE_STYLE.BST_1);
-            ht.Add(s2b, BP_BRACE_STYLE.BST_2);
-            ht.Add(s3b, BP_BRACE_STYLE.BST_3);
-            ht.Add(s4b, BP_BRACE_STYLE.BST_4);
-            ht.Add(s5b, BP_BRACE_STYLE.BST_5);
+            ht.Add(s1, BP_BRACE_STYLE.X);
+            ht.Add(s2b, BP_BRACE_STYLE.I);
+            ht.Add(s3b, BP_BRACE_STYLE.K);
+            ht.Add(s4b, BP_BRACE_STYLE.XI);
+            ht.Add(s5b, BP_BRACE_STYLE.KI);
             m_view.BraceStyleToEnum = ht;
 
 
@@ -933,40 +933,40 @@ namespace PresentationLayer.Presenter.Composition
             m_data_set = m_view.Data;
             _generateData(m_data_set, m_data_util);
             BP_Composition_Error err = m_data_util.CheckConsistency();
-            bool can = err == BP_Composition_Error.BP_OK;
+            bool can = err == BP_Composition_Error.OK;
             if (!can)
             {
 
-                if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_ROAD)
+                if (err == BP_Composition_Error.ERROR_ROAD_DATA)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA_ROAD")
                         );
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_RAIL)
+                else if (err == BP_Composition_Error.ERROR_RAIL_DATA)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA_RAIL")
                         );
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_FOOT)
+                else if (err == BP_Composition_Error.ERROR_FOOT_DATA)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA_FOOT")
                         );
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_ABN_WIDTH)
+                else if (err == BP_Composition_Error.ERROR_ABNORMAL_WIDTH)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA_ABN_WIDTH")
                        );
 
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_TRAM)
+                else if (err == BP_Composition_Error.ERROR_TRAM)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA_TRAM")
                       );
 
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_SV_VOUTS)
+                else if (err == BP_Composition_Error.ERROR_SV_WIDTH)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA_SV_WIDTH")
                       );
 
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_SECTION)
+                else if (err == BP_Composition_Error.ERROR_COMP)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_INCOMPATIBLE_SECTION")
                         );
 
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_CB_FILLER_HEIGHT)
+                else if (err == BP_Composition_Error.ERROR_CB_FILLER_HEIGHT)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_ERROR_CB_FILLER_HEIGHT")
                         );
 
-                else if (err == BP_Composition_Error.CSP_ERROR_GEOMDATA_ECB_FILLER_HEIGHT)
+                else if (err == BP_Composition_Error.ERROR_ECB_FILLER_HEIGHT)
                     m_view.ShowMessageError(m_res.GetResourceString("_MSG_ERROR_ECB_FILLER_HEIGHT")
                         );
                 else
@@ -1019,42 +1019,42 @@ namespace PresentationLayer.Presenter.Composition
 
         protected double _getInForLen(double val)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_FORCE_LENGTH);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
             un.ExternalValue = val;
             return un.InternalValue;
         }
 
         protected double _getOutForLen(double inval)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_FORCE_LENGTH);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
             un.InternalValue = System.Math.Round(inval, 3);
             return un.ExternalValue;
         }
 
         protected double _getInPressure(double val)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_FORCE_LOAD);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
             un.ExternalValue = val;
             return un.InternalValue;
         }
 
         protected double _getOutPressure(double inval)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_FORCE_LOAD);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
             un.InternalValue = System.Math.Round(inval, 5);
             return un.ExternalValue;
         }
 
         protected double _getInDensity(double val)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_DENSITY);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
             un.ExternalValue = val;
             return un.InternalValue;
         }
 
         protected double _getOutDensity(double inval)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_DENSITY);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
             un.InternalValue = System.Math.Round(inval, 9);
             return un.ExternalValue;
         }
@@ -1062,14 +1062,14 @@ namespace PresentationLayer.Presenter.Composition
 
         protected double _getInFor(double val)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_FORCE);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             un.ExternalValue = val;
             return un.InternalValue;
         }
 
         protected double _getOutFor(double inval)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_FORCE);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             un.InternalValue = inval;
             return un.ExternalValue;
         }
@@ -1272,7 +1272,7 @@ namespace PresentationLayer.Presenter.Composition
 
         protected double _getOutAngle(double inval)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_ANGLE);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UANGLE);
             un.InternalValue = inval;
             return System.Math.Round(un.ExternalValue, 2);
         }
@@ -1287,7 +1287,7 @@ namespace PresentationLayer.Presenter.Composition
 
         protected double _getInAngle(double val)
         {
-            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UPT_ANGLE);
+            UnitNumber un = new UnitNumber(CalveVia.DERIVATIVE_PHYSICAL_UNITS.UANGLE);
             un.ExternalValue = val;
             return un.InternalValue;
         }
@@ -1828,22 +1828,22 @@ namespace PresentationLayer.Presenter.Composition
             hanger_row.b = data.Hanger_data.B;
             hanger_row.and = data.Hanger_data.And;
             hanger_row.anh = data.Hanger_data.Anh;
-            hanger_row.nh_active = ((data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_VERTICAL) ||
-                                    (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_VERTICAL_NH) ||
-                                    (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_BOW_TRUSS));
+            hanger_row.nh_active = ((data.Hanger_data.Hanger_type == BP_HANGER_TYPE.VERTICAL) ||
+                                    (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.RADIAL) ||
+                                    (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.FAN));
             // This uses the same condition as hastie in _attachViewLists: the advanced hanger list
             // entry and an editable Ah1 go together.
-            hanger_row.ah1_active = ((data.Hanger_data.Hanger_type != BP_HANGER_TYPE.HNG_ADVANCED) &&
-                                      ((data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.CBT_CUSTOM)));
-            hanger_row.ah1_auto = (data.Ab != 0) && !(data.Cb_data.Cb_type == BP_CB_TYPE.CBT_CUSTOM);
-            hanger_row.afs_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_BOW_TRUSS;
-            hanger_row.nst_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_INCLINED ||
-                                    data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED;
-            hanger_row.ar1_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_INCLINED ||
-                                    data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED;
-            hanger_row.b_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED;
-            hanger_row.and_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED;
-            hanger_row.anh_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED;
+            hanger_row.ah1_active = ((data.Hanger_data.Hanger_type != BP_HANGER_TYPE.NETWORK) &&
+                                      ((data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1)));
+            hanger_row.ah1_auto = (data.Ab != 0) && !(data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1);
+            hanger_row.afs_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.FAN;
+            hanger_row.nst_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.TRUSS ||
+                                    data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK;
+            hanger_row.ar1_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.TRUSS ||
+                                    data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK;
+            hanger_row.b_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK;
+            hanger_row.and_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK;
+            hanger_row.anh_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK;
             ds.tblHanger.Rows.Add(hanger_row);
             AM_DataSet.tblLDSRow lds_row = ds.tblLDS.NewtblLDSRow();
             lds_row.id = "lds";
@@ -1858,27 +1858,27 @@ namespace PresentationLayer.Presenter.Composition
             lds_row.hfL = _getOutLen(data.Lds_data.HfL);
             lds_row.str = data.Lds_data.Str;
             lds_row.ytr = _getOutLen(data.Lds_data.Ytr);
-            lds_row.hc_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_3) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_4) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_5) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_6));
-            lds_row.hcmin_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_1) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_2));
-            lds_row.hs_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_1) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_2) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_4) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_5) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_6));
-            lds_row.hsmin_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_3));
+            lds_row.hc_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.C) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.D) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.E) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.F));
+            lds_row.hcmin_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.A) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.B));
+            lds_row.hs_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.A) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.B) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.D) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.E) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.F));
+            lds_row.hsmin_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.C));
             lds_row.hi_active = true;
             lds_row.hfL_active = true;
-            lds_row.str_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_1) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_2) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_3) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_4));
-            lds_row.ytr_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_1) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_2) ||
-                              (data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_3));
+            lds_row.str_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.A) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.B) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.C) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.D));
+            lds_row.ytr_active = ((data.Lds_data.Lds_type == BP_LDS_TYPE.A) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.B) ||
+                              (data.Lds_data.Lds_type == BP_LDS_TYPE.C));
             ds.tblLDS.Rows.Add(lds_row);
 
 
@@ -1908,9 +1908,9 @@ namespace PresentationLayer.Presenter.Composition
             brac_row.abr_e = data.Brace_data.Abr[4];
             brac_row.abr_f = data.Brace_data.Abr[5];
             brac_row.ybr = data.Brace_data.Ybri;
-            brac_row.brN_active = data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2;
-            brac_row.brRem_active = data.Brace_data.Br_type == BP_BRACE_TYPE.BT_1;
-            bool br2 = data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2;
+            brac_row.brN_active = data.Brace_data.Br_type == BP_BRACE_TYPE.FREE;
+            brac_row.brRem_active = data.Brace_data.Br_type == BP_BRACE_TYPE.FIXED;
+            bool br2 = data.Brace_data.Br_type == BP_BRACE_TYPE.FREE;
             // Each Abr field is editable only for BT_2 and only up to BrN / 2 entries. For
             // example, BrN = 5 enables abr_a and abr_b. This matches the clamping in
             // _generateData.
@@ -1921,7 +1921,7 @@ namespace PresentationLayer.Presenter.Composition
             brac_row.abr_d_active = br2 && (SKRN > 3);
             brac_row.abr_e_active = br2 && (SKRN > 4);
             brac_row.abr_f_active = br2 && (SKRN > 5);
-            brac_row.ybr_active = data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2;
+            brac_row.ybr_active = data.Brace_data.Br_type == BP_BRACE_TYPE.FREE;
 
             ds.tblBrace.AddtblBraceRow(brac_row);
         }
@@ -1984,33 +1984,33 @@ namespace PresentationLayer.Presenter.Composition
                 // When Ab is zero, advanced hangers always need custom cross beams, so the cross
                 // beam type is the value that gets corrected here. In the Ab != 0 branch it is the
                 // hanger type that gets corrected instead.
-                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED && !(data.Cb_data.Cb_type == BP_CB_TYPE.CBT_CUSTOM))
-                    data.Cb_data.Cb_type = BP_CB_TYPE.CBT_CUSTOM;
+                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && !(data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1))
+                    data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
                 // When Ab is zero, only the steel and custom cross beam arrangements are kept. Any
                 // other arrangement becomes custom. This matches the Ab == 0 list built in
                 // _attachViewLists.
-                if (data.Cb_data.Cb_type != BP_CB_TYPE.CBT_CUSTOM && data.Cb_data.Cb_type != BP_CB_TYPE.CBT_STEEL)
-                    data.Cb_data.Cb_type = BP_CB_TYPE.CBT_CUSTOM;
+                if (data.Cb_data.Cb_type != BP_CB_TYPE.FIXED1 && data.Cb_data.Cb_type != BP_CB_TYPE.FIXED)
+                    data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
 
                 data.Brace_data.Br_type = (BP_BRACE_TYPE)brac_row.arrangement_enum;
                 // Advanced hangers force brace type BT_2. Any type other than BT_2 or BT_1 then
                 // falls back to BT_1, so BT_3 is never kept when Ab is zero.
-                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED && !(data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2))
-                    data.Brace_data.Br_type = BP_BRACE_TYPE.BT_2;
-                if (data.Brace_data.Br_type != BP_BRACE_TYPE.BT_2 && data.Brace_data.Br_type != BP_BRACE_TYPE.BT_1)
-                    data.Brace_data.Br_type = BP_BRACE_TYPE.BT_1;
+                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && !(data.Brace_data.Br_type == BP_BRACE_TYPE.FREE))
+                    data.Brace_data.Br_type = BP_BRACE_TYPE.FREE;
+                if (data.Brace_data.Br_type != BP_BRACE_TYPE.FREE && data.Brace_data.Br_type != BP_BRACE_TYPE.FIXED)
+                    data.Brace_data.Br_type = BP_BRACE_TYPE.FIXED;
 
                 data.Brace_data.Br_style = (BP_BRACE_STYLE)brac_row.style_enum;
 
                 // Brace styles that do not belong to the chosen brace type are reset to BST_1. For
                 // BT_2 that is BST_4; for BT_1 it is BST_3 and BST_5.
-                if (data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2)
+                if (data.Brace_data.Br_type == BP_BRACE_TYPE.FREE)
                 {
-                    if (data.Brace_data.Br_style == BP_BRACE_STYLE.BST_4) data.Brace_data.Br_style = BP_BRACE_STYLE.BST_1;
+                    if (data.Brace_data.Br_style == BP_BRACE_STYLE.XI) data.Brace_data.Br_style = BP_BRACE_STYLE.X;
                 }
-                else if (data.Brace_data.Br_type == BP_BRACE_TYPE.BT_1)
+                else if (data.Brace_data.Br_type == BP_BRACE_TYPE.FIXED)
                 {
-                    if (data.Brace_data.Br_style == BP_BRACE_STYLE.BST_3 || data.Brace_data.Br_style == BP_BRACE_STYLE.BST_5) data.Brace_data.Br_style = BP_BRACE_STYLE.BST_1;
+                    if (data.Brace_data.Br_style == BP_BRACE_STYLE.K || data.Brace_data.Br_style == BP_BRACE_STYLE.KI) data.Brace_data.Br_style = BP_BRACE_STYLE.X;
                 }
             }
             else
@@ -2019,21 +2019,21 @@ namespace PresentationLayer.Presenter.Composition
                 // When Ab is nonzero, the plain steel cross beam arrangement is not kept and
                 // becomes custom. This is checked before the hanger rule below, which relies on
                 // the corrected value.
-                if (data.Cb_data.Cb_type == BP_CB_TYPE.CBT_STEEL) data.Cb_data.Cb_type = BP_CB_TYPE.CBT_CUSTOM;
+                if (data.Cb_data.Cb_type == BP_CB_TYPE.FIXED) data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
                 data.Hanger_data.Hanger_type = (BP_HANGER_TYPE)hanger_row.arrangement_enum;
                 // Here it is the hanger that gives way: advanced hangers without custom cross
                 // beams fall back to vertical hangers.
-                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED && !(data.Cb_data.Cb_type == BP_CB_TYPE.CBT_CUSTOM))
-                    data.Hanger_data.Hanger_type = BP_HANGER_TYPE.HNG_VERTICAL;
+                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && !(data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1))
+                    data.Hanger_data.Hanger_type = BP_HANGER_TYPE.VERTICAL;
 
                 data.Brace_data.Br_type = (BP_BRACE_TYPE)brac_row.arrangement_enum;
-                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.HNG_ADVANCED && data.Brace_data.Br_type == BP_BRACE_TYPE.BT_1) data.Brace_data.Br_type = BP_BRACE_TYPE.BT_2;
+                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && data.Brace_data.Br_type == BP_BRACE_TYPE.FIXED) data.Brace_data.Br_type = BP_BRACE_TYPE.FREE;
                 data.Brace_data.Br_style = (BP_BRACE_STYLE)brac_row.style_enum;
                 // When Ab is nonzero, the fallback style is BST_2, not BST_1. BT_3 accepts only
                 // BST_2.
-                if (data.Brace_data.Br_type == BP_BRACE_TYPE.BT_2) if (!(data.Brace_data.Br_style == BP_BRACE_STYLE.BST_1 || data.Brace_data.Br_style == BP_BRACE_STYLE.BST_2 || data.Brace_data.Br_style == BP_BRACE_STYLE.BST_3)) data.Brace_data.Br_style = BP_BRACE_STYLE.BST_2;
-                if (data.Brace_data.Br_type == BP_BRACE_TYPE.BT_1) if (!(data.Brace_data.Br_style == BP_BRACE_STYLE.BST_2 || data.Brace_data.Br_style == BP_BRACE_STYLE.BST_1 || data.Brace_data.Br_style == BP_BRACE_STYLE.BST_4)) data.Brace_data.Br_style = BP_BRACE_STYLE.BST_2;
-                if (data.Brace_data.Br_type == BP_BRACE_TYPE.BT_3) if (!(data.Brace_data.Br_style == BP_BRACE_STYLE.BST_2)) data.Brace_data.Br_style = BP_BRACE_STYLE.BST_2;
+                if (data.Brace_data.Br_type == BP_BRACE_TYPE.FREE) if (!(data.Brace_data.Br_style == BP_BRACE_STYLE.X || data.Brace_data.Br_style == BP_BRACE_STYLE.I || data.Brace_data.Br_style == BP_BRACE_STYLE.K)) data.Brace_data.Br_style = BP_BRACE_STYLE.I;
+                if (data.Brace_data.Br_type == BP_BRACE_TYPE.FIXED) if (!(data.Brace_data.Br_style == BP_BRACE_STYLE.I || data.Brace_data.Br_style == BP_BRACE_STYLE.X || data.Brace_data.Br_style == BP_BRACE_STYLE.XI)) data.Brace_data.Br_style = BP_BRACE_STYLE.I;
+                if (data.Brace_data.Br_type == BP_BRACE_TYPE.FIXEDORTHO) if (!(data.Brace_data.Br_style == BP_BRACE_STYLE.I)) data.Brace_data.Br_style = BP_BRACE_STYLE.I;
             }
 
             // The kind is read after both branches, so the filler kind always overrides whatever
@@ -2041,7 +2041,7 @@ namespace PresentationLayer.Presenter.Composition
             data.Cb_data.Cb_kind = (BP_CB_KIND)cross_row.type_enum;
             if (data.Cb_data.Cb_kind == BP_CB_KIND.Filler)
             {
-                data.Cb_data.Cb_type = BP_CB_TYPE.CBT_CUSTOM;
+                data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
             }
 
             // Every count and ratio below is clamped to a fixed range instead of being rejected.
@@ -2128,7 +2128,7 @@ namespace PresentationLayer.Presenter.Composition
             // The K style needs an even BrN, so an odd count is rounded down. For example, 7
             // becomes 6. This happens after SKRN was computed, so the Abr checks above used the
             // odd count.
-            if (data.Brace_data.Br_style == BP_BRACE_STYLE.BST_3)
+            if (data.Brace_data.Br_style == BP_BRACE_STYLE.K)
             {
                 int NNN = data.Brace_data.BrN;
                 if (NNN % 2 == 1) NNN--;
@@ -2138,11 +2138,11 @@ namespace PresentationLayer.Presenter.Composition
             // Hc is not read back for layouts 1 and 2, and Hs is not read back for layout 3. In
             // those cases the stored value stays unchanged. The view shows Hcmean/Hsmean rather
             // than the raw values.
-            if (data.Lds_data.Lds_type != BP_LDS_TYPE.LDS_LIST_1 && data.Lds_data.Lds_type != BP_LDS_TYPE.LDS_LIST_2) data.Lds_data.Hc = _getInLen(lds_row.hc);
+            if (data.Lds_data.Lds_type != BP_LDS_TYPE.A && data.Lds_data.Lds_type != BP_LDS_TYPE.B) data.Lds_data.Hc = _getInLen(lds_row.hc);
             data.Lds_data.Hcmin = _getInLen(lds_row.hcmin);
             data.Lds_data.HfL = _getInLen(lds_row.hfL);
             data.Lds_data.Hi = _getInLen(lds_row.hi);
-            if (!(data.Lds_data.Lds_type == BP_LDS_TYPE.LDS_LIST_3)) data.Lds_data.Hs = _getInLen(lds_row.hs);
+            if (!(data.Lds_data.Lds_type == BP_LDS_TYPE.C)) data.Lds_data.Hs = _getInLen(lds_row.hs);
             data.Lds_data.Hsmin = _getInLen(lds_row.hsmin);
             data.Lds_data.Str = lds_row.str;
             data.Lds_data.Ytr = _getInLen(lds_row.ytr);
@@ -2182,7 +2182,7 @@ namespace PresentationLayer.Presenter.Composition
         /// </summary>
         private void _setBraceAttribs(BP_BRACE_STYLE st)
         {
-            if (st == BP_BRACE_STYLE.BST_2)
+            if (st == BP_BRACE_STYLE.I)
             {
                 m_view.Brace2SectionEnabled = false;
                 m_view.Brace3SectionEnabled = false;
@@ -2190,7 +2190,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.BST_3)
+            else if (st == BP_BRACE_STYLE.K)
             {
                 m_view.Brace2SectionEnabled = true;
                 m_view.Brace3SectionEnabled = false;
@@ -2198,7 +2198,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "K 2";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.BST_5)
+            else if (st == BP_BRACE_STYLE.KI)
             {
                 m_view.Brace2SectionEnabled = true;
                 m_view.Brace3SectionEnabled = true;
@@ -2206,7 +2206,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "K 1";
                 m_view.BraceDesc3 = "K 2";
             }
-            else if (st == BP_BRACE_STYLE.BST_1)
+            else if (st == BP_BRACE_STYLE.X)
             {
                 m_view.Brace2SectionEnabled = false;
                 m_view.Brace3SectionEnabled = false;
@@ -2214,7 +2214,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.BST_4)
+            else if (st == BP_BRACE_STYLE.XI)
             {
                 m_view.Brace2SectionEnabled = true;
                 m_view.Brace3SectionEnabled = false;

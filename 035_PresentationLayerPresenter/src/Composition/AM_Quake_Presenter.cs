@@ -65,8 +65,8 @@ namespace PresentationLayer.Presenter.Composition
             // equal text would make the reverse lookup ambiguous.
             string framed1 = m_res.GetResourceString("IDS_FrameType1");
             string framed2 = m_res.GetResourceString("IDS_FrameType2");
-            m_hashFrameTypes.Add(BowStringApp.Quake.QUAKE_FRAMETYPE.FRAME_1, framed1);
-            m_hashFrameTypes.Add(BowStringApp.Quake.QUAKE_FRAMETYPE.FRAME_2, framed2);
+            m_hashFrameTypes.Add(BowStringApp.Quake.QUAKE_FRAMETYPE.Type1, framed1);
+            m_hashFrameTypes.Add(BowStringApp.Quake.QUAKE_FRAMETYPE.Type2, framed2);
             list_construction.Add(framed1);
             list_construction.Add(framed2);
 
@@ -77,11 +77,11 @@ namespace PresentationLayer.Presenter.Composition
             string ND_C = "C";
             string ND_D = "D";
             string ND_E = "E";
-            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.NDA, ND_A);
-            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.NDB, ND_B);
-            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.NDC, ND_C);
-            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.NDD, ND_D);
-            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.NDE, ND_E);
+            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.A, ND_A);
+            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.B, ND_B);
+            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.C, ND_C);
+            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.D, ND_D);
+            m_hashGroundTypes.Add(BowStringApp.Quake.QUAKE_GROUND_CATEGORY.E, ND_E);
             list_ground.Add(ND_A);
             list_ground.Add(ND_B);
             list_ground.Add(ND_C);
@@ -103,7 +103,7 @@ namespace PresentationLayer.Presenter.Composition
             foreach (BowStringApp.Quake.QUAKE_FRAMETYPE key in m_hashFrameTypes.Keys)
                 if ((string)m_hashFrameTypes[key] == str) return key;
 
-            return BowStringApp.Quake.QUAKE_FRAMETYPE.FRAME_1;
+            return BowStringApp.Quake.QUAKE_FRAMETYPE.Type1;
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace PresentationLayer.Presenter.Composition
             foreach (BowStringApp.Quake.QUAKE_GROUND_CATEGORY key in m_hashGroundTypes.Keys)
                 if ((string)m_hashGroundTypes[key] == str) return key;
 
-            return BowStringApp.Quake.QUAKE_GROUND_CATEGORY.NDA;
+            return BowStringApp.Quake.QUAKE_GROUND_CATEGORY.A;
         }
 
         /// <summary>

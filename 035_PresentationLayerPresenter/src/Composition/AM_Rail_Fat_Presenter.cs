@@ -102,7 +102,7 @@ namespace PresentationLayer.Presenter.Composition
         /// </summary>
         private void _setBraceAttribs(BP_BRACE_STYLE st)
         {
-            if (st == BP_BRACE_STYLE.ONE_I)
+            if (st == BP_BRACE_STYLE.I)
             {
                 m_view.Brace2_Active = false;
                 m_view.Brace3_Active = false;
@@ -111,7 +111,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.TWO_K)
+            else if (st == BP_BRACE_STYLE.K)
             {
                 m_view.Brace2_Active = true;
                 m_view.Brace3_Active = false;
@@ -120,7 +120,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "K 2";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.THREE_KI)
+            else if (st == BP_BRACE_STYLE.KI)
             {
                 m_view.Brace2_Active = true;
                 m_view.Brace3_Active = true;
@@ -129,7 +129,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "K 1";
                 m_view.BraceDesc3 = "K 2";
             }
-            else if (st == BP_BRACE_STYLE.ZERO_X)
+            else if (st == BP_BRACE_STYLE.X)
             {
                 m_view.Brace2_Active = false;
                 m_view.Brace3_Active = false;
@@ -138,7 +138,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.TWO_XI)
+            else if (st == BP_BRACE_STYLE.XI)
             {
                 m_view.Brace2_Active = true;
                 m_view.Brace3_Active = false;
@@ -425,7 +425,7 @@ namespace PresentationLayer.Presenter.Composition
             {
                 String msgstr = m_res.GetResourceString("_MSG_CB2T_HAS_SMALLER_VAL");
                 msgs.Add(msgstr);
-                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.ALERT);
+                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.WARNING);
             }
 
             // The slenderness limit is checked only for ties, arches and cross beams; hangers and
@@ -434,37 +434,37 @@ namespace PresentationLayer.Presenter.Composition
             {
                 String msgstr = String.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_TIES"),  m_data_util.Sdata_tie.LamdaMax);
                 msgs.Add(msgstr);
-                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.ALERT);
+                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.WARNING);
             }
             if (m_data_util.Sdata_tie_s.Lamda > m_data_util.Sdata_tie_s.LamdaMax)
             {
                 String msgstr = String.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_TIES_S"),  m_data_util.Sdata_tie_s.LamdaMax);
                 msgs.Add(msgstr);
-                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.ALERT);
+                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.WARNING);
             }
             if (m_data_util.Sdata_arch.Lamda > m_data_util.Sdata_arch.LamdaMax)
             {
                 String msgstr = String.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_ARCHES"),  m_data_util.Sdata_arch.LamdaMax);
                 msgs.Add(msgstr);
-                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.ALERT);
+                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.WARNING);
             }
             if (m_data_util.Sdata_arch_s.Lamda > m_data_util.Sdata_arch_s.LamdaMax)
             {
                 String msgstr = String.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_ARCHES_S"),  m_data_util.Sdata_arch_s.LamdaMax);
                 msgs.Add(msgstr);
-                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.ALERT);
+                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.WARNING);
             }
             if (m_data_util.Sdata_cb.Lamda > m_data_util.Sdata_cb.LamdaMax)
             {
                 String msgstr = String.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_CROSS_BEAMS"),  m_data_util.Sdata_cb.LamdaMax);
                 msgs.Add(msgstr);
-                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.ALERT);
+                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.WARNING);
             }
             if (m_data_util.Sdata_ecb.Lamda > m_data_util.Sdata_ecb.LamdaMax)
             {
                 String msgstr = String.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_END_CROSS_BEAMS"),  m_data_util.Sdata_ecb.LamdaMax);
                 msgs.Add(msgstr);
-                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.ALERT);
+                MessageBroadcaster.AddMessage(msgstr, MESSAGE_TYPE.WARNING);
             }
 
             // Each warning is also sent to MessageBroadcaster on its own; the box only groups

@@ -96,7 +96,7 @@ namespace PresentationLayer.Presenter.Composition
         /// </summary>
         private void _setBraceAttribs(BP_BRACE_STYLE st)
         {
-            if (st == BP_BRACE_STYLE.BraceAttached) //I
+            if (st == BP_BRACE_STYLE.I) //I
             {
                 m_view.Brace2_Active = false;
                 m_view.Brace3_Active = false;
@@ -104,7 +104,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.InverseK)
+            else if (st == BP_BRACE_STYLE.K)
             {
                 m_view.Brace2_Active = true;
                 m_view.Brace3_Active = false;
@@ -112,7 +112,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "K 2";
                 m_view.BraceDesc3 = "";
             }
-            else  if (st == BP_BRACE_STYLE.MixAttached) //K + I
+            else  if (st == BP_BRACE_STYLE.KI) //K + I
             {
                 m_view.Brace2_Active = true;
                 m_view.Brace3_Active = true;
@@ -120,7 +120,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "K 1";
                 m_view.BraceDesc3 = "K 2";
             }
-            else if (st == BP_BRACE_STYLE.SingleX) //X only
+            else if (st == BP_BRACE_STYLE.X) //X only
             {
                 m_view.Brace2_Active = false;
                 m_view.Brace3_Active = false;
@@ -128,7 +128,7 @@ namespace PresentationLayer.Presenter.Composition
                 m_view.BraceDesc2 = "";
                 m_view.BraceDesc3 = "";
             }
-            else if (st == BP_BRACE_STYLE.DoubleIntercessX) //X+I
+            else if (st == BP_BRACE_STYLE.XI) //X+I
             {
                 m_view.Brace2_Active = true;
                 m_view.Brace3_Active = false;
@@ -399,7 +399,7 @@ namespace PresentationLayer.Presenter.Composition
             {
                 string info = m_res.GetResourceString("_MSG_CB2T_HAS_SMALLER_VAL");
                 Warnings.Add(info);
-                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.ERROR);
             }
             // The slenderness checks run for every member whose limit is tested here, even when
             // its section is inactive. Hangers and braces are not tested against LamdaMax at all.
@@ -407,37 +407,37 @@ namespace PresentationLayer.Presenter.Composition
             {
                 string info = string.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_TIES"), m_data_util.Sdata_tie.LamdaMax);
                 Warnings.Add(info);
-                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.ERROR);
             }
             if (m_data_util.Sdata_tie_s.Lamda > m_data_util.Sdata_tie_s.LamdaMax)
             {
                 string info = string.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_TIES_S"), m_data_util.Sdata_tie_s.LamdaMax);
                 Warnings.Add(info);
-                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.ERROR);
             }
             if (m_data_util.Sdata_arch.Lamda > m_data_util.Sdata_arch.LamdaMax)
             {
                 string info = string.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_ARCHES"), m_data_util.Sdata_arch.LamdaMax);
                 Warnings.Add(info);
-                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.ERROR);
             }
             if (m_data_util.Sdata_arch_s.Lamda > m_data_util.Sdata_arch_s.LamdaMax)
             {
                 string info = string.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_ARCHES_S"), m_data_util.Sdata_arch_s.LamdaMax);
                 Warnings.Add(info);
-                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.ERROR);
             }
             if (m_data_util.Sdata_cb.Lamda > m_data_util.Sdata_cb.LamdaMax)
             {
                 string info = string.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_CROSS_BEAMS"), m_data_util.Sdata_cb.LamdaMax);
                 Warnings.Add(info);
-                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.ERROR);
             }
             if (m_data_util.Sdata_ecb.Lamda > m_data_util.Sdata_ecb.LamdaMax)
             {
                 string info = string.Format(m_res.GetResourceString("_MSG_LAMDA_MAX_WARNING"), m_res.GetResourceString("NAME_END_CROSS_BEAMS"), m_data_util.Sdata_ecb.LamdaMax);
                 Warnings.Add(info);
-                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(info, MESSAGE_TYPE.ERROR);
             }
                 
 

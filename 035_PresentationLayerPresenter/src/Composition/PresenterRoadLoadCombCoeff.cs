@@ -589,11 +589,11 @@ namespace PresentationLayer.Presenter.Composition
             string ter2 = "II";
             string ter3 = "III";
             string ter4 = "IV";
-            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.TERRAIN_CATEGORY_0, ter0);
-            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.TERRAIN_CATEGORY_I, ter1);
-            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.TERRAIN_CATEGORY_II, ter2);
-            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.TERRAIN_CATEGORY_III, ter3);
-            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.TERRAIN_CATEGORY_IV, ter4);
+            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.O, ter0);
+            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.I, ter1);
+            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.II, ter2);
+            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.III, ter3);
+            m_hashTerTypes.Add(BowStringApp.Struct.TERRAIN_CATEGORY.IV, ter4);
             ter.Add(ter0);
             ter.Add(ter1);
             ter.Add(ter2);
@@ -612,16 +612,16 @@ namespace PresentationLayer.Presenter.Composition
             }
             // Any text not in the table, including null or empty, falls back to category II, so an
             // unmatched selection silently becomes II rather than failing.
-            return BowStringApp.Struct.TERRAIN_CATEGORY.TERRAIN_CATEGORY_II;
+            return BowStringApp.Struct.TERRAIN_CATEGORY.II;
         }
 
 
         private void ShowModel()
         {
             m_view.Vb0 = 
-                CalveVia.VELVORIX_UNITS.U_I2E(CalveVia.DERIVATIVE_PHYSICAL_UNITS.VELOCITY,
+                CalveVia.VELVORIX_UNITS.U_I2E(CalveVia.DERIVATIVE_PHYSICAL_UNITS.USPEED,
                                          m_data_util.W_vb0);
-            m_view.Vb0_ = CalveVia.VELVORIX_UNITS.U_I2E(CalveVia.DERIVATIVE_PHYSICAL_UNITS.VELOCITY,
+            m_view.Vb0_ = CalveVia.VELVORIX_UNITS.U_I2E(CalveVia.DERIVATIVE_PHYSICAL_UNITS.USPEED,
                          m_data_util.W_vb0_traffic);
 
             m_view.Cdir = m_data_util.W_cdir;
@@ -698,9 +698,9 @@ namespace PresentationLayer.Presenter.Composition
             // The view holds values in the user's current display units and the working copy holds
             // internal units; U_E2I converts on the way in and U_I2E in ShowModel converts back,
             // so both directions must use the same physical unit kind.
-            m_data_util.W_vb0 = CalveVia.VELVORIX_UNITS.U_E2I(CalveVia.DERIVATIVE_PHYSICAL_UNITS.VELOCITY,
+            m_data_util.W_vb0 = CalveVia.VELVORIX_UNITS.U_E2I(CalveVia.DERIVATIVE_PHYSICAL_UNITS.USPEED,
                                          m_view.Vb0);
-            m_data_util.W_vb0_traffic = CalveVia.VELVORIX_UNITS.U_E2I(CalveVia.DERIVATIVE_PHYSICAL_UNITS.VELOCITY,
+            m_data_util.W_vb0_traffic = CalveVia.VELVORIX_UNITS.U_E2I(CalveVia.DERIVATIVE_PHYSICAL_UNITS.USPEED,
                                          m_view.Vb0_);
                                    
             m_data_util.W_cdir = m_view.Cdir;

@@ -46,31 +46,31 @@ namespace PresentationLayer
             // order, so switching to expert mode only adds choices and never removes one.
             if (isexpertmode)
             {
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_BRACE);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_SQUARE);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_TWO_BRANCH);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_TABLE);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_ARCH);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_DIRECT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_TWO_SUPPORTS);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_TABLE_OFT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_ARCH_OFT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_DIRECT_OFT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_TWO_SUPPORTS_OFT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_INVERS);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_BRACE_SUPPORT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_CYLINDERINNER);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_SQUARE_WIRE);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_CASED_WIRE);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BBBB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BBBL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BBLB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BBLL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BLBB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BLBL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BLLB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BLLL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LBBB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LBBL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LBLB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LBLL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LLBB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LLBL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LLLB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LLLL);
             }
             else
             {
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_BRACE);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_DIRECT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_TWO_SUPPORTS);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_DIRECT_OFT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_TWO_SUPPORTS_OFT);
-                types.Add(Struct.BP_HANGERCONSTR_TYPE.HC_CASED_WIRE);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BBBB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BLBL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.BLLB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LBBL);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LBLB);
+                types.Add(Struct.BP_HANGERCONSTR_TYPE.LLLL);
             }
 
             return types;
@@ -93,77 +93,45 @@ namespace PresentationLayer
             // through and yields an empty list rather than an exception.
             if (section is Struct.Section.ArchSectionType)
             {
-                available.Add(STYPE.S_TWO_ANG_LEFT);
-                available.Add(STYPE.S_TWO_ANG_UP);
-                available.Add(STYPE.S_IBEAM_WELDED);
-                available.Add(STYPE.S_TWO_CHANNELS_OUT);
-                available.Add(STYPE.S_TWO_CHANNELS_WELDED);
-                available.Add(STYPE.S_IBEAM_LIGHT);
+                available.Add(STYPE.L2ROLLED);
+                available.Add(STYPE.IWELDED);
+                available.Add(STYPE.WELDEDBOX);
+                available.Add(STYPE.IROLLED);
             }
             else if (section is Struct.Section.TieSectionType)
             {
-                available.Add(STYPE.S_TWO_ANG_LEFT);
-                available.Add(STYPE.S_TWO_ANG_UP);
-                available.Add(STYPE.S_GABARIT_TRIANGLE);
-                available.Add(STYPE.S_TUBE);
-                available.Add(STYPE.S_OVAL);
-                available.Add(STYPE.S_TWO_CHANNELS_WELDED);
+                available.Add(STYPE.L2ROLLED);
+                available.Add(STYPE.CROLLED);
+                available.Add(STYPE.WELDEDBOX);
             }
             else if (section is Struct.Section.BraceSectionType)
             {
-                available.Add(STYPE.S_TWO_ANG_LEFT);
-                available.Add(STYPE.S_TWO_ANG_UP);
-                available.Add(STYPE.S_TUBE);
-                available.Add(STYPE.S_ANGULAR);
-                available.Add(STYPE.S_DOUBLE_TROUGH);
-                available.Add(STYPE.S_TUBE_CONCRETE_FILLED);
-                available.Add(STYPE.S_TUBE_CONCRETE_FILLED_ARMATURE);
-                available.Add(STYPE.S_FURNICHE_UP);
-                available.Add(STYPE.S_FURNICHE_UP_TWO);
-                available.Add(STYPE.S_OCTAGON_EQUAL_AREA);
-                available.Add(STYPE.S_OCTAGON_EQUAL_AREA_MUTUAL);
-                available.Add(STYPE.S_GABARIT_TRIANGLE);
-                available.Add(STYPE.S_OVAL);
-                available.Add(STYPE.S_TWO_CHANNELS_WELDED);
-                available.Add(STYPE.S_WIRESTRAND);
+                available.Add(STYPE.L2ROLLED);
+                available.Add(STYPE.CROLLED);
+                available.Add(STYPE.WELDEDBOX);
             }
             else if (section is Struct.Section.HangerSectionType)
             {
-                available.Add(STYPE.S_ANGULAR);
-                available.Add(STYPE.S_DOUBLE_TROUGH);
-                available.Add(STYPE.S_INCLINE);
-                available.Add(STYPE.S_WIRESTRAND);
-                available.Add(STYPE.S_VARIABLE_WIRESTRAND);
-                available.Add(STYPE.S_VARIABLE_WIRESTRAND_TWO);
-                available.Add(STYPE.S_TUBE_CONCRETE_FILLED);
-                available.Add(STYPE.S_TUBE_CONCRETE_FILLED_ARMATURE);
-                available.Add(STYPE.S_FURNICHE_UP);
-                available.Add(STYPE.S_FURNICHE_UP_TWO);
-                available.Add(STYPE.S_CHANNEL_OUT);
-                available.Add(STYPE.S_OCTAGON_EQUAL_AREA);
-                available.Add(STYPE.S_OCTAGON_EQUAL_AREA_MUTUAL);
-                available.Add(STYPE.S_TWO_ANG_LEFT);
-                available.Add(STYPE.S_GABARIT_TRIANGLE);
+                available.Add(STYPE.L2ROLLED);
             }
             else if (section is Struct.Section.CrossBeamSectionType ||
                 section is Struct.Section.CompositeCrossBeamSectionType)
             {
-                available.Add(STYPE.S_TWO_ANG_LEFT);
+                available.Add(STYPE.L2ROLLED);
                 // The kind argument is read only here: welded double channels are offered for a
                 // cross beam only when its kind is CBK_RAIL, and every other kind gets two angles
                 // alone.
                 if (kind == Struct.BP_CB_KIND.CBK_RAIL)
                 {
-                    available.Add(STYPE.S_TWO_CHANNELS_WELDED);
+                    available.Add(STYPE.WELDEDBOX);
                 }
             }
             else if (section is Struct.Section.EndCrossBeamSectionType ||
                 section is Struct.Section.CompositeEndCrossBeamSectionType)
             {
-                available.Add(STYPE.S_TUBE);
-                available.Add(STYPE.S_GABARIT_TRIANGLE);
-                available.Add(STYPE.S_TWO_ANG_LEFT);
-                available.Add(STYPE.S_TWO_CHANNELS_WELDED);
+                available.Add(STYPE.CROLLED);
+                available.Add(STYPE.L2ROLLED);
+                available.Add(STYPE.WELDEDBOX);
             }
 
             return available;

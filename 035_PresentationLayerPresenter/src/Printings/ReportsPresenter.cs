@@ -100,7 +100,7 @@ namespace PresentationLayer.Presenter.Printings
             catch (Exception) { }
 
             // An empty bridge gets no images, and the image directory stays deleted.
-            if (!m_building.isEmpty(Containment_Selector.SIN))
+            if (!m_building.isEmpty(Containment_Selector.All))
             {
                 _basicView(m_vco.WorkPlane_bld, m_building);
                 m_vco.WorkPlane_bld.ApplyVisibilityInSectionLabels(false);

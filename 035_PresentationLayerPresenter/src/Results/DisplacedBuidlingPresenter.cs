@@ -146,7 +146,7 @@ namespace PresentationLayer.Presenter.Results
             bool fatigue = !(m_br is AM_FootBridge);
 
             IList<string> loadTypes_list = new List<string>();
-            int ULA_num = m_anal.GetLoadList(RESLOAD_TYPE.ULA).Count;
+            int ULA_num = m_anal.GetLoadList(RESLOAD_TYPE.CombinationULA).Count;
             // Each resource string becomes both the displayed entry and the key back to its
             // RESLOAD_TYPE. Hashtable.Add throws on a duplicate key, so two resources resolving to
             // the same text would fail here.
@@ -156,33 +156,33 @@ namespace PresentationLayer.Presenter.Results
                 loadTypes_list.Add(str);
                 hash_loadTypes.Add(str, type);
             };
-            RegisterEnumString("IDS_LoadingCases", RESLOAD_TYPE.CHL);
-            RegisterEnumString("IDS_CombinationsSLS_CHAR", RESLOAD_TYPE.SLS_CHAR);
-            RegisterEnumString("IDS_CombinationsSLS_FREQ", RESLOAD_TYPE.SLS_FREQ);
-            RegisterEnumString("IDS_CombinationsSLS_QP", RESLOAD_TYPE.SLS_QP);
+            RegisterEnumString("IDS_LoadingCases", RESLOAD_TYPE.LoadingCase);
+            RegisterEnumString("IDS_CombinationsSLS_CHAR", RESLOAD_TYPE.CombinationSLS_CHAR);
+            RegisterEnumString("IDS_CombinationsSLS_FREQ", RESLOAD_TYPE.CombinationSLS_FREQ);
+            RegisterEnumString("IDS_CombinationsSLS_QP", RESLOAD_TYPE.CombinationSLS_QP);
             if (fatigue)
             {
-                RegisterEnumString("IDS_CombinationsSLS_FAT", RESLOAD_TYPE.SLS_FAT);
+                RegisterEnumString("IDS_CombinationsSLS_FAT", RESLOAD_TYPE.CombinationSLS_FAT);
             }
-            RegisterEnumString("IDS_CominationsULS", RESLOAD_TYPE.ULS);
+            RegisterEnumString("IDS_CominationsULS", RESLOAD_TYPE.CombinationULS);
             // ULA combinations and envelopes are listed only when the model has at least one ULA
             // load, so empty categories never reach the user.
             if (ULA_num > 0)
             {
-                RegisterEnumString("IDS_CominationsULA", RESLOAD_TYPE.ULA);
+                RegisterEnumString("IDS_CominationsULA", RESLOAD_TYPE.CombinationULA);
             }
 
-            RegisterEnumString("IDS_EnvelopsSLS_CHAR", RESLOAD_TYPE.SLS_CHAR_ENVELOP);
-            RegisterEnumString("IDS_EnvelopsSLS_FREQ", RESLOAD_TYPE.SLS_FREQ_ENVELOP);
-            RegisterEnumString("IDS_EnvelopsSLS_QP", RESLOAD_TYPE.SLS_QP_ENVELOP);
+            RegisterEnumString("IDS_EnvelopsSLS_CHAR", RESLOAD_TYPE.EnvelopSLS_CHAR);
+            RegisterEnumString("IDS_EnvelopsSLS_FREQ", RESLOAD_TYPE.EnvelopSLS_FREQ);
+            RegisterEnumString("IDS_EnvelopsSLS_QP", RESLOAD_TYPE.EnvelopSLS_QP);
             if (fatigue)
             {
-                RegisterEnumString("IDS_EnvelopsSLS_FAT", RESLOAD_TYPE.SLS_FAT_ENVELOP);
+                RegisterEnumString("IDS_EnvelopsSLS_FAT", RESLOAD_TYPE.EnvelopSLS_FAT);
             }
-            RegisterEnumString("IDS_EnvelopsULS", RESLOAD_TYPE.ULS_ENVELOP);
+            RegisterEnumString("IDS_EnvelopsULS", RESLOAD_TYPE.EnvelopULS);
             if (ULA_num > 0)
             {
-                RegisterEnumString("IDS_EnvelopsULA", RESLOAD_TYPE.ULA_ENVELOP);
+                RegisterEnumString("IDS_EnvelopsULA", RESLOAD_TYPE.EnvelopULA);
             }
             // register
             m_view.LoadTypeList = loadTypes_list;
@@ -237,7 +237,7 @@ namespace PresentationLayer.Presenter.Results
                 // The 200 ms pause comes after _BeginThread and before the hint message is queued
                 // and the results are fetched.
                 Thread.Sleep(200);
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FETCHING_RES"), MESSAGE_TYPE.HINT);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FETCHING_RES"), MESSAGE_TYPE.STATUS);
                 m_anal.Load = m_load;
                 m_view.View3D.AnalysisStructure = (IVisitorHost)m_anal;
             }

@@ -66,13 +66,13 @@ namespace PresentationLayer.Presenter.Results
             if (!File.Exists(DirectoriesManager.Instance.DYNROT_FName))
                 return;
 
-            this.ReadXmlWithInvariantCulture(dsD, DirectoriesManager.Instance.DYNDISP_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LC_MASS_LIGHT.ToString());
-            this.ReadXmlWithInvariantCulture(dsA, DirectoriesManager.Instance.DYNACCE_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LC_MASS_LIGHT.ToString());
-            this.ReadXmlWithInvariantCulture(dsR, DirectoriesManager.Instance.DYNROT_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LC_MASS_LIGHT.ToString());
+            this.ReadXmlWithInvariantCulture(dsD, DirectoriesManager.Instance.DYNDISP_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LOW.ToString());
+            this.ReadXmlWithInvariantCulture(dsA, DirectoriesManager.Instance.DYNACCE_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LOW.ToString());
+            this.ReadXmlWithInvariantCulture(dsR, DirectoriesManager.Instance.DYNROT_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LOW.ToString());
 
-            this.ReadXmlWithInvariantCulture(dsDL, DirectoriesManager.Instance.DYNDISP_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LC_MASS_HEAVY.ToString());
-            this.ReadXmlWithInvariantCulture(dsAL, DirectoriesManager.Instance.DYNACCE_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LC_MASS_HEAVY.ToString());
-            this.ReadXmlWithInvariantCulture(dsRL, DirectoriesManager.Instance.DYNROT_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LC_MASS_HEAVY.ToString());
+            this.ReadXmlWithInvariantCulture(dsDL, DirectoriesManager.Instance.DYNDISP_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.HIGH.ToString());
+            this.ReadXmlWithInvariantCulture(dsAL, DirectoriesManager.Instance.DYNACCE_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.HIGH.ToString());
+            this.ReadXmlWithInvariantCulture(dsRL, DirectoriesManager.Instance.DYNROT_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.HIGH.ToString());
 
             // Tables without an L suffix take the LC_MASS_LIGHT data, and the L-suffixed ones take
             // LC_MASS_HEAVY.

@@ -124,7 +124,7 @@ namespace PresentationLayer.Presenter.Results
                 m_view._BeginThread();
                 // Short pause after _BeginThread, before the fetching message is posted.
                 Thread.Sleep(200);
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FETCHING_RES"), MESSAGE_TYPE.NEUTRAL);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FETCHING_RES"), MESSAGE_TYPE.STATUS);
                 m_anal.Mode = m_mode;
                 m_view.View3D.AnalysisStructure = (IVisitorHost)m_anal; 
             }

@@ -32,8 +32,8 @@ namespace PresentationLayer.Presenter.Results
             m_view = view;
             // FVI_EULER is titled as a buckling-type result. The Seismic, Wind and Construction
             // types show frequency; the others show period.
-            m_view.Title = tp == FVI_TYP.FVI_EULER ? res.GetResourceString("TITLE_EULER") : res.GetResourceString("TITLE_EIGEN");
-            m_view.BasicCaption = tp == FVI_TYP.FVI_Seismic ||tp == FVI_TYP.FVI_Wind || tp == FVI_TYP.FVI_Construction ? res.GetResourceString("TITLE_FREQ") : res.GetResourceString("TITLE_PER");
+            m_view.Title = tp == FVI_TYP.EULER ? res.GetResourceString("TITLE_EULER") : res.GetResourceString("TITLE_EIGEN");
+            m_view.BasicCaption = tp == FVI_TYP.SEISMIC ||tp == FVI_TYP.WIND || tp == FVI_TYP.CONSTRUCTION ? res.GetResourceString("TITLE_FREQ") : res.GetResourceString("TITLE_PER");
             m_anal = anal;
             InitViewBindings();
             InitUnits();
@@ -130,12 +130,12 @@ namespace PresentationLayer.Presenter.Results
             double tz = 0;
             double trz = 0;
 
-            int format_time = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.U_FORCE_TIME);
+            int format_time = VELVORIX_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UTIME);
             int format_def = Geometry._Decimals_Percentage_Tolerance;
 
             var eig = m_anal.GetEigenRes().ToList();
 
-            if (m_fvi_typ == FVI_TYP.FVI_EULER && eig.All(item => double.IsNaN(item.EigenValue)))
+            if (m_fvi_typ == FVI_TYP.EULER && eig.All(item => double.IsNaN(item.EigenValue)))
             {
                 MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_EulerCalculationFailed"), MESSAGE_TYPE.ERROR);
                 return;
@@ -145,8 +145,8 @@ namespace PresentationLayer.Presenter.Results
                 DataSetEigen.tblEigenRow Row = t.NewtblEigenRow();
                 Row.id = item.Id.ToString();
                 Row.Mode = item.Eigen_mode.ToString();
-                var T = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.U_FORCE_TIME, item.T);
-                if (m_fvi_typ == FVI_TYP.FVI_EULER)
+                var T = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, item.T);
+                if (m_fvi_typ == FVI_TYP.EULER)
                 {
                     // For Euler, the column holds the eigenvalue (load factor) and no time unit is
                     // applied.
@@ -154,7 +154,7 @@ namespace PresentationLayer.Presenter.Results
                 }
                 else
                 {
-                    if (m_fvi_typ == FVI_TYP.FVI_Seismic || m_fvi_typ == FVI_TYP.FVI_Wind || m_fvi_typ == FVI_TYP.FVI_Construction)
+                    if (m_fvi_typ == FVI_TYP.SEISMIC || m_fvi_typ == FVI_TYP.WIND || m_fvi_typ == FVI_TYP.CONSTRUCTION)
                         Row.T = Math.Round(1 / T, format_time);
                     else
                         Row.T = Math.Round(T, format_time);

@@ -351,37 +351,37 @@ namespace PresentationLayer.Presenter.Results
                 loadTypes = new List<string>();
 
             int
-                lds_count = m_provider.GetLoadDescriptionList(RESLOAD_TYPE.ULS_ACCIDENT).Count;
+                lds_count = m_provider.GetLoadDescriptionList(RESLOAD_TYPE.CombinationULA).Count;
             int
                 eig_count = m_provider.GetEigenResults(false).Count;
-            AddLoadType("IDS_LoadingCases", RESLOAD_TYPE.LDS, loadTypes);
-            AddLoadType("IDS_CombinationsSLS_CHAR", RESLOAD_TYPE.SLS_CHAR, loadTypes);
-            AddLoadType("IDS_CombinationsSLS_FREQ", RESLOAD_TYPE.SLS_FREQ, loadTypes);
-            AddLoadType("IDS_CombinationsSLS_QP", RESLOAD_TYPE.SLS_QP, loadTypes);
+            AddLoadType("IDS_LoadingCases", RESLOAD_TYPE.LoadingCase, loadTypes);
+            AddLoadType("IDS_CombinationsSLS_CHAR", RESLOAD_TYPE.CombinationSLS_CHAR, loadTypes);
+            AddLoadType("IDS_CombinationsSLS_FREQ", RESLOAD_TYPE.CombinationSLS_FREQ, loadTypes);
+            AddLoadType("IDS_CombinationsSLS_QP", RESLOAD_TYPE.CombinationSLS_QP, loadTypes);
             
             if (applies_fatigue)
             {
-                AddLoadType("IDS_CombinationsSLS_FAT", RESLOAD_TYPE.SLS_FATIGUE, loadTypes);
+                AddLoadType("IDS_CombinationsSLS_FAT", RESLOAD_TYPE.CombinationSLS_FAT, loadTypes);
             }
-            AddLoadType("IDS_CominationsULS", RESLOAD_TYPE.ULS, loadTypes);
+            AddLoadType("IDS_CominationsULS", RESLOAD_TYPE.CombinationULS, loadTypes);
             // Accidental combinations and envelopes appear only when there are accidental load
             // descriptions and eigen results.
             if (lds_count > 0 && eig_count > 0)
             {
-                AddLoadType("IDS_CominationsULA", RESLOAD_TYPE.ULS_ACCIDENT, loadTypes);
+                AddLoadType("IDS_CominationsULA", RESLOAD_TYPE.CombinationULA, loadTypes);
             }
-            AddLoadType("IDS_EnvelopsSLS_CHAR", RESLOAD_TYPE.ENV_SLS_CHAR, loadTypes);
-            AddLoadType("IDS_EnvelopsSLS_FREQ", RESLOAD_TYPE.ENV_SLS_FREQ, loadTypes);
-            AddLoadType("IDS_EnvelopsSLS_QP", RESLOAD_TYPE.ENV_SLS_QP, loadTypes);
+            AddLoadType("IDS_EnvelopsSLS_CHAR", RESLOAD_TYPE.EnvelopSLS_CHAR, loadTypes);
+            AddLoadType("IDS_EnvelopsSLS_FREQ", RESLOAD_TYPE.EnvelopSLS_FREQ, loadTypes);
+            AddLoadType("IDS_EnvelopsSLS_QP", RESLOAD_TYPE.EnvelopSLS_QP, loadTypes);
             
             if (applies_fatigue)
             {
-                AddLoadType("IDS_EnvelopsSLS_FAT", RESLOAD_TYPE.ENV_SLS_FATIGUE, loadTypes);
+                AddLoadType("IDS_EnvelopsSLS_FAT", RESLOAD_TYPE.EnvelopSLS_FAT, loadTypes);
             }
-            AddLoadType("IDS_EnvelopsULS", RESLOAD_TYPE.ENV_ULS, loadTypes);
+            AddLoadType("IDS_EnvelopsULS", RESLOAD_TYPE.EnvelopULS, loadTypes);
             if (lds_count > 0 && eig_count > 0)
             {
-                AddLoadType("IDS_EnvelopsULA", RESLOAD_TYPE.ENV_ULS_ACCIDENT, loadTypes);
+                AddLoadType("IDS_EnvelopsULA", RESLOAD_TYPE.EnvelopULA, loadTypes);
             }
             m_view.LoadTypeList = loadTypes;
             // Index 0 always exists, since load cases and the other fixed types are always added.
@@ -456,12 +456,12 @@ namespace PresentationLayer.Presenter.Results
                     resultTypes.Add(m_RM.GetResourceString("IDS_Rx"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_Ry"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_Rz"));
-                    hash_res.Add(resultTypes[0], RESULT_TYPE.DX);
-                    hash_res.Add(resultTypes[1], RESULT_TYPE.DY);
-                    hash_res.Add(resultTypes[2], RESULT_TYPE.DZ);
-                    hash_res.Add(resultTypes[3], RESULT_TYPE.RX);
-                    hash_res.Add(resultTypes[4], RESULT_TYPE.RY);
-                    hash_res.Add(resultTypes[5], RESULT_TYPE.RZ);
+                    hash_res.Add(resultTypes[0], RESULT_TYPE.Dx);
+                    hash_res.Add(resultTypes[1], RESULT_TYPE.Dy);
+                    hash_res.Add(resultTypes[2], RESULT_TYPE.Dz);
+                    hash_res.Add(resultTypes[3], RESULT_TYPE.Rx);
+                    hash_res.Add(resultTypes[4], RESULT_TYPE.Ry);
+                    hash_res.Add(resultTypes[5], RESULT_TYPE.Rz);
                     break;
                 case ResultsType.REAC:
                     resultTypes.Add(m_RM.GetResourceString("IDS_RFx"));
@@ -470,12 +470,12 @@ namespace PresentationLayer.Presenter.Results
                     resultTypes.Add(m_RM.GetResourceString("IDS_RMx"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_RMy"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_RMz"));
-                    hash_res.Add(resultTypes[0], RESULT_TYPE.RFX);
-                    hash_res.Add(resultTypes[1], RESULT_TYPE.RFY);
-                    hash_res.Add(resultTypes[2], RESULT_TYPE.RFZ);
-                    hash_res.Add(resultTypes[3], RESULT_TYPE.RMX);
-                    hash_res.Add(resultTypes[4], RESULT_TYPE.RMY);
-                    hash_res.Add(resultTypes[5], RESULT_TYPE.RMZ);
+                    hash_res.Add(resultTypes[0], RESULT_TYPE.RFx);
+                    hash_res.Add(resultTypes[1], RESULT_TYPE.RFy);
+                    hash_res.Add(resultTypes[2], RESULT_TYPE.RFz);
+                    hash_res.Add(resultTypes[3], RESULT_TYPE.RMx);
+                    hash_res.Add(resultTypes[4], RESULT_TYPE.RMy);
+                    hash_res.Add(resultTypes[5], RESULT_TYPE.RMz);
                     break;
                 case ResultsType.BEAM:
                     resultTypes.Add(m_RM.GetResourceString("IDS_Fx"));
@@ -484,12 +484,12 @@ namespace PresentationLayer.Presenter.Results
                     resultTypes.Add(m_RM.GetResourceString("IDS_Mx"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_My"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_Mz"));
-                    hash_res.Add(resultTypes[0], RESULT_TYPE.FX);
-                    hash_res.Add(resultTypes[1], RESULT_TYPE.FY);
-                    hash_res.Add(resultTypes[2], RESULT_TYPE.FZ);
-                    hash_res.Add(resultTypes[3], RESULT_TYPE.MX);
-                    hash_res.Add(resultTypes[4], RESULT_TYPE.MY);
-                    hash_res.Add(resultTypes[5], RESULT_TYPE.MZ);
+                    hash_res.Add(resultTypes[0], RESULT_TYPE.Fx);
+                    hash_res.Add(resultTypes[1], RESULT_TYPE.Fy);
+                    hash_res.Add(resultTypes[2], RESULT_TYPE.Fz);
+                    hash_res.Add(resultTypes[3], RESULT_TYPE.Mx);
+                    hash_res.Add(resultTypes[4], RESULT_TYPE.My);
+                    hash_res.Add(resultTypes[5], RESULT_TYPE.Mz);
                     break;
                 case ResultsType.SIGMA:
                     resultTypes.Add(m_RM.GetResourceString("IDS_SFx"));
@@ -498,12 +498,12 @@ namespace PresentationLayer.Presenter.Results
                     resultTypes.Add(m_RM.GetResourceString("IDS_SMx"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_SMy"));
                     resultTypes.Add(m_RM.GetResourceString("IDS_SMz"));
-                    hash_res.Add(resultTypes[0], RESULT_TYPE.SFX);
-                    hash_res.Add(resultTypes[1], RESULT_TYPE.SFY);
-                    hash_res.Add(resultTypes[2], RESULT_TYPE.SFZ);
-                    hash_res.Add(resultTypes[3], RESULT_TYPE.SMX);
-                    hash_res.Add(resultTypes[4], RESULT_TYPE.SMY);
-                    hash_res.Add(resultTypes[5], RESULT_TYPE.SMZ);
+                    hash_res.Add(resultTypes[0], RESULT_TYPE.SFx);
+                    hash_res.Add(resultTypes[1], RESULT_TYPE.SFy);
+                    hash_res.Add(resultTypes[2], RESULT_TYPE.SFz);
+                    hash_res.Add(resultTypes[3], RESULT_TYPE.SMx);
+                    hash_res.Add(resultTypes[4], RESULT_TYPE.SMy);
+                    hash_res.Add(resultTypes[5], RESULT_TYPE.SMz);
                     break;
             }
             m_view.ResultList = resultTypes;
@@ -563,12 +563,12 @@ namespace PresentationLayer.Presenter.Results
         
         private bool isReac(RESULT_TYPE m_res)
         {
-            bool ret = m_res == RESULT_TYPE.RFX
-                || m_res == RESULT_TYPE.RFY
-                || m_res == RESULT_TYPE.RFZ
-                || m_res == RESULT_TYPE.RMX
-                || m_res == RESULT_TYPE.RMY
-                || m_res == RESULT_TYPE.RMZ;
+            bool ret = m_res == RESULT_TYPE.RFx
+                || m_res == RESULT_TYPE.RFy
+                || m_res == RESULT_TYPE.RFz
+                || m_res == RESULT_TYPE.RMx
+                || m_res == RESULT_TYPE.RMy
+                || m_res == RESULT_TYPE.RMz;
             return ret;
         }
         #region CreateUnitResults
@@ -599,44 +599,43 @@ namespace PresentationLayer.Presenter.Results
         }
 
         /// <summary>
-        /// Maps the active quantity to the unit used to convert its values. SMZ is the only stress
-        /// quantity converted as STRESSSQ; the other five use STRESS.
+        /// Maps the active quantity to the unit used to convert its values. All six stress
+        /// quantities convert as UPRESSURE, the one stress unit of the units table.
         /// </summary>
         private DERIVATIVE_PHYSICAL_UNITS getResUnit()
         {
             switch (m_res)
             {
-                case RESULT_TYPE.DX:
-                case RESULT_TYPE.DY:
-                case RESULT_TYPE.DZ:
+                case RESULT_TYPE.Dx:
+                case RESULT_TYPE.Dy:
+                case RESULT_TYPE.Dz:
                     return DERIVATIVE_PHYSICAL_UNITS.ULENGTH;
-                case RESULT_TYPE.RX:
-                case RESULT_TYPE.RY:
-                case RESULT_TYPE.RZ:
+                case RESULT_TYPE.Rx:
+                case RESULT_TYPE.Ry:
+                case RESULT_TYPE.Rz:
                     return DERIVATIVE_PHYSICAL_UNITS.UANGLE;
-                case RESULT_TYPE.RFX:
-                case RESULT_TYPE.RFY:
-                case RESULT_TYPE.RFZ:
-                case RESULT_TYPE.FX:
-                case RESULT_TYPE.FY:
-                case RESULT_TYPE.FZ:
+                case RESULT_TYPE.RFx:
+                case RESULT_TYPE.RFy:
+                case RESULT_TYPE.RFz:
+                case RESULT_TYPE.Fx:
+                case RESULT_TYPE.Fy:
+                case RESULT_TYPE.Fz:
                     return DERIVATIVE_PHYSICAL_UNITS.UFORCE;
-                case RESULT_TYPE.RMX:
-                case RESULT_TYPE.RMY:
-                case RESULT_TYPE.RMZ:
-                case RESULT_TYPE.MX:
-                case RESULT_TYPE.MY:
-                case RESULT_TYPE.MZ:
+                case RESULT_TYPE.RMx:
+                case RESULT_TYPE.RMy:
+                case RESULT_TYPE.RMz:
+                case RESULT_TYPE.Mx:
+                case RESULT_TYPE.My:
+                case RESULT_TYPE.Mz:
                     return DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
-                case RESULT_TYPE.SFX:
-                case RESULT_TYPE.SFY:
-                case RESULT_TYPE.SFZ:
-                case RESULT_TYPE.SMX:
-                case RESULT_TYPE.SMY:
-                    // SMZ is left out of this group on purpose; it has its own unit below.
+                case RESULT_TYPE.SFx:
+                case RESULT_TYPE.SFy:
+                case RESULT_TYPE.SFz:
+                case RESULT_TYPE.SMx:
+                case RESULT_TYPE.SMy:
                     return DERIVATIVE_PHYSICAL_UNITS.UPRESSURE;
-                case RESULT_TYPE.SMZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.STRESSSQ;
+                case RESULT_TYPE.SMz:
+                    return DERIVATIVE_PHYSICAL_UNITS.UPRESSURE;
                 default:
                     return DERIVATIVE_PHYSICAL_UNITS.UNDEFINED;
             }
@@ -714,12 +713,12 @@ namespace PresentationLayer.Presenter.Results
 
         private bool isStress(RESULT_TYPE m_res)
         {
-            bool ret = m_res == RESULT_TYPE.SFX
-                        || m_res == RESULT_TYPE.SFY
-                        || m_res == RESULT_TYPE.SFZ
-                        || m_res == RESULT_TYPE.SMX
-                        || m_res == RESULT_TYPE.SMY
-                        || m_res == RESULT_TYPE.SMZ;
+            bool ret = m_res == RESULT_TYPE.SFx
+                        || m_res == RESULT_TYPE.SFy
+                        || m_res == RESULT_TYPE.SFz
+                        || m_res == RESULT_TYPE.SMx
+                        || m_res == RESULT_TYPE.SMy
+                        || m_res == RESULT_TYPE.SMz;
             return ret;
         }
 
@@ -811,33 +810,33 @@ namespace PresentationLayer.Presenter.Results
         {
             switch (m_res)
             {
-                case RESULT_TYPE.DX:
-                case RESULT_TYPE.DY:
-                case RESULT_TYPE.DZ:
-                case RESULT_TYPE.RX:
-                case RESULT_TYPE.RY:
-                case RESULT_TYPE.RZ:
+                case RESULT_TYPE.Dx:
+                case RESULT_TYPE.Dy:
+                case RESULT_TYPE.Dz:
+                case RESULT_TYPE.Rx:
+                case RESULT_TYPE.Ry:
+                case RESULT_TYPE.Rz:
                     return ResultsType.NODE;
-                case RESULT_TYPE.RFX:
-                case RESULT_TYPE.RFY:
-                case RESULT_TYPE.RFZ:
-                case RESULT_TYPE.RMX:
-                case RESULT_TYPE.RMY:
-                case RESULT_TYPE.RMZ:
+                case RESULT_TYPE.RFx:
+                case RESULT_TYPE.RFy:
+                case RESULT_TYPE.RFz:
+                case RESULT_TYPE.RMx:
+                case RESULT_TYPE.RMy:
+                case RESULT_TYPE.RMz:
                     return ResultsType.REAC;
-                case RESULT_TYPE.FX:
-                case RESULT_TYPE.FY:
-                case RESULT_TYPE.FZ:
-                case RESULT_TYPE.MX:
-                case RESULT_TYPE.MY:
-                case RESULT_TYPE.MZ:
+                case RESULT_TYPE.Fx:
+                case RESULT_TYPE.Fy:
+                case RESULT_TYPE.Fz:
+                case RESULT_TYPE.Mx:
+                case RESULT_TYPE.My:
+                case RESULT_TYPE.Mz:
                     return ResultsType.BEAM;
-                case RESULT_TYPE.SFX:
-                case RESULT_TYPE.SFY:
-                case RESULT_TYPE.SFZ:
-                case RESULT_TYPE.SMX:
-                case RESULT_TYPE.SMY:
-                case RESULT_TYPE.SMZ:
+                case RESULT_TYPE.SFx:
+                case RESULT_TYPE.SFy:
+                case RESULT_TYPE.SFz:
+                case RESULT_TYPE.SMx:
+                case RESULT_TYPE.SMy:
+                case RESULT_TYPE.SMz:
                     return ResultsType.SIGMA;
                 default:
                     return ResultsType.REAC;

@@ -27,7 +27,7 @@ namespace PresentationLayer.Presenter.Results
             m_oper = oper;
             InitResStrings();
             m_view = view;
-            resources = new Resourcer(RESOURCE_TYPE.USER_INTERFACE, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            resources = new Resourcer(RESOURCE_TYPE.UI_NON_LOCALIZABLE, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
             InitViewBindings();
         }
         /// <summary>
@@ -205,7 +205,7 @@ namespace PresentationLayer.Presenter.Results
                             {
                                 var OK = Obj.Ok[j];
                                 string msg = pass;
-                                if (OK != TOUGH_STRCT_RES.OKAY)
+                                if (OK != TOUGH_STRCT_RES.OK)
                                 {
                                     msg = fail;
                                 }

@@ -40,7 +40,7 @@ namespace PresentationLayer.Presenter.Utils
         private void ShowRes(String name)
         {
             // Labels are loaded again on each selection in the thread's current UI culture.
-            Resourcer Res = new Resourcer(RESOURCE_TYPE.RES_UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer Res = new Resourcer(RESOURCE_TYPE.UI_NON_LOCALIZABLE, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             String procedure  = Res.GetResourceString("UI_TDB_TRAIN_TYPE");
             String st_HSLM    = Res.GetResourceString("UI_TDB_HSLM");

@@ -308,7 +308,7 @@ namespace PresentationLayer.Presenter.Workspace
             foreach (ModelComponent modelcmp in list)
             {
                 // Reports each element to the message broadcaster as it is added to the table.
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.Processing);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.STATUS);
                 String strKey = modelcmp.Name;
 
                 tree.Rows.Add(new Object[]
@@ -326,7 +326,7 @@ namespace PresentationLayer.Presenter.Workspace
             list.Sort(comparer);
             foreach (ModelComponent modelcmp in list)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.Processing);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.STATUS);
                 String strKey = modelcmp.Name;
 
                 tree.Rows.Add(new Object[]
@@ -349,7 +349,7 @@ namespace PresentationLayer.Presenter.Workspace
             
             foreach (ModelComponent modelcmp in list1)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.Processing);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.STATUS);
                 String strKey = modelcmp.Name;
 
                 if (modelcmp is CompositeCrossBeam)
@@ -375,7 +375,7 @@ namespace PresentationLayer.Presenter.Workspace
             list = (List<ModelComponent>)filter.GetListOf(typeof(Hanger));
             foreach (ModelComponent modelcmp in list)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.Processing);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.STATUS);
                 String strKey = modelcmp.Name;
 
                 tree.Rows.Add(new Object[]
@@ -391,7 +391,7 @@ namespace PresentationLayer.Presenter.Workspace
             list = (List<ModelComponent>)filter.GetListOf(typeof(Brace));
             foreach (ModelComponent modelcmp in list)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.Processing);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.STATUS);
                 String strKey = modelcmp.Name;
 
                 tree.Rows.Add(new Object[]
@@ -408,7 +408,7 @@ namespace PresentationLayer.Presenter.Workspace
             list1 = (List<ModelComponent>)filter.GetListOf(typeof(Slab));
             foreach (ModelComponent modelcmp in list1)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.Processing);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.STATUS);
                 String strKey = modelcmp.Name;
                 // A CompositeSlab stays under the deck category but gets its own element type.
                 if (modelcmp is CompositeSlab)
@@ -436,7 +436,7 @@ namespace PresentationLayer.Presenter.Workspace
 
             foreach (ModelComponent modelcmp in list)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.Processing);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_PROCESSING") + modelcmp.Name, MESSAGE_TYPE.STATUS);
                 String strKey = modelcmp.Name;
 
                 tree.Rows.Add(new Object[]

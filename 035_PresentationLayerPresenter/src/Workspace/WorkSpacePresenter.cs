@@ -246,7 +246,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void m_space_BPFoot_Wizard_Requested(object sender, EventArgs e)
         {
             if (superman.Allow_foot)
-                superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.FootBridge);
+                superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.Foot);
             else
                 CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.ERROR);
         }
@@ -254,7 +254,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void m_space_BPRoute_Wizard_Requested(object sender, EventArgs e)
         {
             if(superman.Allow_route)
-                superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.RoadBridge);
+                superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.Road);
             else
                 CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.ERROR);
         }
@@ -262,7 +262,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void m_space_BP_Wizard_Requested(object sender, EventArgs e)
         {
             if(superman.Allow_rail)
-                superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.RailBridge);
+                superman.RequestBPoutreWizard(TP_Common.Enums.AppTypes.BridgeType.Rail);
             else
                 CalveVia.MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FEATURE_NOT_SUPPORTED"), CalveVia.MESSAGE_TYPE.ERROR);
         }
@@ -608,7 +608,7 @@ namespace PresentationLayer.Presenter.Workspace
             // message is still sent.
             if ( m_type == MESSAGE_TYPE.ERROR ||
             m_type == MESSAGE_TYPE.WARNING ||
-            m_type == MESSAGE_TYPE.MESSAGE_TASK)
+            m_type == MESSAGE_TYPE.STATUS)
             {
                 m_space.UpdateMessageBoard = true;
             }
@@ -688,7 +688,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void AddView(bool forceUnthreaded)
         {
             if (!forceUnthreaded)
-                superman._BeginLoud(LOUD_CHECK.LC_BRIDGE_MODEL);
+                superman._BeginLoud(LOUD_CHECK.NONE);
             PassiveView.Workplane.IMainVco view = superman.RequireModelView();            
             m_space.AddView(view);
             if (!forceUnthreaded)
@@ -751,7 +751,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void OpenDocument(string filename)
         {
             m_space.ClearMsgs();
-            superman._BeginLoud(LOUD_CHECK.LC_JOB_LOAD);
+            superman._BeginLoud(LOUD_CHECK.NONE);
             superman.OpenDocument(filename);
             superman._EndLoud();
             SetupTitle();
@@ -797,7 +797,7 @@ namespace PresentationLayer.Presenter.Workspace
 
         private void RequestEigenRes()
         {
-            superman.RequestEigenRes(BowstringStaticAnalysis.Static_Analysis.FVI_TYP.FVT_EIGEN);
+            superman.RequestEigenRes(BowstringStaticAnalysis.Static_Analysis.FVI_TYP.NORMAL);
         }
 
        

@@ -11,5 +11,8 @@ namespace BowstringStaticAnalysis.Static_Analysis
     DHIGH = 3,
     DLOW = 4,
     NORMAL_EULER = 5,
+    SEISMIC = 6,
+    WIND = 7,
+    CONSTRUCTION = 8,
   }
 }
