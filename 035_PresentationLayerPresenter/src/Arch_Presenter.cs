@@ -165,8 +165,8 @@ namespace PresentationLayer.Presenter{
             // and uses the first arch section and first steel material. Nothing is added when
             // there is no arch section.
             int i = m_elem.SectionRegions.NumberOfChildren;
-            System.Collections.Generic.IList<string> arch_sections= m_sectionInfoProvider.GetArchSections();
-            System.Collections.Generic.IList<string> materials = m_materialInfoProvider.GetMaterialsSteel();
+            System.Collections.Generic.IList<string> arch_sections= new List<string>(m_sectionInfoProvider.GetArchSections());
+            System.Collections.Generic.IList<string> materials = new List<string>(m_materialInfoProvider.GetMaterialsSteel());
             if (arch_sections.Count > 0){
             m_elem.SectionRegions.Add(new SectionRegion("reg" + (i + 1), new Vector(0, 0, 0), 0, arch_sections[0]
                 , materials[0],m_elem.Mediator));
@@ -243,7 +243,7 @@ namespace PresentationLayer.Presenter{
         private bool RequestEndConstraintChange(BasicEnums.CONSTRAINT_TYPE type)
         {
             i_am_responsible = true;
-            m_elem.SetConstraintOnEndNode(Constraint.GenerateConstraint(type));
+            m_elem.SetConstraintOnEndNode(CCES_BasicStructuralElements.Constraint.GenerateConstraint(type));
             
             i_am_responsible = false;
             return true;
@@ -251,7 +251,7 @@ namespace PresentationLayer.Presenter{
         private bool RequestStartConstraintChange(BasicEnums.CONSTRAINT_TYPE type)
         {
             i_am_responsible = true;
-            m_elem.SetConstraintOnStartNode(Constraint.GenerateConstraint(type));
+            m_elem.SetConstraintOnStartNode(CCES_BasicStructuralElements.Constraint.GenerateConstraint(type));
            
             i_am_responsible = false;
             return true;

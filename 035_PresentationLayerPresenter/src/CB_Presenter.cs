@@ -144,7 +144,7 @@ namespace PresentationLayer.Presenter
             // set. Y and Z are always written as zero.
             double x = VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, args.Val);
             int index = args.Index;
-            (m_elem.TemporarySupports[index] as TemporarySupport).Position = new FenreRia.Vector(x, 0, 0);
+            (m_elem.TemporarySupports[index] as TemporarySupport).Position = new global::FenreRia.Vector(x, 0, 0);
             // The position setter is not relied on to notify. The owner is told explicitly, then
             // the form is refreshed by hand, because NotifyModified ignores changes while
             // i_am_responsible is set.

@@ -771,7 +771,7 @@ namespace PresentationLayer.Presenter
         {
             // CompareDouble uses the LENGTH tolerance, so a tiny nonzero value also counts as zero
             // and yields 0.0.
-            if (FenreRia.CompareDouble(philValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != 0)
+            if (CalveVia.FenreRia.CompareDouble(philValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != 0)
             {
                 double area = DatabaseFacade.Instance.GetReinforcementArea(diam);
                 return area / philValue;

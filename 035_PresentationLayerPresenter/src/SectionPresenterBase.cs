@@ -22,6 +22,15 @@ namespace PresentationLayer.Presenter
         // Clone
         private SectionTypeBase m_InitSect;
 
+        protected SectionPresenterBase(ISectionVco inView, SectionTypeBase inData)
+        {
+            m_view = inView;
+            m_sect = inData;
+            m_InitSect = (SectionTypeBase)inData.Clone();
+            InitUnits();
+            InitializeBindings();
+        }
+
         #region Section Methods
 
         protected abstract void ShowModel();

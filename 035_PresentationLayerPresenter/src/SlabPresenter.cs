@@ -294,7 +294,7 @@ namespace PresentationLayer.Presenter
             for (int i = 0; i < m_elem._area.Count; i++)
             {
                // Point IDs start at 1, so the third outline point gets ID 3.
-               table.AddRow(m_elem._area[i].X, m_elem._area[i].Y, m_elem._area[i].Z, i + 1);
+               table.AddRow(new object[] { m_elem._area[i].X, m_elem._area[i].Y, m_elem._area[i].Z, i + 1 });
             }
 
          SurfaceDataSet.XYZdataDataTable  m_dataTable = new SurfaceDataSet.XYZdataDataTable();

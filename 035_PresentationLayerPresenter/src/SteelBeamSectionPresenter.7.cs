@@ -98,7 +98,7 @@ namespace PresentationLayer.Presenter
             IProfile_S_IRolledWith2Bars_Vco vco = myView.ActiveView as IProfile_S_IRolledWith2Bars_Vco;
 
             string name = vco.SName;
-            SteelProfileCatalog catalog = vco.Catalog;
+            string catalog = vco.Catalog;
 
             SteelProfileI2BarRolled sp = SteelProfileFactory.Create(STYPE.IROLLED2BARS, name, catalog) as SteelProfileI2BarRolled;
 
@@ -128,7 +128,7 @@ namespace PresentationLayer.Presenter
             else
             {
                 string name = snames[0];
-                SteelProfileCatalog catalog = vco.Catalog;
+                string catalog = vco.Catalog;
 
                 SteelProfileI2BarRolled sp = SteelProfileFactory.Create(STYPE.IROLLED2BARS, name, catalog) as SteelProfileI2BarRolled;
 

@@ -2,10 +2,10 @@ using System;
 
 namespace PassiveView.StructuralForms
 {
-    public class _SectionRegion
+    public struct _SectionRegion
     {
-        public double X { get; set; }
-        public string Section { get; set; }
-        public string Material { get; set; }
+        public double X;
+        public string Section;
+        public string Material;
     }
 }

@@ -154,12 +154,12 @@ namespace PresentationLayer.Presenter.Results
 
         private void M_view_ReqModesLow(object sender, EventArgs e)
         {
-            m_operator.RequestEigenRes(Static_Analysis.FVI_TYP.ModesLow);
+            m_operator.RequestEigenRes(BowstringStaticAnalysis.Static_Analysis.FVI_TYP.DLOW);
         }
 
         private void M_view_ReqModesHigh(object sender, EventArgs e)
         {
-            m_operator.RequestEigenRes(Static_Analysis.FVI_TYP.ModesHigh);
+            m_operator.RequestEigenRes(BowstringStaticAnalysis.Static_Analysis.FVI_TYP.DHIGH);
         }
 
         /// <summary>

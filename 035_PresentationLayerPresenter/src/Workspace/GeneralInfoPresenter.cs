@@ -37,7 +37,7 @@ namespace PresentationLayer.Presenter.Workspace
             m_view.Disposed += new EventHandler(m_view_Disposed);
             m_view.Date_Changed += new EventHandler(m_view_Date_Changed);
             m_view.EngineeringName_Changed += new EventHandler(m_view_EngineeringName_Changed);
-            (m_view as IModelVco).Loaded += new EventHandler(m_view_Loaded);
+            (m_view as PassiveView.IModelVco).Loaded += new EventHandler(m_view_Loaded);
             m_view.ProjectDescription_Changed += new EventHandler(m_view_ProjectDescription_Changed);
             m_view.ProjectName_Changed += new EventHandler(m_view_ProjectName_Changed);
             m_view.Location_Changed += new EventHandler(M_view_Location_Changed);

@@ -2,7 +2,7 @@ using System;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface ICompositeSlabSectionVco
+    public interface ICompositeSlabSectionVco : ISectionVco
     {
         double As1 { get; set; }
         string As1_grade { get; set; }

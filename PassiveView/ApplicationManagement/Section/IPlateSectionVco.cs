@@ -2,7 +2,7 @@ using System;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IPlateSectionVco
+    public interface IPlateSectionVco : ISectionVco
     {
         double Thickness { get; set; }
         event System.EventHandler Thickness_Changed;

@@ -4,7 +4,7 @@ using PassiveView.Sections;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface ISteelBeamSectionVco
+    public interface ISteelBeamSectionVco : ISectionVco
     {
         void Disab();
         void SetModelVco(CalveVia.STYPE t);
