@@ -89,7 +89,7 @@ namespace CS_Exports
             if (checker.PerformErrorChecks() == RUN_CHECK_STATE.Errors)
                 return false;
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.INFORMATION);
             if (!handler.ExportToInstant(LC_RUN_TYPE.STEEL, LC_MASS_TYPE.NORMAL, true))
                 return false;
 
@@ -101,27 +101,27 @@ namespace CS_Exports
             // only once the handler has exported.
             if (handler.NodesCount > AnalysisAdapter.MaxNodes)
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXNODES_EXCEEDED"), CalveVia.MESSAGE_TYPE.MT_ERROR);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXNODES_EXCEEDED"), CalveVia.MESSAGE_TYPE.ERROR);
                 return false;
             }
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.INFORMATION);
             var arg = RunAnalysisFacade.PrepareAnasisExport(m_Rm, DirectoriesManager.Instance.T3LDir);
             if (!(RunAnalysisFacade.RunInstant(arg, handler.ReadVign(), m_Rm, false, DirectoriesManager.Instance.T3LDir)))
                 return false;
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
             // Nutne pouze pro beton
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"),CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"),CalveVia.MESSAGE_TYPE.INFORMATION);
             handler.SetMEQ(fET);
             if (!handler.ExportToInstant(LC_RUN_TYPE.SHORT, LC_MASS_TYPE.NORMAL, true))
                 return false;
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.INFORMATION);
             arg = RunAnalysisFacade.PrepareAnasisExport(m_Rm, DirectoriesManager.Instance.T3LDir);
             if (!(RunAnalysisFacade.RunInstant(arg, handler.ReadVign(), m_Rm, true, DirectoriesManager.Instance.T3LDir)))
                 return false;
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
             Directory.CreateDirectory(DirectoriesManager.Instance.AJFDir + "//testing");
             // The empty using block creates or truncates noGloads.txt before the convoy runs.
@@ -140,13 +140,13 @@ namespace CS_Exports
                 SimpleConvoyLoadingCase clc = LCgroup.First();
                 // Only the " (0.25 L)" suffix is stripped from the group's first case name for the
                 // log message.
-                MessageBroadcaster.AddMessage(clc.Name.Replace(" (0.25 L)", ""), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+                MessageBroadcaster.AddMessage(clc.Name.Replace(" (0.25 L)", ""), CalveVia.MESSAGE_TYPE.INFORMATION);
                 int beamMin = handler.RunConvoyLC_Euler(clc, LCgroup.Select(g => g.Name).ToList());
                 // A convoy whose minimum beam index exceeds MaxBL aborts the whole run with an
                 // error message.
                 if (beamMin > AnalysisAdapter.MaxBL)
                 {
-                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXBL_EXCEEDED"), CalveVia.MESSAGE_TYPE.MT_ERROR);
+                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXBL_EXCEEDED"), CalveVia.MESSAGE_TYPE.ERROR);
                     return false;
                 }
 
@@ -157,24 +157,24 @@ namespace CS_Exports
             }
 
             //Profile
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"),CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"),CalveVia.MESSAGE_TYPE.INFORMATION);
             handler.SetMEQ(fEL);
             if (!handler.ExportToInstant(LC_RUN_TYPE.LONG, LC_MASS_TYPE.NORMAL, true))
                 return false;
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.INFORMATION);
             arg = RunAnalysisFacade.PrepareAnasisExport(m_Rm, DirectoriesManager.Instance.T3LDir);
             if (!(RunAnalysisFacade.RunInstant(arg, handler.ReadVign(), m_Rm, true, DirectoriesManager.Instance.T3LDir)))
                 return false;
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
-            var resReader = new ResultsReader(m_Rm, FVI_TYP.TYP_ULS);
+            var resReader = new ResultsReader(m_Rm, FVI_TYP.NORMAL);
 
             var comNamesULS = resReader.GetLoadingCaseNames();
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_ULS"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
-            RunAnalysisFacade.RunCombinations(br.CombinationsULS.GetChildren().Select(c => (BrCombination)c).ToList(), comNamesULS, COMB_TYPE.COMB_ULS, handler.NodesCount);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_ULS"), CalveVia.MESSAGE_TYPE.INFORMATION);
+            RunAnalysisFacade.RunCombinations(br.CombinationsULS.GetChildren().Select(c => (BrCombination)c).ToList(), comNamesULS, COMB_TYPE.ULS, handler.NodesCount);
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
             return true;
         }
 
@@ -211,7 +211,7 @@ namespace CS_Exports
             if (checker.PerformErrorChecks() == RUN_CHECK_STATE.Errors)
                 return false;
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.INFORMATION);
             // The final flag is false here and true in the Euler variant. That flag is the only
             // difference between the two export calls.
             if (!handler.ExportToInstant(LC_RUN_TYPE.STEEL, LC_MASS_TYPE.NORMAL, false))
@@ -221,17 +221,17 @@ namespace CS_Exports
 
             if (handler.NodesCount > AnalysisAdapter.MaxNodes)
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXNODES_EXCEEDED"), CalveVia.MESSAGE_TYPE.MT_ERROR);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXNODES_EXCEEDED"), CalveVia.MESSAGE_TYPE.ERROR);
                 return false;
             }
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.INFORMATION);
             var arg = RunAnalysisFacade.PrepareAnasisExport(m_Rm, null);
             if (!(RunAnalysisFacade.RunInstant(arg, handler.ReadVign(), m_Rm, false, null)))
                 return false;
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
-            var resReader = new ResultsReader(m_Rm, FVI_TYP.TYP_ULS);
+            var resReader = new ResultsReader(m_Rm, FVI_TYP.NORMAL);
 
             var confirmIDs = new List<int>();
             var hangerIDs = new List<int>();
@@ -255,16 +255,16 @@ namespace CS_Exports
                 (br.Composition_data as CommonComposition_Data).LoadData.HangersPrestress);
 
             // Nutne pouze pro beton
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.INFORMATION);
             handler.SetMEQ(fET);
             if (!handler.ExportToInstant(LC_RUN_TYPE.SHORT, LC_MASS_TYPE.NORMAL, false))
                 return false;
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.INFORMATION);
             arg = RunAnalysisFacade.PrepareAnasisExport(m_Rm, null);
             if (!(RunAnalysisFacade.RunInstant(arg, handler.ReadVign(), m_Rm, true, null)))
                 return false;
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
             Directory.CreateDirectory(DirectoriesManager.Instance.AJFDir + "//testing");
             using (var wtr = new StreamWriter(DirectoriesManager.Instance.AJFDir + "//testing//noGloads.txt"))
@@ -275,11 +275,11 @@ namespace CS_Exports
             foreach (var convoyLCbase in (doc.Construction as Construction).ActiveBridge.LoadingCases.GetChildren().Where(lc => !(lc is LinearLoadingCase)))
             {
                 var clc = (BowStringApp.Struct.Loadings.SimpleConvoyLoadingCase)convoyLCbase;
-                MessageBroadcaster.AddMessage(clc.Name, CalveVia.MESSAGE_TYPE.MT_DEBUG);
+                MessageBroadcaster.AddMessage(clc.Name, CalveVia.MESSAGE_TYPE.INFORMATION);
                 int beamMin = handler.RunConvoyLC(clc);
                 if (beamMin > AnalysisAdapter.MaxBL)
                 {
-                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXBL_EXCEEDED"), CalveVia.MESSAGE_TYPE.MT_ERROR);
+                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MAXBL_EXCEEDED"), CalveVia.MESSAGE_TYPE.ERROR);
                     return false;
                 }
 
@@ -288,16 +288,16 @@ namespace CS_Exports
             }
 
             //Profile
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.INFORMATION);
             handler.SetMEQ(fEL);
             if (!handler.ExportToInstant(LC_RUN_TYPE.LONG, LC_MASS_TYPE.NORMAL, false))
                 return false;
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), CalveVia.MESSAGE_TYPE.INFORMATION);
             arg = RunAnalysisFacade.PrepareAnasisExport(m_Rm, null);
             if (!(RunAnalysisFacade.RunInstant(arg, handler.ReadVign(), m_Rm, true, null)))
                 return false;
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
             // Linear loading cases are counted by kind: PERM0, PERM and everything else as
             // characteristic. Convoy cases are counted separately. _addStresses uses these counts
@@ -313,9 +313,9 @@ namespace CS_Exports
                     convoyTypes++;
                 else
                 {
-                    if (l.M_kind == LOAD_KIND_M.KIND_PERM0)
+                    if (l.M_kind == LOAD_KIND_M.Steel)
                         perm0_lc++;
-                    else if(l.M_kind == LOAD_KIND_M.KIND_PERM)
+                    else if(l.M_kind == LOAD_KIND_M.LongTerm)
                         perm1_lc++;
                     else
                         char_lc++;
@@ -359,7 +359,7 @@ namespace CS_Exports
                 // and in later ones.
                 if (numModes == -1 || !ok)
                 {
-                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MODES_ERROR"), CalveVia.MESSAGE_TYPE.MT_ERROR);
+                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MODES_ERROR"), CalveVia.MESSAGE_TYPE.ERROR);
                     (doc.Construction as Construction).QuakeInfo.UseQuake = false;
                     useQuake = false;
                 }
@@ -373,16 +373,16 @@ namespace CS_Exports
             }
 
             
-            var slsRareCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.COMB_SLS_RARE);
+            var slsRareCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.SLS_CARA);
             int rareCount = slsRareCombins.Count();
 
-            var slsFreqCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.COMB_SLS_FREQUENT);
+            var slsFreqCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.SLS_FREQ);
             int freqCount = slsFreqCombins.Count();
 
-            var slsQPCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.COMB_SLS_QUASIPERMANENT);
+            var slsQPCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.SLS_QP);
             int qpCount = slsQPCombins.Count();
 
-            var slsFatCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.COMB_FATIGUE);
+            var slsFatCombins = RunAnalysisFacade._getSLSCombins(br, COMB_TYPE.SLS_FAT);
             int fatCount = slsFatCombins.Count();
 
             // These counts come from the bridge's combination collections, while the SLS group
@@ -393,38 +393,38 @@ namespace CS_Exports
 
             // A fresh reader is created so that the case names include everything added by the
             // long-term run, the stresses and any seismic step.
-            resReader = new ResultsReader(m_Rm, FVI_TYP.TYP_ULS);
+            resReader = new ResultsReader(m_Rm, FVI_TYP.NORMAL);
             var comNamesULS = resReader.GetLoadingCaseNames();
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_SLS"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_SLS"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
             // Each SLS group is combined only when it has entries. The rare group is written under
             // the characteristic SLS type.
             if (rareCount > 0)
-                RunAnalysisFacade.RunCombinations(slsRareCombins, comNamesULS, COMB_TYPE.COMB_SLS_CHAR, handler.NodesCount);
+                RunAnalysisFacade.RunCombinations(slsRareCombins, comNamesULS, COMB_TYPE.SLS_CARA, handler.NodesCount);
             
             if (freqCount > 0)
-                RunAnalysisFacade.RunCombinations(slsFreqCombins, comNamesULS, COMB_TYPE.COMB_SLS_FREQUENT, handler.NodesCount);
+                RunAnalysisFacade.RunCombinations(slsFreqCombins, comNamesULS, COMB_TYPE.SLS_FREQ, handler.NodesCount);
             
             if (qpCount > 0)
-                RunAnalysisFacade.RunCombinations(slsQPCombins, comNamesULS, COMB_TYPE.COMB_SLS_QUASIPERMANENT, handler.NodesCount);
+                RunAnalysisFacade.RunCombinations(slsQPCombins, comNamesULS, COMB_TYPE.SLS_QP, handler.NodesCount);
 
             if (fatCount > 0)
-                RunAnalysisFacade.RunCombinations(slsFatCombins, comNamesULS, COMB_TYPE.COMB_FATIGUE, handler.NodesCount);
+                RunAnalysisFacade.RunCombinations(slsFatCombins, comNamesULS, COMB_TYPE.SLS_FAT, handler.NodesCount);
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_ULS"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
-            RunAnalysisFacade.RunCombinations(br.CombinationsULS.GetChildren().Select(c => (BrCombination)c).ToList(), comNamesULS, COMB_TYPE.COMB_ULS, handler.NodesCount);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_ULS"), CalveVia.MESSAGE_TYPE.INFORMATION);
+            RunAnalysisFacade.RunCombinations(br.CombinationsULS.GetChildren().Select(c => (BrCombination)c).ToList(), comNamesULS, COMB_TYPE.ULS, handler.NodesCount);
 
             if(useQuake)
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_ULA"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
-                RunAnalysisFacade.RunCombinations(br.CombinationsULA.GetChildren().Select(c => (BrCombination)c).ToList(), comNamesULS, COMB_TYPE.COMB_ULA, handler.NodesCount);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_COMB_ULA"), CalveVia.MESSAGE_TYPE.INFORMATION);
+                RunAnalysisFacade.RunCombinations(br.CombinationsULA.GetChildren().Select(c => (BrCombination)c).ToList(), comNamesULS, COMB_TYPE.ULA, handler.NodesCount);
             }
 
             // SLS envelopes run only when the SLS collection has children, and each kind also
             // needs its own group count to be non-zero.
             if(slsCount > 0)
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_ENVS_SLS"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_ENVS_SLS"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
                 if (rareCount > 0)
                 {
@@ -453,7 +453,7 @@ namespace CS_Exports
 
             if (ulsCount > 0)
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_ENVS_ULS"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_ENVS_ULS"), CalveVia.MESSAGE_TYPE.INFORMATION);
                 RunAnalysisFacade.RunEnvelops(handler.NodesCount, handler.SupportsCount, handler.BeamsCount, 5,
                     CalveVia.Resourcer.GetRESXEncodedName("NAME_ENV_ULS", 0));
             }
@@ -461,7 +461,7 @@ namespace CS_Exports
             // one ULA combination.
             if (useQuake && ulaCount > 0)
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_ENVS_ULA"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("NAME_ENVS_ULA"), CalveVia.MESSAGE_TYPE.INFORMATION);
                 RunAnalysisFacade.RunEnvelops(handler.NodesCount, handler.SupportsCount, handler.BeamsCount, 6,
                     CalveVia.Resourcer.GetRESXEncodedName("NAME_ENV_ULA", 0));
             }
@@ -474,7 +474,7 @@ namespace CS_Exports
             }
             else
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.MT_DEBUG);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), CalveVia.MESSAGE_TYPE.INFORMATION);
                 return true;
             }
         }
@@ -553,7 +553,7 @@ namespace CS_Exports
                 fET = fE / fEcm;
             float fEL = 3.0f * fET;
 
-            var reader = new AnalysisManagementKernel.ResultsAdapter(bridge.Mediator.ResourcesAccess, FVI_TYP.TYP_MNPB);
+            var reader = new AnalysisManagementKernel.ResultsAdapter(bridge.Mediator.ResourcesAccess, FVI_TYP.NORMAL);
             var resReader = reader.ResReader;
             int crossCount = bridge.CrossBeams.NumberOfChildren;
             for (int k = 0; k < crossCount; k++)
@@ -588,7 +588,7 @@ namespace CS_Exports
                     
                     // The section code depends on the profile type and on whether the cross beam
                     // is composite. Rolled sections use 21 or 23 and welded sections use 22 or 24.
-                    if (dirData.Cb_data.Cb_kind == BP_CB_KIND.BP_COMPOSITE)
+                    if (dirData.Cb_data.Cb_kind == BP_CB_KIND.Composite)
                         ISEC = 23;
                     else
                         ISEC = 21; 
@@ -603,7 +603,7 @@ namespace CS_Exports
                     TW = (float)sp.Tw;
                     H = (float)sp.H;
 
-                    if (dirData.Cb_data.Cb_kind == BP_CB_KIND.BP_COMPOSITE)
+                    if (dirData.Cb_data.Cb_kind == BP_CB_KIND.Composite)
                         ISEC = 24;
                     else
                         ISEC = 22;

@@ -12,7 +12,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_HANGER_TYPE { VERTICAL, RADIAL, FAN, TRUSS, NETWORK }
 
-	public enum BP_CB_KIND { Steel, Composite, Filler, NONE };
+	public enum BP_CB_KIND { Steel, Composite, Filler, NONE, CAISSON };
 
 	public enum TERRAIN_CATEGORY { O, I, II, III, IV }
 
@@ -27,11 +27,11 @@ namespace BowStringApp.Struct
 	/// </summary>
 	public enum BP_BHINGE_TYPE { BH_0, BH_12, BH_23 }
 
-	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE }
+	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE, CONTINU, CONTINU_RAID, SURTANT, SOUS_TABLIER, KINGPOST }
 
-	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE }
+	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE, TYPE_1, TYPE_2, PRATT }
 
-	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE }
+	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE, RECTANGULAR, PERPENDICULAR, ENFOURCHEE, DOUBLE_PERPENDICULAR, MINERVE }
 
 	/// <summary>
 	/// OK must stay first, so the default value of this enum means no error; each other member
@@ -92,13 +92,13 @@ namespace BowStringApp.Struct
 	/// <summary>
 	/// Traffic direction: left-hand side, right-hand side or both.
 	/// </summary>
-	public enum BP_LOAD_TRAFFIC_DIR { LHS, RHS, BOTH }
+	public enum BP_LOAD_TRAFFIC_DIR { LHS, RHS, BOTH, PARALLEL, OPPOSITE }
 
 	public enum BP_LOAD_BRCLASS_ENUM { CLASS_1, CLASS_2, CLASS_3 }
 
 	public enum BP_ECCE_TYPE { TOP, BOTTOM, CENTER }
 
-	public enum BP_TRAM_PED_TYPE { LEFT, RIGHT, BOTH }
+	public enum BP_TRAM_PED_TYPE { LEFT, RIGHT, BOTH, MIDDLE, SIDE, INSIDE, OUTSIDE, TPT_NO_SA, TPT_NO_TTP, TPT_TNS }
 }
 
 namespace BowStringApp.Quake

@@ -201,7 +201,7 @@ namespace BowStringShell
 				}
 				//qp
 				double z0 = _getZ0(ld.W_t);
-				double zII = _getZ0(TERRAIN_CATEGORY.Urban);
+				double zII = _getZ0(TERRAIN_CATEGORY.II);
 				// Terrain factor relative to the Urban roughness length. With the Urban category
 				// z0/zII is 1, so kr is 0.19.
 				double kr = 0.19 * System.Math.Pow(z0 / zII, 0.07);
@@ -466,11 +466,11 @@ namespace BowStringShell
 			/// </summary>
 			private static double _getZ0(TERRAIN_CATEGORY w_t)
 			{
-				if (w_t == TERRAIN_CATEGORY.SeaLake) return 3;
-				if (w_t == TERRAIN_CATEGORY.Crosscountry) return 10;
-				if (w_t == TERRAIN_CATEGORY.Urban) return 50;
-				if (w_t == TERRAIN_CATEGORY.UplandPlains) return 300;
-				if (w_t == TERRAIN_CATEGORY.Mountains) return 1000;
+				if (w_t == TERRAIN_CATEGORY.O) return 3;
+				if (w_t == TERRAIN_CATEGORY.I) return 10;
+				if (w_t == TERRAIN_CATEGORY.II) return 50;
+				if (w_t == TERRAIN_CATEGORY.III) return 300;
+				if (w_t == TERRAIN_CATEGORY.IV) return 1000;
 				return 0;
 				
 			}
@@ -478,11 +478,11 @@ namespace BowStringShell
 			private static double _getZmin(TERRAIN_CATEGORY w_t)
 			{
 
-				if (w_t == TERRAIN_CATEGORY.SeaLake) return 1000;
-				if (w_t == TERRAIN_CATEGORY.Crosscountry) return 1000;
-				if (w_t == TERRAIN_CATEGORY.Urban) return 2000;
-				if (w_t == TERRAIN_CATEGORY.UplandPlains) return 5000;
-				if (w_t == TERRAIN_CATEGORY.Mountains) return 10000;
+				if (w_t == TERRAIN_CATEGORY.O) return 1000;
+				if (w_t == TERRAIN_CATEGORY.I) return 1000;
+				if (w_t == TERRAIN_CATEGORY.II) return 2000;
+				if (w_t == TERRAIN_CATEGORY.III) return 5000;
+				if (w_t == TERRAIN_CATEGORY.IV) return 10000;
 				return 0;
 			}
 		}

@@ -116,7 +116,7 @@ namespace CS_Exports.DRun
             {
                 MessageBroadcaster.AddMessage(
                     m_Rm.GetResourceString("_MSG_ANALYSIS_STEP_FAILED"),
-                    MESSAGE_TYPE.Error);
+                    MESSAGE_TYPE.ERROR);
 
                 if (Quake)
                     System.IO.File.Copy(analtmpFN, analFN, true);
@@ -245,7 +245,7 @@ namespace CS_Exports.DRun
                 {
                     MessageBroadcaster.AddMessage(
                      m_Rm.GetResourceString("_MSG_ANALYSIS_STEP_FAILED"),
-                     MESSAGE_TYPE.Error);
+                     MESSAGE_TYPE.ERROR);
 
                     if (Quake)
                         System.IO.File.Copy(analtmpFN, analFN, true);
@@ -273,7 +273,7 @@ namespace CS_Exports.DRun
                     {
                         MessageBroadcaster.AddMessage(
                          m_Rm.GetResourceString("_MSG_ANALYSIS_STEP_FAILED"),
-                         MESSAGE_TYPE.Error);
+                         MESSAGE_TYPE.ERROR);
 
                         if (Quake)
                             System.IO.File.Copy(analtmpFN, analFN, true);
@@ -397,7 +397,7 @@ namespace CS_Exports.DRun
             {
                 MessageBroadcaster.AddMessage(
                     m_Rm.GetResourceString("_MSG_ANALYSIS_STEP_FAILED"),
-                    MESSAGE_TYPE.Error);
+                    MESSAGE_TYPE.ERROR);
 
                 if (Quake)
                     System.IO.File.Copy(analtmpFN, analFN, true);
@@ -418,7 +418,7 @@ namespace CS_Exports.DRun
             if (modcount == -1 || !result)
             {
 
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MODES_ERROR"), MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_MODES_ERROR"), MESSAGE_TYPE.ERROR);
 
                 if (Quake)
                     System.IO.File.Copy(analtmpFN, analFN, true);

@@ -402,7 +402,7 @@ namespace CS_Exports.Source_Files
             pLD.L1 = 0f;
             pLD.L2 = 1f;
             pLD.P1 = pLD.P2 = val;
-            pLD.Appl = (short)1;
+            pLD.Appl = (ushort)1;
             pLD.Bptr = pB;
             pLD.Pptr = null;
 

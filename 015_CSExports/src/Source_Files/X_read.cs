@@ -684,7 +684,7 @@ namespace CS_Exports.Source_Files
 		{
 			LoadingCaseEx lcEx = new LoadingCaseEx();
 			// The Sway extended case is written with type 17 and no mass contribution.
-			lcEx.nType = (short)17;
+			lcEx.nType = (sbyte)17;
 			lcEx.nUsage = -1;
 			lcEx.fMassFactor = 0.0f;
 			Vign.LCEx.Add(lcEx);
@@ -762,11 +762,11 @@ namespace CS_Exports.Source_Files
 		private int GetBeamLoadDirectionToAnasis(AnalDistributed anal_d, bool isForce)
 		{
 			int Dir;
-			if(anal_d.Direction == DIRECTION.D_AXIAL)
+			if(anal_d.Direction == DIRECTION.X)
 			{
 				Dir = 1;
 			}
-			else if(anal_d.Direction == DIRECTION.D_TRANSV)
+			else if(anal_d.Direction == DIRECTION.Y)
 			{
 				Dir = 3;
 			}
@@ -787,11 +787,11 @@ namespace CS_Exports.Source_Files
 		private int GetConcentratedLoadDirectionToAnasis(AnalConcentrated anal_c, bool isForce)
 		{
 			int Dir;
-			if(anal_c.Direction == DIRECTION.D_AXIAL)
+			if(anal_c.Direction == DIRECTION.X)
 			{
 				Dir = 1;
 			}
-			else if(anal_c.Direction == DIRECTION.D_TRANSV) 
+			else if(anal_c.Direction == DIRECTION.Y) 
 			{
 				Dir = 3;
 			}
@@ -810,7 +810,7 @@ namespace CS_Exports.Source_Files
 		{
 			// Transverse loads have their sign flipped on export; the mass routines later take
 			// absolute values, so the sign does not affect the masses.
-			return direction == DIRECTION.D_TRANSV ? -f : f;
+			return direction == DIRECTION.Y ? -f : f;
 		}
 
 		private void T_ReadStaticNodeLoads()

@@ -662,7 +662,7 @@ namespace CS_Exports.RunAnalysis
 		{
 			IntensityS = tmpS;
 			IntensityE = tmpE;
-			Direction = CalveVia.DIRECTION.Z_AXIS;
+			Direction = CalveVia.DIRECTION.Z;
 		}
 		public double IntensityS { get; set; }
 		public double IntensityE { get; set; }

@@ -156,10 +156,10 @@ namespace CS_Exports.Writing_Files
                     record03.LDC = buffs[point].Lca;        //Int
                     record03.LFT = buffs[point].Dir;        //Int
                     record03.LFS = buffs[point].Sys;        //Int
-                    record03.P1 = buffs[point].P1;          //Real
-                    record03.P2 = buffs[point].P2;          //Real
-                    record03.PA = buffs[point].L1;          //Real
-                    record03.PB = buffs[point].L2;          //Real
+                    record03.P1 = (float)buffs[point].P1;          //Real
+                    record03.P2 = (float)buffs[point].P2;          //Real
+                    record03.PA = (float)buffs[point].L1;          //Real
+                    record03.PB = (float)buffs[point].L2;          //Real
 
                     switch (buffs[point].Typ) // Convert units from N.mm to KN.m
                     {
@@ -218,7 +218,7 @@ namespace CS_Exports.Writing_Files
                 else
                     buffs[i].Dir = (short)(3 + i);
             }
-            Direction = buffs[0].Dir; // Global direction to point to local array
+            Direction = (short)buffs[0].Dir; // Global direction to point to local array
             if (Direction > 3) Direction -= 3; // 4,5,6 to 1,2,3
             for (i = 1; i <= 3; i++)
             { // Component in global direction

@@ -569,7 +569,7 @@ namespace BowStringApp.Composition {
       float XIBRMAX = 500;
       float XARMAX = 1000;
 
-      Boolean net = (comp.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK_LINKED_ANCH);
+      Boolean net = (comp.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK);
 
       // This call replaces XTIEMAX, XARMAX, XIHGMAX, XICBMAX and XIBRMAX, so the values assigned
       // just above are not what reaches ARCGEO.
@@ -814,9 +814,9 @@ namespace BowStringApp.Composition {
       // still marked synchronized, but it gets no hangers, deck or supports.
       if (IFL == 0) {
         var msg = constr.Mediator.ResourcesAccess.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ErrorMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ERROR);
         msg = constr.Mediator.ResourcesAccess.GetResourceString("MSG_INCOMPATIBLE_GEOMDATA_TIPS");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WarningMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WARNING);
         _finishSynchronization(constr, bridge);
         return;
       }
@@ -1401,7 +1401,7 @@ namespace BowStringApp.Composition {
       float XIBRMAX = 500;
       float XARMAX = 1000;
 
-      Boolean net = (composition.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK_LINKED_ANCH);
+      Boolean net = (composition.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK);
 
       _adjustMaxes(ref XTIEMAX, ref XARMAX, ref XIHGMAX, ref XICBMAX, ref XIBRMAX, composition, net);
 
@@ -1640,9 +1640,9 @@ namespace BowStringApp.Composition {
       if (IFL == 0)
       {
         var msg = constr.Mediator.ResourcesAccess.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ErrorMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ERROR);
         msg = constr.Mediator.ResourcesAccess.GetResourceString("MSG_INCOMPATIBLE_GEOMDATA_TIPS");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WarningMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WARNING);
         _finishSynchronization(constr, bridge);
         return constr;
       }
@@ -2047,7 +2047,7 @@ namespace BowStringApp.Composition {
         if (bpr.Load_data.Tram_exists) {
           double Y_cop = 0; double w_cop;
 
-          if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.UNILATERAL_LEFT) {
+          if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.LEFT) {
             // The left-side pedestrian strip is centred past the left footway and the track, at
             // half its own width.
             Y_cop = -bpr.Bb / 2 - bpr.Load_data.Footway_left_overhang + bpr.Load_data.Footway_left_width + bpr.Load_data.Tram_voie_w + bpr.Load_data.Tram_ped_w2 / 2;
@@ -2076,7 +2076,7 @@ namespace BowStringApp.Composition {
               bridge.FootWays.Add(footway);
             }
           }
-          else if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.UNILATERAL_RIGHT) {
+          else if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.RIGHT) {
             // The right-side strip mirrors the left-side one, measured inward from the right edge
             // and using width w1.
             Y_cop = bpr.Bb / 2 + bpr.Load_data.Footway_right_overhang - bpr.Load_data.Footway_right_width - bpr.Load_data.Tram_voie_w - bpr.Load_data.Tram_ped_w1 / 2;

@@ -58,7 +58,7 @@ namespace BowStringShell.Operations
                 // The cast assumes a rolled profile, because the area comes from the catalogue by
                 // catalogue and name.
                 String catalog = (s_profile as SteelProfileRolled).Catalog;
-                profileArea_mm2 = steelProfileAdapter.GetProfileAttribute(catalog, name, ProfileAttribute.AREA);
+                profileArea_mm2 = steelProfileAdapter.GetProfileAttribute(catalog, name, ProfileAttribute.Ax);
                 material = m_informer.GetMaterial((mc as LinearElement).Material_ID) as MaterialSteel;
                 // The units must agree: an area in mm2 times a length and a density in kg/m3 gives
                 // kg only if the length and area are scaled to match.

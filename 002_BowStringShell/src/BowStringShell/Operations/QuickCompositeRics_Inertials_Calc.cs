@@ -57,9 +57,9 @@ namespace BowStringShell.Operations
             SteelProfileRolled prof = (m_construction.Informer.GetSection(m_beam.Section_ID) as ISteelProfileContainer).ProfileStart as SteelProfileRolled;
             String name = prof.Name;
             String catalog = prof.Catalog;
-            double A = adapter.GetProfileAttribute(catalog, name, ProfileAttribute.AREA);
+            double A = adapter.GetProfileAttribute(catalog, name, ProfileAttribute.Ax);
             double I = adapter.GetProfileAttribute(catalog, name, ProfileAttribute.Iy);
-            double h = adapter.GetProfileAttribute(catalog, name, ProfileAttribute.H);
+            double h = adapter.GetProfileAttribute(catalog, name, ProfileAttribute.h);
             // The steel centroid is taken at mid height, which holds for a doubly symmetric
             // profile.
             double h2 = h / 2;

@@ -47,7 +47,7 @@ namespace BowStringShell.Run
                     result = RUN_CHECK_STATE.CriticalWarnings;  // issues with warnings that prevent estimation
             // The end-of-checking message is broadcast on every outcome, after any error message
             // posted by the checks.
-            MessageBroadcaster.AddMessage(this.m_res.GetResourceString("_MSG_CheckingEnd"), MESSAGE_TYPE.MSG_ESTIMATION);
+            MessageBroadcaster.AddMessage(this.m_res.GetResourceString("_MSG_CheckingEnd"), MESSAGE_TYPE.INFORMATION);
             return result;
         }
 
@@ -64,7 +64,7 @@ namespace BowStringShell.Run
                 // reported per run. An empty collection passes as Ok.
                 if (!b.IsSynchronized) 
                 {
-                    MessageBroadcaster.AddMessage(this.m_res.GetResourceString("MSG_MIXTENG_BRNONSYNCH") + ":" + b.Name, MESSAGE_TYPE.MSG_ESTIMATION);
+                    MessageBroadcaster.AddMessage(this.m_res.GetResourceString("MSG_MIXTENG_BRNONSYNCH") + ":" + b.Name, MESSAGE_TYPE.INFORMATION);
                     return RUN_CHECK_STATE.Errors;
                 }
             }

@@ -55,7 +55,7 @@ namespace BowStringShell.RunAnalysis
         public double GetProfileAttrib(ProfileAttribute_X attribute)
         {
             // Height comes from the profile itself rather than the visitor.
-            if (attribute == ProfileAttribute_X.BEAM_HEIGHT)
+            if (attribute == ProfileAttribute_X.h)
                 return this.m_steelProfile.GetProfileHeight();
 
             else

@@ -1417,7 +1417,7 @@ namespace BowStringShell.RunAnalysis
             {
                 CalveVia.MessageBroadcaster.AddMessage(
                     m_Rm.GetResourceString("_MSG_ANALYSIS_STEP_FAILED"),
-                    MESSAGE_TYPE.Error);
+                    MESSAGE_TYPE.ERROR);
                 // On failure the method returns before the results are copied, the module is
                 // unloaded, or any table is written. The previous result files stay untouched.
                 return;

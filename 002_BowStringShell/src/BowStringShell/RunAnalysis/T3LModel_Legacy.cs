@@ -46,7 +46,7 @@ namespace BowStringShell.RunAnalysis
 			bool retVal = CreateMessedConstruction(m_construction, hangersAsOneBeam);
 			if (!retVal)
 			{
-				MessageBroadcaster.AddMessage(m_construction.Mediator.ResourcesAccess.GetResourceString("_MSG_MESSED_MODEL_CREATION_FAILED"), MESSAGE_TYPE.Error);
+				MessageBroadcaster.AddMessage(m_construction.Mediator.ResourcesAccess.GetResourceString("_MSG_MESSED_MODEL_CREATION_FAILED"), MESSAGE_TYPE.ERROR);
 				return false;
 			}
 			else
@@ -62,7 +62,7 @@ namespace BowStringShell.RunAnalysis
 
         private  void ResetMeshedData()
         {
-            (m_construction.ActiveBridge as AM_Bridge).Accept(new ClearMeshedDataVisitor() as IComponentVisitor<ModelComponent>);
+            (m_construction.ActiveBridge as AM_Bridge).Accept(new ClearMeshedDataVisitor());
         }
 
 		private string m_Engineer ="";
@@ -225,7 +225,7 @@ namespace BowStringShell.RunAnalysis
             #region preliminary variable definitions
             // The section is assumed to be a steel profile container; the start profile alone sets
             // the properties of every segment.
-            CCES_BasicStructuralElements.ISection mysection = m_construction.Informer.GetSection(element.Section_ID) as BowStringApp.Struct.Section.ISteelProfileContainer;
+            BowStringApp.Struct.Section.ISteelProfileContainer mysection = m_construction.Informer.GetSection(element.Section_ID) as BowStringApp.Struct.Section.ISteelProfileContainer;
             BowStringApp.Struct.Section.SteelProfile sp = (mysection as ISteelProfileContainer).ProfileStart;
 
             string str_sec_catalog = "";
@@ -255,10 +255,10 @@ namespace BowStringShell.RunAnalysis
             }
 
 
-			Ax = _ad.GetProfileAttrib(ProfileAttribute_X.A);
+			Ax = _ad.GetProfileAttrib(ProfileAttribute_X.Ax);
             Ay = _ad.GetProfileAttrib(ProfileAttribute_X.Ay);
             Az = _ad.GetProfileAttrib(ProfileAttribute_X.Az);
-			Ix = _ad.GetProfileAttrib(ProfileAttribute_X.J);
+			Ix = _ad.GetProfileAttrib(ProfileAttribute_X.Ix);
 			Iy = _ad.GetProfileAttrib(ProfileAttribute_X.Iy);
 			Iz = _ad.GetProfileAttrib(ProfileAttribute_X.Iz);
 			m = _ad.GetProfileAttrib(ProfileAttribute_X.h);
@@ -484,7 +484,7 @@ namespace BowStringShell.RunAnalysis
 			if (hangersAsOneBeam)
 				foreach (Hanger hanger in m_bridge.Hangers.GetChildren().Select(h => h as Hanger))
 				{
-					CCES_BasicStructuralElements.ISection mysection = m_construction.Informer.GetSection(hanger.Section_ID) as BowStringApp.Struct.Section.ISteelProfileContainer;
+					BowStringApp.Struct.Section.ISteelProfileContainer mysection = m_construction.Informer.GetSection(hanger.Section_ID) as BowStringApp.Struct.Section.ISteelProfileContainer;
 					BowStringApp.Struct.Section.SteelProfile sp = (mysection as ISteelProfileContainer).ProfileStart;
 
 					if (sp is SteelProfileCross)
@@ -566,7 +566,7 @@ namespace BowStringShell.RunAnalysis
 
 					if (_dist < _nodeTolerance)
 					{
-						MessageBroadcaster.AddMessage(m_construction.Mediator.ResourcesAccess.GetResourceString("_MSG_NODE_DIST_ERROR") + ":" + _curNode.ToString() + ":" + _refNode.ToString(), MESSAGE_TYPE.Warning);
+						MessageBroadcaster.AddMessage(m_construction.Mediator.ResourcesAccess.GetResourceString("_MSG_NODE_DIST_ERROR") + ":" + _curNode.ToString() + ":" + _refNode.ToString(), MESSAGE_TYPE.WARNING);
 					}
 				}
 			}

@@ -38,7 +38,7 @@ namespace BowStringShell.Selection
 		public PlaneFilterManager(Construction con, string gridname)
 		{
 			m_inConstr=con;
-			m_planeType=PLANE_TYPE.HORIZONTAL;
+			m_planeType=PLANE_TYPE.elevation;
 			m_level=0;
 			m_gridName=gridname;
 			m_showProjected=false;
@@ -47,7 +47,7 @@ namespace BowStringShell.Selection
 		public PlaneFilterManager(Construction con)
 		{
 			m_inConstr=con;
-			this.m_planeType=PLANE_TYPE.HORIZONTAL;
+			this.m_planeType=PLANE_TYPE.elevation;
 			this.m_level=0;
 			m_gridName="";
 			// Defaults to the first grid's name; with no grids, or on any failure, the name stays

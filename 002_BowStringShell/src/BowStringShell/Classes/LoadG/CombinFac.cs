@@ -153,7 +153,7 @@ namespace BowStringShell.Classes.LoadG
             _comb_bname_sls_fat = "NAME_COMBIN_SLS_FAT";
             _comb_bname_uls = "NAME_COMBIN_ULS";
             _comb_bname_ula = "NAME_COMBIN_ULA";
-            MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_COMBINS"), MESSAGE_TYPE.GENERAL_INFORMATION);
+            MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_COMBINS"), MESSAGE_TYPE.INFORMATION);
             //删除现有数据
             bridge.CombinationsSLS.DeleteAll();
             bridge.CombinationsULS.DeleteAll();
@@ -422,13 +422,13 @@ namespace BowStringShell.Classes.LoadG
         {
             switch (type)
             {
-                case T_COMB_TYPE.SLS_CHARACTERISTIC:
+                case T_COMB_TYPE.SLS_CARA:
                     return _NextCombName_SLS_Cara;
-                case T_COMB_TYPE.SLS_FREQUENCY:
+                case T_COMB_TYPE.SLS_FREQ:
                     return _NextCombName_SLS_Freq;
-                case T_COMB_TYPE.SLS_QUASIPERMAN:
+                case T_COMB_TYPE.SLS_QP:
                     return _NextCombName_SLS_Qp;
-                case T_COMB_TYPE.SLS_FATIGUE:
+                case T_COMB_TYPE.SLS_FAT:
                     return _NextCombName_SLS_Fat;
                 default:
                     return String.Empty;
@@ -436,23 +436,23 @@ namespace BowStringShell.Classes.LoadG
         }
 
         /// <summary>
-        /// Only the four SLS kinds map. Any other type gives COMB_TYPE.__EMPTY, so this conversion
+        /// Only the four SLS kinds map. Any other type gives COMB_TYPE.EMPTY, so this conversion
         /// suits the SLS list only.
         /// </summary>
         static COMB_TYPE _convert(T_COMB_TYPE type)
         {
             switch (type)
             {
-                case T_COMB_TYPE.SLS_CHARACTERISTIC:
+                case T_COMB_TYPE.SLS_CARA:
                     return COMB_TYPE.SLS_CARA;
-                case T_COMB_TYPE.SLS_FREQUENCY:
+                case T_COMB_TYPE.SLS_FREQ:
                     return COMB_TYPE.SLS_FREQ;
-                case T_COMB_TYPE.SLS_QUASIPERMAN:
+                case T_COMB_TYPE.SLS_QP:
                     return COMB_TYPE.SLS_QP;
-                case T_COMB_TYPE.SLS_FATIGUE:
+                case T_COMB_TYPE.SLS_FAT:
                     return COMB_TYPE.SLS_FAT;
                 default:
-                    return COMB_TYPE.__EMPTY;
+                    return COMB_TYPE.EMPTY;
             }
         }
 
@@ -482,7 +482,7 @@ namespace BowStringShell.Classes.LoadG
             // Composite means any deck kind other than steel. For those decks the
             // construction-stage combination is added before the generated ones, so it always
             // takes the first ULS name of the run.
-            bool isComposite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != T_CB_KIND.STEEL;
+            bool isComposite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.Steel;
             if (isComposite)
             {
                 var comb1 = GenerateContructionStageCombination(bridge, construction, COMB_TYPE.ULS, fctm);

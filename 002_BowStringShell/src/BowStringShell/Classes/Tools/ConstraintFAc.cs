@@ -49,7 +49,7 @@ namespace BowStringShell.Classes.Tools
 
             // Наложение связей на поперечные балки
             BP_BHINGE_TYPE bt = _com.Constraint_ecce_Data.Bhinge;
-            if (bt == BP_BHINGE_TYPE.None)
+            if (bt == BP_BHINGE_TYPE.BH_0)
             {
                 // НЕТ ШАРНИРОВ - все жесткие соединения
                 for (int i = 0; i < bridge.CrossBeams.NumberOfChildren; i++)
@@ -140,7 +140,7 @@ namespace BowStringShell.Classes.Tools
 
                 // With ONE, every 2nd beam counted from the middle is rigid; with ALL, every 3rd
                 // one is.
-                int step = bt == BP_BHINGE_TYPE.ALL ? 3 : 2;
+                int step = bt == BP_BHINGE_TYPE.BH_23 ? 3 : 2;
                 
                 int length = mid_left - start_idx+1;
                 // This is length rounded down to a multiple of step, because integer division
@@ -154,7 +154,7 @@ namespace BowStringShell.Classes.Tools
                     h = bridge.CrossBeams[i] as CrossBeam;
                     // inc_idx counts outward from the middle starting at 1. ONE gives hinge,
                     // rigid, hinge, and so on; ALL gives hinge, hinge, rigid.
-                    if ((bt == BP_BHINGE_TYPE.ONE && inc_idx % 2 == 0) || (bt == BP_BHINGE_TYPE.ALL && inc_idx % 3 == 0))
+                    if ((bt == BP_BHINGE_TYPE.BH_12 && inc_idx % 2 == 0) || (bt == BP_BHINGE_TYPE.BH_23 && inc_idx % 3 == 0))
                         // жесткая
                         _addConstraints(h, CONSTRAINT_TYPE.RIGID);
                     else
@@ -172,7 +172,7 @@ namespace BowStringShell.Classes.Tools
                 for (int i = mid_right; i <= end_idx; i++)
                 {
                     h = bridge.CrossBeams[i] as CrossBeam;
-                    if ((bt == BP_BHINGE_TYPE.ONE && inc_idx % 2 == 0) || (bt == BP_BHINGE_TYPE.ALL && inc_idx % 3 == 0))
+                    if ((bt == BP_BHINGE_TYPE.BH_12 && inc_idx % 2 == 0) || (bt == BP_BHINGE_TYPE.BH_23 && inc_idx % 3 == 0))
                         // жесткая
                         _addConstraints(h, CONSTRAINT_TYPE.RIGID);
                     else

@@ -42,7 +42,7 @@ namespace BowStringShell.Classes.Tools
             xe = 0;
             CommonComposition_Data _com = m_bridge.Composition_data as CommonComposition_Data;
             BP_ECCE_TYPE h_type = _com.Constraint_ecce_Data.Hang_to_tie_type;
-            if (h_type == BP_ECCE_TYPE.Center)
+            if (h_type == BP_ECCE_TYPE.CENTER)
                 return;
             double h_d = _com.Constraint_ecce_Data.Hang_to_tie_d;
             double x_s = hanger.Line.SNode.X; double y_s = hanger.Line.SNode.Y;
@@ -62,7 +62,7 @@ namespace BowStringShell.Classes.Tools
             ye = 0;
             CommonComposition_Data _com = m_bridge.Composition_data as CommonComposition_Data;
             BP_ECCE_TYPE cb_type = _com.Constraint_ecce_Data.Cb_to_tie_type;
-            if (cb_type == BP_ECCE_TYPE.Center)
+            if (cb_type == BP_ECCE_TYPE.CENTER)
                 return;
             double d = _com.Constraint_ecce_Data.Cb_to_tie_d;
             double x_s = beam.Line.SNode.X; double y_s = beam.Line.SNode.Y;
@@ -121,7 +121,7 @@ namespace BowStringShell.Classes.Tools
             double y_tie = _getProfileYcg(prof_tie);
             double h = prof_tie.GetProfileHeight();
             double visota = 0;
-            if (h_type == BP_ECCE_TYPE.LowerEdge)
+            if (h_type == BP_ECCE_TYPE.BOTTOM)
                 visota = h - y_tie + h_d;
             return visota;
         }
@@ -137,10 +137,10 @@ namespace BowStringShell.Classes.Tools
             double h_tie = prof_tie.GetProfileHeight();
             double h_beam = prof_beam.GetProfileHeight();
             double ecce = 0;
-            if (cb_type == BP_ECCE_TYPE.UpEdge)
+            if (cb_type == BP_ECCE_TYPE.TOP)
                 ecce = -y_tie - d + y_beam;
             else
-                if (cb_type == BP_ECCE_TYPE.LowerEdge)
+                if (cb_type == BP_ECCE_TYPE.BOTTOM)
                     ecce = h_tie - y_tie + d - h_beam + y_beam;
             return ecce;
         }
@@ -167,7 +167,7 @@ namespace BowStringShell.Classes.Tools
                 _list_ad.Add(_a);
             }
 
-            return _a.GetProfileAttrib(ProfileAttribute_X.Y_CG);
+            return _a.GetProfileAttrib(ProfileAttribute_X.Ycg);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace BowStringShell.Classes.Tools
                 return 1; // нет динамики для раскосов
             if (elem is EndCrossBeam)
             {
-                _L = 3600; _m = BP_LOAD_TRACK_MAINTAINANCE.Worse; // ХУДШЕЕ состояние КПП И ПОЛОТНА - всегда
+                _L = 3600; _m = BP_LOAD_TRACK_MAINTAINANCE.STANDARD; // ХУДШЕЕ состояние КПП И ПОЛОТНА - всегда
             }
             else
             {

@@ -108,7 +108,7 @@ namespace BowStringShell.Classes.Tools
                  _list_ad.Add(_a);
             }
 
-            return _a.GetProfileAttrib(ProfileAttribute_X.F);
+            return _a.GetProfileAttrib(ProfileAttribute_X.Ax);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace BuildingApp.Structure.AM
             string uid = LoadFactory._NextLoadName;
             // The load spans the whole beam from its start and is negative because Z loads act
             // downward here.
-            BrDistributedLoad bdg = new BrDistributedLoad(uid.ToString(), beam.NameRESX, new Vector(0, 0, 0), beam.Length(), -Vd_len, -Vd_len, DIRECTION._Z, construction.Mediator);
+            BrDistributedLoad bdg = new BrDistributedLoad(uid.ToString(), beam.NameRESX, new Vector(0, 0, 0), beam.Length(), -Vd_len, -Vd_len, DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(bdg);
         }
 
@@ -146,9 +146,9 @@ namespace BuildingApp.Structure.AM
             Construction construction = app.Document.Construction as Construction;
             Resourcer rs = construction.Mediator.ResourcesAccess;
 
-            MessageBroadcaster.AddMessage(rs.GetResourceString("_MSG_GEN_SDL1"), MESSAGE_TYPE.Operation_Message);
+            MessageBroadcaster.AddMessage(rs.GetResourceString("_MSG_GEN_SDL1"), MESSAGE_TYPE.INFORMATION);
             _addSDL1(bridge, construction, rs);
-            MessageBroadcaster.AddMessage(rs.GetResourceString("_MSG_GEN_SDL2"), MESSAGE_TYPE.Operation_Message);
+            MessageBroadcaster.AddMessage(rs.GetResourceString("_MSG_GEN_SDL2"), MESSAGE_TYPE.INFORMATION);
             _addSDL2(bridge, construction, rs);
             _addTROT(bridge, construction, rs);
 
@@ -158,7 +158,7 @@ namespace BuildingApp.Structure.AM
             FootLoadFacSV._addBA2(bridge, construction, rs);
 
 
-            MessageBroadcaster.AddMessage(rs.GetResourceString("_MSG_GEN_FINAL"), MESSAGE_TYPE.Operation_Message);
+            MessageBroadcaster.AddMessage(rs.GetResourceString("_MSG_GEN_FINAL"), MESSAGE_TYPE.INFORMATION);
         }
 
 		static void _addTROT(AM_FootBridge bridge, Construction construction, Resourcer res)
@@ -178,7 +178,7 @@ namespace BuildingApp.Structure.AM
             // starting at -bb/2, with the span given as a negative Z offset.
             double z = -bridge.CompositionData.Lb;
             name = LoadFactory._NextLoadName;
-            bd = new BrDistributedLoad(name, fat, new Vector(-bb / 2, x, z), bb, -Vd, -Vd, DIRECTION._Z, construction.Mediator);
+            bd = new BrDistributedLoad(name, fat, new Vector(-bb / 2, x, z), bb, -Vd, -Vd, DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(bd);
         }
 
@@ -233,7 +233,7 @@ namespace BuildingApp.Structure.AM
             // SDL2 is registered with the SDL1 load type and kind, so it is combined as the same
             // load category.
             lc = new UserLinearLoadingCase(name, BasicEnums.LOAD_TYPE.SDL1, construction.Mediator);
-            lc.M_kind = LOAD_KIND_M.SDL1;
+            lc.M_kind = LOAD_KIND_M.LongTerm;
             bridge.LoadingCases.Add(lc);
 			EndCrossBeam bd1 = construction.ActiveBridge.CrossBeams[0] as EndCrossBeam;
 			EndCrossBeam bd2 = construction.ActiveBridge.CrossBeams[1] as EndCrossBeam;
@@ -330,7 +330,7 @@ namespace BuildingApp.Structure.AM
             UserLinearLoadingCase lc = null;
             name = Resourcer.GetRESXEncodedName("NAME_SDL1", 0);
             lc = new UserLinearLoadingCase(name, BasicEnums.LOAD_TYPE.SDL1, construction.Mediator);
-            lc.M_kind = LOAD_KIND_M.SDL1;
+            lc.M_kind = LOAD_KIND_M.LongTerm;
             bridge.LoadingCases.Add(lc);
             int ct = bridge.CrossBeams.NumberOfChildren;
             EndCrossBeam bd1 = construction.ActiveBridge.CrossBeams[0] as EndCrossBeam;
@@ -406,7 +406,7 @@ namespace BuildingApp.Structure.AM
                 if (vg != 0)
                 {
                     name = LoadFactory._NextLoadName;
-                    bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(0, 0, 0), vg, DIRECTION._Z, construction.Mediator);
+                    bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(0, 0, 0), vg, DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(bf);
                 }
             }
@@ -423,7 +423,7 @@ namespace BuildingApp.Structure.AM
             if (vg != 0)
 			{
                 name = LoadFactory._NextLoadName;
-                bd = new BrDistributedLoad(name, beam.NameRESX, new Vector(start, 0, 0), end - start, vg, vg, DIRECTION._Z, construction.Mediator);
+                bd = new BrDistributedLoad(name, beam.NameRESX, new Vector(start, 0, 0), end - start, vg, vg, DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(bd);
             }
 
@@ -435,7 +435,7 @@ namespace BuildingApp.Structure.AM
             if (vg != 0)
 			{
                 name = LoadFactory._NextLoadName;
-                bd = new BrDistributedLoad(name, beam.NameRESX, new Vector(start, 0, 0), end - start, vg, vg, DIRECTION._Z, construction.Mediator);
+                bd = new BrDistributedLoad(name, beam.NameRESX, new Vector(start, 0, 0), end - start, vg, vg, DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(bd);
             }
             // The right overhang is lumped at the beam end. Unlike the left one it is added even
@@ -445,7 +445,7 @@ namespace BuildingApp.Structure.AM
                 lenVoid = pd2 - maxY;
                 vg = lenVoid * hfl * vg_hf;
                 name = LoadFactory._NextLoadName;
-                bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(len, 0, 0), vg, DIRECTION._Z, construction.Mediator);
+                bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(len, 0, 0), vg, DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(bf);
             }
             // Waterproofing is applied over the whole beam length rather than the Y extent.
@@ -455,7 +455,7 @@ namespace BuildingApp.Structure.AM
             if (vg != 0)
 			{
                 name = LoadFactory._NextLoadName;
-                bd = new BrDistributedLoad(name, beam.NameRESX, new Vector(start, 0, 0), end - start, vg, vg, DIRECTION._Z, construction.Mediator);
+                bd = new BrDistributedLoad(name, beam.NameRESX, new Vector(start, 0, 0), end - start, vg, vg, DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(bd);
             }
         }
@@ -478,7 +478,7 @@ namespace BuildingApp.Structure.AM
             {
                 position_x = pd1 - minY;
                 name = LoadFactory._NextLoadName;
-                bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(position_x, 0, 0),fg, DIRECTION._Z, construction.Mediator);
+                bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(position_x, 0, 0),fg, DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(bf);
             }
 
@@ -486,7 +486,7 @@ namespace BuildingApp.Structure.AM
             {
                 position_x = pd2 - minY;
                 name = LoadFactory._NextLoadName;
-                bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(position_x, 0, 0), fd, DIRECTION._Z, construction.Mediator);
+                bf = new BrConcentratedForce(name, beam.NameRESX, new Vector(position_x, 0, 0), fd, DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(bf);
             }
 

@@ -4,6 +4,7 @@ using BowStringApp.Struct.Loadings;
 using BowStringApp.Struct.Material;
 using BowStringApp.Struct.Section;
 using BowStringShell.Classes;
+using LoadG = BowStringShell.Classes.LoadG;
 using BowStringShell.RunAnalysis;
 using CCES.SectionsDBAccess;
 using CalveVia;
@@ -53,7 +54,7 @@ namespace BuildingApp.Structure.AM {
             SectionsDBAccess decks = new SectionsDBAccess(DirectoriesManager.Instance.DirSectionProfiles,DirectoriesManager.Instance.DirAMDB);
             Resourcer reser = construction.Mediator.ResourcesAccess;
 
-            MessageBroadcaster.AddMessage(reser.GetResourceString("_MSG_GEN_LOADS"));
+            MessageBroadcaster.AddMessage(reser.GetResourceString("_MSG_GEN_LOADS"), MESSAGE_TYPE.INFORMATION);
 
             _addSteelSelf(construction);
             _addConcreteSelf(construction);
@@ -81,7 +82,7 @@ namespace BuildingApp.Structure.AM {
 
             // 020 -1 加载截面数据库
             SectionsDBAccess decks = new SectionsDBAccess(DirectoriesManager.Instance.DirSectionProfiles,DirectoriesManager.Instance.DirAMDB);
-            MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("_MSG_GEN_LOADS"));
+            MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("_MSG_GEN_LOADS"), MESSAGE_TYPE.INFORMATION);
 
             // 030 -3 自重生成
             _addSteelSelf(construction);
@@ -98,7 +99,7 @@ namespace BuildingApp.Structure.AM {
             CommonComposition_Data composition_data = bridge.Composition_data as CommonComposition_Data;
             GeneralAdapter.ConvoyPasCoeff_UD = composition_data.LoadData.ConvoyLoadPas;
             // 038 -3'临时工况一 
-            if((bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != FootType.None )
+            if((bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.NONE )
                 _addConstructionStageLoad(construction);
 
             // 060 -6 根据桥梁类型的不同添加荷载 
@@ -126,7 +127,7 @@ namespace BuildingApp.Structure.AM {
             // 050 -5 生成组合
             LoadG.CombinFac._GenCombins(construction);
 
-            MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("_MSG_GEN_END"));
+            MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("_MSG_GEN_END"), MESSAGE_TYPE.INFORMATION);
         }
 
         // 056 -6 添加临时工况一
@@ -134,7 +135,7 @@ namespace BuildingApp.Structure.AM {
             AM_Bridge bridge = construction.ActiveBridge;
             string name = Resourcer.GetRESXEncodedName("NAME_CONSTRUCTION_PHASE",0);
             UserLinearLoadingCase load_st = new UserLinearLoadingCase(name, BasicEnums.LOAD_TYPE.INITIAL_CON, construction.Mediator) {
-                M_kind = LOAD_KIND_M.MODELSELF_STEEL
+                M_kind = LOAD_KIND_M.Steel
             };
             bridge.LoadingCases.Add(load_st);
 
@@ -209,11 +210,11 @@ namespace BuildingApp.Structure.AM {
             }
 
             if(!flag) {
-                ad = new AM_ProfileAdapter(prof, "");                         //  截面A计算，不使用画图截面
+                ad = new AM_ProfileAdapter(prof, "", null);                         //  截面A计算，不使用画图截面
                 _list_ad.Add(ad);
             }
 
-            return ad.GetProfileAttrib(ProfileAttribute_X.Area);
+            return ad.GetProfileAttrib(ProfileAttribute_X.Ax);
         }
 
 
@@ -343,7 +344,7 @@ namespace BuildingApp.Structure.AM {
             AM_Bridge bridge = construction.ActiveBridge;
             string name = Resourcer.GetRESXEncodedName("NAME_CONCRETE_SELF", 0);
             UserLinearLoadingCase load_c = new UserLinearLoadingCase(name, BasicEnums.LOAD_TYPE.MODELSELF, construction.Mediator) {
-                M_kind = LOAD_KIND_M.MODELSELF_CONCRETE
+                M_kind = LOAD_KIND_M.Steel
             };
             bridge.LoadingCases.Add(load_c);
 
@@ -415,7 +416,7 @@ namespace BuildingApp.Structure.AM {
             AM_Bridge bridge = construction.ActiveBridge;
             string name = Resourcer.GetRESXEncodedName("NAME_STEEL_SELF",0);
             UserLinearLoadingCase load_s = new UserLinearLoadingCase(name, BasicEnums.LOAD_TYPE.MODELSELF, construction.Mediator) {
-                M_kind = LOAD_KIND_M.MODELSELF_STEEL
+                M_kind = LOAD_KIND_M.Steel
             };
             bridge.LoadingCases.Add(load_s);
             // 边跨自重

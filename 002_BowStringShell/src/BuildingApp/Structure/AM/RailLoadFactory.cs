@@ -89,10 +89,10 @@ namespace BuildingApp.Structure.AM
 			Construction construction = app.Document.Construction as Construction;
 			Resourcer res = construction.Mediator.ResourcesAccess;
 
-			MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_SDL1"), MESSAGE_TYPE.INF);
+			MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_SDL1"), MESSAGE_TYPE.INFORMATION);
 			_addSDL1(bridge, construction, res);
 
-			MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_SDL2"), MESSAGE_TYPE.INF);
+			MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_SDL2"), MESSAGE_TYPE.INFORMATION);
 			_addSDL2(bridge, construction, res);
 
 			RailLoadFacLM71._add(bridge, construction, res);
@@ -103,7 +103,7 @@ namespace BuildingApp.Structure.AM
 			RailLoadFacBraking._add(bridge, construction, res);
 			RailLoadFacTraction._add(bridge, construction, res);
 			_addTROT(bridge, construction, res);
-			MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_FINAL"), MESSAGE_TYPE.INF);
+			MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_GEN_FINAL"), MESSAGE_TYPE.INFORMATION);
 
 		}
 		static double _coeff_gr_to_Nt = VELVORIX_UNITS.G2N;
@@ -243,7 +243,7 @@ namespace BuildingApp.Structure.AM
 			UserLinearLoadingCase lc = null;
 			name = Resourcer.GetRESXEncodedName("NAME_SDL1");
 			lc = new UserLinearLoadingCase(name,  LOAD_TYPE.INS, construction.Mediator);
-			lc.M_kind = LOAD_KIND_M.LODMOD_SIMPLE_NEGATIVE;
+			lc.M_kind = LOAD_KIND_M.ShortTerm;
 			bridge.LoadingCases.Add(lc);
 			#endregion
 
@@ -604,7 +604,7 @@ namespace BuildingApp.Structure.AM
 			UserLinearLoadingCase lc = null;
 			name = Resourcer.GetRESXEncodedName("NAME_SDL2");
 			lc = new UserLinearLoadingCase(name,  LOAD_TYPE.INS, construction.Mediator);
-			lc.M_kind = LOAD_KIND_M.LODMOD_SIMPLE_NEGATIVE;
+			lc.M_kind = LOAD_KIND_M.ShortTerm;
 			bridge.LoadingCases.Add(lc);
 			#endregion
 

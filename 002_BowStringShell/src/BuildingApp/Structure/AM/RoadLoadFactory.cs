@@ -524,7 +524,7 @@ namespace BuildingApp.Structure.AM
         double F = Qpr * (l1 + l2);
 
         string lname = LoadFactory._NextLoadName;
-        BrConcentratedForce load = new BrConcentratedForce(lname, b.NameRESX, new FenreRia.Vector(dist, 0, 0), -F, DIRECTION.DX, construction.Mediator, "");
+        BrConcentratedForce load = new BrConcentratedForce(lname, b.NameRESX, new FenreRia.Vector(dist, 0, 0), -F, DIRECTION.X, construction.Mediator, "");
         lc.Concentrated.Add(load);
       }
     }
@@ -551,7 +551,7 @@ namespace BuildingApp.Structure.AM
       name = LoadFactory._NextLoadName;
       // One uniform load across the full width Bb, starting at -Bb/2, on the cross-beam root and
       // pointing downwards.
-      load = new BrDistributedLoad(name, q_type, new FenreRia.Vector(-l1 / 2, pos, pos_z), l1, -q_direction, -q_direction, DIRECTION.DZ, construction.Mediator, "");
+      load = new BrDistributedLoad(name, q_type, new FenreRia.Vector(-l1 / 2, pos, pos_z), l1, -q_direction, -q_direction, DIRECTION.Z, construction.Mediator, "");
 
       lc.Distributed.Add(load);
     }
@@ -574,7 +574,7 @@ namespace BuildingApp.Structure.AM
 
       name = Resourcer.GetRESXEncodedName("NAME_SDL1", 0);
       lc = new UserLinearLoadingCase(name, LOAD_TYPE.OTHER, construction.Mediator);
-      lc.M_kind = LOAD_KIND_M.ENVELOPE;
+      lc.M_kind = LOAD_KIND_M.ShortTerm;
       bridge.LoadingCases.Add(lc);
 
       int count = bridge.CrossBeams.NumberOfChildren;
@@ -635,11 +635,11 @@ namespace BuildingApp.Structure.AM
       }
       else
       {
-        if (comp.Load_data.Tram_ped == BP_TRAM_PED_TYPE.LEFTTRAM)
+        if (comp.Load_data.Tram_ped == BP_TRAM_PED_TYPE.LEFT)
           _addSDL1_TramLeftRight(bridge, construction, beam, lc, v, comp, true);
-        else if (comp.Load_data.Tram_ped == BP_TRAM_PED_TYPE.RIGHTTRAM)
+        else if (comp.Load_data.Tram_ped == BP_TRAM_PED_TYPE.RIGHT)
           _addSDL1_TramLeftRight(bridge, construction, beam, lc, v, comp, false);
-        else if (comp.Load_data.Tram_ped == BP_TRAM_PED_TYPE.MIDDLETRAM)
+        else if (comp.Load_data.Tram_ped == BP_TRAM_PED_TYPE.MIDDLE)
           _addSDL1_TramBoth(bridge, construction, beam, lc, v, comp);
       }
 
@@ -725,7 +725,7 @@ namespace BuildingApp.Structure.AM
       if (intensity != 0)
       {
         name = LoadFactory._NextLoadName;
-        BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity, DIRECTION.DZ,
+        BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity, DIRECTION.Z,
           construction.Mediator, "");
         lc.Distributed.Add(load);
       }
@@ -740,7 +740,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(0, 0, 0), intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
       }
@@ -761,7 +761,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -774,7 +774,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX,new FenreRia.Vector(0,0,0), intensity, 
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
 
@@ -789,7 +789,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(length, 0, 0), intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
 
@@ -811,7 +811,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -824,7 +824,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(0, 0, 0), intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
       }
@@ -836,7 +836,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(length, 0, 0), intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
       }
@@ -857,7 +857,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -872,7 +872,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -885,7 +885,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -897,7 +897,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -919,7 +919,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -931,7 +931,7 @@ namespace BuildingApp.Structure.AM
         intensity = len * HfL * dw_bpped;
         name = LoadFactory._NextLoadName;
         BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(length, 0, 0), intensity,
-          DIRECTION.DZ, construction.Mediator, "");
+          DIRECTION.Z, construction.Mediator, "");
         lc.Concentrated.Add(load);
       }
 
@@ -945,7 +945,7 @@ namespace BuildingApp.Structure.AM
       {
         name = LoadFactory._NextLoadName;
         BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-          DIRECTION.DZ, construction.Mediator, "");
+          DIRECTION.Z, construction.Mediator, "");
         lc.Distributed.Add(load);
       }
 
@@ -958,7 +958,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -972,7 +972,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0), lp - up, intensity, intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -1059,7 +1059,7 @@ namespace BuildingApp.Structure.AM
       {
         name = LoadFactory._NextLoadName;
         BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-          lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+          lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
         lc.Distributed.Add(load);
       }
 
@@ -1071,7 +1071,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(0, 0, 0),
-            intensity, DIRECTION.DZ, construction.Mediator, "");
+            intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
       }
@@ -1092,7 +1092,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -1106,7 +1106,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(0, 0, 0), intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
       }
@@ -1118,7 +1118,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(length, 0, 0), intensity,
-            DIRECTION.DZ, construction.Mediator, "");
+            DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
       }
@@ -1140,7 +1140,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -1155,7 +1155,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -1167,7 +1167,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -1188,7 +1188,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -1200,7 +1200,7 @@ namespace BuildingApp.Structure.AM
         intensity = len * HfL * dw_bpped;
         name = LoadFactory._NextLoadName;
         BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(length, 0, 0),
-          intensity, DIRECTION.DZ, construction.Mediator, "");
+          intensity, DIRECTION.Z, construction.Mediator, "");
         lc.Concentrated.Add(load);
       }
 
@@ -1210,7 +1210,7 @@ namespace BuildingApp.Structure.AM
       {
         name = LoadFactory._NextLoadName;
         BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-          lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+          lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
         lc.Distributed.Add(load);
       }
 
@@ -1223,7 +1223,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -1237,7 +1237,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -1302,7 +1302,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(0, 0, 0),
-            intensity, DIRECTION.DZ, construction.Mediator, "");
+            intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Concentrated.Add(load);
         }
 
@@ -1325,7 +1325,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -1340,7 +1340,7 @@ namespace BuildingApp.Structure.AM
       {
         name = LoadFactory._NextLoadName;
         BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-          lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+          lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
         lc.Distributed.Add(load);
       }
 
@@ -1361,7 +1361,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
 
@@ -1372,7 +1372,7 @@ namespace BuildingApp.Structure.AM
         intensity = extend * HfL * dw_bpped;
         name = LoadFactory._NextLoadName;
         BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(length, 0, 0),
-          intensity, DIRECTION.DZ, construction.Mediator, "");
+          intensity, DIRECTION.Z, construction.Mediator, "");
         lc.Concentrated.Add(load);
       }
       intensity = Hi * dw_wppd;
@@ -1381,7 +1381,7 @@ namespace BuildingApp.Structure.AM
       {
         name = LoadFactory._NextLoadName;
         BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-          lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+          lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
         lc.Distributed.Add(load);
       }
 
@@ -1394,7 +1394,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -1408,7 +1408,7 @@ namespace BuildingApp.Structure.AM
         {
           name = LoadFactory._NextLoadName;
           BrDistributedLoad load = new BrDistributedLoad(name, beam.NameRESX, new FenreRia.Vector(up, 0, 0),
-            lp - up, intensity, intensity, DIRECTION.DZ, construction.Mediator, "");
+            lp - up, intensity, intensity, DIRECTION.Z, construction.Mediator, "");
           lc.Distributed.Add(load);
         }
       }
@@ -1438,7 +1438,7 @@ namespace BuildingApp.Structure.AM
 
       name = Resourcer.GetRESXEncodedName("NAME_SDL2",0);
       lc = new UserLinearLoadingCase(name, LOAD_TYPE.OTHER, construction.Mediator);
-      lc.M_kind = LOAD_KIND_M.ENVELOPE;
+      lc.M_kind = LOAD_KIND_M.ShortTerm;
       bridge.LoadingCases.Add(lc);
 
       EndCrossBeam start = construction.ActiveBridge.CrossBeams[0] as EndCrossBeam;
@@ -1535,7 +1535,7 @@ namespace BuildingApp.Structure.AM
         force = l1 - minZ;
         name = LoadFactory._NextLoadName;
         BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(force, 0, 0), fg, 
-          DIRECTION.DZ, construction.Mediator, "");
+          DIRECTION.Z, construction.Mediator, "");
         lc.Concentrated.Add(load);
       }
       if (l2 >= minZ && l2 <= maxZ && fd != 0)
@@ -1543,7 +1543,7 @@ namespace BuildingApp.Structure.AM
         force = l2 - minZ;
         name = LoadFactory._NextLoadName;
         BrConcentratedForce load = new BrConcentratedForce(name, beam.NameRESX, new FenreRia.Vector(force, 0, 0), fd,
-          DIRECTION.DZ, construction.Mediator, "");
+          DIRECTION.Z, construction.Mediator, "");
         lc.Concentrated.Add(load);
       }
       return name;

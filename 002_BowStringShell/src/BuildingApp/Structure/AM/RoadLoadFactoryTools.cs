@@ -140,7 +140,7 @@ namespace BuildingApp.Structure.AM
                         list.Add(new LenPortion(s1, s2, PortType.DECK));
 
                 }
-                else if (data.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.BOTH_SIDES)
+                else if (data.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.BOTH)
                 {
                     double dt1, dft1, dt2, dft2;
                     // With BOTH_SIDES, t_X is the track centre measured from the left deck edge.

@@ -125,7 +125,7 @@ namespace BowStringShell.Classes.LoadG.Rail
                 double x = y - bL;
                 string nm = LoadFactory._NextLoadName;
                 BrConcentratedForce bf = new BrConcentratedForce(nm, cb.NameRESX, new Vector(x, 0, 0),
-                                        q * (Ap + An), DIRECTION.DIRECTION_2, construction.Mediator, "");
+                                        q * (Ap + An), DIRECTION.Y, construction.Mediator, "");
                 lc.Concentrated.Add(bf);
             }
         }
@@ -187,7 +187,7 @@ namespace BowStringShell.Classes.LoadG.Rail
                 double x = y - bL;
                 string nm = LoadFactory._NextLoadName;
                 BrConcentratedForce bf = new BrConcentratedForce(nm, cb.NameRESX, new Vector(x, 0, 0),
-                    -_q * (Ap + An), DIRECTION.DIRECTION_z, construction.Mediator, "");
+                    -_q * (Ap + An), DIRECTION.Z, construction.Mediator, "");
                 lc.Concentrated.Add(bf);
             }
         }
@@ -283,10 +283,10 @@ namespace BowStringShell.Classes.LoadG.Rail
             nm_details += ("x1(m):  " + x1 / 1000 + ", x2(m):  " + x2 / 1000);
             string det_name_d = det_name + ("x1(m):  " + x1 / 1000 + ", x2(m):  " + x2 / 1000);
             string nm = LoadFactory._NextLoadName;
-            bf = new BrDistributedLoad(nm, nm_details, new Vector(y, x1, x2), 0, -_q, -_q, DIRECTION.DIRECTION_z, construction.Mediator, "");
+            bf = new BrDistributedLoad(nm, nm_details, new Vector(y, x1, x2), 0, -_q, -_q, DIRECTION.Z, construction.Mediator, "");
             lc.Distributed.Add(bf);
             nm = LoadFactory._NextLoadName;
-            bf = new BrDistributedLoad(nm, det_name_d, new Vector(y_der, x1, x2), 0, -_q_derail, -_q_derail, DIRECTION.DIRECTION_z, construction.Mediator, "");
+            bf = new BrDistributedLoad(nm, det_name_d, new Vector(y_der, x1, x2), 0, -_q_derail, -_q_derail, DIRECTION.Z, construction.Mediator, "");
             lc_der.Distributed.Add(bf);
             // concentrated
             // 1 konc'ena
@@ -294,10 +294,10 @@ namespace BowStringShell.Classes.LoadG.Rail
             nm_details = det_name + "x(m):  " + x / 1000;
             det_name_d = det_name + "x(m):  " + x / 1000;
             nm = LoadFactory._NextLoadName;
-            bc = new BrConcentratedForce(nm, nm_details, new Vector(y, 0, x), -_q_der, DIRECTION.DIRECTION_z, construction.Mediator, "");
+            bc = new BrConcentratedForce(nm, nm_details, new Vector(y, 0, x), -_q_der, DIRECTION.Z, construction.Mediator, "");
             lc.Concentrated.Add(bc);
             nm = LoadFactory._NextLoadName;
-            bc = new BrConcentratedForce(nm, det_name_d, new Vector(y_der, 0, x), -_q_derail_all, DIRECTION.DIRECTION_z, construction.Mediator, "");
+            bc = new BrConcentratedForce(nm, det_name_d, new Vector(y_der, 0, x), -_q_derail_all, DIRECTION.Z, construction.Mediator, "");
             lc_der.Concentrated.Add(bc);
             // 3 konc'ene
             for (int i = 1; i <= 3; i++)
@@ -306,10 +306,10 @@ namespace BowStringShell.Classes.LoadG.Rail
                 nm_details = det_name + "x(m):  " + x / 1000;
                 det_name_d = det_name + "x(m):  " + x / 1000;
                 nm = LoadFactory._NextLoadName;
-                bc = new BrConcentratedForce(nm, nm_details, new Vector(y, 0, x), -_q_der, DIRECTION.DIRECTION_z, construction.Mediator, "");
+                bc = new BrConcentratedForce(nm, nm_details, new Vector(y, 0, x), -_q_der, DIRECTION.Z, construction.Mediator, "");
                 lc.Concentrated.Add(bc);
                 nm = LoadFactory._NextLoadName;
-                bc = new BrConcentratedForce(nm, det_name_d, new Vector(y_der, 0, x), -_q_derail_all, DIRECTION.DIRECTION_z, construction.Mediator, "");
+                bc = new BrConcentratedForce(nm, det_name_d, new Vector(y_der, 0, x), -_q_derail_all, DIRECTION.Z, construction.Mediator, "");
                 lc_der.Concentrated.Add(bc);
             }
             // distributed
@@ -320,10 +320,10 @@ namespace BowStringShell.Classes.LoadG.Rail
             nm_details += ("x1(m):  " + x1 / 1000 + ", x2(m):  " + x2 / 1000);
             det_name_d = det_name + ("x1(m):  " + x1 / 1000 + ", x2(m):  " + x2 / 1000);
             nm = LoadFactory._NextLoadName;
-            bf = new BrDistributedLoad(nm, nm_details, new Vector(y, x1, x2), 0, -_q, -_q, DIRECTION.DIRECTION_z, construction.Mediator, "");
+            bf = new BrDistributedLoad(nm, nm_details, new Vector(y, x1, x2), 0, -_q, -_q, DIRECTION.Z, construction.Mediator, "");
             lc.Distributed.Add(bf);
             nm = LoadFactory._NextLoadName;
-            bf = new BrDistributedLoad(nm, det_name_d, new Vector(y_der, x1, x2), 0, -_q_derail, -_q_derail, DIRECTION.DIRECTION_z, construction.Mediator, "");
+            bf = new BrDistributedLoad(nm, det_name_d, new Vector(y_der, x1, x2), 0, -_q_derail, -_q_derail, DIRECTION.Z, construction.Mediator, "");
             lc_der.Distributed.Add(bf);
         }
     }

@@ -26,7 +26,7 @@ namespace BowStringShell.Classes.LoadG.Road
             var comp = bridge.CompositionData;
             // Only a middle tram layout changes how the lanes are built; all other options go
             // through the same path.
-            if (comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.Tram_Middle)
+            if (comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.MIDDLE)
             {
                 _addLM11_all(bridge, construction, ss, lc, comp, res, true);
             }
@@ -56,11 +56,11 @@ namespace BowStringShell.Classes.LoadG.Road
             {
                 _addLM12_all(bridge, construction, ss, lc, comp, res, false);
             }
-            else if (comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.Tram_Side || comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.Tram_Sides)
+            else if (comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.SIDE || comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.BOTH)
             {
                 _addLM12_all(bridge, construction, ss, lc, comp, res, false);
             }
-            else if (comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.Tram_Middle)
+            else if (comp.Load_data.Tram_ped == BowStringApp.Struct.BP_TRAM_PED_TYPE.MIDDLE)
             {
                 _addLM12_all(bridge, construction, ss, lc, comp, res, true);
             }
@@ -145,8 +145,8 @@ namespace BowStringShell.Classes.LoadG.Road
             void _add(double lateralPos, double valx, double val)
             {
                 string name = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT", 0) + "#x(m): " + valx / 1000.0;
-                lc.Concentrated.Add(new BrConcentratedForce(LoadFactory._NextLoadName, name, new Vector(lateralPos - 1000, 0.0, valx), -val, CalveVia.DIRECTION.Global_Y, construction.Mediator));
-                lc.Concentrated.Add(new BrConcentratedForce(LoadFactory._NextLoadName, name, new Vector(lateralPos + 1000, 0.0, valx), -val, CalveVia.DIRECTION.Global_Y, construction.Mediator));
+                lc.Concentrated.Add(new BrConcentratedForce(LoadFactory._NextLoadName, name, new Vector(lateralPos - 1000, 0.0, valx), -val, CalveVia.DIRECTION.Y, construction.Mediator));
+                lc.Concentrated.Add(new BrConcentratedForce(LoadFactory._NextLoadName, name, new Vector(lateralPos + 1000, 0.0, valx), -val, CalveVia.DIRECTION.Y, construction.Mediator));
             }
         }
     }

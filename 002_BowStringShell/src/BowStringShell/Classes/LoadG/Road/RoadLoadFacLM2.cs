@@ -36,10 +36,10 @@ namespace BowStringShell.Classes.LoadG.Road
                 ss = LoadFactory._NextLoadName;
                 // The wheels sit at lateralPos ± gap/2, which is ±1000 mm. The force is negative,
                 // so it acts downward along Global_Y.
-                var con = new BrConcentratedForce(ss, nn, new Vector(lateralPos - gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Global_Y, construction.Mediator);
+                var con = new BrConcentratedForce(ss, nn, new Vector(lateralPos - gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Y, construction.Mediator);
                 lc.Concentrated.Add(con);
                 ss = LoadFactory._NextLoadName;
-                con = new BrConcentratedForce(ss, nn, new Vector(lateralPos + gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Global_Y, construction.Mediator);
+                con = new BrConcentratedForce(ss, nn, new Vector(lateralPos + gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Y, construction.Mediator);
                 lc.Concentrated.Add(con);
             }
         }
@@ -97,10 +97,10 @@ namespace BowStringShell.Classes.LoadG.Road
                 nn += "#x(m): " + valx / 1000.0;
 
                 ss = LoadFactory._NextLoadName;
-                var con = new BrConcentratedForce(ss, nn, new Vector(lateralPos - gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Global_Y, construction.Mediator);
+                var con = new BrConcentratedForce(ss, nn, new Vector(lateralPos - gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Y, construction.Mediator);
                 lc.Concentrated.Add(con);
                 ss = LoadFactory._NextLoadName;
-                con = new BrConcentratedForce(ss, nn, new Vector(lateralPos + gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Global_Y, construction.Mediator);
+                con = new BrConcentratedForce(ss, nn, new Vector(lateralPos + gap / 2, 0.0, valx), -val1, CalveVia.DIRECTION.Y, construction.Mediator);
                 lc.Concentrated.Add(con);
             }
         }

@@ -161,54 +161,54 @@ namespace BowStringShell.Classes.LoadG.Road
                     // overwritten and only the case itself keeps the case name.
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - interdist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - interdist / 2 - dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + interdist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + interdist / 2 + dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 else if (axle_type == 3)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - dist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + dist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - dist / 2 - interdist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - dist / 2 - interdist - dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + dist / 2 + interdist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + dist / 2 + interdist + dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -235,7 +235,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string id = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 BrConcentratedForce newLoad = new BrConcentratedForce(name, id, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(newLoad);
             }
 
@@ -258,7 +258,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 // longitudinally. Its value is constant, since the start and end intensities are
                 // both fz.
                 BrDistributedLoad newLoad = new BrDistributedLoad(name, id, new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(newLoad);
             }
         }
@@ -310,24 +310,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 //
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
                 //========
                 if (m_mid2_exists && !exception1)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 //========
@@ -335,12 +335,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -356,12 +356,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     //
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -374,12 +374,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -405,54 +405,54 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - interdist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - interdist_l / 2 - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + interdist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + interdist_l / 2 + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 else if (axle_type == 3)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - dist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + dist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - dist_l / 2 - interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - dist_l / 2 - interdist_l - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + dist_l / 2 + interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + dist_l / 2 + interdist_l + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -523,21 +523,21 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS, new Vector(equalStart, startUDL, endUDL),
                 equalEnd - equalStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (greaterExists)
             {
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS, new Vector(greaterStart, startUDL, endUDL), smallerStart - greaterStart,
-                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
             if (smallerExists)
             {
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS, new Vector(greaterEnd, startUDL, endUDL), smallerEnd - greaterEnd,
-                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -582,24 +582,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
                 //========
                 if (m_mid2_exists && !exception1)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 //========
@@ -607,12 +607,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -627,12 +627,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -645,12 +645,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -668,7 +668,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
             }
 
@@ -688,7 +688,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 BrDistributedLoad l = new BrDistributedLoad(name, eleList,
                     new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(l);
             }
 
@@ -744,7 +744,7 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS,
                 new Vector(equalStart, startUDL, endUDL), equalEnd - equalStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (greaterExists)
@@ -752,7 +752,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(greaterStart, startUDL, endUDL), smallerStart - greaterStart, -coeff_B, -coeff_B,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
             if (smallerExists)
@@ -760,7 +760,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(greaterEnd, startUDL, endUDL), smallerEnd - greaterEnd, -coeff_B, -coeff_B,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -1151,24 +1151,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 //
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
                 //========
                 if (m_mid2_exists && !exception1)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -1184,12 +1184,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 // In the side cases the lane 3 tandem is placed behind the vehicle whenever lane 3
@@ -1198,12 +1198,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -1219,7 +1219,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
             }
 
@@ -1237,7 +1237,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 // negative. The strip then extends from y1 towards smaller y.
                 BrDistributedLoad l = new BrDistributedLoad(name, eleList,
                     new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(l);
             }
 
@@ -1270,7 +1270,7 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS,
                 new Vector(udlStart, startUDL, endUDL), udlEnd - udlStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (atmid2)
@@ -1278,7 +1278,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(m_m2Start, startUDL, endUDL), m_m2End - m_m2Start, -coeff_B, -coeff_B,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -1343,24 +1343,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 //
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
                 //========
                 if (m_mid2_exists && !exception1)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -1376,24 +1376,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 if (m_mid3_exists)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -1417,22 +1417,22 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     // Type 3 continues the row: the next wheel is 2 * edgedist_l further in and
@@ -1441,12 +1441,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l + dist_l + 2 * edgedist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l + dist_l + 2 * edgedist_l + dist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -1454,33 +1454,33 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     if (axle_type == 3)
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l - dist_l - 2 * edgedist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l - dist_l - 2 * edgedist_l - dist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -1516,7 +1516,7 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS,
                 new Vector(udlStart, startUDL, endUDL), udlEnd - udlStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (atmid2)
@@ -1524,7 +1524,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(m_m2Start, startUDL, endUDL), m_m2End - m_m2Start, -coeff_B, -coeff_B,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -1565,7 +1565,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 BrConcentratedForce m = new BrConcentratedForce(name, eleList, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
             }
 
@@ -1578,7 +1578,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 BrDistributedLoad l = new BrDistributedLoad(name, eleList,
                     new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(l);
             }
         }
@@ -1621,22 +1621,22 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     BrConcentratedForce m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist + dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     // Type 3 axles add two wheels past the four-wheel row, as in the combined
                     // layout.
@@ -1644,12 +1644,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist + dist + 2 * edgedist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist + dist + 2 * edgedist + dist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -1657,33 +1657,33 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     BrConcentratedForce m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist - dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     if (axle_type == 3)
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist - dist - 2 * edgedist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist - dist - 2 * edgedist - dist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -1747,24 +1747,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 //
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
                 //========
                 if (m_mid2_exists && !exception1)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -1780,24 +1780,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 if (m_mid3_exists)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -1812,7 +1812,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
             }
 
@@ -1828,7 +1828,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 BrDistributedLoad l = new BrDistributedLoad(name, eleList,
                     new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(l);
             }
 
@@ -1858,7 +1858,7 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS,
                 new Vector(udlStart, startUDL, endUDL), udlEnd - udlStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (atmid2)
@@ -1866,7 +1866,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(m2Start, startUDL, endUDL), m2End - m2Start, -coeff_B, -coeff_B,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -1928,24 +1928,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 //
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
                 //========
                 if (m_mid2_exists && !exception1)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -1961,24 +1961,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, len), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 if (m_mid3_exists)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, len), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2001,33 +2001,33 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     if (axle_type == 3)
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l + dist_l + 2 * edgedist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist + edgedist_l + dist_l + interdist_l + dist_l + 2 * edgedist_l + dist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -2035,33 +2035,33 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     if (axle_type == 3)
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l - dist_l - 2 * edgedist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist - edgedist_l - dist_l - interdist_l - dist_l - 2 * edgedist_l - dist_l, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -2093,7 +2093,7 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS,
                 new Vector(udlStart, startUDL, endUDL), udlEnd - udlStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (atmid2)
@@ -2101,7 +2101,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(m2Start, startUDL, endUDL), m2End - m2Start, -coeff_B, -coeff_B,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -2142,7 +2142,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 BrConcentratedForce m = new BrConcentratedForce(name, eleList, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
             }
 
@@ -2155,7 +2155,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 BrDistributedLoad l = new BrDistributedLoad(name, eleList,
                     new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(l);
             }
         }
@@ -2196,33 +2196,33 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     BrConcentratedForce m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist + dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     if (axle_type == 3)
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist + dist + 2 * edgedist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l + edgedist + dist + interdist + dist + 2 * edgedist + dist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -2230,33 +2230,33 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     BrConcentratedForce m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist - dist, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     if (axle_type == 3)
                     {
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist - dist - 2 * edgedist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
 
                         name = LoadFactory._NextLoadName;
                         m = new BrConcentratedForce(name, eleList, new Vector(edgedist_l - edgedist - dist - interdist - dist - 2 * edgedist - dist, 0, len), -fz,
-                            CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                            CalveVia.DIRECTION.Z, construction.Mediator);
                         lc.Concentrated.Add(m);
                     }
                 }
@@ -2300,12 +2300,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 // In the tram case the roles swap. exception2 (always true) sends the lane 2
@@ -2315,12 +2315,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
 
@@ -2330,12 +2330,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2349,12 +2349,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2367,12 +2367,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2394,54 +2394,54 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - interdist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - interdist_l / 2 - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + interdist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + interdist_l / 2 + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 else if (axle_type == 3)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - dist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + dist_l / 2, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - dist_l / 2 - interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 - dist_l / 2 - interdist_l - dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + dist_l / 2 + interdist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(mid1 + dist_l / 2 + interdist_l + dist_l, 0, len), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2495,7 +2495,7 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS, new Vector(equalStart, startUDL, endUDL),
                 equalEnd - equalStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (greaterExists)
@@ -2503,7 +2503,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(greaterStart, startUDL, endUDL), smallerStart - greaterStart,
-                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
             if (smallerExists)
@@ -2511,7 +2511,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(greaterEnd, startUDL, endUDL), smallerEnd - greaterEnd,
-                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -2553,24 +2553,24 @@ namespace BowStringShell.Classes.LoadG.Road
                 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(m_mid1 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS1_axle_fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
 
                 if (m_mid2_exists && !exception2)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
 
@@ -2578,12 +2578,12 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, i == 1 ? 0 : -1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2597,12 +2597,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid2 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS2_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2615,12 +2615,12 @@ namespace BowStringShell.Classes.LoadG.Road
                     
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 - mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, eleList, new Vector(m_mid3 + mid2_start / 2, 0, startY - (i - 1) * 1200), -TS3_axle_fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2640,7 +2640,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 m = new BrConcentratedForce(name, eleList, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(m);
             }
 
@@ -2660,7 +2660,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 BrDistributedLoad l = new BrDistributedLoad(name, eleList,
                     new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(l);
             }
 
@@ -2714,7 +2714,7 @@ namespace BowStringShell.Classes.LoadG.Road
             name = LoadFactory._NextLoadName;
             BrDistributedLoad p = new BrDistributedLoad(name, groupCoeffS, new Vector(equalStart, startUDL, endUDL),
                 equalEnd - equalStart, -coeff_A, -coeff_A,
-                CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                CalveVia.DIRECTION.Z, construction.Mediator);
             lc.Distributed.Add(p);
 
             if (greaterExists)
@@ -2722,7 +2722,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(greaterStart, startUDL, endUDL), smallerStart - greaterStart,
-                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
             if (smallerExists)
@@ -2730,7 +2730,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 name = LoadFactory._NextLoadName;
                 p = new BrDistributedLoad(name, groupCoeffS,
                     new Vector(greaterEnd, startUDL, endUDL), smallerEnd - greaterEnd,
-                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    -coeff_B, -coeff_B, CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(p);
             }
         }
@@ -2756,54 +2756,54 @@ namespace BowStringShell.Classes.LoadG.Road
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - interdist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - interdist / 2 - dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + interdist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + interdist / 2 + dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
                 else if (axle_type == 3)
                 {
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - dist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + dist / 2, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - dist / 2 - interdist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 - dist / 2 - interdist - dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                     //-------
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + dist / 2 + interdist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
 
                     name = LoadFactory._NextLoadName;
                     m = new BrConcentratedForce(name, id, new Vector(mid1 + dist / 2 + interdist + dist, 0, x), -fz,
-                        CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                        CalveVia.DIRECTION.Z, construction.Mediator);
                     lc.Concentrated.Add(m);
                 }
             }
@@ -2829,7 +2829,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string id = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
                 BrConcentratedForce newLoad = new BrConcentratedForce(name, id, new Vector(y, 0, x), fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Concentrated.Add(newLoad);
             }
 
@@ -2848,7 +2848,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string id = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x1(m): " + x1 / 1000 + ", x2(m): " + x2 / 1000;
                 name = LoadFactory._NextLoadName;
                 BrDistributedLoad newLoad = new BrDistributedLoad(name, id, new Vector(y1, x1, x2), y2 - y1, fz, fz,
-                    CalveVia.DIRECTION.Z_DIRECTION, construction.Mediator);
+                    CalveVia.DIRECTION.Z, construction.Mediator);
                 lc.Distributed.Add(newLoad);
             }
         }

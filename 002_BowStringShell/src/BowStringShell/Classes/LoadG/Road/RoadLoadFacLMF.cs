@@ -48,11 +48,11 @@ namespace BowStringShell.Classes.LoadG.Road
                     name = LoadFactory._NextLoadName;
                     // The vector is (transverse, 0, longitudinal) and the value is negated, so a
                     // positive table value acts downward in GZ.
-                    BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(xCenter - VP / 2, 0, plt_x), -plt_y, DIRECTION.GZ, construction.Mediator);
+                    BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(xCenter - VP / 2, 0, plt_x), -plt_y, DIRECTION.Z, construction.Mediator);
                     convoyLc.Concentrated.Add(cfl);
 
                     name = LoadFactory._NextLoadName;
-                    BrConcentratedForce cfr = new BrConcentratedForce(name, commentLeft, new Vector(xCenter + VP / 2, 0, plt_x), -plt_y, DIRECTION.GZ, construction.Mediator);
+                    BrConcentratedForce cfr = new BrConcentratedForce(name, commentLeft, new Vector(xCenter + VP / 2, 0, plt_x), -plt_y, DIRECTION.Z, construction.Mediator);
                     convoyLc.Concentrated.Add(cfr);
                 }
             }
@@ -129,11 +129,11 @@ namespace BowStringShell.Classes.LoadG.Road
                     name = LoadFactory._NextLoadName;
                     // Wheels sit 1000 either side of the lane centre, matching the 2000 gap used
                     // in LMF1.
-                    BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(wCenter - 1000, 0, plt_x), -plt_y, DIRECTION.GZ, construction.Mediator);
+                    BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(wCenter - 1000, 0, plt_x), -plt_y, DIRECTION.Z, construction.Mediator);
                     convoyLc.Concentrated.Add(cfl);
 
                     name = LoadFactory._NextLoadName;
-                    BrConcentratedForce cfr = new BrConcentratedForce(name, commentLeft, new Vector(wCenter + 1000, 0, plt_x), -plt_y, DIRECTION.GZ, construction.Mediator);
+                    BrConcentratedForce cfr = new BrConcentratedForce(name, commentLeft, new Vector(wCenter + 1000, 0, plt_x), -plt_y, DIRECTION.Z, construction.Mediator);
                     convoyLc.Concentrated.Add(cfr);
                 }
             }

@@ -176,7 +176,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string commentLeft = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT", 0) + "#x(m): " + x / 1000;
 
                 string name = LoadFactory._NextLoadName;
-                BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(y2, 0, x), z, DIRECTION.GZ, construction.Mediator);
+                BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(y2, 0, x), z, DIRECTION.Z, construction.Mediator);
                 convoyLc.Concentrated.Add(cfl);
             }
         }
@@ -196,7 +196,7 @@ namespace BowStringShell.Classes.LoadG.Road
                 string commentLeft = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT", 0) + "#x(m): " + x / 1000;
 
                 string name = LoadFactory._NextLoadName;
-                BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(y2, 0, x), z, DIRECTION.GZ, construction.Mediator);
+                BrConcentratedForce cfl = new BrConcentratedForce(name, commentLeft, new Vector(y2, 0, x), z, DIRECTION.Z, construction.Mediator);
                 convoyLc.Concentrated.Add(cfl);
             }
         }
@@ -250,7 +250,7 @@ namespace BowStringShell.Classes.LoadG.Road
 
                 string name = LoadFactory._NextLoadName;
                 BrConcentratedForce cf = new BrConcentratedForce(name, cur.NameRESX, new Vector(x, 0, 0)
-                    , qfunc * (distLeft + distRight), DIRECTION.GX, construction.Mediator);
+                    , qfunc * (distLeft + distRight), DIRECTION.X, construction.Mediator);
                 convoyLc.Concentrated.Add(cf);
             }
         }

@@ -272,9 +272,9 @@ namespace BowStringShell.Classes.LoadG.Road
 
             List<LenPortion> lps = RoadLoadFactoryTools._generatePortions(bridge);
 
-            // A second lane needs both a wide enough carriageway (NA.GREAT) and a second lane mid
+            // A second lane needs both a wide enough carriageway (NA.UK) and a second lane mid
             // position existing in the chosen layout.
-            bool twoLanes = cd.Na == NA.GREAT;
+            bool twoLanes = cd.Na == NA.UK;
 
             double laneWidth, mid1, mid2;
 
