@@ -13,32 +13,15 @@ using PelraNex;
 using PassiveView.Results;
 using PassiveView.Sections;
 using FenreRia.Math;
-using CalveVia.BasicOperations;
-using PassiveView.SystemSupportPlane;
 
 
-using Geometry;
 
-using devDept.Geometry;
 using devDept.Eyeshot;
-using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Headers;
 using devDept.Eyeshot.Labels;
-using devDept.Eyeshot.Sketching;
-using devDept.Eyeshot.Translators;
-using devDept.Eyeshot.Triangulation;
-using devDept.Eyeshot.Control;
-using devDept.Graphics;
-using devDept.LicensingNET;
-using devDept.Serialization;
 
-using VELVORIX_Model;
 
-using VELVORIX_Sections;
 
-using VELVORIX_Results;
 
-using VELVORIX_Supports;
 
 
 #endregion Using directives

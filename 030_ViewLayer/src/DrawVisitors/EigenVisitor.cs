@@ -11,13 +11,13 @@ namespace DrawVisitors
     using DrawArea;
     using BowstringStaticAnalysis.T3L;
     using PassiveView.Results;
-    using CalveVia.ConfigurationAdapter;
-    using CalveVia.SupportClasses;
-    using Mvp_Road;
+    using static CalveVia.ConfigurationAdapter;
     using ViewLayer.Visitor;
     using devDept.Eyeshot.Standard;
+    using Line = devDept.Eyeshot.Standard.Line;
+    using Block = devDept.Eyeshot.Block;
     using devDept.Eyeshot.Geometry;
-    using Node = VELVORIX_BasicStructuralElements.Node;
+    using Node = CCES_BasicStructuralElements.Node;
 
     /// <summary>
     /// Draws a mode shape: the undeformed model, an animated copy, and the displaced model scaled
@@ -72,14 +72,14 @@ namespace DrawVisitors
             // displaced positions for the third drawing, so the order of these calls matters.
             List<Node> tempNodeCollection = MessedConstructionHelper.TransformToBuildingNodes(
                 analModel.Adapter.GetNodeList(true));
-            DrawMessedData(analModel, tempNodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ALWAYS_VISIBLE);
+            DrawMessedData(analModel, tempNodeCollection, m_ColorStandard, "Input", ANIMATION_VISIBILITY_STATE.ALLWAYS);
             // The animated set is drawn from undisplaced nodes; its lines carry their own
             // displacements as xtendedLine and go straight into Entities rather than a block.
-            DrawMessedData(analModel, tempNodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.ANIMATION_VISIBLE);
+            DrawMessedData(analModel, tempNodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.IN_ANIMATION);
 
             MakeDisplacedList(analModel, tempNodeCollection);
 
-            DrawMessedData(analModel, tempNodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.ANIMATION_VISIBLE_XTRA);
+            DrawMessedData(analModel, tempNodeCollection, m_ColorDisp, "Output", ANIMATION_VISIBILITY_STATE.IN_FIXED);
         }
         private void MakeDisplacedList(IEigenModel analModel, List<Node> nodeCollection)
         {
@@ -115,7 +115,7 @@ namespace DrawVisitors
             else
             {
                 valuesDisplacements = new double[3];
-                analModel.FetchResults(id, out f_dx, out f_dy, out f_dz);
+                analModel.FetchResults(id, ref f_dx, ref f_dy, ref f_dz);
 
                 valuesDisplacements[0] = f_dx;
                 valuesDisplacements[1] = f_dy;
@@ -136,13 +136,13 @@ namespace DrawVisitors
         {
             Block block = new Block(name);
 
-            // Only ANIMATION_VISIBLE gives animated lines; ALWAYS_VISIBLE and
-            // ANIMATION_VISIBLE_XTRA both go into a block.
-            bool isAnim = animationState == ANIMATION_VISIBILITY_STATE.ANIMATION_VISIBLE;
+            // Only IN_ANIMATION gives animated lines; ALLWAYS and
+            // IN_FIXED both go into a block.
+            bool isAnim = animationState == ANIMATION_VISIBILITY_STATE.IN_ANIMATION;
 
             ResultsAdapter resultAdapter = analModel.Adapter;
 
-            List<Beam> lstBeams = resultAdapter.GetBeamList(true);
+            IList<Beam> lstBeams = resultAdapter.GetBeamList(true);
             for (int i = 0; i < lstBeams.Count; i++)
             {
                 string startNode = lstBeams[i].n1.Id;

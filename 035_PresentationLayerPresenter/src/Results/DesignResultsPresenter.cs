@@ -12,7 +12,6 @@ using CalveVia;
 
 using System.IO;
 using System.Data;
-using BowStringApp.study.Words;
 using System.Globalization;
 using System.Threading;
 
@@ -56,7 +55,10 @@ namespace PresentationLayer.Presenter.Results
             SLSGLOBCP,
             SLSGLOBCPX,
 
-            None
+            None,
+            // check families of the reports' design checks summary (031)
+            CHECK_SECTY, CHECK_FATIGUE, CHECK_BUCK_TIEB, CHECK_LTB_TIEB, CHECK_BUCK_ARCH, CHECK_BUCKT_ARCH, CHECK_BUCKY_ARCH,
+            CHECK_BUCKZ_ARCH, CHECK_BUCK_CB, CHECK_BUCKT_CB, CHECK_BUCKZ_CB, CHECK_SLENDR_BRACE, CHECK_SLENDR_HANGER
         }
 
         private UnitStringHelper unit_helper;
@@ -790,7 +792,7 @@ namespace PresentationLayer.Presenter.Results
                     {
                         // Stud criteria are converted from internal to display units. For that
                         // reason OnUnitsChanged rebuilds the table.
-                        row.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Mass, row.Criterion);
+                        row.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMASS, row.Criterion);
                     }
 
 
