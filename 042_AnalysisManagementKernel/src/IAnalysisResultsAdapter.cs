@@ -37,6 +37,10 @@ namespace AnalysisManagementKernel
         EnvelopULS,
         EnvelopULA,
         Combination,
+        Vehicles,
+        User11,
+        User12,
+        SLSGLOB,
     }
     public enum RESULT_TYPE
     {

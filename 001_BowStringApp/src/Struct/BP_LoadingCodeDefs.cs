@@ -12,7 +12,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_HANGER_TYPE { VERTICAL, RADIAL, FAN, TRUSS, NETWORK }
 
-	public enum BP_CB_KIND { Steel, Composite, Filler, NONE, CBK_RAIL, I, Box, LightCb, TrainCb, BP_CB_TIE, BP_CB_ARCH, CAISSON };
+	public enum BP_CB_KIND { Steel, Composite, Filler, NONE, CBK_RAIL, I, Box, LightCb, TrainCb, BP_CB_TIE, BP_CB_ARCH, CAISSON, CB_250_S, CB_180_ArcelorMittal, BrivefenMethod };
 
 	public enum TERRAIN_CATEGORY { O, I, II, III, IV }
 
@@ -31,7 +31,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE, TYPE_1, TYPE_2, PRATT }
 
-	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE, RECTANGULAR, PERPENDICULAR, ENFOURCHEE, DOUBLE_PERPENDICULAR, MINERVE }
+	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE, RECTANGULAR, PERPENDICULAR, MINERVE }
 
 	/// <summary>
 	/// OK must stay first, so the default value of this enum means no error; each other member

@@ -74,7 +74,7 @@ namespace CS_Exports.DRun
                 mess = m_Rm.GetResourceString("_MSG_LOW_MASS_DYN");
             }
 
-            MessageBroadcaster.AddMessage(mess, MESSAGE_TYPE.Order);
+            MessageBroadcaster.AddMessage(mess, MESSAGE_TYPE.INFORMATION);
 
             // With quake on, the current FVI is kept in FVITMP so every return path below can copy
             // it back. Both branches then overwrite FVI with the mass-case input.
@@ -91,7 +91,7 @@ namespace CS_Exports.DRun
             
             RunAnalysisFacade._Udefend();
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), MESSAGE_TYPE.Order);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), MESSAGE_TYPE.INFORMATION);
 
             IInstantCalculationHandler T3 = new T3LModel(doc);
             float meq = 0;
@@ -201,7 +201,7 @@ namespace CS_Exports.DRun
                 #region runSpectralAnalysis
 
 
-                EigenModesModelFacade em = new EigenModesModelFacade(FVI_TYP.STEEL, true);
+                EigenModesModelFacade em = new EigenModesModelFacade(FVI_TYP.NORMAL, true);
                 var eigenres = em.GetEigenRes();
 
                 int[] chechResultEigen = new int[eigenres.Count];
@@ -260,7 +260,7 @@ namespace CS_Exports.DRun
                 {
                     string traintype = loadCase.Train + " (" + loadCase.Vel + " Km/h )";
 
-                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_DLOAD") + "-" + traintype, MESSAGE_TYPE.Order);
+                    MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_DLOAD") + "-" + traintype, MESSAGE_TYPE.INFORMATION);
 
 
                     // Load cases are numbered from 1 in the order of Load_list.
@@ -293,7 +293,7 @@ namespace CS_Exports.DRun
                 if (Quake)
                     System.IO.File.Copy(analtmpFN, analFN, true);
                 
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), MESSAGE_TYPE.Order);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
                                
                 return true;         
         }
@@ -307,7 +307,7 @@ namespace CS_Exports.DRun
         /// </summary>
         public static bool RunModalAnalysis(BowStringDocument doc, Resourcer m_Rm)
         {
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_HIGH_MASS"), MESSAGE_TYPE.Order);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_HIGH_MASS"), MESSAGE_TYPE.INFORMATION);
             
 
             string FileMass = DirectoriesManager.Instance.AJFDir + "//testing//masses.txt";
@@ -326,7 +326,7 @@ namespace CS_Exports.DRun
             File.Copy(FileMassTmp, FileMass, true);
 
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_LOW_MASS"), MESSAGE_TYPE.Order);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_LOW_MASS"), MESSAGE_TYPE.INFORMATION);
 
             // The variable is reused for the low-mass copy target even though its name says high.
             FileMassHigh = DirectoriesManager.Instance.AJFDir + "//testing//masses_low.txt";
@@ -375,7 +375,7 @@ namespace CS_Exports.DRun
 
             RunAnalysisFacade._Udefend();
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), MESSAGE_TYPE.Order);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_STARTED"), MESSAGE_TYPE.INFORMATION);
 
             IInstantCalculationHandler T3 = new T3LModel(doc);
             if ((composition_data.Cb_data.Cb_kind == BP_CB_KIND.CB_250_S) || (composition_data.Cb_data.Cb_kind == BP_CB_KIND.CB_180_ArcelorMittal))
@@ -439,7 +439,7 @@ namespace CS_Exports.DRun
                 System.IO.File.Copy(analFN, fviFN, true);
             }
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), MESSAGE_TYPE.Order);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
 
             return true;
         }

@@ -121,7 +121,15 @@ namespace BowStringApp.Struct.Section
         /// <summary>
         /// Shear center position (in weak axis direction)
         /// </summary>
-        Zs
+        Zs,
+        /// <summary>
+        /// Polar second moment of area
+        /// </summary>
+        Ip,
+        /// <summary>
+        /// Second moment of area about the minor principal axis
+        /// </summary>
+        I2
     };
 
 	 /// <summary>

@@ -523,10 +523,10 @@ namespace BowStringApp.Composition {
       // send 0.
       if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 1;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 2;
-      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)) IBR = 3;
+      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.X)) IBR = 3;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 4;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 5;
-      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR)) IBR = 6;
+      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.K)) IBR = 6;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)) IBR = 7;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.PRATT) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 8;
       int NBR = 0;
@@ -961,7 +961,7 @@ namespace BowStringApp.Composition {
       for (int i = 1; i <= NBRXK; i++) {
         // DOUBLE_PERPENDICULAR and MINERVE give three braces per index: 3 to 5, 1 to 5, and 4 to
         // 2. The two outer braces take the "out" section and the inner one takes the "in" section.
-        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR || comp.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE) {
+        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.K || comp.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE) {
           var brm_in = brSec_2.ID;
           var brmin = mat_bra2_st_id;
           var brm_out = brSec_3.ID;
@@ -1034,12 +1034,12 @@ namespace BowStringApp.Composition {
 
         // PERPENDICULAR and ENFOURCHEE give two braces per index, 3 to 2 and 4 to 1. Each one
         // collects points from two lists.
-        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || comp.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE) {
+        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || comp.Brace_data.Br_style == BP_BRACE_STYLE.X) {
           var br_out = brSec_2.ID;
           var brout = mat_bra2_st_id;
 
           // ENFOURCHEE uses brace section 2. PERPENDICULAR uses section 1.
-          if (!(comp.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)) {
+          if (!(comp.Brace_data.Br_style == BP_BRACE_STYLE.X)) {
             br_out = brSec.ID;
             brout = mat_bra1_st_id;
           }
@@ -1361,10 +1361,10 @@ namespace BowStringApp.Composition {
       int IBR = 0;
       if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 1;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 2;
-      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)) IBR = 3;
+      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.X)) IBR = 3;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 4;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 5;
-      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR)) IBR = 6;
+      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.K)) IBR = 6;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)) IBR = 7;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.PRATT) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 8;
       int NBR = 0;
@@ -1781,7 +1781,7 @@ namespace BowStringApp.Composition {
       int i_inn = 0, i_innw = 0, i_inne = 0, i_inns = 0;
       for (int i = 1; i <= NBRXK; i++)
       {
-        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR || composition.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)
+        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.K || composition.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)
         {
           var brm_in = brSec_2.ID;
           var brmin = mat_bra2_st_id;
@@ -1855,12 +1855,12 @@ namespace BowStringApp.Composition {
           i_innw = i_innw + NBXK25[i - 1];
         }
 
-        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || composition.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)
+        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || composition.Brace_data.Br_style == BP_BRACE_STYLE.X)
         {
           var br_out = brSec_2.ID;
           var brout = mat_bra2_st_id;
 
-          if (!(composition.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE))
+          if (!(composition.Brace_data.Br_style == BP_BRACE_STYLE.X))
           {
             br_out = brSec.ID;
             brout = mat_bra1_st_id;

@@ -24,9 +24,9 @@ namespace BowStringShell.Run
 		public InstantResultsFacade(bool run, Resourcer rm)
 		{
 			m_run=run;
-			// The adapter is always built with FVI_TYP.NOT; the provider gets false and an empty
+			// The adapter is always built with FVI_TYP.NORMAL; the provider gets false and an empty
 			// string.
-			ResultsAdapter adapt=new ResultsAdapter(rm, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.NOT);
+			ResultsAdapter adapt=new ResultsAdapter(rm, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.NORMAL);
 			m_provider=new AnalysisResultsProvider(adapt, false, "");
 		}
 
@@ -68,7 +68,7 @@ namespace BowStringShell.Run
 		/// </summary>
 		public Instant_Result GetMaxResult(MeshedModel linear_model, RESULT_TYPE res)
 		{
-			return GetMaxResult(linear_model, res, RES_FILTER.ALL);
+			return GetMaxResult(linear_model, res, RES_FILTER.RES_ALL);
 		}
 
 		/// <summary>
@@ -76,7 +76,7 @@ namespace BowStringShell.Run
 		/// </summary>
 		public Instant_Result GetMax_Abs_Result(MeshedModel linear_model, RESULT_TYPE res)
 		{
-			return m_provider.GetMaxResult(linear_model, res, RES_FILTER.ALL, true);
+			return m_provider.GetMaxResult(linear_model, res, RES_FILTER.RES_ALL, true);
 		}
 
 		public IList<Instant_EigenResult> GetEigenResults(bool all)
@@ -104,12 +104,12 @@ namespace BowStringShell.Run
 
 		public Instant_Result GetMinResult(MeshedModel linear_model, RESULT_TYPE res)
 		{
-			return GetMinResult(linear_model, res, RES_FILTER.ALL);
+			return GetMinResult(linear_model, res, RES_FILTER.RES_ALL);
 		}
 
 		public Instant_Result GetMin_Abs_Result(MeshedModel linear_model, RESULT_TYPE res)
 		{
-			return m_provider.GetMinResult(linear_model, res, RES_FILTER.ALL, true);
+			return m_provider.GetMinResult(linear_model, res, RES_FILTER.RES_ALL, true);
 		}
 
 		/// <summary>

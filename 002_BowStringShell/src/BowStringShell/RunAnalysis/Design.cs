@@ -244,7 +244,7 @@ namespace BowStringShell.RunAnalysis
                 {
                     lastSection = newMsg;
                     CalveVia.MessageBroadcaster.AddMessage(
-                        newMsg, MESSAGE_TYPE.Command);
+                        newMsg, MESSAGE_TYPE.INFORMATION);
                     rm.RequestSelection(elemName);
                 }
             }
@@ -299,10 +299,10 @@ namespace BowStringShell.RunAnalysis
 
             if (isConstructionPhase)
                 CalveVia.MessageBroadcaster.AddMessage(
-                        m_Rm.GetResourceString("RUN_SDMD_Start_CP"), MESSAGE_TYPE.Command);
+                        m_Rm.GetResourceString("RUN_SDMD_Start_CP"), MESSAGE_TYPE.INFORMATION);
             else
                 CalveVia.MessageBroadcaster.AddMessage(
-                        m_Rm.GetResourceString("RUN_SDMD_Start"), MESSAGE_TYPE.Command);
+                        m_Rm.GetResourceString("RUN_SDMD_Start"), MESSAGE_TYPE.INFORMATION);
 
             Construction con = app.Document.Construction as Construction;
             AM_Bridge bridge = isEuler ? con.EulerBridge : con.ActiveBridge;
@@ -370,15 +370,15 @@ namespace BowStringShell.RunAnalysis
             bool noBottomTie = composition_data.Ab == 0;
             if (noBottomTie)
             {
-                if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.TypeBottom) IDK = 1;
-                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.TypePararel) IDK = 2;
+                if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.CONTINU) IDK = 1;
+                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.CONTINU_RAID) IDK = 2;
             }
             else
             {
-                if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.TypeBottomGirders) IDK = 3;
-                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.TypeTopGirders) IDK = 4;
-                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.TypeUpperCollar) IDK = 5;
-                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.TypePararel) IDK = 6;
+                if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.SURTANT) IDK = 3;
+                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.SOUS_TABLIER) IDK = 4;
+                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.KINGPOST) IDK = 5;
+                else if (composition_data.Cb_data.Cb_type == BP_CB_TYPE.CONTINU_RAID) IDK = 6;
             }
 
             // Both the cross-beam and the tie limits start from Xcmbax. XTIEMAX is then
@@ -391,21 +391,21 @@ namespace BowStringShell.RunAnalysis
             // The brace code is built from the pair (type, style), giving values 1 to 8. Any pair
             // not listed leaves IBR at 0.
             int IBR = 0;
-            if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Vierendel && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.PermanentStable) IBR = 1;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Vierendel && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.Vertical) IBR = 2;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Vierendel && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.X) IBR = 3;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Parametric && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.PermanentStable) IBR = 4;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Parametric && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.Vertical) IBR = 5;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Parametric && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.K) IBR = 6;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Parametric && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.Broken) IBR = 7;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Hanger && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.PermanentStable) IBR = 8;
+            if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1 && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR) IBR = 1;
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1 && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR) IBR = 2;
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1 && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.X) IBR = 3;
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2 && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR) IBR = 4;
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2 && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR) IBR = 5;
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2 && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.K) IBR = 6;
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2 && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE) IBR = 7;
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.PRATT && composition_data.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR) IBR = 8;
 
             // For parametric bracing the count is taken as is. For Vierendeel bracing the count is
             // 2 × Brrem, e.g. Brrem 5 gives NBR 10. Any other type gives 0.
             int NBR = 0;
-            if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Parametric)
+            if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2)
                 NBR = composition_data.Brace_data.BrN;
-            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.Vierendel)
+            else if (composition_data.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1)
                 NBR = 2 * composition_data.Brace_data.Brrem;
 
             // Six brace parameters are copied here. The debug dump only prints the first NBR / 2
@@ -420,7 +420,7 @@ namespace BowStringShell.RunAnalysis
             float XIHGMAX = 1000;
             float XIBRMAX = 500;
             float XICBMAX = 500;
-            bool net = composition_data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NetHangersWithHorizontal;
+            bool net = composition_data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK;
             // This call runs after the defaults above, so every limit it sets replaces them. The
             // Euler override of XIHGMAX must come after it, or the override would be lost.
             _adjustMaxes(ref XTIEMAX, ref XARMAX, ref XIHGMAX, ref XICBMAX, ref XIBRMAX, composition_data, net);
@@ -442,7 +442,7 @@ namespace BowStringShell.RunAnalysis
                 PHG = (float)(1 - spcr.Per / 100);
             }
 
-            ResultsAdapter ra = new ResultsAdapter(m_Rm, isEuler ? FVI_TYP.Eurocode : FVI_TYP.Vehicles);
+            ResultsAdapter ra = new ResultsAdapter(m_Rm, isEuler ? FVI_TYP.EULER : FVI_TYP.NORMAL);
             ResultsReader rr = ra.ResReader;
             AnalysisResultsProvider arp = new AnalysisResultsProvider(ra, true, "");
 
@@ -484,11 +484,11 @@ namespace BowStringShell.RunAnalysis
             // The job file of the analysed result type is chosen here. For any other result type
             // the path is empty, and LNL written into FILEN.txt is then 0.
             string JOBilePath;
-            if (resType == ResLoadType.User3)
+            if (resType == ResLoadType.CombinationULS)
             {
                 JOBilePath = DirectoriesManager.Instance.GetJobFilePath("ULS");
             }
-            else if (resType == ResLoadType.User4)
+            else if (resType == ResLoadType.CombinationULA)
             {
                 JOBilePath = DirectoriesManager.Instance.GetJobFilePath("ULA");
             }
@@ -533,7 +533,7 @@ namespace BowStringShell.RunAnalysis
                 JLC[i] = jlc_first + i + _makeExternalIdx(loadList[jlc_first - 1 + i]);
             }
 
-            List<BrCombination> comb75List = _getSLSCombins(bridge, COMB_TYPE.F75);
+            List<BrCombination> comb75List = _getSLSCombins(bridge, COMB_TYPE.SLS_FREQ);
             int comb75Count = Enumerable.Count(comb75List);
 
             // Frequent (F75) combinations are paired by position with the Vehicles description
@@ -576,7 +576,7 @@ namespace BowStringShell.RunAnalysis
                 JLCSLS_ext = new int[1];
                 JLCSLS[0] = 1;
                 JLCSLS_ext[0] = 1;
-                var combULA = arp.GetLoadRESXDescriptionList(AnalysisManagementKernel.RESLOAD_TYPE.User5).ToList();
+                var combULA = arp.GetLoadRESXDescriptionList(AnalysisManagementKernel.RESLOAD_TYPE.CombinationULA).ToList();
                 SLSGLOBList[0] = combULA[0];
                 Check_Path = DirectoriesManager.Instance.GetJobFilePath("CHR");
             }
@@ -842,7 +842,7 @@ namespace BowStringShell.RunAnalysis
             // The brace style decides which group each brace goes to, and which fatigue data set
             // (braceSecNum 1 to 3) its sections use. braces1 feeds IBBRI; braces2 (K) and braces3
             // (vertical or X) feed IBBRXK.
-            if (composition_data.Brace_data.Br_style == BP_BRACE_STYLE.PermanentStable)
+            if (composition_data.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)
             {
                 braces1 = bridge.Braces.GetChildren().Select(h => h as Brace).ToList();
                 for (int i = 0; i < braces1.Count; i++)
@@ -863,7 +863,7 @@ namespace BowStringShell.RunAnalysis
                 }
             }
 
-            else if (composition_data.Brace_data.Br_style == BP_BRACE_STYLE.Broken)
+            else if (composition_data.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)
             {
                 // Broken and X styles assume the first NDSlim braces form the permanent-stable
                 // group. Only the rest are treated as the style-specific braces.
@@ -886,7 +886,7 @@ namespace BowStringShell.RunAnalysis
                 }
             }
 
-            else if (composition_data.Brace_data.Br_style == BP_BRACE_STYLE.Vertical)
+            else if (composition_data.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)
             {
                 braces3 = bridge.Braces.GetChildren().Select(h => h as Brace).ToList();
                 for (int i = 0; i < braces3.Count; i++)
@@ -1511,11 +1511,11 @@ namespace BowStringShell.RunAnalysis
                 }
 
                 int elrType = 0;
-                if (resType == ResLoadType.User3 || resType == ResLoadType.User11)
+                if (resType == ResLoadType.CombinationULS || resType == ResLoadType.User11)
                 {
                     elrType = 5;
                 }
-                else if (resType == ResLoadType.User4 || resType == ResLoadType.User12)
+                else if (resType == ResLoadType.CombinationULA || resType == ResLoadType.User12)
                 {
                     elrType = 6;
                 }
@@ -1766,7 +1766,7 @@ namespace BowStringShell.RunAnalysis
             }
 
             CalveVia.MessageBroadcaster.AddMessage(
-                        m_Rm.GetResourceString("RUN_SDMD_End"), MESSAGE_TYPE.Command);
+                        m_Rm.GetResourceString("RUN_SDMD_End"), MESSAGE_TYPE.INFORMATION);
         }
 
         #region sls
@@ -1791,14 +1791,14 @@ namespace BowStringShell.RunAnalysis
             IRequestManager rm)
         {
             CalveVia.MessageBroadcaster.AddMessage(resourcesAccess
-                .GetResourceString("RUN_SLS_Start"), MESSAGE_TYPE.Command);
+                .GetResourceString("RUN_SLS_Start"), MESSAGE_TYPE.INFORMATION);
 
             Construction con = app.Document.Construction as Construction;
             AM_Bridge bridge = con.ActiveBridge;
             var bpc = bridge.Composition_data as CommonComposition_Data;
 
             var SLSData = bpc.Sls_data;
-            ResultsAdapter ra = new ResultsAdapter(resourcesAccess, FVI_TYP.Vehicles);
+            ResultsAdapter ra = new ResultsAdapter(resourcesAccess, FVI_TYP.NORMAL);
             AnalysisResultsProvider arp = new AnalysisResultsProvider(ra, false, "");
 
             string STATYWKA1_Hor = CalveVia.Resourcer.GetRESXEncodedName("NAME_ENV_SLS_CHAR", 0) + "#(Min Fx)";
@@ -1815,12 +1815,12 @@ namespace BowStringShell.RunAnalysis
             foreach (Tie tie in bridge.Ties.GetChildren())
             {
                 CalveVia.MessageBroadcaster.AddMessage(string.Format(resourcesAccess
-                    .GetResourceString("RUN_SLS_Curr1"), tie.Name), MESSAGE_TYPE.Command);
+                    .GetResourceString("RUN_SLS_Curr1"), tie.Name), MESSAGE_TYPE.INFORMATION);
                 rm.RequestSelection(tie.Name);
 
                 double maxz = 0;
                 var res = arp.GetMeshedModelResults(tie.MeshedData,
-                    STATYWKA1, AnalysisManagementKernel.RESULT_TYPE.Displacement);
+                    STATYWKA1, AnalysisManagementKernel.RESULT_TYPE.Dz);
 
                 maxz = _getAbsMin(res);
 
@@ -1835,11 +1835,11 @@ namespace BowStringShell.RunAnalysis
             foreach (CrossBeam cb in bridge.CrossBeams.GetChildren())
             {
                 CalveVia.MessageBroadcaster.AddMessage(string.Format(resourcesAccess
-                    .GetResourceString("RUN_SLS_Curr1"), cb.Name), MESSAGE_TYPE.Command);
+                    .GetResourceString("RUN_SLS_Curr1"), cb.Name), MESSAGE_TYPE.INFORMATION);
                 rm.RequestSelection(cb.Name);
 
                 var res = arp.GetMeshedModelResults(cb.MeshedData,
-                    STATYWKA1, AnalysisManagementKernel.RESULT_TYPE.Displacement);
+                    STATYWKA1, AnalysisManagementKernel.RESULT_TYPE.Dz);
 
                 double maxdelta = 0;
                 double lo = 0;
@@ -1864,18 +1864,18 @@ namespace BowStringShell.RunAnalysis
             foreach (Arch arch in bridge.Arches.GetChildren())
             {
                 CalveVia.MessageBroadcaster.AddMessage(string.Format(resourcesAccess
-                    .GetResourceString("RUN_SLS_Curr1"), arch.Name), MESSAGE_TYPE.Command);
+                    .GetResourceString("RUN_SLS_Curr1"), arch.Name), MESSAGE_TYPE.INFORMATION);
                 rm.RequestSelection(arch.Name);
 
                 double maxdelta1 = 0;
                 var res = arp.GetMeshedModelResults(arch.MeshedData,
-                    STATYWKAQ1_Hor, AnalysisManagementKernel.RESULT_TYPE.Forces);
+                    STATYWKAQ1_Hor, AnalysisManagementKernel.RESULT_TYPE.Dy);
 
                 maxdelta1 = _getAbsMin(res);
 
                 double maxdelta2 = 0;
                 res = arp.GetMeshedModelResults(arch.MeshedData,
-                    STATYWKAQ2_Hor, AnalysisManagementKernel.RESULT_TYPE.Forces);
+                    STATYWKAQ2_Hor, AnalysisManagementKernel.RESULT_TYPE.Dy);
                 maxdelta2 = _getAbsMin(res);
 
                 // The arch takes the larger of the two frequent envelope magnitudes. No allowance
@@ -1888,7 +1888,7 @@ namespace BowStringShell.RunAnalysis
 
             WriteXmlWithInvariantCulture(ds, DirectoriesManager.Instance.SLS_FName);
             CalveVia.MessageBroadcaster.AddMessage(resourcesAccess
-                .GetResourceString("RUN_SLS_End"), MESSAGE_TYPE.Command);
+                .GetResourceString("RUN_SLS_End"), MESSAGE_TYPE.INFORMATION);
         }
 
         /// <summary>
@@ -1920,12 +1920,12 @@ namespace BowStringShell.RunAnalysis
         /// </summary>
         private static RESLOAD_TYPE _type2type(ResLoadType resType)
         {
-            if (resType == ResLoadType.User3)
-                return RESLOAD_TYPE.ULS;
+            if (resType == ResLoadType.CombinationULS)
+                return RESLOAD_TYPE.CombinationULS;
             else if (resType == ResLoadType.Vehicles)
                 return RESLOAD_TYPE.Vehicles;
-            else if (resType == ResLoadType.User4)
-                return RESLOAD_TYPE.ULA;
+            else if (resType == ResLoadType.CombinationULA)
+                return RESLOAD_TYPE.CombinationULA;
             else if (resType == ResLoadType.User11)
                 return RESLOAD_TYPE.User11;
             else if (resType == ResLoadType.User12)
@@ -1933,7 +1933,7 @@ namespace BowStringShell.RunAnalysis
             else if (resType == ResLoadType.SLSGLOB)
                 return RESLOAD_TYPE.SLSGLOB;
 
-            return RESLOAD_TYPE.SLS;
+            return RESLOAD_TYPE.CombinationSLS_CHAR;
         }
 
 
@@ -2234,13 +2234,13 @@ namespace BowStringShell.RunAnalysis
                     param[1] = (float)sp.B;
                     param[2] = (float)sp.Tflange;
                     param[3] = (float)sp.Tweb;
-                    param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Am);
-                    param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_y);
-                    param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iy);
-                    param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_z);
-                    param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iz);
-                    param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Profil_Cw);
-                    param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_It);
+                    param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
+                    param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
+                    param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
+                    param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
+                    param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
+                    param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
+                    param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
                 }
                 else if (isFiller)
                 {
@@ -2293,13 +2293,13 @@ namespace BowStringShell.RunAnalysis
                 param[1] = (float)sp.B;
                 param[2] = (float)sp.Tflange;
                 param[3] = (float)sp.Tweb;
-                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Am);
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_y);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iy);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_z);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iz);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Profil_Cw);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_It);
+                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileIWelded)
             {
@@ -2375,13 +2375,13 @@ namespace BowStringShell.RunAnalysis
                 param[2] = (float)sp.Tflange;
                 param[3] = (float)sp.Tweb;
                 param[4] = (float)sp.D;
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Am);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_y);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iy);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_z);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iz);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Profil_Cw);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_It);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileH2Rolled)
             {
@@ -2392,13 +2392,13 @@ namespace BowStringShell.RunAnalysis
                 param[2] = (float)sp.Tflange;
                 param[3] = (float)sp.Tweb;
                 param[4] = (float)sp.D;
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Am);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_y);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iy);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_z);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iz);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Profil_Cw);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_It);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileBoxWelded)
             {
@@ -2422,13 +2422,13 @@ namespace BowStringShell.RunAnalysis
                 param[3] = (float)sp.Tflange;
                 param[4] = (float)sp.Tweb;
                 param[5] = (float)sp.T;
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Am);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_y);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iy);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_z);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iz);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Profil_Cw);
-                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_It);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
+                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileIBarWelded)
             {
@@ -2452,13 +2452,13 @@ namespace BowStringShell.RunAnalysis
                 param[3] = (float)sp.Tflange;
                 param[4] = (float)sp.Tweb;
                 param[5] = (float)sp.T;
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Am);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_y);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iy);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_z);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iz);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Profil_Cw);
-                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_It);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
+                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileI2BarWelded)
             {
@@ -2536,11 +2536,11 @@ namespace BowStringShell.RunAnalysis
                 param[1] = (float)sp.H;
                 param[2] = (float)sp.Tp;
                 param[3] = (float)sp.T;
-                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Am);
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Ip);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_I2);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Iy);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Attr_Wel_z);
+                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ip);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.I2);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
             }
             else if (profile is SteelProfileL2Welded)
             {
@@ -2761,7 +2761,7 @@ namespace BowStringShell.RunAnalysis
             IList<IPoint> points = ((Beam)comp).Line.GetNodes();
             CommonComposition_Data composition = bridge.Composition_data as CommonComposition_Data;
             bool isComposite = comp is CrossBeam && !(comp is EndCrossBeam);
-            bool isFiller = isComposite && composition.Cb_data.Cb_kind == BP_CB_KIND.calbetiaMethod;
+            bool isFiller = isComposite && composition.Cb_data.Cb_kind == BP_CB_KIND.Filler;
             bool isBoth = isComposite && composition.Cb_data.Cb_kind == BP_CB_KIND.BrivefenMethod;
             // Composite and filler handling is dropped in the construction phase, so cross beams
             // are checked as bare steel.

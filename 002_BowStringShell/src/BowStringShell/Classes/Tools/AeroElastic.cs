@@ -82,14 +82,14 @@ namespace BowStringShell.Classes.Tools
             bool canRun = _getCanRun(composition, ref mat, ref prof, ref isS355);
             if (!canRun)
             {
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("RUN_AERO_Not"), MESSAGE_TYPE.NEGATIVE);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("RUN_AERO_Not"), MESSAGE_TYPE.WARNING);
             }
             else
             {
                 //Recuperamos últimas hipótesis de fatiga
                 Dictionary<string, double> fatigue_checks_value = GetFatNormalChecks();
                 //Avisamos que estamos arrancando el cálculo
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("RUN_AERO_Start"), MESSAGE_TYPE.INFORM);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("RUN_AERO_Start"), MESSAGE_TYPE.INFORMATION);
 
                 List<AeroData> elemsData = new List<AeroData>();
                 //Miramos si es una barilla o planilla la que tenemos seleccionada
@@ -100,7 +100,7 @@ namespace BowStringShell.Classes.Tools
                     //Obtenemos la péndola.
                     Hanger currHanger = (bridge.Hangers[i] as Hanger);
                     MessageBroadcaster.AddMessage(string.Format(m_Rm.GetResourceString("RUN_AERO_Curr1"),
-                        currHanger.Name), MESSAGE_TYPE.INFORM);
+                        currHanger.Name), MESSAGE_TYPE.INFORMATION);
                     //Seleccionamos en pantalla la péndola actual
                     rm.RequestSelection(currHanger.Name);
 
@@ -178,7 +178,7 @@ namespace BowStringShell.Classes.Tools
 
                 string aero_filename = DirectoriesManager.Instance.AERO_FName;
                 dsAeroResults.WriteXml(aero_filename);
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("RUN_AERO_End"), MESSAGE_TYPE.INFORM);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("RUN_AERO_End"), MESSAGE_TYPE.INFORMATION);
             }
         }
 
@@ -236,7 +236,7 @@ namespace BowStringShell.Classes.Tools
             double Lb = cd.Lb;
             double k = 1.0;
             double L = hanger.Length();
-            double A = profile.GetProfileAttrib(ProfileAttribute_X.AREA);
+            double A = profile.GetProfileAttrib(ProfileAttribute_X.Ax);
             double ro = mat.ro* A;
 
             //Obtenemos los resultados necesarios del análisis
@@ -245,11 +245,11 @@ namespace BowStringShell.Classes.Tools
                 "NAME_COMBIN_SLS_CARA",
                 1);
 
-            IAnalysisResultsAdapter analysisResults = new ResultsAdapter(rm, FVI_TYP.NO_FV);
+            IAnalysisResultsAdapter analysisResults = new ResultsAdapter(rm, FVI_TYP.NORMAL);
             IAnalysisResultsProvider anRes = new AnalysisResultsProvider(analysisResults as ResultsAdapter, false, "");
 
             IList<Point2D> axilValFatig = anRes.GetMeshedModelResults(hanger.MeshedData,
-                combinacion, RESULT_TYPE.FX);
+                combinacion, RESULT_TYPE.Fx);
 
             // axil is the largest force magnitude along the hanger mesh. The formulas below use it
             // as a positive value.
@@ -344,7 +344,7 @@ namespace BowStringShell.Classes.Tools
                 double w = -(delta_F * lm * min_len_m) / 24 * (3 - Math.Pow(min_len_m / lm, 2));
                 double M = Math.Abs(w);
                 //Al ser barilla sacamos el Wy del perfil que nos viene de los XMLs.
-                double Wy = profile.GetProfileAttrib(ProfileAttribute_X.MODULE_EL_IYY) / 1000000000.0; //Lo pasamos a m^3
+                double Wy = profile.GetProfileAttrib(ProfileAttribute_X.Wely) / 1000000000.0; //Lo pasamos a m^3
                 // The factor 2 turns the amplitude moment into a stress range.
                 double sigma_delta_t = 2.0 * M / Wy;
 
@@ -404,18 +404,18 @@ namespace BowStringShell.Classes.Tools
                 double M_r = Math.Abs(w_r);
 
                 //Al ser barilla sacamos el Wy del perfil que nos viene de los XMLs.
-                double Wy_r = profile.GetProfileAttrib(ProfileAttribute_X.MODULE_EL_IYY);
+                double Wy_r = profile.GetProfileAttrib(ProfileAttribute_X.Wely);
                 double sigma_VL_R_fat = M_r / (Wy_r / 1000000000.0);//Wy en m3
 
                 string combinacion_r = Resourcer.GetRESXEncodedName(
                     "NAME_ENV_SLS_FREQ",
                     0) + "#(Min Fx)";
                 IList<Point2D> iyVals_r = anRes.GetMeshedModelResults(hanger.MeshedData,
-                    combinacion_r, RESULT_TYPE.MY).OrderBy(p => p.X).ToList();
+                    combinacion_r, RESULT_TYPE.My).OrderBy(p => p.X).ToList();
                 IList<Point2D> izVals_r = anRes.GetMeshedModelResults(hanger.MeshedData,
-                    combinacion_r, RESULT_TYPE.MZ).OrderBy(p => p.X).ToList();
+                    combinacion_r, RESULT_TYPE.Mz).OrderBy(p => p.X).ToList();
                 IList<Point2D> nVals_r = anRes.GetMeshedModelResults(hanger.MeshedData,
-                    combinacion_r, RESULT_TYPE.FX).OrderBy(p => p.X).ToList();
+                    combinacion_r, RESULT_TYPE.Fx).OrderBy(p => p.X).ToList();
 
                 double sigma_total = 0;
                 for (int i = 0; i < nVals_r.Count(); i++)
@@ -462,18 +462,18 @@ namespace BowStringShell.Classes.Tools
 
             double k = 1.0;
             double L = hanger.Length();
-            double A = profile.GetProfileAttrib(ProfileAttribute_X.AREA);
+            double A = profile.GetProfileAttrib(ProfileAttribute_X.Ax);
             double ro = mat.ro * A;
 
             string combinacion = Resourcer.GetRESXEncodedName(
                 "NAME_COMBIN_SLS_CARA",
                 1);
 
-            IAnalysisResultsAdapter analysisResults = new ResultsAdapter(rm, FVI_TYP.NO_FV);
+            IAnalysisResultsAdapter analysisResults = new ResultsAdapter(rm, FVI_TYP.NORMAL);
             IAnalysisResultsProvider anRes = new AnalysisResultsProvider(analysisResults as ResultsAdapter, false, "");
 
             IList<Point2D> axilValFatig = anRes.GetMeshedModelResults(hanger.MeshedData,
-                combinacion, RESULT_TYPE.FX);
+                combinacion, RESULT_TYPE.Fx);
 
             double axil = axilValFatig.Max(p2d => Math.Abs(p2d.Y));
 
@@ -652,7 +652,7 @@ namespace BowStringShell.Classes.Tools
             if (z < zmin) z = zmin;
             // Parámetro de rugosidad del terreno
             double z0 = _getZ0(loadData.W_t);
-            double z0_ii = _getZ0(TERRAIN_CATEGORY.CATEGORY_II);
+            double z0_ii = _getZ0(TERRAIN_CATEGORY.II);
             // The terrain factor equals 0.19 when z0 equals the category II value. Rougher terrain
             // raises it with exponent 0.07.
             double k = 0.19 * Math.Pow((z0 / z0_ii), 0.07);
@@ -669,11 +669,11 @@ namespace BowStringShell.Classes.Tools
         /// </summary>
         private static double _getZ0(TERRAIN_CATEGORY w_t)
         {
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_0) return 3.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_I) return 10.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_II) return 50.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_III) return 300.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_IV) return 1000.0;
+            if (w_t == TERRAIN_CATEGORY.O) return 3.0;
+            if (w_t == TERRAIN_CATEGORY.I) return 10.0;
+            if (w_t == TERRAIN_CATEGORY.II) return 50.0;
+            if (w_t == TERRAIN_CATEGORY.III) return 300.0;
+            if (w_t == TERRAIN_CATEGORY.IV) return 1000.0;
             // Any category not listed yields 0.
             return 0.0;
         }
@@ -683,11 +683,11 @@ namespace BowStringShell.Classes.Tools
         /// </summary>
         private static double _getZmin(TERRAIN_CATEGORY w_t)
         {
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_0) return 1000.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_I) return 1000.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_II) return 2000.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_III) return 5000.0;
-            if (w_t == TERRAIN_CATEGORY.CATEGORY_IV) return 10000.0;
+            if (w_t == TERRAIN_CATEGORY.O) return 1000.0;
+            if (w_t == TERRAIN_CATEGORY.I) return 1000.0;
+            if (w_t == TERRAIN_CATEGORY.II) return 2000.0;
+            if (w_t == TERRAIN_CATEGORY.III) return 5000.0;
+            if (w_t == TERRAIN_CATEGORY.IV) return 10000.0;
             // Any category not listed yields 0, so no height clamp applies.
             return 0.0;
         }

@@ -55,7 +55,7 @@ namespace BowStringShell.Classes.Tools
 
 			List<AM_ProfileAdapter> profileAdapters = new List<AM_ProfileAdapter>();
 
-			IAnalysisResultsAdapter am_adapter = new ResultsAdapter(os, Static_Analysis.FVI_TYP.FROM_RESULTS_X_ACTUAL);
+			IAnalysisResultsAdapter am_adapter = new ResultsAdapter(os, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.NORMAL);
 			IAnalysisResultsProvider resProvider = new AnalysisResultsProvider(am_adapter as ResultsAdapter, false, "");
 
 			Dictionary<string, string> SLScombins = _getSLSCombins(bridge);
@@ -70,11 +70,11 @@ namespace BowStringShell.Classes.Tools
 			double AddT = -3.0 * Thresh;
 
 			List<LinearElement> elems = _getElems(bridge);
-			MessageBroadcaster.AddMessage(os.GetResourceString("_MSG_RUN_STARTED"), MESSAGE_TYPE.INFO);
+			MessageBroadcaster.AddMessage(os.GetResourceString("_MSG_RUN_STARTED"), MESSAGE_TYPE.INFORMATION);
 			Dictionary<LinearElement, TOUGH_STRCT> resultStruct = new Dictionary<LinearElement, TOUGH_STRCT>();
 			foreach (LinearElement lELem in elems)
 			{
-				MessageBroadcaster.AddMessage(os.GetResourceString("MSG_PROCESSING") + lELem.Name, MESSAGE_TYPE.INFO);
+				MessageBroadcaster.AddMessage(os.GetResourceString("MSG_PROCESSING") + lELem.Name, MESSAGE_TYPE.INFORMATION);
 				MeshedModel meshM = lELem.MeshedData;
 				TOUGH_STRCT tstrc = new TOUGH_STRCT();
 				tstrc.Count = lELem.SectionRegions.NumberOfChildren;
@@ -138,20 +138,20 @@ namespace BowStringShell.Classes.Tools
 						profileAdapters.Add(pAdapter);
 					}
 
-					W = pAdapter.GetProfileAttrib(ProfileAttribute_X.W);
-					Wply = pAdapter.GetProfileAttrib(ProfileAttribute_X.WPlY);
-					Wel = pAdapter.GetProfileAttrib(ProfileAttribute_X.W_Z);
-					A = pAdapter.GetProfileAttrib(ProfileAttribute_X.AREA);
-					A_Z = pAdapter.GetProfileAttrib(ProfileAttribute_X.AREA_SHEAR);
+					W = pAdapter.GetProfileAttrib(ProfileAttribute_X.Wely);
+					Wply = pAdapter.GetProfileAttrib(ProfileAttribute_X.Wply);
+					Wel = pAdapter.GetProfileAttrib(ProfileAttribute_X.Welz);
+					A = pAdapter.GetProfileAttrib(ProfileAttribute_X.Ax);
+					A_Z = pAdapter.GetProfileAttrib(ProfileAttribute_X.Az);
 
 					double maxThick = pAdapter.GetMaxThick(srgProf);
 					double maxStrengthToYield = 0;
 					string combination = "-";
 					foreach (string combName in SLScombins.Keys)
 					{
-						IList<Point2D> resM3 = resProvider.GetMeshedModelResults(meshM, SLScombins[combName], RESULT_TYPE.M3);
-						IList<Point2D> resM2 = resProvider.GetMeshedModelResults(meshM, SLScombins[combName], RESULT_TYPE.M2);
-						IList<Point2D> resN = resProvider.GetMeshedModelResults(meshM, SLScombins[combName], RESULT_TYPE.N);
+						IList<Point2D> resM3 = resProvider.GetMeshedModelResults(meshM, SLScombins[combName], RESULT_TYPE.My);
+						IList<Point2D> resM2 = resProvider.GetMeshedModelResults(meshM, SLScombins[combName], RESULT_TYPE.Mz);
+						IList<Point2D> resN = resProvider.GetMeshedModelResults(meshM, SLScombins[combName], RESULT_TYPE.Fx);
 						IList<Point2D> M3reg = _getRegResList(resM3, sreg);
 
 						IList<Point2D> M2reg = _getRegResList(resM2, sreg);
@@ -252,7 +252,7 @@ namespace BowStringShell.Classes.Tools
 				}
 			}
 
-			MessageBroadcaster.AddMessage(os.GetResourceString("_MSG_RUN_FINISHED"), MESSAGE_TYPE.INFO);
+			MessageBroadcaster.AddMessage(os.GetResourceString("_MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
 			return resultStruct;
 		}
 
@@ -338,7 +338,7 @@ namespace BowStringShell.Classes.Tools
 			// Only SLS combinations that contain a load whose resource name includes NAME_TEMP_NEG
 			// are kept, with keys taken from the combination name.
 			return ((from BrCombination comb in bridge.CombinationsSLS.GetChildren()
-					 where comb.CombType == COMB_TYPE.SLS
+					 where comb.CombType == COMB_TYPE.SLS_CARA
 					 where (from LoadEntry e in comb.LoadEntries where e.LoadNameRESX.Contains("NAME_TEMP_NEG") select e).Any()
 					 select comb).ToDictionary((BrCombination comb) => (comb.NameRESX),
 
