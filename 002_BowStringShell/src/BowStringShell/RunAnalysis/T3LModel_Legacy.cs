@@ -360,18 +360,18 @@ namespace BowStringShell.RunAnalysis
             else if (i == 0)
             {
                 if(has_on_start)  AddConstraint(ref constraintId, element.GetConstraintOnStartNode());
-                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.Connection_Fixed));
+                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.FIXED));
             }
             // Middle Nodes
             else if (i != NodeCount - 2)
             {
-                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.Connection_Fixed));
-                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.Connection_Fixed));
+                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.FIXED));
+                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.FIXED));
             }
             // Last Node
             else
             {
-                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.Connection_Fixed));
+                AddConstraint(ref constraintId, Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.FIXED));
                 AddConstraint(ref constraintId, element.GetConstraintOnEndNode());
             }
 		}

@@ -31,7 +31,6 @@ namespace BowStringApp.Struct.Loadings
 		private List<Support> m_supportsList;
 		private List<LinearElement> m_beamsList;
 		private X_read m_read;
-		private VIGN_REC m_vign;
 		private List<AnalLoadingCase> m_cases;
 		private ConstructionDataSet m_dataSet;
 		private readonly List<AM_ProfileAdapter> _list_ad = new List<AM_ProfileAdapter>();
@@ -113,7 +112,6 @@ namespace BowStringApp.Struct.Loadings
 			foreach (LoadingCase lc in m_bridge.LoadingCases.GetChildren().OfType<LinearLoadingCase>())
 				if (InRun(lc, rt))
 					ReadLoadingCase(lc);
-			m_vign = null;
 
 			if (mt != LC_MASS_TYPE.NORMAL)
 				PrepareMasses();
@@ -132,13 +130,12 @@ namespace BowStringApp.Struct.Loadings
 		}
 
 		/// <summary>
-		/// The records read so far; read once after each export or convoy.
+		/// The records read so far, completed for the export settings in force (X_main), so it
+		/// is read again after PrepareAnasisExport.
 		/// </summary>
 		public VIGN_REC ReadVign()
 		{
-			if (m_vign == null)
-				m_vign = m_read.T_Read();
-			return m_vign;
+			return m_read.T_Read();
 		}
 
 		/// <summary>
@@ -162,7 +159,6 @@ namespace BowStringApp.Struct.Loadings
 			foreach (SimpleConvoyLoadingCase c in m_bridge.LoadingCases.GetChildren().OfType<SimpleConvoyLoadingCase>())
 				if (lcNames.Contains(c.Name))
 					ReadLoadingCase(c);
-			m_vign = null;
 			return ReadVign().BLoadRoot.Count;
 		}
 
@@ -173,7 +169,6 @@ namespace BowStringApp.Struct.Loadings
 		{
 			m_read.SetMassDictionary(new Dictionary<string, double>());
 			m_read.BeamLoadsToMasses(m_cases);
-			m_vign = null;
 		}
 
 		#region meshing
@@ -290,8 +285,8 @@ namespace BowStringApp.Struct.Loadings
 				int last = element.Line.Count - 2;
 				for (int i = 0; i <= last; i++)
 				{
-					Constraint connS = i == 0 ? element.GetConstraintOnStartNode() : Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.Connection_Fixed);
-					Constraint connE = i == last ? element.GetConstraintOnEndNode() : Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.Connection_Fixed);
+					Constraint connS = i == 0 ? element.GetConstraintOnStartNode() : Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.FIXED);
+					Constraint connE = i == last ? element.GetConstraintOnEndNode() : Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.FIXED);
 					m_read.T_ReadBeams(element.NameRESX, element.GetType().Name, element.Line[i].Id, element.Line[i + 1].Id,
 						element.RotationAngle, materialId, sectionId, ++beamId, connS, connE, false,
 						new Dictionary<string, float>(), new Dictionary<string, float>());

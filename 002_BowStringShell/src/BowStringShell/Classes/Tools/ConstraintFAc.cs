@@ -55,7 +55,7 @@ namespace BowStringShell.Classes.Tools
                 for (int i = 0; i < bridge.CrossBeams.NumberOfChildren; i++)
                 {
                     CrossBeam h = bridge.CrossBeams[i] as CrossBeam;
-                    _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                    _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                 }
             }
             else
@@ -69,8 +69,8 @@ namespace BowStringShell.Classes.Tools
                 int end_idx = number-1;
                 // At least two cross beams are required, since indexes 0 and 1 are read without a
                 // check.
-                CrossBeam h = bridge.CrossBeams[0] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.RIGID);
-                h = bridge.CrossBeams[1] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                CrossBeam h = bridge.CrossBeams[0] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.FIXED);
+                h = bridge.CrossBeams[1] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                 
 
 
@@ -84,16 +84,16 @@ namespace BowStringShell.Classes.Tools
                     CrossBeam cross_first = _getBeamAtTies(bridge, false, out end_cs2_idx);
 
                     if (cross_last != null)
-                        _addConstraints(cross_last, CONSTRAINT_TYPE.RIGID);
+                        _addConstraints(cross_last, CONSTRAINT_TYPE.FIXED);
                     if (cross_first != null)
-                        _addConstraints(cross_first, CONSTRAINT_TYPE.RIGID);
+                        _addConstraints(cross_first, CONSTRAINT_TYPE.FIXED);
 
                     if (end_cs1_idx != -1)
                     {
                         // если есть крайние поперечные балки - то индекс начала чисто для жесткий соединений
                         for (int i = 2; i <= end_cs1_idx; i++)
                         {
-                            _addConstraints(cross_last, CONSTRAINT_TYPE.SHARNIR);
+                            _addConstraints(cross_last, CONSTRAINT_TYPE.PINNED);
                         }
                         // Beams up to and including the end beam at the tie start are left out of
                         // the mid-span pattern.
@@ -105,7 +105,7 @@ namespace BowStringShell.Classes.Tools
                         // если есть крайние поперечных балки - то индекс окончания для жестких соединений
                         for (int i = end_cs2_idx; i <= end_idx; i++)
                         {
-                            _addConstraints(cross_last, CONSTRAINT_TYPE.SHARNIR);
+                            _addConstraints(cross_last, CONSTRAINT_TYPE.PINNED);
                         }
                         // Beams from the end beam at the tie end onward are left out of the
                         // mid-span pattern.
@@ -127,14 +127,14 @@ namespace BowStringShell.Classes.Tools
                 int mid_idx = min_i + start_idx; // индекс серединной
 
                 // СЕРЕДИННАЯ БАЛКА ИЛИ ДВЕ ПОДРЯД
-                h = bridge.CrossBeams[mid_idx] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                h = bridge.CrossBeams[mid_idx] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                 int mid_left = mid_idx - 1;
                 int mid_right = mid_idx + 1;
                 // When two beams lie equally close to mid-span, both are made rigid and the
                 // right-hand pattern starts after the second one.
                 if (count == 2)
                 {
-                    h = bridge.CrossBeams[mid_idx + 1] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                    h = bridge.CrossBeams[mid_idx + 1] as CrossBeam; _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                     mid_right = mid_idx + 2;
                 }
 
@@ -156,11 +156,11 @@ namespace BowStringShell.Classes.Tools
                     // rigid, hinge, and so on; ALL gives hinge, hinge, rigid.
                     if ((bt == BP_BHINGE_TYPE.BH_12 && inc_idx % 2 == 0) || (bt == BP_BHINGE_TYPE.BH_23 && inc_idx % 3 == 0))
                         // жесткая
-                        _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                        _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                     else
                         if (inc_idx <= pesten)
-                            _addConstraints(h, CONSTRAINT_TYPE.SHARNIR);
-                        else _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                            _addConstraints(h, CONSTRAINT_TYPE.PINNED);
+                        else _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                     
                     inc_idx++;
                 }
@@ -174,11 +174,11 @@ namespace BowStringShell.Classes.Tools
                     h = bridge.CrossBeams[i] as CrossBeam;
                     if ((bt == BP_BHINGE_TYPE.BH_12 && inc_idx % 2 == 0) || (bt == BP_BHINGE_TYPE.BH_23 && inc_idx % 3 == 0))
                         // жесткая
-                        _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                        _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                     else
                         if (inc_idx <= pesten)
-                            _addConstraints(h, CONSTRAINT_TYPE.SHARNIR);
-                        else _addConstraints(h, CONSTRAINT_TYPE.RIGID);
+                            _addConstraints(h, CONSTRAINT_TYPE.PINNED);
+                        else _addConstraints(h, CONSTRAINT_TYPE.FIXED);
                     inc_idx++;
                 }
 

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Linq;
+using BowStringApp;
+using BowStringApp.Composition;
+using BowStringApp.Struct;
+using BowStringApp.Struct.Loadings;
+using BowstringStaticAnalysis.Static_Analysis;
+using CS_Exports;
+using CS_Exports.RunAnalysis;
+using CS_Exports.Source_Files;
+using CS_Exports.Structures;
+using PelraNex;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 002/015: the bridge built from the wizard's data (J04), its loads and combinations (J04),
+    // the model check (J09) and the export and static run of the solver (J12).
+    public class ShellTests
+    {
+        static ShellTests()
+        {
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+        }
+
+        // A road bridge of the wizard's default data (span 30 m, rise 0.1 of the span, 8 hangers),
+        // built through GARLEDOR's ARCGEO.
+        static BowStringApplication NewBridge(out AM_RoadBridge bridge)
+        {
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, bridge));
+            return app;
+        }
+
+        [Fact]
+        public void ArchesRiseToTheWizardsRiseOverTheSpan()
+        {
+            AM_RoadBridge bridge;
+            NewBridge(out bridge);
+            var comp = (CommonComposition_Data)bridge.Composition_data;
+
+            Assert.Equal(2, bridge.Arches.NumberOfChildren);
+            Assert.Equal(8, bridge.Hangers.NumberOfChildren);
+            foreach (Arch arch in bridge.Arches.GetChildren())
+            {
+                var zs = Enumerable.Range(0, arch.Line.Count).Select(i => arch.Line[i].Z).ToList();
+                var xs = Enumerable.Range(0, arch.Line.Count).Select(i => arch.Line[i].X).ToList();
+                Assert.Equal(comp.As * comp.Lb, zs.Max(), 0);
+                Assert.Equal(comp.Lb, xs.Max() - xs.Min(), 0);
+            }
+        }
+
+        [Fact]
+        public void GeneratedCombinationsUseOnlyGeneratedLoadingCases()
+        {
+            AM_RoadBridge bridge;
+            var app = NewBridge(out bridge);
+            BuildingApp.Structure.AM.LoadFactory.Generate(app);
+
+            var cases = bridge.LoadingCases.GetChildren().Select(c => c.NameRESX).ToList();
+            Assert.Contains(bridge.LoadingCases.GetChildren().Cast<LoadingCase>(), lc => lc.M_kind == LOAD_KIND_M.Steel);
+            Assert.True(bridge.CombinationsULS.NumberOfChildren > 0);
+            foreach (BrCombination comb in bridge.CombinationsULS.GetChildren())
+                foreach (LoadEntry e in comb.LoadEntries)
+                    Assert.Contains(e.LoadNameRESX, cases);
+        }
+
+        [Fact]
+        public void AnUnsynchronizedBridgeStopsTheRun()
+        {
+            AM_RoadBridge bridge;
+            var app = NewBridge(out bridge);
+            var con = (Construction)app.Document.Construction;
+            bridge.IsSynchronized = true;
+            Assert.Equal(BowStringShell.Run.RUN_CHECK_STATE.Ok, new BowStringShell.Run.RunValidityChecker(con).PerformErrorChecks());
+            bridge.IsSynchronized = false;
+            Assert.Equal(BowStringShell.Run.RUN_CHECK_STATE.Errors, new BowStringShell.Run.RunValidityChecker(con).PerformErrorChecks());
+        }
+
+        [Fact]
+        public void SteelRunExportsTheMeshAndTheStaticAnalysisReadsItsTopology()
+        {
+            AM_RoadBridge bridge;
+            var app = NewBridge(out bridge);
+            BuildingApp.Structure.AM.LoadFactory.Generate(app);
+            var con = (Construction)app.Document.Construction;
+
+            string dir = Path.Combine(Path.GetTempPath(), "shell_" + Guid.NewGuid().ToString("N"));
+            // The job folder is spelt .AJF, .ajf and .Ajf by the export, the directories and the
+            // static analysis: on a case-sensitive file system all three name one folder here.
+            string t3l = Path.Combine(dir, "job1", "T3L");
+            Directory.CreateDirectory(Path.Combine(t3l, "job1.AJF"));
+            foreach (string other in new[] { "job1.ajf", "job1.Ajf" })
+                System.Diagnostics.Process.Start("ln", $"-s job1.AJF \"{Path.Combine(t3l, other)}\"").WaitForExit();
+            DirectoriesManager.Instance.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+            DirectoriesManager.Instance.WorkingFileName = "job1.amb";
+            try
+            {
+                var handler = new T3LModel((BowStringDocument)app.Document);
+                Assert.True(handler.ExportToInstant(LC_RUN_TYPE.STEEL));
+                VIGN_REC steel = handler.ReadVign();
+                Assert.Equal(4, steel.NRigSup);
+                Assert.All(steel.BeamRoot, b => Assert.True(b.Nptr1 != null && b.Nptr2 != null && b.Len > 0));
+                Assert.Equal(bridge.LoadingCases.GetChildren().Cast<LoadingCase>().Count(lc => lc is LinearLoadingCase && lc.M_kind == LOAD_KIND_M.Steel), steel.NLoCases);
+
+                X_main X = RunAnalysisFacade.PrepareAnasisExport(con.Mediator.ResourcesAccess, null);
+                Assert.True(RunAnalysisFacade.RunInstant(X, handler.ReadVign(), con.Mediator.ResourcesAccess, false, null));
+
+                var top = new TOPReader(X_declar.ITOPName);
+                top.ReadFile();
+                Assert.Equal(handler.NodesCount, top.NNodes);
+                Assert.Equal(handler.BeamsCount, top.NBeams);
+                TOPReader.Beam first = top.Beams[0];
+                BEAM_REC rec = steel.BeamRoot[0];
+                Assert.Equal(rec.Nptr1.x, first.N1.x);
+                Assert.Equal(rec.Nptr2.z, first.N2.z);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
