@@ -119,9 +119,8 @@ namespace CS_Exports
             if (!handler.ExportToInstant(LC_RUN_TYPE.ALL, LC_MASS_TYPE.NORMAL, eulerBridge))
                 return false;
 
-            VIGN_REC vign = handler.ReadVign();
             X_main X = PrepareAnasisExport(m_Rm, null);
-            if (!X.ExportForAnasis(vign, false, null, false, true, GeneralAdapter.EulerComb, 0))
+            if (!X.ExportForAnasis(handler.ReadVign(), false, null, false, true, GeneralAdapter.EulerComb, 0))
                 return false;
 
             StaticAnalyzer.OnProgress += StaticAnalyzer_OnProgress;
