@@ -523,10 +523,10 @@ namespace BowStringApp.Composition {
       // send 0.
       if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 1;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 2;
-      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)) IBR = 3;
+      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.X)) IBR = 3;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 4;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 5;
-      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR)) IBR = 6;
+      else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.K)) IBR = 6;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)) IBR = 7;
       else if ((comp.Brace_data.Br_type == BP_BRACE_TYPE.PRATT) && (comp.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 8;
       int NBR = 0;
@@ -569,7 +569,7 @@ namespace BowStringApp.Composition {
       float XIBRMAX = 500;
       float XARMAX = 1000;
 
-      Boolean net = (comp.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK_LINKED_ANCH);
+      Boolean net = (comp.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK);
 
       // This call replaces XTIEMAX, XARMAX, XIHGMAX, XICBMAX and XIBRMAX, so the values assigned
       // just above are not what reaches ARCGEO.
@@ -814,9 +814,9 @@ namespace BowStringApp.Composition {
       // still marked synchronized, but it gets no hangers, deck or supports.
       if (IFL == 0) {
         var msg = constr.Mediator.ResourcesAccess.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ErrorMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ERROR);
         msg = constr.Mediator.ResourcesAccess.GetResourceString("MSG_INCOMPATIBLE_GEOMDATA_TIPS");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WarningMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WARNING);
         _finishSynchronization(constr, bridge);
         return;
       }
@@ -961,7 +961,7 @@ namespace BowStringApp.Composition {
       for (int i = 1; i <= NBRXK; i++) {
         // DOUBLE_PERPENDICULAR and MINERVE give three braces per index: 3 to 5, 1 to 5, and 4 to
         // 2. The two outer braces take the "out" section and the inner one takes the "in" section.
-        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR || comp.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE) {
+        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.K || comp.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE) {
           var brm_in = brSec_2.ID;
           var brmin = mat_bra2_st_id;
           var brm_out = brSec_3.ID;
@@ -1034,12 +1034,12 @@ namespace BowStringApp.Composition {
 
         // PERPENDICULAR and ENFOURCHEE give two braces per index, 3 to 2 and 4 to 1. Each one
         // collects points from two lists.
-        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || comp.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE) {
+        if (comp.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || comp.Brace_data.Br_style == BP_BRACE_STYLE.X) {
           var br_out = brSec_2.ID;
           var brout = mat_bra2_st_id;
 
           // ENFOURCHEE uses brace section 2. PERPENDICULAR uses section 1.
-          if (!(comp.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)) {
+          if (!(comp.Brace_data.Br_style == BP_BRACE_STYLE.X)) {
             br_out = brSec.ID;
             brout = mat_bra1_st_id;
           }
@@ -1361,10 +1361,10 @@ namespace BowStringApp.Composition {
       int IBR = 0;
       if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 1;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 2;
-      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)) IBR = 3;
+      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_1) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.X)) IBR = 3;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 4;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR)) IBR = 5;
-      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR)) IBR = 6;
+      else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.K)) IBR = 6;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.TYPE_2) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)) IBR = 7;
       else if ((composition.Brace_data.Br_type == BP_BRACE_TYPE.PRATT) && (composition.Brace_data.Br_style == BP_BRACE_STYLE.RECTANGULAR)) IBR = 8;
       int NBR = 0;
@@ -1401,7 +1401,7 @@ namespace BowStringApp.Composition {
       float XIBRMAX = 500;
       float XARMAX = 1000;
 
-      Boolean net = (composition.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK_LINKED_ANCH);
+      Boolean net = (composition.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK);
 
       _adjustMaxes(ref XTIEMAX, ref XARMAX, ref XIHGMAX, ref XICBMAX, ref XIBRMAX, composition, net);
 
@@ -1640,9 +1640,9 @@ namespace BowStringApp.Composition {
       if (IFL == 0)
       {
         var msg = constr.Mediator.ResourcesAccess.GetResourceString("_MSG_INCOMPATIBLE_GEOMDATA");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ErrorMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.ERROR);
         msg = constr.Mediator.ResourcesAccess.GetResourceString("MSG_INCOMPATIBLE_GEOMDATA_TIPS");
-        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WarningMessage);
+        CalveVia.MessageBroadcaster.AddMessage(msg, CalveVia.MESSAGE_TYPE.WARNING);
         _finishSynchronization(constr, bridge);
         return constr;
       }
@@ -1781,7 +1781,7 @@ namespace BowStringApp.Composition {
       int i_inn = 0, i_innw = 0, i_inne = 0, i_inns = 0;
       for (int i = 1; i <= NBRXK; i++)
       {
-        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.DOUBLE_PERPENDICULAR || composition.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)
+        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.K || composition.Brace_data.Br_style == BP_BRACE_STYLE.MINERVE)
         {
           var brm_in = brSec_2.ID;
           var brmin = mat_bra2_st_id;
@@ -1855,12 +1855,12 @@ namespace BowStringApp.Composition {
           i_innw = i_innw + NBXK25[i - 1];
         }
 
-        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || composition.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE)
+        if (composition.Brace_data.Br_style == BP_BRACE_STYLE.PERPENDICULAR || composition.Brace_data.Br_style == BP_BRACE_STYLE.X)
         {
           var br_out = brSec_2.ID;
           var brout = mat_bra2_st_id;
 
-          if (!(composition.Brace_data.Br_style == BP_BRACE_STYLE.ENFOURCHEE))
+          if (!(composition.Brace_data.Br_style == BP_BRACE_STYLE.X))
           {
             br_out = brSec.ID;
             brout = mat_bra1_st_id;
@@ -2047,7 +2047,7 @@ namespace BowStringApp.Composition {
         if (bpr.Load_data.Tram_exists) {
           double Y_cop = 0; double w_cop;
 
-          if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.UNILATERAL_LEFT) {
+          if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.LEFT) {
             // The left-side pedestrian strip is centred past the left footway and the track, at
             // half its own width.
             Y_cop = -bpr.Bb / 2 - bpr.Load_data.Footway_left_overhang + bpr.Load_data.Footway_left_width + bpr.Load_data.Tram_voie_w + bpr.Load_data.Tram_ped_w2 / 2;
@@ -2076,7 +2076,7 @@ namespace BowStringApp.Composition {
               bridge.FootWays.Add(footway);
             }
           }
-          else if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.UNILATERAL_RIGHT) {
+          else if (bpr.Load_data.Tram_ped == BP_TRAM_PED_TYPE.RIGHT) {
             // The right-side strip mirrors the left-side one, measured inward from the right edge
             // and using width w1.
             Y_cop = bpr.Bb / 2 + bpr.Load_data.Footway_right_overhang - bpr.Load_data.Footway_right_width - bpr.Load_data.Tram_voie_w - bpr.Load_data.Tram_ped_w1 / 2;
