@@ -76,7 +76,7 @@ namespace ApplicationGUI
 
 
             // Resource strings are looked up for the current UI culture.
-            CalveVia.Resourcer resourcer = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.MENUS_GUI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            CalveVia.Resourcer resourcer = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.FULL, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             _str_export_wire = resourcer.GetResourceString("UI_AUTODESK_WIRE");
 

@@ -7,7 +7,7 @@ namespace PassiveView.Composition
     public interface AM_NA_DataVco
     {
         bool ExitOnOk { get; }
-        BowStringApp.Struct.NA ICON { get; set; }
+        int ICON { get; set; }
         event System.EventHandler Disposed;
         System.Collections.Generic.IList<string> ICON_list { set; }
         event System.EventHandler Loaded;

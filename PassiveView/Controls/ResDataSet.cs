@@ -120,7 +120,7 @@ namespace PassiveView.Controls
             {
                 this.columnid = new DataColumn("id", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnid);
-                this.columnparentId = new DataColumn("parentId", typeof(int), null, MappingType.Element);
+                this.columnparentId = new DataColumn("parentId", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnparentId);
                 this.columnname = new DataColumn("name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnname);
@@ -157,9 +157,9 @@ namespace PassiveView.Controls
                 set { this[this.tabletblResultNode.idColumn] = value; }
             }
 
-            public int parentId
+            public string parentId
             {
-                get { return (int)this[this.tabletblResultNode.parentIdColumn]; }
+                get { return (string)this[this.tabletblResultNode.parentIdColumn]; }
                 set { this[this.tabletblResultNode.parentIdColumn] = value; }
             }
 

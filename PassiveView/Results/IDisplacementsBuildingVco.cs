@@ -16,8 +16,8 @@ namespace PassiveView.Results
         IDisplacementsBuildingPlane View3D { get; }
         event System.EventHandler ActiveLoad_Changed;
         event System.EventHandler ActiveLoadType_Changed;
-        System.Collections.Generic.IList<string> LoadList { set; }
-        System.Collections.Generic.IList<string> LoadTypeList { set; }
+        System.Collections.Generic.IEnumerable<string> LoadList { set; }
+        System.Collections.Generic.IEnumerable<string> LoadTypeList { set; }
         event System.EventHandler Scale_Changed;
         event System.EventHandler StartAnimation_Requested;
         event System.EventHandler StopAnimation_Requested;

@@ -16,7 +16,7 @@ namespace PassiveView.Results
         event System.EventHandler ActiveMode_Changed;
         event System.EventHandler Disposed;
         event System.EventHandler Loaded;
-        System.Collections.Generic.IList<int> ModeList { set; }
+        System.Collections.Generic.IEnumerable<int> ModeList { set; }
         event System.EventHandler Scale_Changed;
         event System.EventHandler StartAnimation_Requested;
         event System.EventHandler StopAnimation_Requested;

@@ -2,7 +2,7 @@ using System;
 
 namespace PassiveView.StructuralForms
 {
-    public interface IBrCombinationsForm : IBrCombinationsVco
+    public interface IBrCombinationsForm : IBrCombinationsVco, ApplicationGUI.IApplicationForm
     {
 
     }

@@ -2,7 +2,7 @@ using System;
 
 namespace PassiveView.StructuralForms
 {
-    public interface IBrLoadsForm : IBrLoadsVco
+    public interface IBrLoadsForm : IBrLoadsVco, ApplicationGUI.IApplicationForm
     {
 
     }

@@ -2,7 +2,7 @@ using System;
 
 namespace PassiveView.StructuralForms
 {
-    public interface ITieForm : ITieVco
+    public interface ITieForm : ITieVco, ApplicationGUI.IApplicationForm
     {
 
     }

@@ -29,7 +29,7 @@ namespace ApplicationGUI.Composition
         public int count { get; set; }
         public List<double> values { get; set; }
         public event EventHandler Loaded;
-        private readonly CalveVia.Resourcer _resources = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.FORM_LABEL,  
+        private readonly CalveVia.Resourcer _resources = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.FULL,  
                                                                                                         System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
         public event System.EventHandler<HangerFocusEventArgs> HangerFocusChanged;
 

@@ -214,7 +214,7 @@ namespace ApplicationGUI.Results
 		/// The UI culture is read once, when the form is created; a later culture change does not
 		/// affect this form.
 		/// </summary>
-		private CalveVia.Resourcer resources = new CalveVia.Resourcer(RESOURCE_TYPE.XtraFormAeroElastic, Thread.CurrentThread.CurrentUICulture.Name);
+		private CalveVia.Resourcer resources = new CalveVia.Resourcer(RESOURCE_TYPE.FULL, Thread.CurrentThread.CurrentUICulture.Name);
 		private DevExpress.XtraGrid.GridControl grid1;
 		private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
 		private DevExpress.XtraEditors.SimpleButton simpleButtonShow;

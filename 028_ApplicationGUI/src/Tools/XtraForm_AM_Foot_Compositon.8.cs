@@ -20,8 +20,6 @@ using System.Data;
 
 // A1. Commun
 using PassiveView.Composition;
-using static PassiveView.Composition.AM_Foot_DataEnums;
-using static PassiveView.Composition.AM_Foot_DataVco;
 using static PassiveView.Composition.AM_DataVco;
 
 // A2. Graffes

@@ -10,6 +10,7 @@ using System.Data;
 using System.Data.SqlClient;
 
 
+using PassiveView.Composition;
 namespace ApplicationGUI.Tools
 {
     public partial class XtraForm_AM_Rail_Compositon : DevExpress.XtraEditors.XtraForm, 

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using PassiveView.Composition;
 namespace ApplicationGUI.Tools
 {
 	using ApplicationGUI;

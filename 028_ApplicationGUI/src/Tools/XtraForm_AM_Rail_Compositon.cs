@@ -541,7 +541,7 @@ namespace ApplicationGUI.Tools
 
 
 
-        FormUnits XtraForm_AMGeom_UnitsDlg;
+        XtraUnitsForm XtraForm_AMGeom_UnitsDlg;
 
         /// <summary>
         /// Reuses the units dialog while its window still exists. Once it has been closed, Created
@@ -551,7 +551,7 @@ namespace ApplicationGUI.Tools
         {
             if (XtraForm_AMGeom_UnitsDlg == null || !XtraForm_AMGeom_UnitsDlg.Created)
             {
-                XtraForm_AMGeom_UnitsDlg = new FormUnits();
+                XtraForm_AMGeom_UnitsDlg = new XtraUnitsForm();
                 XtraForm_AMGeom_UnitsDlg.Show();
             }
             else

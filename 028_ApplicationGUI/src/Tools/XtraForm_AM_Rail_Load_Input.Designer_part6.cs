@@ -9,6 +9,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 
+using PassiveView.Composition;
 namespace ApplicationGUI.Tools
 {
     public partial class XtraForm_AM_Rail_Compositon : DevExpress.XtraEditors.XtraForm, AMRail_DataForm, PassiveView.Composition.AMRail_DataVco, PassiveView.Composition.AM_DataVco, IApplicationForm

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+using PassiveView.Composition;
 namespace ApplicationGUI.Tools
 {
     public partial class XtraForm_AM_Road_Compositon : DevExpress.XtraEditors.XtraForm, AMRoad_DataForm, PassiveView.Composition.AMRoad_DataVco, PassiveView.Composition.AM_DataVco, IApplicationForm

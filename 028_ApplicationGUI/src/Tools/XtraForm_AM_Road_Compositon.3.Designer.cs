@@ -1,3 +1,4 @@
+using PassiveView.Composition;
 namespace ApplicationGUI.Tools
 {
     using System;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
+using PassiveView.Composition;
 namespace ApplicationGUI.Tools
 {
     public partial class XtraForm_AM_Road_Compositon: DevExpress.XtraEditors.XtraForm,AMRoad_DataForm,

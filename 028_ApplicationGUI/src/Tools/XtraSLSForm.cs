@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace ApplicationGUI.Tools
 {
-	using Application_Inlosningselement.GUI.Composition;
+	using PassiveView;
 	using System.ComponentModel;
 
 	/// <summary>

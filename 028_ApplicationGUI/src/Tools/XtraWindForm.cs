@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using PassiveView;
+
 namespace ApplicationGUI.Tools
 {
     public partial class XtraWindForm : DevExpress.XtraEditors.XtraForm, AM_Wind_DataForm, PassiveView.Composition.AM_Wind_DataVco, PassiveView.IModelVco, IApplicationForm

@@ -23,7 +23,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Arch
         {
             InitializeComponent();
             this.LookAndFeel.ParentLookAndFeel = null;
-            Resourcer res = new Resourcer(RESOURCE_TYPE.BEAMUI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer res = new Resourcer(RESOURCE_TYPE.FULL, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             
             // Calc and combo editors are put into the shared Common disabled state before captions

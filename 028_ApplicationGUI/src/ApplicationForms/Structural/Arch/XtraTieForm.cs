@@ -28,7 +28,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Arch
       InitializeComponent();
 
       this.LookAndFeel.ParentLookAndFeel = null;
-      Resourcer res = new Resourcer(RESOURCE_TYPE.STRUCTURAL, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+      Resourcer res = new Resourcer(RESOURCE_TYPE.FULL, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
       Common.DisableCalcEditControls(this);
       Common.DisableComboEditControls(this);

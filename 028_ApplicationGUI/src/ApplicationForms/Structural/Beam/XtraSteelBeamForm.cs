@@ -81,7 +81,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Beam
 
             // Captions are loaded for the UI culture of the current thread when the form is
             // constructed; changing the culture later does not relabel an open form.
-            Resourcer res = new Resourcer(RESOURCE_TYPE.USER_INTERFACE, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer res = new Resourcer(RESOURCE_TYPE.FULL, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             // The helpers in Common are applied to the calc and combo editors built by
             // InitializeComponent, so this call has to come after it.

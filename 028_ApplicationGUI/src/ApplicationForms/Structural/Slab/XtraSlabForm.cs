@@ -28,7 +28,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Slab
             // designer.
             LookAndFeel.ParentLookAndFeel = null;
             CalveVia.Resourcer resMgr;
-            resMgr = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.RES_MAINGUI, Thread.CurrentThread.CurrentUICulture.Name);
+            resMgr = new CalveVia.Resourcer(CalveVia.RESOURCE_TYPE.FULL, Thread.CurrentThread.CurrentUICulture.Name);
 
             Common.DisableCalcEditControls(this);
             Common.DisableComboEditControls(this);

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using PassiveView.ApplicationManagement.Section;
+
+namespace ApplicationGUI.ApplicationForms.Section.Beams
+{
+    /// <summary>
+    /// User control for the bar welded profile: the presenter writes the dimensions and hears of the
+    /// user's edits through the _Changed events.
+    /// </summary>
+    public partial class XtraUserControl_SP_BarWelded : DevExpress.XtraEditors.XtraUserControl, IProfile_S_BarWelded_Vco
+    {
+        /// to avoid update events while the values are changed hardly in the code
+        private bool m_inbatchMode = false;
+
+        public XtraUserControl_SP_BarWelded(bool showDB)
+        {
+            InitializeComponent();
+
+            // parent user controls only inherit the colors from the main window -> own look and feel
+            this.LookAndFeel.ParentLookAndFeel = null;
+
+            // The characteristics label and grid are shown or hidden together.
+            this.labelControlSDB.Visible = showDB;
+            this.gridControlSDB.Visible = showDB;
+            this.gridControlSDB.Enabled = showDB;
+        }
+
+        public dsSectChars Ds
+        {
+            set { this.gridControlSDB.DataSource = value.tblSteelSecChars; }
+        }
+
+        public bool InbatchMode
+        {
+            get { return m_inbatchMode; }
+            set { m_inbatchMode = value; }
+        }
+
+        public event EventHandler Loaded;
+
+        public double L
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_l.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_l.Value; }
+        }
+
+        public event EventHandler L_Changed;
+
+        private void calcEdit_l_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.L_Changed != null) this.L_Changed(this, new EventArgs());
+        }
+
+        public double T
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_t.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_t.Value; }
+        }
+
+        public event EventHandler T_Changed;
+
+        private void calcEdit_t_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.T_Changed != null) this.T_Changed(this, new EventArgs());
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using PassiveView.ApplicationManagement.Section;
+
+namespace ApplicationGUI.ApplicationForms.Section.Beams
+{
+    /// <summary>
+    /// User control for the double angle welded profile: the presenter writes the dimensions and hears of the
+    /// user's edits through the _Changed events.
+    /// </summary>
+    public partial class XtraUserControl_SP_L2Welded : DevExpress.XtraEditors.XtraUserControl, IProfile_S_2LWelded_Vco
+    {
+        /// to avoid update events while the values are changed hardly in the code
+        private bool m_inbatchMode = false;
+
+        public XtraUserControl_SP_L2Welded(bool showDB)
+        {
+            InitializeComponent();
+
+            // parent user controls only inherit the colors from the main window -> own look and feel
+            this.LookAndFeel.ParentLookAndFeel = null;
+
+            // The characteristics label and grid are shown or hidden together.
+            this.labelControlSDB.Visible = showDB;
+            this.gridControlSDB.Visible = showDB;
+            this.gridControlSDB.Enabled = showDB;
+        }
+
+        public dsSectChars Ds
+        {
+            set { this.gridControlSDB.DataSource = value.tblSteelSecChars; }
+        }
+
+        public bool InbatchMode
+        {
+            get { return m_inbatchMode; }
+            set { m_inbatchMode = value; }
+        }
+
+        public event EventHandler Loaded;
+
+        public double H
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_h.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_h.Value; }
+        }
+
+        public event EventHandler H_Changed;
+
+        private void calcEdit_h_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.H_Changed != null) this.H_Changed(this, new EventArgs());
+        }
+
+        public double B
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_b.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_b.Value; }
+        }
+
+        public event EventHandler B_Changed;
+
+        private void calcEdit_b_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.B_Changed != null) this.B_Changed(this, new EventArgs());
+        }
+
+        public double Th
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_th.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_th.Value; }
+        }
+
+        public event EventHandler Th_Changed;
+
+        private void calcEdit_th_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.Th_Changed != null) this.Th_Changed(this, new EventArgs());
+        }
+
+        public double Tb
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_tb.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_tb.Value; }
+        }
+
+        public event EventHandler Tb_Changed;
+
+        private void calcEdit_tb_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.Tb_Changed != null) this.Tb_Changed(this, new EventArgs());
+        }
+
+        public double A
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_a.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_a.Value; }
+        }
+
+        public event EventHandler A_Changed;
+
+        private void calcEdit_a_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.A_Changed != null) this.A_Changed(this, new EventArgs());
+        }
+    }
+}

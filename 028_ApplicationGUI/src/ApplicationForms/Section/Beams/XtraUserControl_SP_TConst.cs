@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using PassiveView.ApplicationManagement.Section;
+
+namespace ApplicationGUI.ApplicationForms.Section.Beams
+{
+    /// <summary>
+    /// User control for the T welded of constant height profile: the presenter writes the dimensions and hears of the
+    /// user's edits through the _Changed events.
+    /// </summary>
+    public partial class XtraUserControl_SP_TConst : DevExpress.XtraEditors.XtraUserControl, IProfile_S_TConstWelded_Vco
+    {
+        /// to avoid update events while the values are changed hardly in the code
+        private bool m_inbatchMode = false;
+
+        public XtraUserControl_SP_TConst(bool showDB)
+        {
+            InitializeComponent();
+
+            // parent user controls only inherit the colors from the main window -> own look and feel
+            this.LookAndFeel.ParentLookAndFeel = null;
+
+            // The characteristics label and grid are shown or hidden together.
+            this.labelControlSDB.Visible = showDB;
+            this.gridControlSDB.Visible = showDB;
+            this.gridControlSDB.Enabled = showDB;
+        }
+
+        public dsSectChars Ds
+        {
+            set { this.gridControlSDB.DataSource = value.tblSteelSecChars; }
+        }
+
+        public bool InbatchMode
+        {
+            get { return m_inbatchMode; }
+            set { m_inbatchMode = value; }
+        }
+
+        public event EventHandler Loaded;
+
+        public double H
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_h.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_h.Value; }
+        }
+
+        public event EventHandler H_Changed;
+
+        private void calcEdit_h_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.H_Changed != null) this.H_Changed(this, new EventArgs());
+        }
+
+        public double B
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_b.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_b.Value; }
+        }
+
+        public event EventHandler B_Changed;
+
+        private void calcEdit_b_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.B_Changed != null) this.B_Changed(this, new EventArgs());
+        }
+
+        public double Tf
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_tf.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_tf.Value; }
+        }
+
+        public event EventHandler Tf_Changed;
+
+        private void calcEdit_tf_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.Tf_Changed != null) this.Tf_Changed(this, new EventArgs());
+        }
+
+        public double Tw
+        {
+            set { this.m_inbatchMode = true; this.calcEdit_tw.Value = (decimal)value; this.m_inbatchMode = false; }
+            get { return (double)calcEdit_tw.Value; }
+        }
+
+        public event EventHandler Tw_Changed;
+
+        private void calcEdit_tw_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_inbatchMode) return;
+            if (this.Tw_Changed != null) this.Tw_Changed(this, new EventArgs());
+        }
+    }
+}

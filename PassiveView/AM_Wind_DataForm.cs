@@ -1,0 +1,10 @@
+using System;
+using PassiveView.Composition;
+
+namespace PassiveView
+{
+    public interface AM_Wind_DataForm : AM_Wind_DataVco
+    {
+
+    }
+}
