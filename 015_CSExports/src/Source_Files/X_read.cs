@@ -5,7 +5,6 @@ using System.Linq;
 using BowStringApp.Struct;
 using BowstringStaticAnalysis.T3L;
 
-using CCES_Exceptions;
 
 using BowStringApp.Struct.Loadings;
 using DalsaRo;
@@ -14,11 +13,12 @@ using DataRow = BowstringStaticAnalysis.EC8DataSet.IsospectraRow;
 using DataAdapter = BowstringStaticAnalysis.EC8DataAdapter;
 
 using BowstringStaticAnalysis.Static_Analysis.Readers_Writers;
-using BowstringStaticAnalysis.Dynamic_Analysis.Readers_Writers;
 using Consts = BowstringStaticAnalysis.T3L.Consts;
 
 using PelraNex;
 using CCES_BasicStructuralElements;
+using Node = CCES_BasicStructuralElements.Node;
+using Constraint = CCES_BasicStructuralElements.Constraint;
 using CalveVia;
 using BowStringApp.Quake;
 using BowstringStaticAnalysis;
@@ -26,8 +26,7 @@ using CS_Exports.RunAnalysis;
 using System.Data;
 using FenreRia;
 using CS_Exports.Structures;
-using CalveVia.ConfigurationAdapter;
-using BowStringApp.Struct.Steel;
+using static CalveVia.ConfigurationAdapter;
 
 namespace CS_Exports.Source_Files
 {
@@ -685,7 +684,7 @@ namespace CS_Exports.Source_Files
 		{
 			LoadingCaseEx lcEx = new LoadingCaseEx();
 			// The Sway extended case is written with type 17 and no mass contribution.
-			lcEx.nType = (short)17;
+			lcEx.nType = (sbyte)17;
 			lcEx.nUsage = -1;
 			lcEx.fMassFactor = 0.0f;
 			Vign.LCEx.Add(lcEx);
@@ -763,11 +762,11 @@ namespace CS_Exports.Source_Files
 		private int GetBeamLoadDirectionToAnasis(AnalDistributed anal_d, bool isForce)
 		{
 			int Dir;
-			if(anal_d.Direction == DIRECTION.D_AXIAL)
+			if(anal_d.Direction == DIRECTION.X)
 			{
 				Dir = 1;
 			}
-			else if(anal_d.Direction == DIRECTION.D_TRANSV)
+			else if(anal_d.Direction == DIRECTION.Y)
 			{
 				Dir = 3;
 			}
@@ -788,11 +787,11 @@ namespace CS_Exports.Source_Files
 		private int GetConcentratedLoadDirectionToAnasis(AnalConcentrated anal_c, bool isForce)
 		{
 			int Dir;
-			if(anal_c.Direction == DIRECTION.D_AXIAL)
+			if(anal_c.Direction == DIRECTION.X)
 			{
 				Dir = 1;
 			}
-			else if(anal_c.Direction == DIRECTION.D_TRANSV) 
+			else if(anal_c.Direction == DIRECTION.Y) 
 			{
 				Dir = 3;
 			}
@@ -811,7 +810,7 @@ namespace CS_Exports.Source_Files
 		{
 			// Transverse loads have their sign flipped on export; the mass routines later take
 			// absolute values, so the sign does not affect the masses.
-			return direction == DIRECTION.D_TRANSV ? -f : f;
+			return direction == DIRECTION.Y ? -f : f;
 		}
 
 		private void T_ReadStaticNodeLoads()

@@ -3,16 +3,11 @@ using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
 using BowStringApp.Struct.Material;
 using BasicEnums;
-using BowStringApp.Struct.HSS;
 using CalveVia;
 using DalsaRo;
 using FenreRia;
 using PelraNex;
-using PelraNex.Document;
-using ResourceManager;
-using TP_InterProcessCommunication;
 using TP_Common;
-using SectionsDBAccess;
 using BowStringShell.RunAnalysis;
 
 namespace BowStringShell.Classes.Tools
@@ -113,7 +108,7 @@ namespace BowStringShell.Classes.Tools
                  _list_ad.Add(_a);
             }
 
-            return _a.GetProfileAttrib(ProfileAttribute_X.F);
+            return _a.GetProfileAttrib(ProfileAttribute_X.Ax);
         }
     }
 }
