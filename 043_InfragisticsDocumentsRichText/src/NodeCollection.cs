@@ -21,7 +21,7 @@ namespace Infragistics.Documents.RichText
         {
             // The NodeList is created with this collection as its owner, so it can call back on
             // item add, remove and aggregate changes.
-            ManageListenerHelperObj(ref _list, new NodeList(this));
+            PropertyChangeListenerList.ManageListenerHelperObj(ref _list, new NodeList(this), this, false);
         }
 
         #endregion //Constructor

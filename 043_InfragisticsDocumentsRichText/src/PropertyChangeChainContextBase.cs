@@ -1,3 +1,4 @@
+using Infragistics.Undo;
 using System.Linq;
 
 namespace Infragistics.Documents.RichText

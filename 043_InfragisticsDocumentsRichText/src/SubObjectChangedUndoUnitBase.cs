@@ -1,3 +1,4 @@
+using Infragistics.Undo;
 using System;
 using System.Collections.Generic;
 using Infragistics.Documents.RichText.Serialization;

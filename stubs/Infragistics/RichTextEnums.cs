@@ -355,6 +355,7 @@ namespace Infragistics.Documents.RichText
 
     public enum RichTextNodeType
     {
+        Break,
         DocumentBody,
         DocumentRoot,
         Hyperlink,
