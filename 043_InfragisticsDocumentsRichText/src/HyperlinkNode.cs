@@ -248,12 +248,12 @@ namespace Infragistics.Documents.RichText
 			var runs = NodeUtils.GetChildNodes<RunNode>(this);
 
 			// The style id is applied to every run child. With no runs, nothing is changed.
-			Utilities.SetPropertyValue(runs, RunNode.StorageProps.CharacterStyleId, characterStyleId);
+			Utilities.SetPropertyValue(runs, RunNode.StorageProps.StyleId, characterStyleId);
 
 			// Clearing CharacterSettings after the style id is set drops direct formatting, so the
 			// style alone decides how the runs look.
 			if (discardExistingFormatting)
-				Utilities.SetPropertyValue(runs, RunNode.StorageProps.CharacterSettings, null);
+				Utilities.SetPropertyValue(runs, RunNode.StorageProps.Settings, null);
 		}
 
 		#endregion //SetStyleIdOnRuns
@@ -279,7 +279,7 @@ namespace Infragistics.Documents.RichText
 			// SetRunOwnerText may replace the child runs, so they are fetched again here instead
 			// of reusing an earlier list.
 			if (charStyleId != null)
-				Utilities.SetPropertyValue(NodeUtils.GetChildNodes<RunNode>(this), RunNode.StorageProps.CharacterStyleId, charStyleId);
+				Utilities.SetPropertyValue(NodeUtils.GetChildNodes<RunNode>(this), RunNode.StorageProps.StyleId, charStyleId);
 		}
 		#endregion //SetText
 
