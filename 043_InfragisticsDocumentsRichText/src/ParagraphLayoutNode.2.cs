@@ -52,7 +52,7 @@ namespace Infragistics.Documents.RichText
 
             for (int i = 0, count = _lines.Count; i < count; i++)
             {
-                ParagraphLine line = _lines[i];
+                RichTextLine line = _lines[i];
                 // Line widths can be stale, so each line is verified before its width is read.
                 line.VerifyLineWidth(); 
                 Extent lineWidth = line._width;
@@ -602,7 +602,7 @@ namespace Infragistics.Documents.RichText
             // Go through earlier lines to find the original docoffset.
             for (int i = lineIndex; i > 0; i--)
             {
-                ParagraphLine line = _lines[i - 1];
+                RichTextLine line = _lines[i - 1];
 
                 // Attach only prefix/postfix content offsets or optional break stops
                 docOffset += line.GetDocumentOffsetCount(true, true);
@@ -972,7 +972,7 @@ namespace Infragistics.Documents.RichText
 
                 while (lineIndex < lineCount)
                 {
-                    ParagraphLine line = _lines[lineIndex];
+                    RichTextLine line = _lines[lineIndex];
 
                     int contentCount = line._contentItems.Count;
 
