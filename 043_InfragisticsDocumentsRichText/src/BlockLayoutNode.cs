@@ -570,7 +570,7 @@ namespace Infragistics.Documents.RichText
 				if ( factor == 1 )
 					return this.Height;
 
-				return new Extent( this.Height.Emus * factor );
+				return new Extent( (long)( this.Height.Emus * factor ) );
 			}
 		}
 
@@ -597,7 +597,7 @@ namespace Infragistics.Documents.RichText
 				if ( factor == 1 )
 					return this.Width;
 
-				return new Extent( this.Width.Emus * factor );
+				return new Extent( (long)( this.Width.Emus * factor ) );
 			}
 		}
 		

@@ -22,6 +22,12 @@ namespace Infragistics.Documents.RichText
             _emus = emus;
         }
 
+        /// <summary>A length given in logical pixels.</summary>
+        public Extent(double logicalPixels)
+            : this(logicalPixels, ExtentUnitType.LogicalPixel)
+        {
+        }
+
         public Extent(double value, ExtentUnitType unit)
         {
             _emus = (long)Math.Round(value * EmusPer(unit));
@@ -76,6 +82,26 @@ namespace Infragistics.Documents.RichText
         public static Extent RoundToIntegralDevicePixelExtent(Extent value)
         {
             return new Extent(value.IntegralDevicePixels, ExtentUnitType.LogicalPixel);
+        }
+
+        public static Extent RoundToIntegralDevicePixelExtent(double logicalPixels)
+        {
+            return RoundToIntegralDevicePixelExtent(logicalPixels, null);
+        }
+
+        public static Extent RoundToIntegralDevicePixelExtent(Extent value, double? minimumDevicePixels)
+        {
+            return RoundToIntegralDevicePixelExtent(value.LogicalPixels, minimumDevicePixels);
+        }
+
+        /// <summary>Rounded to whole device pixels, and no fewer than minimumDevicePixels where one is given.</summary>
+        public static Extent RoundToIntegralDevicePixelExtent(double logicalPixels, double? minimumDevicePixels)
+        {
+            double devicePixels = Math.Round(logicalPixels * _logicalToDevicePixelFactor, MidpointRounding.AwayFromZero);
+            if (minimumDevicePixels != null && devicePixels < minimumDevicePixels.Value)
+                devicePixels = minimumDevicePixels.Value;
+
+            return new Extent(devicePixels / _logicalToDevicePixelFactor, ExtentUnitType.LogicalPixel);
         }
 
         public double GetValue(ExtentUnitType unit)
