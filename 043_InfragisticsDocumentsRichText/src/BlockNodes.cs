@@ -841,7 +841,7 @@ namespace Infragistics.Documents.RichText
 
                 // The listener was added under the style id at the time of resolution. After a
                 // StyleId change, that is the old id passed in.
-                DocumentRootNode.RemoveStyleListenerHelper(styleIdToUnhook ?? this.StyleId, this, weakReference: true);
+                DocumentRootNode.RemoveStyleListenerHelper(styleIdToUnhook ?? this.StyleId, this, listenForDefaultStyleIfIdNull: true);
 
                 // Mark settings are built on the run settings, so they are invalidated together.
                 this.DirtyMarkSettings();
@@ -1045,7 +1045,7 @@ namespace Infragistics.Documents.RichText
             {
                 string styleId = this.StyleId;
 
-                DocumentRootNode.AddStyleListenerHelper(styleId, this, weakReference: true);
+                DocumentRootNode.AddStyleListenerHelper(styleId, this, listenForDefaultStyleIfIdNull: true);
 
                 ResolveParagraphSettingsHelper(this, styleId, this.Settings, out _settingsResolved, out _runSettingsResolved);
 

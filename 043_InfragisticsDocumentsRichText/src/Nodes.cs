@@ -452,7 +452,7 @@ namespace Infragistics.Documents.RichText
                 // clear the cached settings
                 _settingsResolved = null;
 
-                DocumentRootNode.RemoveStyleListenerHelper(styleIdToUnhook ?? this.StyleId, this, weakReference: true);
+                DocumentRootNode.RemoveStyleListenerHelper(styleIdToUnhook ?? this.StyleId, this, listenForDefaultStyleIfIdNull: true);
 
                 var parentParagraph = this.ParentParagraph;
                 bool paragraphParentVersionChanged = (parentParagraph == null) ? false : _verifiedSettingsResolvedVersion != parentParagraph._settingsResolvedVersion;
@@ -548,7 +548,7 @@ namespace Infragistics.Documents.RichText
 
                 string styleId = this.StyleId;
 
-                DocumentRootNode.AddStyleListenerHelper(styleId, this, weakReference: true);
+                DocumentRootNode.AddStyleListenerHelper(styleId, this, listenForDefaultStyleIfIdNull: true);
                 _settingsResolved = ResolveRunSettingsHelper(this.Parent, parentParagraph, styleId, this.Settings);
 
                 if (parentParagraph != null)

@@ -409,7 +409,7 @@ namespace Infragistics.Documents.RichText
                 this.UnhookFromStyle(oldId);
 
                 if (this._rootNode != null)
-                    this._rootNode._styleListeners.AddListener(this.ListStyleId, this, add: true);
+                    this._rootNode._styleListeners.AddListener(this.ListStyleId, this, false);
             }
 
             bool changed = this.ResolveTemplate();

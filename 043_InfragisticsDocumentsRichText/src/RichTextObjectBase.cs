@@ -332,7 +332,7 @@ namespace Infragistics.Documents.RichText
         #endregion //GetFlag
        
         #region NotifyListeners
-        internal void NotifyListeners(object sender, string property, object extraInfo)
+        internal void NotifyListeners(object sender, string property, object extraInfo = null)
         {
             this.OnSubObjectPropertyChanged(sender, property, extraInfo);
         }

@@ -22,7 +22,7 @@ namespace Infragistics
             return DependencyProperty.Register(name, propertyType, ownerType, metadata);
         }
 
-        public static PropertyMetadata CreateMetadata(object defaultValue, PropertyChangedCallback propertyChangedCallback,
+        public static PropertyMetadata CreateMetadata(object defaultValue, PropertyChangedCallback propertyChangedCallback = null,
             MetadataOptionFlags flags = MetadataOptionFlags.None)
         {
             return new PropertyMetadata(defaultValue, propertyChangedCallback);

@@ -336,9 +336,9 @@ namespace Infragistics.Documents.RichText
                 _listeners[styleId] = ListenerList.Remove(current, listener);
         }
 
-        internal void AddDefaultStyleListener(object listener)
+        internal void AddDefaultStyleListener(object listener, bool useWeakReference)
         {
-            _defaultStyleListeners = ListenerList.Add(_defaultStyleListeners, listener);
+            _defaultStyleListeners = ListenerList.Add(_defaultStyleListeners, listener, useWeakReference);
         }
 
         internal void RemoveDefaultStyleListener(object listener)
@@ -346,16 +346,13 @@ namespace Infragistics.Documents.RichText
             _defaultStyleListeners = ListenerList.Remove(_defaultStyleListeners, listener);
         }
 
-        /// <summary>Tells the listeners of the style (all, when null) that it changed.</summary>
-        internal void NotifyAll(string styleId = null)
+        /// <summary>Tells the listeners of every style, the default style's among them, of the change.</summary>
+        internal void NotifyAll(object sender, string property, object extraInfo)
         {
             foreach (var pair in _listeners.ToArray())
-            {
-                if (styleId == null || pair.Key == styleId)
-                    PropertyChangeListenerList.RaisePropertyChanged(pair.Value, this, "Style", null);
-            }
+                PropertyChangeListenerList.RaisePropertyChanged(pair.Value, sender, property, extraInfo);
 
-            PropertyChangeListenerList.RaisePropertyChanged(_defaultStyleListeners, this, "Style", null);
+            PropertyChangeListenerList.RaisePropertyChanged(_defaultStyleListeners, sender, property, extraInfo);
         }
     }
 
@@ -364,11 +361,11 @@ namespace Infragistics.Documents.RichText
     {
         private readonly Dictionary<string, object> _listeners = new Dictionary<string, object>();
 
-        internal void AddListener(string listId, object listener)
+        internal void AddListener(string listId, object listener, bool useWeakReference)
         {
             object current;
             _listeners.TryGetValue(listId, out current);
-            _listeners[listId] = ListenerList.Add(current, listener);
+            _listeners[listId] = ListenerList.Add(current, listener, useWeakReference);
         }
 
         internal void RemoveListener(string listId, object listener)
@@ -378,13 +375,11 @@ namespace Infragistics.Documents.RichText
                 _listeners[listId] = ListenerList.Remove(current, listener);
         }
 
-        internal void NotifyAll(string listId = null)
+        /// <summary>Tells the listeners of every list of the change.</summary>
+        internal void NotifyAll(object sender, string property, object extraInfo)
         {
             foreach (var pair in _listeners.ToArray())
-            {
-                if (listId == null || pair.Key == listId)
-                    PropertyChangeListenerList.RaisePropertyChanged(pair.Value, this, "List", null);
-            }
+                PropertyChangeListenerList.RaisePropertyChanged(pair.Value, sender, property, extraInfo);
         }
     }
 

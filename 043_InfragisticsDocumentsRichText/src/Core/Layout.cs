@@ -14,6 +14,9 @@ namespace Infragistics.Documents.RichText
         Rect? OverallRect { get; }
         Rect? ShadingRect { get; }
         Shading? Shading { get; }
+        Extent OverallOffsetX { get; }
+        Extent OverallOffsetY { get; }
+        BlockNodeBorders Borders { get; }
         Extent ContentOverallOffsetX { get; }
         Extent ContentOverallOffsetY { get; }
         Extent Height { get; }
