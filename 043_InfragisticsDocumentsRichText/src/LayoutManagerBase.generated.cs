@@ -669,7 +669,7 @@ namespace Infragistics.Documents.RichText
 
                 return;
             }
-            else if (pnode.ParentLayoutNode.NodeType == NodeType.RootDocumentBody)
+            else if (pnode.ParentLayoutNode.NodeType == LayoutNodeType.Root)
             {
                 if (!pnode.OverlapsFloatingContent)
                     this._extraBlockLayoutInfoMap.Remove(pnode);
@@ -734,7 +734,7 @@ namespace Infragistics.Documents.RichText
         {
             // Only top-level body paragraphs record their area, matching the paragraphs tracked in
             // _extraBlockLayoutInfoMap.
-            if (pnode.Plane != LayoutPlane.Body || pnode.ParentLayoutNode.NodeType != NodeType.RootDocumentBody)
+            if (pnode.Plane != LayoutPlane.Body || pnode.ParentLayoutNode.NodeType != LayoutNodeType.Root)
                 return;
 
             // The width spans from x = 0 to the larger of the constraint and the paragraph width,

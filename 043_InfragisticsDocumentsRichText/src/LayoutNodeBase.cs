@@ -86,7 +86,7 @@ namespace Infragistics.Documents.RichText
 
 					// A floating block can start above or below the inline flow. The code moves
 					// back to the previous inline block that begins at or above the viewport top.
-					if (blockNode.Plane != BlockLayoutPlane.Inline)
+					if (blockNode.Plane != LayoutPlane.Inline)
 					{
 						// for floating nodes, get the node that comes just
 						// before the one that has been found
@@ -314,7 +314,7 @@ namespace Infragistics.Documents.RichText
 						_priorityNodesProcessed.Add(node);
 
 					// an inline node that reaches past the bottom of the viewport ends the viewport processing
-					if (node.Plane == BlockLayoutPlane.Inline && (node.OverallOffsetY + node.Height).LogicalPixels > _currentViewport._viewPort.Bottom)
+					if (node.Plane == LayoutPlane.Inline && (node.OverallOffsetY + node.Height).LogicalPixels > _currentViewport._viewPort.Bottom)
 						break;
 
 					// otherwise process the next viewport
@@ -692,7 +692,7 @@ namespace Infragistics.Documents.RichText
 
 				desiredSibling = siblings[currentIndex] as BlockLayoutNode;
 
-			} while (desiredSibling == null || (nonFloatingOnly && desiredSibling.Plane != BlockLayoutPlane.Inline));
+			} while (desiredSibling == null || (nonFloatingOnly && desiredSibling.Plane != LayoutPlane.Inline));
 			
 			return desiredSibling;
 		}
@@ -1447,7 +1447,7 @@ namespace Infragistics.Documents.RichText
 				if (result)
 				{
 					node.IsNewlyAdded = false;
-					if (node.Plane == BlockLayoutPlane.Inline)
+					if (node.Plane == LayoutPlane.Inline)
 					{
 						Extent nodeWidth = node.OverallOffsetX + node.Width;
 

@@ -759,7 +759,7 @@ namespace Infragistics.Documents.RichText
 			if (removedNodes != null)
 			{
 				removedLeafNodes = new List<LayoutNodeBase>();
-				this.GetAllDescendantLeafNodes(removedNodes, removedLeafNodes);
+				GetAllDescendantLeafNodes(removedNodes, removedLeafNodes);
 			}
 
 			if (addedNodes != null)

@@ -62,7 +62,7 @@ namespace Infragistics.Documents.RichText
 
 			Extent topSpacing;
 			Extent bottomSpacing;
-			this.ResolveSpacingExtents(this._paragraph, metrics, out topSpacing, out bottomSpacing, isFirstSibling, isLastSibling, isInCell);
+			ResolveSpacingExtents(this._paragraph, metrics, out topSpacing, out bottomSpacing, isFirstSibling, isLastSibling, isInCell);
 
 			Extent bottom;
 			// Contextual spacing drops the space between neighbouring paragraphs that share a
@@ -81,7 +81,7 @@ namespace Infragistics.Documents.RichText
 				{
 					Extent previousTop;
 					Extent previousBottom;
-					this.ResolveSpacingExtents(previousSibling, metrics, out previousTop, out previousBottom, false, false,  false);
+					ResolveSpacingExtents(previousSibling, metrics, out previousTop, out previousBottom, false, false,  false);
 					// The previous paragraph's bottom spacing is subtracted from this top spacing
 					// so the gap between them is the larger of the two rather than their sum. For
 					// example, 12pt before this paragraph and 10pt after the previous one leaves a
@@ -487,7 +487,7 @@ namespace Infragistics.Documents.RichText
 
                 // If there are floating blocks, initialize a floating block cache. We only want to do
                 // this for top level paragraphs.
-                if (this._layoutManager.HasFloatingBlocks && this._pnode.Plane == BlockNodePlane.None)
+                if (this._layoutManager.HasFloatingBlocks && this._pnode.Plane == LayoutPlane.Inline)
                     this._floatingBlockCache = new FloatingBlockCache(this);
 
                 if (this._marginAndBorderThickness.HasValue)
@@ -575,7 +575,7 @@ namespace Infragistics.Documents.RichText
 				bool isLastLineInParagraph = line.IsLastLineInParagraph;
 				this.ArrangeContentHelper(line, lineHeight, lines, rearrange);
 
-                if (this.ProcessLineCompletedCallback(line, lines, lineCompletedCallback) == false)
+                if (ProcessLineCompletedCallback(line, lines, lineCompletedCallback) == false)
                     return false;
 
                 line.VerifyLineWidth();
@@ -791,7 +791,7 @@ namespace Infragistics.Documents.RichText
 												? this._floatingBlockCache.NextAvailableOffsetY.Value - this._linePassLine.RelativeOffsetY
 												: this._linePassCurrentLineHeight;
 
-											if (!this.InsertSpacerLine(lines, lineCompletedCallback, offset))
+											if (!InsertSpacerLine(lines, lineCompletedCallback, offset))
 												return true;
 
 											// no need to process any content until we organized the lines so we have a content area

@@ -796,7 +796,7 @@ namespace Infragistics.Documents.RichText
                     AggregatingLayoutNodeCollection alnc = new AggregatingLayoutNodeCollection();
                     tcln.ChildNodes = alnc;
                     NodeBase node = tcln.DocumentNode;
-                    NodeCollectionBase ncb = node.ChildNodes;
+                    NodeCollection ncb = node.ChildNodes;
                     if (ncb == null || ncb.Count == 0)
                     {
                         tcln.IsSubTreeLoaded = true;

@@ -162,6 +162,20 @@ namespace Infragistics
     /// <summary>Argument checks and small helpers.</summary>
     public static class CoreUtilities
     {
+        /// <summary>A sequence with no items.</summary>
+        public class EmptyEnumerable<T> : IEnumerable<T>
+        {
+            public IEnumerator<T> GetEnumerator()
+            {
+                yield break;
+            }
+
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+            {
+                return this.GetEnumerator();
+            }
+        }
+
         public static void ValidateNotNull(object value, string name = null)
         {
             if (value == null)
@@ -253,11 +267,6 @@ namespace Infragistics
                 return c.Count > 0;
             IEnumerator e = items.GetEnumerator();
             return e.MoveNext();
-        }
-
-        public static IEnumerable<T> EmptyEnumerable<T>()
-        {
-            return new T[0];
         }
 
         public static void CopyTo<T>(ICollection<T> source, T[] array, int index)

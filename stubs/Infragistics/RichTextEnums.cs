@@ -29,16 +29,6 @@ namespace Infragistics.Documents.RichText
         Foreground,
     }
 
-    public enum BlockLayoutPlane
-    {
-        Inline,
-    }
-
-    public enum BlockNodePlane
-    {
-        None,
-    }
-
     public enum BorderEdge
     {
         Bottom,
@@ -169,10 +159,11 @@ namespace Infragistics.Documents.RichText
     public enum LayoutPlane
     {
         Background,
-        Body,
         Foreground,
-        Inline,
+        /// <summary>The plane of blocks in the flow of the text; the callers name it Body and Inline as well.</summary>
         Middle,
+        Body = Middle,
+        Inline = Middle,
     }
 
     public enum LineFlowDirection
@@ -185,11 +176,6 @@ namespace Infragistics.Documents.RichText
         HybridMultiLevel,
         MultiLevel,
         SingleLevel,
-    }
-
-    public enum NodeType
-    {
-        RootDocumentBody,
     }
 
     public enum NumberAlignment

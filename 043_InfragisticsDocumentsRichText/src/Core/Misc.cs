@@ -37,7 +37,7 @@ namespace Infragistics.Documents.RichText
 
     internal interface IRichTextEditor
     {
-        IEnumerable<Rect> ViewPorts { get; }
+        Rect[] ViewPorts { get; }
     }
 
     /// <summary>Measures text and other content for the layout.</summary>
