@@ -146,6 +146,12 @@ namespace Infragistics.Documents.RichText
             _length = length;
         }
 
+        /// <summary>A span whose start may lie before the document's (a span relative to a node); spans are not checked either way.</summary>
+        public DocumentSpan(int start, int length, bool allowNegativeStart)
+            : this(start, length)
+        {
+        }
+
         public static readonly DocumentSpan Empty = new DocumentSpan(0, 0);
         public static readonly DocumentSpan Invalid = new DocumentSpan(-1, 0);
         public static readonly DocumentSpan All = new DocumentSpan(0, int.MaxValue);

@@ -184,6 +184,16 @@ namespace Infragistics.Documents.RichText
             NewSpan = new DocumentSpan(start, newLength);
         }
 
+        /// <summary>The span oldSpan of a document of oldDocumentLength offsets became newSpan.</summary>
+        internal DocumentOffsetChange(int oldDocumentLength, DocumentSpan oldSpan, DocumentSpan newSpan)
+        {
+            OldDocumentLength = oldDocumentLength;
+            OldSpan = oldSpan;
+            NewSpan = newSpan;
+        }
+
+        internal readonly int OldDocumentLength;
+
         internal int OldLength { get { return OldSpan.Length; } }
 
         internal int NewLength { get { return NewSpan.Length; } }

@@ -247,6 +247,29 @@ namespace Infragistics.Documents.RichText
             return new DocumentSpan(this.GetDocumentOffset(), this.AggregateOffsetCount);
         }
 
+        /// <summary>
+        /// A copy of the node's properties, with copies of its child nodes or with no children.
+        /// The nodes of this library carry no id of their own, so copyId has nothing to copy.
+        /// </summary>
+        internal NodeBase Clone(bool copyId, bool copyChildNodes)
+        {
+            var copy = (NodeBase)this.PropsInfo.CreateNew();
+            copy.CopyFrom(this);
+
+            if (!copyChildNodes && copy._childNodes != null)
+                copy.ChildNodes = new NodeCollection();
+
+            return copy;
+        }
+
+        /// <summary>The node's span, with or without the offsets of its prefix and postfix.</summary>
+        internal DocumentSpan GetDocumentSpan(bool includePrefix, bool includePostfix)
+        {
+            int prefix = includePrefix ? 0 : this.PrefixOffsetCount;
+            int postfix = includePostfix ? 0 : this.PostfixOffsetCount;
+            return new DocumentSpan(this.GetDocumentOffset() + prefix, this.AggregateOffsetCount - prefix - postfix);
+        }
+
         internal int GetChildNodesDocumentOffset()
         {
             return this.GetDocumentOffset() + this.PrefixOffsetCount;
