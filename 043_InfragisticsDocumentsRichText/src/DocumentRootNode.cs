@@ -902,49 +902,49 @@ namespace Infragistics.Documents.RichText
                     StoragePropsInfo.PropInfo[] props = new StoragePropsInfo.PropInfo[]
 					{   
 						this.CreateProp<DocumentProperties, DocumentRootNode>(
-							STORAGE_KEY: DocumentProperties,
-							MEMBER_NAME: "DocumentProperties",
-							VALUE_GETTER: i=> i.DocumentProperties,
-							VALUE_SETTER: (i,v)=> i.SetField(ref i.Data._documentProperties, v),
-							CANNED_VALUE: null,
-							COPY_METHOD: StoragePropsInfo.CopyMethod.CopyClone,
-							COPY_PROC: null
+							DocumentProperties,
+							"DocumentProperties",
+							i=> i.DocumentProperties,
+							(i,v)=> i.SetField(ref i.Data._documentProperties, v),
+							null,
+							StoragePropsInfo.CopyMethod.CopyClone,
+							null
 						),
 						this.CreateProp<DocumentSettings, DocumentRootNode>(
-							STORAGE_KEY: Settings,
-							MEMBER_NAME: "Settings",
-							VALUE_GETTER: i=> i.Settings,
-							VALUE_SETTER: (i,v)=> i.SetField(ref i.Data._settings, v),
-							CANNED_VALUE: null,
-							COPY_METHOD: StoragePropsInfo.CopyMethod.CopyClone,
-							COPY_PROC: null
+							Settings,
+							"Settings",
+							i=> i.Settings,
+							(i,v)=> i.SetField(ref i.Data._settings, v),
+							null,
+							StoragePropsInfo.CopyMethod.CopyClone,
+							null
 						),
 						this.CreateProp<RichTextStyleCollection, DocumentRootNode>(
-							STORAGE_KEY: Styles,
-							MEMBER_NAME: "Styles",
-							VALUE_GETTER: i => i.Data._styles,
-							VALUE_SETTER: (i, v) => i.SetStylesHelper(v, false),
-							CANNED_VALUE: null,
-							COPY_METHOD: StoragePropsInfo.CopyMethod.CopyClone,
-							COPY_PROC: null
+							Styles,
+							"Styles",
+							i => i.Data._styles,
+							(i, v) => i.SetStylesHelper(v, false),
+							null,
+							StoragePropsInfo.CopyMethod.CopyClone,
+							null
 						),
 						this.CreateProp<RichTextListCollection, DocumentRootNode>(
-							STORAGE_KEY: ListInfos,
-							MEMBER_NAME: "Lists",
-							VALUE_GETTER: i => i.Data._lists,
-							VALUE_SETTER: (i, v) => i.SetListInfosHelper(v, false),
-							CANNED_VALUE: null,
-							COPY_METHOD: StoragePropsInfo.CopyMethod.CopyClone,
-							COPY_PROC: null
+							ListInfos,
+							"Lists",
+							i => i.Data._lists,
+							(i, v) => i.SetListInfosHelper(v, false),
+							null,
+							StoragePropsInfo.CopyMethod.CopyClone,
+							null
 						),
 						this.CreateProp<bool, DocumentRootNode>(
-							STORAGE_KEY: HasUnsupportedContent,
-							MEMBER_NAME: "HasUnsupportedContent",
-							VALUE_GETTER: i=> i.HasUnsupportedContent,
-							VALUE_SETTER: (i,v)=> i.SetField( ref i.Data._hasUnsupportedContent, v ),
-							CANNED_VALUE: false,
-							COPY_METHOD: StoragePropsInfo.CopyMethod.CopyValue,
-							COPY_PROC: false
+							HasUnsupportedContent,
+							"HasUnsupportedContent",
+							i=> i.HasUnsupportedContent,
+							(i,v)=> i.SetField( ref i.Data._hasUnsupportedContent, v ),
+							false,
+							StoragePropsInfo.CopyMethod.CopyValue,
+							false
 						),
 					};
 

@@ -73,7 +73,7 @@ namespace Infragistics.Documents.RichText
                                 "Text",
                                 i => i.Text,
                                 (i, v) => i.SetField(ref i.Data._text, v),
-                                storageInfo: null,
+                                resolutionDefault: null,
                                 copyMethod: StoragePropsInfo.CopyMethod.CopyValue)
                         };
 

@@ -53,6 +53,12 @@ namespace Infragistics.Documents.RichText
     }
 
     /// <summary>The state of one image download shared by the nodes showing that image.</summary>
+    /// <summary>The ids of the styles every document has.</summary>
+    internal static class BuiltInStyleId
+    {
+        internal const string Hyperlink = RichTextDocument.DEFAULT_HYPERLINK_STYLE;
+    }
+
     internal class ImageDownloadData
     {
         internal string _uriString;

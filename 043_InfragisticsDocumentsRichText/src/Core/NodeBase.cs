@@ -132,11 +132,6 @@ namespace Infragistics.Documents.RichText
             }
         }
 
-        internal string BuiltInStyleId
-        {
-            get { return null; }
-        }
-
         private void SetChildNodes(NodeCollection value, bool notify)
         {
             var old = _childNodes;
