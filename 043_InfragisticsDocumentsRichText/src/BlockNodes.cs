@@ -366,7 +366,7 @@ namespace Infragistics.Documents.RichText
         /// </remarks>
         public void ApplySettings(ParagraphSettings settings)
         {
-            this.ApplySettings(new ApplySettingsHelper(settings, null, needsUnhook: true));
+            this.ApplySettings(new ApplySettingsHelper(settings, null, cloneSourceObject: true));
         }
 
         #endregion //ApplySettings

@@ -291,7 +291,7 @@ namespace Infragistics.Documents.RichText
         /// </remarks>
         public void ApplySettings(CharacterSettings settings)
         {
-            this.ApplySettings(new ApplySettingsHelper(settings, null, needsUnhook: true));
+            this.ApplySettings(new ApplySettingsHelper(settings, null, cloneSourceObject: true));
         }
         #endregion //ApplySettings
 

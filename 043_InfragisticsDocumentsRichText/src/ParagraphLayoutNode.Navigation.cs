@@ -237,6 +237,23 @@ namespace Infragistics.Documents.RichText
             return lineIndex;
         }
 
+        /// <summary>
+        /// The caret at an offset inside one of the paragraph's children: the line and line
+        /// content holding the offset (of the child's leaf, or of the leaf at the offset) and the
+        /// offset left within that content.
+        /// </summary>
+        internal CaretLayoutInfo? GetCaretLayoutFromDocumentOffset(int documentOffset, LayoutNodeBase childNode,
+            CharacterSettings settingsOverride, LayoutManagerBase.CaretContext context)
+        {
+            LeafLayoutNode leaf = childNode as LeafLayoutNode ?? this.GetLeafNodeAtDocumentOffset(documentOffset);
+
+            int lineIndex, lineContentIndex, documentOffsetRemaining;
+            if (!this.GetLineInfoFromDocumentOffsetHelper(documentOffset, leaf, true, out lineIndex, out lineContentIndex, out documentOffsetRemaining))
+                return null;
+
+            return new CaretLayoutInfo(this, lineIndex, lineContentIndex, documentOffset, documentOffsetRemaining, settingsOverride, context);
+        }
+
         internal int NavigateUpDownFromDocumentOffset(int documentOffset, bool up, RichDocumentUpDownNavigationType navigationType,
             double preferredXOffset, bool includeListNumbers = false, bool includeParagraphMarks = false, double startOffsetY = -1)
         {

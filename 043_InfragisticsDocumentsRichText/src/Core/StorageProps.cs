@@ -16,7 +16,7 @@ namespace Infragistics.Documents.RichText
     {
         StoragePropsInfo.CopyMethod CopyMethod { get; }
         object DefaultValue { get; }
-        bool HasDefaultValue { get; }
+        bool HasDefaultValue(RichTextObjectBase item);
         bool AreValuesEqual(RichTextObjectBase x, RichTextObjectBase y);
         int GetValueHashCode(RichTextObjectBase item);
         void SetResolvedDefault(RichTextObjectBase item);
@@ -48,6 +48,7 @@ namespace Infragistics.Documents.RichText
             internal readonly string _name;
             internal readonly Type _type;
             internal readonly CopyMethod _copyMethod;
+            internal object _defaultValue;
 
             protected PropInfo(Type ownerType, int key, string name, Type type, CopyMethod copyMethod)
             {
@@ -61,6 +62,11 @@ namespace Infragistics.Documents.RichText
             internal abstract object GetValue(object item);
             internal abstract void SetValue(object item, object value);
             internal abstract bool IsDefaultValue(object item);
+
+            internal object GetValue(object item, object storage)
+            {
+                return this.GetValue(item);
+            }
 
             internal T GetValue<T>(object item, object storage)
             {
@@ -201,7 +207,7 @@ namespace Infragistics.Documents.RichText
             private readonly Func<T, TValue> _getter;
             private readonly Func<T, TValue, bool> _setter;
             private readonly TValue _resolutionDefault;
-            private readonly TValue _defaultValue;
+            private readonly TValue _typedDefaultValue;
 
             internal RichTextTypedPropInfo(Type ownerType, int key, string name, Func<T, Storage> storageRetriever,
                 Func<T, TValue> getter, Func<T, TValue, bool> setter, TValue resolutionDefault, object unused,
@@ -211,14 +217,16 @@ namespace Infragistics.Documents.RichText
                 _getter = getter;
                 _setter = setter;
                 _resolutionDefault = resolutionDefault;
+                _typedDefaultValue = defaultValue;
                 _defaultValue = defaultValue;
             }
 
             CopyMethod IRichTextPropInfo.CopyMethod { get { return _copyMethod; } }
 
-            public object DefaultValue { get { return _defaultValue; } }
+            public object DefaultValue { get { return _typedDefaultValue; } }
 
-            public bool HasDefaultValue { get { return !EqualityComparer<TValue>.Default.Equals(_defaultValue, default(TValue)); } }
+            /// <summary>True when the item holds the property's default value.</summary>
+            public bool HasDefaultValue(RichTextObjectBase item) { return this.IsDefaultValue(item); }
 
             internal override object GetValue(object item)
             {
@@ -232,7 +240,7 @@ namespace Infragistics.Documents.RichText
 
             internal override bool IsDefaultValue(object item)
             {
-                return EqualityComparer<TValue>.Default.Equals(_getter((T)item), _defaultValue);
+                return EqualityComparer<TValue>.Default.Equals(_getter((T)item), _typedDefaultValue);
             }
 
             public bool AreValuesEqual(RichTextObjectBase x, RichTextObjectBase y)
