@@ -153,7 +153,7 @@ namespace Infragistics.Documents.RichText
 
 			#region Process
 
-			internal virtual bool Process(TimeSpan? maxTimeAllowed)
+			internal virtual bool Process(TimeSpan? maxTimeAllowed = null)
 			{
 				if (this.PrioritizeViewPorts && _layoutManager.Editor != null)
 					return this.ProcessViewportsFirst(maxTimeAllowed);

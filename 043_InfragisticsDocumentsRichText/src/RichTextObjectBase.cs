@@ -223,7 +223,7 @@ namespace Infragistics.Documents.RichText
         #region Internal Methods
 
         #region AddListener
-        internal void AddListener(ITypedPropertyChangeListener<object, string> listener, bool useWeakReference)
+        internal void AddListener(ITypedPropertyChangeListener<object, string> listener, bool useWeakReference = false)
         {
             bool hadListeners = this.HasListeners;
 

@@ -17,7 +17,7 @@ namespace Infragistics.Documents.RichText
         IEnumerable<SerializationProviderBase> ClipboardSerializationProviders { get; }
         bool IsReadOnlyResolved { get; }
         bool IsUndoEnabled { get; }
-        double? PreferredCaretOffsetX { get; }
+        double PreferredCaretOffsetX { get; }
         double VerticalViewOffset { get; }
         void OnClipboardOperationExecuted(RichTextClipboardOperationEventArgs args);
         void OnClipboardOperationExecuting(RichTextClipboardOperationCancelEventArgs args);
