@@ -1,0 +1,11 @@
+using System;
+using PassiveView;
+
+namespace PassiveView.ApplicationManagement.Section
+{
+    public interface IProfile_S_RodWelded_Vco : IModelVco
+    {
+        double R1 { get; set; }
+        event System.EventHandler R1_Changed;
+    }
+}
