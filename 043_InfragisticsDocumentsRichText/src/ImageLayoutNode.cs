@@ -722,7 +722,7 @@ namespace Infragistics.Documents.RichText
                     // The node's own transform is cloned rather than changed, so adding the
                     // stretch size does not alter the document model.
                     if (transform != null)
-                        transform = transform.Clone();
+                        transform = (RichTextImageTransform)transform.Clone();
                     else
                         transform = new RichTextImageTransform();
 

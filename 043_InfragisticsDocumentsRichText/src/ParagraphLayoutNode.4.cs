@@ -293,7 +293,7 @@ namespace Infragistics.Documents.RichText
 				Extent currentOffsetX				= new Extent();
 				Extent lineAlignmentBaseline		= new Extent();
 				Extent lineWidthJustifyExtra		= new Extent();
-				double? wordSpace					= null;
+				Extent? wordSpace					= null;
 				int firstJustifyIndex				= -1;
 				int lastJustifyIndex				= -1;
 				int trailingSpaces					= 0;

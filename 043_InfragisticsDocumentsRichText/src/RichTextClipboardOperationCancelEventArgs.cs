@@ -30,7 +30,7 @@ namespace Infragistics.Documents.RichText
 
 			// Only a paste loads content from the clipboard; every other operation works on the
 			// document's own root node.
-			if ( this.ClipboardOperation == Controls.Editors.ClipboardOperation.Paste )
+			if ( this.ClipboardOperation == ClipboardOperation.Paste )
 				RefreshRootNode();
             else
                 RootNode = this.Selection.Document.RootNode;
@@ -55,7 +55,7 @@ namespace Infragistics.Documents.RichText
 		{
 			// Does nothing for anything other than a paste, so the state set up by the constructor
 			// stays as it is.
-			if ( base.ClipboardOperation != Controls.Editors.ClipboardOperation.Paste )
+			if ( base.ClipboardOperation != ClipboardOperation.Paste )
 				return;
 
 			// All results are reset first, so a failed or empty reload leaves no stale content

@@ -4713,7 +4713,7 @@ namespace Infragistics.Documents.RichText
                     info._insertTextOptions = NodeUtils.ResolveInsertTextOptionsHelper(info._insertTextOptions, runNode, !isHyperlinkBoundary);
 
                     int outOffset = localOffset;
-                    var targetNode = NodeUtils.GetMatchingInsertTextNodeHelper(ref runNode, ref outOffset, info._insertTextOptions, allowSplit: true);
+                    var targetNode = NodeUtils.GetMatchingInsertTextNodeHelper(ref runNode, ref outOffset, info._insertTextOptions);
                     if (targetNode != null)
                     {
                         currentNode = targetNode;

@@ -45,6 +45,14 @@ namespace Infragistics.Documents.RichText
             return sb.ToString();
         }
         public int Count { get { return _contentItems.Count; } }
+        /// <summary>
+        /// Whether both lines end at the same item of the same content group.
+        /// </summary>
+        internal bool EndsWith(RichTextLine line)
+        {
+            int count = _contentItems.Count, otherCount = line._contentItems.Count;
+            return count > 0 && otherCount > 0 && _contentItems.Array[count - 1] == line._contentItems.Array[otherCount - 1];
+        }
         public Extent ContentHeight { get { return _contentHeight; } }
         public int FirstNonListNumberIndex
         {

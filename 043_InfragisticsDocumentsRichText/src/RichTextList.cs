@@ -575,7 +575,7 @@ namespace Infragistics.Documents.RichText
                             // setting
 
                             if (paragraph.StyleId != null || (paragraph.Settings != null && paragraph.Settings.ListId != null))
-                                paragraph.DirtyListInfo(forListStyleResolution: true, forListinfoResolution: true);
+                                paragraph.DirtyListInfo(rehook: true, reprocessParagraph: true);
                         }
                         else
                         {

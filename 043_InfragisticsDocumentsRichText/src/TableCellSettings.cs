@@ -294,7 +294,7 @@ namespace Infragistics.Documents.RichText
                     IMap<int, StoragePropsInfo.PropInfo> map )
                 {
                     base.Initialize( map );
-                    var props = new[]
+                    var props = new StoragePropsInfo.PropInfo[]
                     {
                         CreateProp( AssociatedHeaderCellIds, "AssociatedHeaderCellIds",
                             i => i._associatedHeaderCellIds,

@@ -131,8 +131,9 @@ namespace Infragistics.Collections
             return _items.Remove(key);
         }
 
-        /// <summary>Drops the entries whose key or value has been collected.</summary>
-        public void Compact()
+        /// <summary>Drops the entries whose key or value has been collected. The storage keeps its
+        /// capacity whatever trimExcess says (a .NET Framework dictionary cannot shrink).</summary>
+        public void Compact(bool trimExcess = false)
         {
             foreach (var pair in _items.ToList())
             {
@@ -165,6 +166,9 @@ namespace Infragistics.Collections
 
         /// <summary>The number of slots, collected ones included until <see cref="Compact"/>.</summary>
         public int Count { get { return _items.Count; } }
+
+        /// <summary>The item in a slot, or null where it has been collected.</summary>
+        public T this[int index] { get { return _items[index].Target as T; } }
 
         public void Add(T item) { _items.Add(new WeakReference(item)); }
 

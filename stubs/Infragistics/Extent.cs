@@ -110,6 +110,8 @@ namespace Infragistics.Documents.RichText
         }
 
         public static Extent Max(Extent x, Extent y) { return x._emus >= y._emus ? x : y; }
+        /// <summary>The larger of the two; an unset second extent leaves the first.</summary>
+        public static Extent Max(Extent x, Extent? y) { return y == null ? x : Max(x, y.Value); }
         public static Extent Min(Extent x, Extent y) { return x._emus <= y._emus ? x : y; }
 
         public static Extent operator +(Extent x, Extent y) { return new Extent(x._emus + y._emus); }

@@ -187,18 +187,9 @@ namespace Infragistics.Documents.RichText
         Start,
     }
 
-    public enum NumberFormat
-    {
-        Decimal,
-        Bullet,
-        LowerLetter,
-        LowerRoman,
-        UpperLetter,
-        UpperRoman,
-    }
-
     public enum NumberFormatType
     {
+        Decimal,
         Bullet,
         DecimalEnclosedFullstop,
         DecimalEnclosedParen,
@@ -302,6 +293,9 @@ namespace Infragistics.Documents.RichText
         Emf,
         Png,
         Wmf,
+        Gif,
+        Jpeg,
+        Tiff,
     }
 
     public enum RichTextImageStatus

@@ -184,9 +184,26 @@ namespace Infragistics.Documents.RichText
             _owner = owner;
         }
 
+        /// <summary>The style with the id; setting one replaces the style with that id, or adds it.</summary>
         public RichTextStyleBase this[string id]
         {
             get { return this.FirstOrDefault(s => string.Equals(s.Id, id, StringComparison.Ordinal)); }
+            set
+            {
+                int index = this.IndexOf(this[id]);
+                if (index < 0)
+                    this.Add(value);
+                else
+                    this[index] = value;
+            }
+        }
+
+        public bool Contains(string id) { return this[id] != null; }
+
+        public bool Remove(string id)
+        {
+            var style = this[id];
+            return style != null && this.Remove(style);
         }
 
         internal override void OnItemAdded(RichTextStyleBase item)
@@ -278,6 +295,14 @@ namespace Infragistics.Documents.RichText
         public RichTextList this[string id]
         {
             get { return this.FirstOrDefault(l => string.Equals(l.Id, id, StringComparison.Ordinal)); }
+        }
+
+        public bool Contains(string id) { return this[id] != null; }
+
+        public bool Remove(string id)
+        {
+            var list = this[id];
+            return list != null && this.Remove(list);
         }
 
         internal override void OnItemAdded(RichTextList item)

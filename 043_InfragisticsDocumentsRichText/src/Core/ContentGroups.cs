@@ -166,6 +166,7 @@ namespace Infragistics.Documents.RichText
 
     internal class ListNumberContentGroup : RichTextContentGroupBase
     {
+        internal Extent _height;
         internal ParagraphIndentationSettings _indentation;
         internal NumberAlignment _numberAlignment;
         internal NumberSuffix _numberSuffix;
@@ -203,6 +204,13 @@ namespace Infragistics.Documents.RichText
         {
             _node = node;
             _firstGroup = node._firstGroup;
+            _firstContentIndexInGroup = firstContentIndexInGroup;
+        }
+
+        internal LeafNodeGroupIndexInfo(LeafLayoutNode node, RichTextContentGroupBase firstGroup, int firstContentIndexInGroup)
+        {
+            _node = node;
+            _firstGroup = firstGroup;
             _firstContentIndexInGroup = firstContentIndexInGroup;
         }
     }

@@ -28,6 +28,12 @@ namespace Infragistics.Documents.RichText
         {
         }
 
+        /// <summary>A colour lightened (tintShade above 0, toward white) or darkened (below 0) by that fraction.</summary>
+        public ColorInfo(Color color, double tintShade)
+            : this(color, null, tintShade, false)
+        {
+        }
+
         public ColorInfo(Color? color, ThemeColorType? themeColorType, double? tintShade, bool unused)
         {
             _color = color;
@@ -67,12 +73,24 @@ namespace Infragistics.Documents.RichText
             return new ColorInfo(color, themeColorType, 1 - tint / 255d, unused);
         }
 
+        internal Color GetResolvedColor(RichTextDocument document, AutomaticColorUsageType usage)
+        {
+            return this.GetResolvedColor(document.RootNode, usage);
+        }
+
         internal Color GetResolvedColor(DocumentRootNode root, AutomaticColorUsageType usage)
         {
             if (_isAutomatic || _color == null)
                 return usage == AutomaticColorUsageType.Background ? Colors.White : Colors.Black;
 
-            return _color.Value;
+            if (_tintShade == null || _tintShade == 0)
+                return _color.Value;
+
+            // A tint moves each channel toward 255 by the fraction, a shade toward 0.
+            double f = _tintShade.Value;
+            Func<byte, byte> apply = c => (byte)Math.Round(f > 0 ? c + (255 - c) * f : c * (1 + f));
+            Color color = _color.Value;
+            return System.Windows.Media.Color.FromArgb(color.A, apply(color.R), apply(color.G), apply(color.B));
         }
 
         public static implicit operator ColorInfo(Color color)
@@ -99,10 +117,25 @@ namespace Infragistics.Documents.RichText
 
     internal static class ColorUtilities
     {
-        /// <summary>The brightness (Y of YIQ) of a colour, 0 to 255.</summary>
+        /// <summary>The brightness (Y of YIQ) of a colour, 0 to 1.</summary>
         internal static double CalculateYiqYValue(Color color)
         {
-            return (color.R * 299 + color.G * 587 + color.B * 114) / 1000d;
+            return (color.R * 299 + color.G * 587 + color.B * 114) / 255000d;
+        }
+
+        /// <summary>The current system colour of that kind.</summary>
+        internal static Color ColorFromSystemColorType(this SystemColorType systemColorType)
+        {
+            System.Drawing.Color c = systemColorType == SystemColorType.Window
+                ? System.Drawing.SystemColors.Window
+                : System.Drawing.SystemColors.WindowText;
+            return Color.FromArgb(c.A, c.R, c.G, c.B);
+        }
+
+        /// <summary>Whether a colour is in the light half of the brightness scale.</summary>
+        internal static bool IsColorLight(Color color)
+        {
+            return CalculateYiqYValue(color) >= 0.5;
         }
     }
 

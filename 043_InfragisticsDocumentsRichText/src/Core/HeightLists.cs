@@ -171,7 +171,16 @@ namespace Infragistics.Documents.RichText
 
         internal int Count { get { return _lines.Count; } }
 
-        internal RichTextLine this[int index] { get { return _lines[index]; } }
+        internal RichTextLine this[int index]
+        {
+            get { return _lines[index]; }
+            set
+            {
+                _lines[index]._treeNode = null;
+                value._treeNode = new ParagraphLineTreeList.NodeEx(this);
+                _lines[index] = value;
+            }
+        }
 
         internal Extent Height
         {

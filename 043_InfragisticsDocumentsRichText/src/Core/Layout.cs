@@ -78,7 +78,7 @@ namespace Infragistics.Documents.RichText
     {
     }
 
-    internal interface IHeightAggregatingCollection<T>
+    internal interface IHeightAggregatingCollection<T> : IEnumerable<T>
     {
         int Count { get; }
         T GetItemContainingOffsetY(Extent offsetY);

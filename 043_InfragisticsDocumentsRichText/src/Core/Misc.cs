@@ -52,13 +52,13 @@ namespace Infragistics.Documents.RichText
         double GetOffsetFromCharacterIndex(string text, FontSpecification font, int characterIndex);
     }
 
-    /// <summary>The state of one image download shared by the nodes showing that image.</summary>
     /// <summary>The ids of the styles every document has.</summary>
     internal static class BuiltInStyleId
     {
         internal const string Hyperlink = RichTextDocument.DEFAULT_HYPERLINK_STYLE;
     }
 
+    /// <summary>The state of one image download shared by the nodes showing that image.</summary>
     internal class ImageDownloadData
     {
         internal string _uriString;

@@ -86,6 +86,11 @@ namespace Infragistics.Documents.RichText
             get { return _childNodes != null && _childNodes.Count > 0; }
         }
 
+        internal bool CanHaveChildren
+        {
+            get { return SchemaValidator.CanHaveChildren(this.GetType()); }
+        }
+
         public NodeBase FirstChild
         {
             get { return this.HasChildNodes ? _childNodes[0] : null; }

@@ -54,6 +54,11 @@ namespace Infragistics.Documents.RichText.Serialization
                 case ".emf": return RichTextImageFormat.Emf;
                 case ".png": return RichTextImageFormat.Png;
                 case ".wmf": return RichTextImageFormat.Wmf;
+                case ".gif": return RichTextImageFormat.Gif;
+                case ".jpg":
+                case ".jpeg": return RichTextImageFormat.Jpeg;
+                case ".tif":
+                case ".tiff": return RichTextImageFormat.Tiff;
                 default: return null;
             }
         }
@@ -83,14 +88,14 @@ namespace Infragistics.Documents.RichText.Serialization
         }
 
         /// <summary>Adds to the set every style the set's styles are based on.</summary>
-        internal static void TransitiveClosureOfUsedStyles(RichTextStyleCollection styles, HashSet<RichTextStyleBase> used)
+        internal static void TransitiveClosureOfUsedStyles(RichTextStyleCollection styles, HashSet<string> usedIds)
         {
-            var pending = new Queue<RichTextStyleBase>(used);
+            var pending = new Queue<string>(usedIds);
             while (pending.Count > 0)
             {
-                var style = pending.Dequeue();
-                var basedOn = string.IsNullOrEmpty(style.BasedOn) ? null : styles[style.BasedOn];
-                if (basedOn != null && used.Add(basedOn))
+                var style = styles[pending.Dequeue()];
+                var basedOn = style == null ? null : style.BasedOn;
+                if (!string.IsNullOrEmpty(basedOn) && usedIds.Add(basedOn))
                     pending.Enqueue(basedOn);
             }
         }

@@ -140,7 +140,7 @@ namespace Infragistics.Documents.RichText
 
         #region Collections
 
-        internal static void ForEach<T>(IEnumerable<T> items, Action<T> action)
+        internal static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
         {
             foreach (T item in items)
                 action(item);

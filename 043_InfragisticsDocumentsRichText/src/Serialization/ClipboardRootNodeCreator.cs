@@ -185,7 +185,7 @@ namespace Infragistics.Documents.RichText.Serialization
 					DocumentSpan span = new DocumentSpan(documentSpan.Start, 1);
 					if (this._span.Contains(span))
 					{
-						ListItemInfo listItemInfoResolved = node.ListItemInfoResolved;
+						RichTextListItemInfo listItemInfoResolved = node.ListItemInfoResolved;
 						string listIndicatorText = Utilities.GetPlainTextListIndicatorAndSuffix(listItemInfoResolved, node.RootNode);
 						paragraphNode.CustomAttributes.Add(new NodeAttribute
 						{
