@@ -1,0 +1,25 @@
+using Infragistics.Documents.RichText;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 043: the rich-text library the Word reports are built on. Its document and layout classes stand on
+    // WPF types, which don't run under Mono; its list model does not.
+    public class RichTextTests
+    {
+        [Fact]
+        public void ListTemplateIsMultiLevelOnlyWhileEveryLevelAgreesOnBullets()
+        {
+            ListTemplate template = new ListTemplate();
+            template.LevelDefinitions.Add(new ListLevelDefinition { Level = 0, NumberFormat = NumberFormat.Decimal });
+            Assert.Equal(ListType.SingleLevel, template.ListType);
+
+            template.LevelDefinitions.Add(new ListLevelDefinition { Level = 1, NumberFormat = NumberFormat.LowerRoman });
+            Assert.Equal(ListType.MultiLevel, template.ListType);
+
+            // A level with no number format counts as a bullet, so it breaks the agreement.
+            template.LevelDefinitions.Add(new ListLevelDefinition { Level = 2 });
+            Assert.Equal(ListType.HybridMultiLevel, template.ListType);
+        }
+    }
+}
