@@ -89,12 +89,6 @@ namespace BowstringPRO.Tests
             var con = (Construction)app.Document.Construction;
 
             string dir = Path.Combine(Path.GetTempPath(), "shell_" + Guid.NewGuid().ToString("N"));
-            // The job folder is spelt .AJF, .ajf and .Ajf by the export, the directories and the
-            // static analysis: on a case-sensitive file system all three name one folder here.
-            string t3l = Path.Combine(dir, "job1", "T3L");
-            Directory.CreateDirectory(Path.Combine(t3l, "job1.AJF"));
-            foreach (string other in new[] { "job1.ajf", "job1.Ajf" })
-                System.Diagnostics.Process.Start("ln", $"-s job1.AJF \"{Path.Combine(t3l, other)}\"").WaitForExit();
             DirectoriesManager.Instance.WorkingFilePath = dir + Path.DirectorySeparatorChar;
             DirectoriesManager.Instance.WorkingFileName = "job1.amb";
             try

@@ -2,7 +2,7 @@
  * analysis or design program, so this only accepts the call and answers the way the callers
  * check for success. One shared object is built from this file and placed under each name by
  * stubs/Stubs.targets:
- *   Exports.dll          ExportForAnasis: makes the job folder <ExportPath>/<ExportJob>.Ajf with the
+ *   Exports.dll          ExportForAnasis: makes the job folder <ExportPath>/<ExportJob>.ajf with the
  *                        files 041 StaticAnalyzer opens next: <job>.job, and test.fls, which names
  *                        the job (its files' common path without extension) for the solver
  *                        stand-ins (stubs/Anasis); returns 1.
@@ -41,7 +41,7 @@ int ExportForAnasis(short Dimensions, const char *OriginalPathName, const char *
 {
     char dir[4096], job[4096], prefix[4096];
     if (!ExportPath || !ExportJob) return 0;
-    snprintf(job, sizeof job, "%s.Ajf", ExportJob);
+    snprintf(job, sizeof job, "%s.ajf", ExportJob);
     unix_path(dir, sizeof dir, ExportPath, job);
     mkdir(dir, 0777);
     unix_path(prefix, sizeof prefix, dir, ExportJob);

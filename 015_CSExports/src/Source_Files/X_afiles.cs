@@ -77,7 +77,7 @@ namespace CS_Exports.Source_Files
             String wp = X_main.WorkPath;
             // For example, WorkPath "C:\Jobs" with job "B1" becomes "C:\Jobs\B1.AJF\B1", and every
             // name below becomes that string plus "." plus the extension.
-            X_main.WorkPath = string.Format("{0}\\{1}.AJF\\{1}", X_main.WorkPath, X_main.AnaJobName);
+            X_main.WorkPath = string.Format("{0}\\{1}.ajf\\{1}", X_main.WorkPath, X_main.AnaJobName);
 
             X_declar.IR00Name = T_CreateInputFileName(AnaExtIndex.R00);
             X_declar.IR01Name = T_CreateInputFileName(AnaExtIndex.R01);
@@ -165,7 +165,7 @@ namespace CS_Exports.Source_Files
 
             // WorkPath must not end in a separator here, or the result would contain a doubled
             // backslash.
-            X_main.WorkPath = string.Format("{0}\\{1}.AJF", X_main.WorkPath, X_main.AnaJobName);
+            X_main.WorkPath = string.Format("{0}\\{1}.ajf", X_main.WorkPath, X_main.AnaJobName);
 
             if (T_Make_AJF_Directory(bCalledFromDLL, Vign) == false) return false;
 

@@ -370,7 +370,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
 
 		private static void CopyTestFLS()
 		{
-			string FilePath = StaticAnalExportJobPath + "\\" + StaticAnalExportJobName + ".Ajf\\" + "test.fls";
+			string FilePath = StaticAnalExportJobPath + "\\" + StaticAnalExportJobName + ".ajf\\" + "test.fls";
 
 			string CopyTST = "test.fls";
 
@@ -1433,7 +1433,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
 			// Opened without truncation: the ExportType values and then the RunStatus values
 			// overwrite the start of an existing .job file, and any later bytes stay. A missing
 			// file throws.
-			string jobPath = StaticAnalExportJobPath + "\\" + StaticAnalExportJobName + ".Ajf\\" + StaticAnalExportJobName + ".job";
+			string jobPath = StaticAnalExportJobPath + "\\" + StaticAnalExportJobName + ".ajf\\" + StaticAnalExportJobName + ".job";
 
 			BinaryWriter bw = new BinaryWriter(new FileStream(jobPath, FileMode.Open));
 
