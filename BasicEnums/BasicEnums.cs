@@ -22,19 +22,22 @@ namespace BasicEnums
 
 	public enum CONSTRAINT_TYPE
 	{
-		Connection_Fixed,
-		ENCASTRE,
+		// Two kinds of end fixity: the forms and presenters show a node as fixed or not, each file
+		// under its own names (ENCASTRE/ROTULE, FIXED/UNION, FIXED/HINGED), and 017's
+		// Constraint.GenerateConstraint builds FIXED and PINNED.
 		FIXED,
-		HINGED,
 		PINNED,
-		PINNED_SUPPORT,
-		PIN_JOINT_XYZ,
-		RIGID,
-		ROTULE,
 		SEMI_RIGID,
-		SHARNIR,
-		SIMPLE_SUPPORTED,
-		UNION
+		Connection_Fixed = FIXED,
+		ENCASTRE = FIXED,
+		RIGID = FIXED,
+		HINGED = PINNED,
+		PINNED_SUPPORT = PINNED,
+		PIN_JOINT_XYZ = PINNED,
+		ROTULE = PINNED,
+		SHARNIR = PINNED,
+		SIMPLE_SUPPORTED = PINNED,
+		UNION = PINNED
 	}
 
 	public enum CONSTRUCTION_METHOD
