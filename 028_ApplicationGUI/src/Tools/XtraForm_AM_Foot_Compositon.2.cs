@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 // windows support
-using System.Windows;
 using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
@@ -35,7 +34,7 @@ namespace ApplicationGUI.Tools
             // Clearing the parent look-and-feel makes the form use its own skin settings.
             LookAndFeel.ParentLookAndFeel = null;
             // The resources follow the UI culture of the thread that creates the form.
-            resources = new Resourcer(RESOURCE_TYPE.THEORY_APPLICATIONS, Thread.CurrentThread.CurrentUICulture.Name);
+            resources = new Resourcer(RESOURCE_TYPE.FULL, Thread.CurrentThread.CurrentUICulture.Name);
 
             gridControlSDB.Enabled = true; 
         }

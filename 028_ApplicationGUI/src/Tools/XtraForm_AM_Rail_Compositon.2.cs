@@ -31,7 +31,7 @@ namespace ApplicationGUI.Tools
             // than inherit them.
             LookAndFeel.ParentLookAndFeel = null;
             // The resources are chosen by the UI culture of the thread that builds the form.
-            resources = new Resourcer(CalveVia.RESOURCE_TYPE.RES_TOOLS,
+            resources = new Resourcer(CalveVia.RESOURCE_TYPE.FULL,
                                       System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
             
             gridControlSDB.Enabled = true;

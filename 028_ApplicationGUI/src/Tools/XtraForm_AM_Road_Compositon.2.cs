@@ -44,7 +44,7 @@ namespace ApplicationGUI.Tools {
             // than a shared parent's.
             this.LookAndFeel.ParentLookAndFeel = null;
             // Form resources follow the UI culture of the thread that builds the form.
-            resources = new Resourcer(RESOURCE_TYPE.FORMS, Thread.CurrentThread.CurrentUICulture.Name);
+            resources = new Resourcer(RESOURCE_TYPE.FULL, Thread.CurrentThread.CurrentUICulture.Name);
             gridControlSDB.Enabled = true;
         }
         #endregion
