@@ -223,7 +223,7 @@ namespace Infragistics.Documents.RichText
         #region Internal Methods
 
         #region AddListener
-        internal void AddListener(ITypedPropertyChangeListener<object, string> listener, bool useWeakReference)
+        internal void AddListener(ITypedPropertyChangeListener<object, string> listener, bool useWeakReference = false)
         {
             bool hadListeners = this.HasListeners;
 
@@ -332,7 +332,7 @@ namespace Infragistics.Documents.RichText
         #endregion //GetFlag
        
         #region NotifyListeners
-        internal void NotifyListeners(object sender, string property, object extraInfo)
+        internal void NotifyListeners(object sender, string property, object extraInfo = null)
         {
             this.OnSubObjectPropertyChanged(sender, property, extraInfo);
         }

@@ -29,16 +29,6 @@ namespace Infragistics.Documents.RichText
         Foreground,
     }
 
-    public enum BlockLayoutPlane
-    {
-        Inline,
-    }
-
-    public enum BlockNodePlane
-    {
-        None,
-    }
-
     public enum BorderEdge
     {
         Bottom,
@@ -169,10 +159,11 @@ namespace Infragistics.Documents.RichText
     public enum LayoutPlane
     {
         Background,
-        Body,
         Foreground,
-        Inline,
+        /// <summary>The plane of blocks in the flow of the text; the callers name it Body and Inline as well.</summary>
         Middle,
+        Body = Middle,
+        Inline = Middle,
     }
 
     public enum LineFlowDirection
@@ -187,11 +178,6 @@ namespace Infragistics.Documents.RichText
         SingleLevel,
     }
 
-    public enum NodeType
-    {
-        RootDocumentBody,
-    }
-
     public enum NumberAlignment
     {
         Center,
@@ -201,18 +187,9 @@ namespace Infragistics.Documents.RichText
         Start,
     }
 
-    public enum NumberFormat
-    {
-        Decimal,
-        Bullet,
-        LowerLetter,
-        LowerRoman,
-        UpperLetter,
-        UpperRoman,
-    }
-
     public enum NumberFormatType
     {
+        Decimal,
         Bullet,
         DecimalEnclosedFullstop,
         DecimalEnclosedParen,
@@ -316,6 +293,9 @@ namespace Infragistics.Documents.RichText
         Emf,
         Png,
         Wmf,
+        Gif,
+        Jpeg,
+        Tiff,
     }
 
     public enum RichTextImageStatus
@@ -355,6 +335,7 @@ namespace Infragistics.Documents.RichText
 
     public enum RichTextNodeType
     {
+        Break,
         DocumentBody,
         DocumentRoot,
         Hyperlink,
