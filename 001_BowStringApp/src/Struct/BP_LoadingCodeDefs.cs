@@ -27,7 +27,7 @@ namespace BowStringApp.Struct
 	/// </summary>
 	public enum BP_BHINGE_TYPE { BH_0, BH_12, BH_23 }
 
-	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE, CONTINU, CONTINU_RAID, SURTANT, SOUS_TABLIER, KINGPOST }
+	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE, CONTINU, CONTINU_RAID, SURTANT, SOUS_TABLIER, KINGPOST, NONE, ONLY_ENDING, EVERY_SECOND_ENDING, NONORM, FULL }
 
 	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE, TYPE_1, TYPE_2, PRATT }
 
@@ -99,6 +99,16 @@ namespace BowStringApp.Struct
 	public enum BP_ECCE_TYPE { TOP, BOTTOM, CENTER }
 
 	public enum BP_TRAM_PED_TYPE { LEFT, RIGHT, BOTH, MIDDLE, SIDE, INSIDE, OUTSIDE, TPT_NO_SA, TPT_NO_TTP, TPT_TNS }
+
+	/// <summary>
+	/// Hanger arrangements shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_HAN_TYPE { BP_HA_VER, BP_HA_VI, BP_HA_VIP, BP_HA_MI, BP_HA_K }
+
+	/// <summary>
+	/// Dewatering bar layouts shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_BARLAYOUT { A, B, C, D, E }
 }
 
 namespace BowStringApp.Quake
@@ -112,14 +122,4 @@ namespace BowStringApp.Quake
 	/// Ground categories A to E for seismic analysis.
 	/// </summary>
 	public enum QUAKE_GROUND_CATEGORY { A, B, C, D, E }
-
-	/// <summary>
-	/// Hanger arrangements shown by the composition forms (pictures A to E).
-	/// </summary>
-	public enum BP_HAN_TYPE { BP_HA_VER, BP_HA_VI, BP_HA_VIP, BP_HA_MI, BP_HA_K }
-
-	/// <summary>
-	/// Dewatering bar layouts shown by the composition forms (pictures A to E).
-	/// </summary>
-	public enum BP_BARLAYOUT { A, B, C, D, E }
 }

@@ -202,7 +202,7 @@ namespace ApplicationGUI.Tools
             BP_BRACE_TYPE btype = (BP_BRACE_TYPE)braceTypeToEnum[str];
 
             // With no bracing there is no brace section to edit, so simpleButton3 is hidden.
-            if (btype == BP_BRACE_TYPE.BRACE_NOTBRACED)
+            if (btype == BP_BRACE_TYPE.NONE)
             {
                 simpleButton3.Visible = false;
             }
@@ -318,7 +318,7 @@ namespace ApplicationGUI.Tools
             BP_CB_TYPE arr = (BP_CB_TYPE)cbTypeToEnum[str];
 
             // NONE, OB and EOB hide simpleButton4; every other arrangement shows it.
-            if (arr == BP_CB_TYPE.NONE || arr == BP_CB_TYPE.OB || arr == BP_CB_TYPE.EOB)
+            if (arr == BP_CB_TYPE.NONE || arr == BP_CB_TYPE.ONLY_ENDING || arr == BP_CB_TYPE.EVERY_SECOND_ENDING)
             {
                 simpleButton4.Visible = false;
             }

@@ -29,33 +29,33 @@ namespace ApplicationGUI.Tools
         {
             switch (type)
             {
-                case STYPE.SECT_I_SYMM: return "images\\sections\\sec_i_rolled.png";
-                case STYPE.SECT_I_WELDED: return "images\\sections\\sec_i_welded.png";
-                case STYPE.SECT_H_ROLLED: return "images\\sections\\sec_h_rolled.png";
-                case STYPE.SECT_H_WELDED: return "images\\sections\\sec_h_welded.png";
-                case STYPE.SECT_CUSTOM:
+                case STYPE.IROLLED: return "images\\sections\\sec_i_rolled.png";
+                case STYPE.IWELDED: return "images\\sections\\sec_i_welded.png";
+                case STYPE.HROLLED: return "images\\sections\\sec_h_rolled.png";
+                case STYPE.HWELDED: return "images\\sections\\sec_h_welded.png";
+                case STYPE.UNDEF:
                      break;
-                case STYPE.SECT_I_ROLLED_DOUBLE: return "images\\sections\\sec_i_rolled_double.png";
-                case STYPE.SECT_H_ROLLED_DOUBLE: return "images\\sections\\sec_h_rolled_double.png";
-                case STYPE.SECT_BOX: return "images\\sections\\sec_welded_box.png";
-                case STYPE.SECT_I_BAR: return "images\\sections\\sec_irolled_bar.png";
-                case STYPE.SECT_I_BAR_WELDED: return "images\\sections\\sec_iwelded_bar.png";
-                case STYPE.SECT_I_2BAR: return "images\\sections\\sec_irolled_2bars.png";
-                case STYPE.SECT_I_2BAR_WELDED: return "images\\sections\\sec_iwelded_2bars_.png";
-                case STYPE.SECT_WELDED_TABLE: return "images\\sections\\sec_welded_table.png";
-                case STYPE.SECT_STRIP_RD_TUBE: return "images\\sections\\sec_chs.png";
-                case STYPE.SECT_STRIP_SQ_TUBE: return "images\\sections\\sec_chs.png";
-                case STYPE.SECT_STRIP_RD_ROD: return "images\\sections\\sec_bar.png";
-                case STYPE.SECT_STRIP_SQ_ROD: return "images\\sections\\sec_bar.png";
-                case STYPE.SECT_STRIP_RD_ROD2: return "images\\sections\\sec_rod.png";
-                case STYPE.SECT_STRIP_SQ_ROD2: return "images\\sections\\sec_rod.png";
-                case STYPE.SECT_CUSTOM_2L: return "images\\sections\\sec_l2_rolled.png";
-                case STYPE.SECT_CUSTOM_2CH: return "images\\sections\\sec_l2_welded.png";
-                case STYPE.SECT_CUSTOM_UPAN: return "images\\sections\\sec_cross.png";
-                case STYPE.SECT_STRIP_REC_TUBE: return "images\\sections\\sec_rhs.png";
-                case STYPE.SECT_STRIP_REC_ROD: return "images\\sections\\sec_rhs.png";
-                case STYPE.SECT_T_ROLLED: return "images\\sections\\sec_t_const.png";
-                case STYPE.SECT_T_WELDED: return "images\\sections\\sec_t_varia.png";
+                case STYPE.IROLLEDDOUBLE: return "images\\sections\\sec_i_rolled_double.png";
+                case STYPE.HROLLEDDOUBLE: return "images\\sections\\sec_h_rolled_double.png";
+                case STYPE.WELDEDBOX: return "images\\sections\\sec_welded_box.png";
+                case STYPE.IROLLEDBAR: return "images\\sections\\sec_irolled_bar.png";
+                case STYPE.IWELDEDBAR: return "images\\sections\\sec_iwelded_bar.png";
+                case STYPE.IROLLED2BARS: return "images\\sections\\sec_irolled_2bars.png";
+                case STYPE.IWELDED2BARS: return "images\\sections\\sec_iwelded_2bars_.png";
+                case STYPE.WELDEDTABLE: return "images\\sections\\sec_welded_table.png";
+                case STYPE.CROLLED: return "images\\sections\\sec_chs.png";
+                case STYPE.CWELDED: return "images\\sections\\sec_chs.png";
+                case STYPE.BARROLLED: return "images\\sections\\sec_bar.png";
+                case STYPE.BARWELDED: return "images\\sections\\sec_bar.png";
+                case STYPE.RODROLLED: return "images\\sections\\sec_rod.png";
+                case STYPE.RODWELDED: return "images\\sections\\sec_rod.png";
+                case STYPE.L2ROLLED: return "images\\sections\\sec_l2_rolled.png";
+                case STYPE.L2WELDED: return "images\\sections\\sec_l2_welded.png";
+                case STYPE.CROSS: return "images\\sections\\sec_cross.png";
+                case STYPE.RROLLED: return "images\\sections\\sec_rhs.png";
+                case STYPE.RWELDED: return "images\\sections\\sec_rhs.png";
+                case STYPE.TCONST: return "images\\sections\\sec_t_const.png";
+                case STYPE.TVARIA: return "images\\sections\\sec_t_varia.png";
 
                 default: return string.Empty;
             }
@@ -372,7 +372,7 @@ namespace ApplicationGUI.Tools
             string str = comboBoxEdit_DewateringLayout.Properties.Items[key].ToString();
             int val = (int)ldsTypeToEnum[str];
 
-            if (cb_kind == BP_CB_KIND.CB_FILLER_BEAM)
+            if (cb_kind == BP_CB_KIND.Filler)
             {
                 Image img_load = null;
                 if (val == (int)LDS_LAYOUT.LDS_A)
@@ -965,11 +965,11 @@ namespace ApplicationGUI.Tools
             // programmatic load.
             BP_CB_KIND cb_kind = (BP_CB_KIND)cbKindToEnum[comboBoxEdit_crossbeam_type.Properties.Items[comboBoxEdit_crossbeam_type.SelectedIndex]];
             
-            if (cb_kind == BP_CB_KIND.CB_FILLER_BEAM)
+            if (cb_kind == BP_CB_KIND.Filler)
             {
                 MessageBroadcaster.AddMessage(
                 resources.GetResourceString("_MSG_WARNING_FILLER_BEAM"),
-                    MESSAGE_TYPE.MSG_ATTENTION);
+                    MESSAGE_TYPE.WARNING);
             }    
             
             handleChange();

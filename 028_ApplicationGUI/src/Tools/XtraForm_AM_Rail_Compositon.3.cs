@@ -614,27 +614,27 @@ namespace ApplicationGUI.Tools
 
             // Under the fixed ortho arrangement the style is ignored and a single picture stands
             // for all styles.
-            if (iarr == (int)BowStringApp.Struct.BP_BRACE_TYPE.BP_BE_FIXED)
+            if (iarr == (int)BowStringApp.Struct.BP_BRACE_TYPE.FIXED)
             {
-                if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.BP_BrX)
+                if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.X)
                     pictureEdit_brace_fixed_X.Visible = true;
-                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.BP_Br1)
+                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.I)
                     pictureEdit_brace_fixed_I.Visible = true;
-                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.BP_BrIX)
+                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.XI)
                     pictureEdit_brace_fixed_IX.Visible = true;
             }
-            else if (iarr == (int)BowStringApp.Struct.BP_BRACE_TYPE.BP_BE_FREE)
+            else if (iarr == (int)BowStringApp.Struct.BP_BRACE_TYPE.FREE)
             {
-                if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.BP_BrX)
+                if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.X)
                     pictureEdit_brace_free_X.Visible = true;
-                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.BP_Br1)
+                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.I)
                     pictureEdit_Brace_Free_I.Visible = true;
-                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.BP_BrK)
+                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.K)
                     pictureEdit_brace_free_K.Visible = true;
-                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.BP_BrIK)
+                else if (isty == (int)BowStringApp.Struct.BP_BRACE_STYLE.KI)
                     pictureEdit_brace_free_IK.Visible = true;
             }
-            else if (iarr == (int)BowStringApp.Struct.BP_BRACE_TYPE.BP_BE_FIXED_ORTHO)
+            else if (iarr == (int)BowStringApp.Struct.BP_BRACE_TYPE.FIXEDORTHO)
             {
                 pictureEdit_brace_fixedortho.Visible = true;
             }
@@ -718,7 +718,7 @@ namespace ApplicationGUI.Tools
             int idxArr = comboBoxEdit_brace_arrangement.SelectedIndex;
             string sarr = comboBoxEdit_brace_arrangement.Properties.Items[idxArr].ToString();
             BP_BRACE_TYPE iarr = (BP_BRACE_TYPE)braceTypeToEnum[sarr];
-            if (iarr == BP_BRACE_TYPE.BP_BE_FIXED_ORTHO)
+            if (iarr == BP_BRACE_TYPE.FIXEDORTHO)
             {
                 // The extra brace button is offered only for arrangements other than fixed ortho.
                 simpleButton3.Visible = false;
@@ -766,7 +766,7 @@ namespace ApplicationGUI.Tools
             int idxArr = comboBoxEdit_crossbeam_arrangement.SelectedIndex;
             string sarr = comboBoxEdit_crossbeam_arrangement.Properties.Items[idxArr].ToString();
             BP_CB_TYPE iarr = (BP_CB_TYPE)cbTypeToEnum[sarr];
-            if (iarr == BP_CB_TYPE.BP_CB_NOT || iarr == BP_CB_TYPE.BP_CB_NONORM || iarr == BP_CB_TYPE.BP_CB_FULL)
+            if (iarr == BP_CB_TYPE.NONE || iarr == BP_CB_TYPE.NONORM || iarr == BP_CB_TYPE.FULL)
             {
                 simpleButton4.Visible = false;
             }

@@ -1003,7 +1003,7 @@ namespace ApplicationGUI.Tools
         }
 
         /// <summary>
-        /// Shows the picture for the selected dewatering layout. Filler cross beams (BP_CB_KIND.CB)
+        /// Shows the picture for the selected dewatering layout. Filler cross beams (BP_CB_KIND.Filler)
         /// use the *_rail_filler.jpg set, and every other kind uses the *_rail.png set. Any layout
         /// other than A–E falls through to the F picture.
         /// </summary>
@@ -1024,7 +1024,7 @@ namespace ApplicationGUI.Tools
             // from the map throws.
             int lds = (int)ldsTypeToEnum[ldsdata];
 
-            if (cbkind0 == BowStringApp.Struct.BP_CB_KIND.CB)
+            if (cbkind0 == BowStringApp.Struct.BP_CB_KIND.Filler)
             {
                 if (lds == (int)BowStringApp.Struct.BP_BARLAYOUT.A)
                 {

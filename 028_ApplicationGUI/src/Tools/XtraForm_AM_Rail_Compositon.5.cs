@@ -142,55 +142,55 @@ namespace ApplicationGUI.Tools
     {
       switch (type)
       {
-        case STYPE.ISEC1:
+        case STYPE.IROLLED:
           return @"images\sections\sec_i_rolled.png";
-        case STYPE.ISEC2:
+        case STYPE.IWELDED:
           return @"images\sections\sec_i_welded.png";
-        case STYPE.ISEC3:
+        case STYPE.HROLLED:
           return @"images\sections\sec_h_rolled.png";
-        case STYPE.ISEC4:
+        case STYPE.HWELDED:
           return @"images\sections\sec_h_welded.png";
-        case STYPE.ISEC5:
+        case STYPE.IROLLEDDOUBLE:
           return @"images\sections\sec_i_rolled_double.png";
-        case STYPE.ISEC6:
+        case STYPE.HROLLEDDOUBLE:
           return @"images\sections\sec_h_rolled_double.png";
-        case STYPE.ISEC7:
+        case STYPE.WELDEDBOX:
           return @"images\sections\sec_welded_box.png";
-        case STYPE.ISEC8:
+        case STYPE.IROLLEDBAR:
           return @"images\sections\sec_irolled_bar.png";
-        case STYPE.ISEC9:
+        case STYPE.IWELDEDBAR:
           return @"images\sections\sec_iwelded_bar.png";
-        case STYPE.ISEC10:
+        case STYPE.IROLLED2BARS:
           return @"images\sections\sec_irolled_2bars.png";
-        case STYPE.ISEC11:
+        case STYPE.IWELDED2BARS:
           return @"images\sections\sec_iwelded_2bars_.png";
-        case STYPE.BES1:
+        case STYPE.WELDEDTABLE:
           return @"images\sections\sec_welded_table.png";
-        case STYPE.HCS1:
+        case STYPE.CROLLED:
           return @"images\sections\sec_chs.png";
-        case STYPE.HCS2:
+        case STYPE.CWELDED:
           return @"images\sections\sec_chs.png";
-        case STYPE.HSCS1:
+        case STYPE.BARROLLED:
           return @"images\sections\sec_bar.png";
-        case STYPE.HSCS2:
+        case STYPE.BARWELDED:
           return @"images\sections\sec_bar.png";
-        case STYPE.VELRANEX1:
+        case STYPE.RODROLLED:
           return @"images\sections\sec_rod.png";
-        case STYPE.VELRANEX2:
+        case STYPE.RODWELDED:
           return @"images\sections\sec_rod.png";
-        case STYPE.LSEC1:
+        case STYPE.L2ROLLED:
           return @"images\sections\sec_l2_rolled.png";
-        case STYPE.LSEC2:
+        case STYPE.L2WELDED:
           return @"images\sections\sec_l2_welded.png";
-        case STYPE.LSEC3:
+        case STYPE.CROSS:
           return @"images\sections\sec_cross.png";
-        case STYPE.RHCS1:
+        case STYPE.RROLLED:
           return @"images\sections\sec_rhs.png";
-        case STYPE.RHCS2:
+        case STYPE.RWELDED:
           return @"images\sections\sec_rhs.png";
-        case STYPE.SINGLETSEC:
+        case STYPE.TCONST:
           return @"images\sections\sec_t_const.png";
-        case STYPE.DOUBLETSEC:
+        case STYPE.TVARIA:
           return @"images\sections\sec_t_varia.png";
         default:
           return string.Empty;
@@ -749,10 +749,10 @@ namespace ApplicationGUI.Tools
 
       // This kind only adds a warning to the message list. The selection is still kept and passed
       // on.
-      if (curKind == BP_CB_KIND.boxSteelHalfTimber)
+      if (curKind == BP_CB_KIND.Filler)
       {
         MessageBroadcaster.AddMessage(resources.GetResourceString("_MSG_WARNING_FILLER_BEAM"),
-                                            MESSAGE_TYPE.STANDARD);
+                                            MESSAGE_TYPE.INFORMATION);
       }
 
       handleChange();

@@ -177,8 +177,8 @@ namespace ApplicationGUI.Tools
       spinEdit_aq_LM1_1.Value = (decimal)roadRow.lm1_aq_ts_1;
       
       // The second UDL factor is editable only under national annex NA5, whatever the row says.
-      labelControl44.Enabled = NationalAnnex == NA.NA5;
-      spinEdit_aq_UDL_2.Enabled = NationalAnnex == NA.NA5;
+      labelControl44.Enabled = NationalAnnex == NA.UK;
+      spinEdit_aq_UDL_2.Enabled = NationalAnnex == NA.UK;
       
       spinEdit_aq_UDL_1.Value = (decimal)roadRow.lm1_aq_udl_1;
       spinEdit_aq_UDL_2.Value = (decimal)roadRow.lm1_aq_udl_2;

@@ -176,19 +176,19 @@ namespace ApplicationGUI.Tools
             // missing, the lookup returns null and the unboxing cast throws.
             int hType = (int)(this.hangerTypeToEnum[desc]);
 
-            if (hType == (int)BP_HANGER_TYPE.ARRANGEMENT_A)
+            if (hType == (int)BP_HANGER_TYPE.VERTICAL)
                 this.pictureEdit_hanger_A.Visible = true;
 
-            if (hType == (int)BP_HANGER_TYPE.ARRANGEMENT_B)
+            if (hType == (int)BP_HANGER_TYPE.RADIAL)
                 this.pictureEdit_hanger_B.Visible = true;
 
-            if (hType == (int)BP_HANGER_TYPE.ARRANGEMENT_C)
+            if (hType == (int)BP_HANGER_TYPE.FAN)
                 this.pictureEdit_hanger_C.Visible = true;
 
-            if (hType == (int)BP_HANGER_TYPE.ARRANGEMENT_D)
+            if (hType == (int)BP_HANGER_TYPE.TRUSS)
                 this.pictureEdit_hanger_D.Visible = true;
 
-            if (hType == (int)BP_HANGER_TYPE.ARRANGEMENT_E)
+            if (hType == (int)BP_HANGER_TYPE.NETWORK)
                 this.pictureEdit_hanger_E.Visible = true;
 
         }
@@ -225,7 +225,7 @@ namespace ApplicationGUI.Tools
 
             // Styles are looked up in different enums depending on the arrangement, so the same
             // integer means different styles under the fixed and free types.
-            if (hBraceType == (int)BP_BRACE_TYPE.FIXEDASSYMMETRIC)
+            if (hBraceType == (int)BP_BRACE_TYPE.FIXED)
             {
                 if (hBraceStyle == (int)BP_BRACE_ARRG_FIXED.X)
                     this.pictureEdit_brace_fixed_X.Visible = true;
@@ -234,7 +234,7 @@ namespace ApplicationGUI.Tools
                 else if (hBraceStyle == (int)BP_BRACE_ARRG_FIXED.IX)
                     this.pictureEdit_brace_fixed_IX.Visible = true;
             }
-            else if (hBraceType == (int)BP_BRACE_TYPE.FREEASSYMMETRIC)
+            else if (hBraceType == (int)BP_BRACE_TYPE.FREE)
             {
                 if (hBraceStyle == (int)BP_BRACE_ARRG_FREE.X_FREE)
                     this.pictureEdit_brace_free_X.Visible = true;
@@ -245,7 +245,7 @@ namespace ApplicationGUI.Tools
                 else if (hBraceStyle == (int)BP_BRACE_ARRG_FREE.IK_FREE)
                     this.pictureEdit_brace_free_IK.Visible = true;
             }
-            else if (hBraceType == (int)BP_BRACE_TYPE.FIXEDASSYMMETRIC2D)
+            else if (hBraceType == (int)BP_BRACE_TYPE.FIXEDORTHO)
                 this.pictureEdit_brace_fixedortho.Visible = true;
 
         }
@@ -298,7 +298,7 @@ namespace ApplicationGUI.Tools
 
             // simpleButton3 is hidden for the 2D brace arrangement and shown for every other
             // arrangement.
-            if (BP_BRACE_TYPE.FIXEDASSYMMETRIC2D == brace_arrg_type)
+            if (BP_BRACE_TYPE.FIXEDORTHO == brace_arrg_type)
             {
                 this.simpleButton3.Visible = false;
             }

@@ -62,53 +62,53 @@ namespace ApplicationGUI.Tools {
     /// </summary>
     public string GetSectionImagePath(STYPE type) {
       switch (type) {
-        case STYPE.S_I_ROLLED:
+        case STYPE.IROLLED:
           return "images\\sections\\sec_i_rolled.png";
-        case STYPE.S_I_WELDED:
+        case STYPE.IWELDED:
           return "images\\sections\\sec_i_welded.png";
-        case STYPE.S_H_ROLLED:
+        case STYPE.HROLLED:
           return "images\\sections\\sec_h_rolled.png";
-        case STYPE.S_H_WELDED:
+        case STYPE.HWELDED:
           return "images\\sections\\sec_h_welded.png";
-        case STYPE.S_I_ROLLED_DOUBLE:
+        case STYPE.IROLLEDDOUBLE:
           return "images\\sections\\sec_i_rolled_double.png";
-        case STYPE.S_H_ROLLED_DOUBLE:
+        case STYPE.HROLLEDDOUBLE:
           return "images\\sections\\sec_h_rolled_double.png";
-        case STYPE.S_WELDED_BOX:
+        case STYPE.WELDEDBOX:
           return "images\\sections\\sec_welded_box.png";
-        case STYPE.S_IROLLED_BAR:
+        case STYPE.IROLLEDBAR:
           return "images\\sections\\sec_irolled_bar.png";
-        case STYPE.S_IWELDED_BAR:
+        case STYPE.IWELDEDBAR:
           return "images\\sections\\sec_iwelded_bar.png";
-        case STYPE.S_IROLLED_2BARS:
+        case STYPE.IROLLED2BARS:
           return "images\\sections\\sec_irolled_2bars.png";
-        case STYPE.S_IWELDED_2BARS:
+        case STYPE.IWELDED2BARS:
           return "images\\sections\\sec_iwelded_2bars_.png";
-        case STYPE.S_WELDED_TABLE:
+        case STYPE.WELDEDTABLE:
           return "images\\sections\\sec_welded_table.png";
-        case STYPE.S_CHS:
-        case STYPE.S_CFCHS:
+        case STYPE.CROLLED:
+        case STYPE.CWELDED:
           return "images\\sections\\sec_chs.png";
-        case STYPE.S_FBARS:
+        case STYPE.BARROLLED:
           return "images\\sections\\sec_bar.png";
-        case STYPE.S_CFBARS:
+        case STYPE.BARWELDED:
           return "images\\sections\\sec_bar.png";
-        case STYPE.S_FROD:
+        case STYPE.RODROLLED:
           return "images\\sections\\sec_rod.png";
-        case STYPE.S_CFROD:
+        case STYPE.RODWELDED:
           return "images\\sections\\sec_rod.png";
-        case STYPE.S_L2_ROLLED:
+        case STYPE.L2ROLLED:
           return "images\\sections\\sec_l2_rolled.png";
-        case STYPE.S_L2_WELDED:
+        case STYPE.L2WELDED:
           return "images\\sections\\sec_l2_welded.png";
-        case STYPE.S_LCROSS_THICK:
+        case STYPE.CROSS:
           return "images\\sections\\sec_cross.png";
-        case STYPE.S_RHS:
-        case STYPE.S_CFRHS:
+        case STYPE.RROLLED:
+        case STYPE.RWELDED:
           return "images\\sections\\sec_rhs.png";
-        case STYPE.S_TROLLED_CONST:
+        case STYPE.TCONST:
           return "images\\sections\\sec_t_const.png";
-        case STYPE.S_TROLLED_VARIA:
+        case STYPE.TVARIA:
           return "images\\sections\\sec_t_varia.png";
         default:
           return string.Empty;
@@ -428,7 +428,7 @@ namespace ApplicationGUI.Tools {
       var ldsEnum = (LONGDEGS)ldsTypeToEnum[selectedValue];
       // A SOLID crossbeam uses the filler variant of each drainage picture. Any layout other than
       // types A to E falls through to type F.
-      if (n1a == BP_CB_KIND.SOLID) {
+      if (n1a == BP_CB_KIND.Filler) {
         Image fileImage;
         if (ldsEnum == LONGDEGS.TYPE_A)
           fileImage = Image.FromFile("images/extra_geom_dewatering_type_A_filler.jpg");

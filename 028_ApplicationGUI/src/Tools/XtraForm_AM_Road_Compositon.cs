@@ -591,48 +591,48 @@ namespace ApplicationGUI.Tools
             this.checkEdit_hanger_ar1.EditValue = m_data.check_hanger_ar1;
             comboBoxEdit_hanger_arrangement.EditValue = m_data.HangerType[0] as string;
             spinEdit_hanger_b.EditValue = m_data.AmHangerB as string;
-            spinEdit_hanger_and.EditValue = m_data.HangerAND as string;
-            spinEdit_hanger_anh.EditValue = m_data.HangerANH as string;
+            spinEdit_hanger_and.EditValue = m_data.HangerAND[0] as string;
+            spinEdit_hanger_anh.EditValue = m_data.HangerANH[0] as string;
             spinEdit_hanger_ah1.EditValue = m_data.HangerAH1 as string;
-            spinEdit_hanger_afs.EditValue = m_data.HangerAST as string;
-            spinEdit_hanger_nh.EditValue = m_data.HangerNH as string;
-            spinEdit_hanger_nst.EditValue = m_data.HangerNST as string;
-            spinEdit_Hb.EditValue = m_data.HangerHB as string;
+            spinEdit_hanger_afs.EditValue = m_data.HangerAST[0] as string;
+            spinEdit_hanger_nh.EditValue = m_data.HangerNH[0] as string;
+            spinEdit_hanger_nst.EditValue = m_data.HangerNST[0] as string;
+            spinEdit_Hb.EditValue = m_data.HangerHB[0] as string;
 
             // Cross Beam
             comboBoxEdit_crossbeam_arrangement.SelectedItem = cbKindToEnum[(m_data.AmCbarrangement).ToString()] as string;
             comboBoxEdit_crossbeam_type.SelectedItem = cbTypeToEnum[(m_data.AmCbtype).ToString()] as string;
-            spinEdit_cb_xcbmax.EditValue = m_data.AmCbxcbmax as string;
+            spinEdit_cb_xcbmax.EditValue = m_data.AmCbxcbmax[0] as string;
 
             // Bracing System
             comboBoxEdit_brace_arrangement.SelectedItem = braceStyleToEnum[(m_data.AmBracearrangement).ToString()] as string;
             comboBoxEdit_brace_type.SelectedItem = braceTypeToEnum[(m_data.AmBracetype).ToString()] as string;
             spinEdit_brace_BrRem.EditValue = m_data.AmBraceBrrem as string;
             spinEdit_brace_brN.EditValue = m_data.AmBracebrN as string;
-            spinEdit_brace_abr2.EditValue = m_data.BracAmean2Axis as string;
+            spinEdit_brace_abr2.EditValue = m_data.BracAmean2Axis[0] as string;
             // spinEdit_brace_abr2 and spinEdit_brace_ybr are both filled from BracAmean2Axis. On
             // write-back, ybr goes to BracAYBr instead.
-            spinEdit_brace_ybr.EditValue = m_data.BracAmean2Axis as string;
+            spinEdit_brace_ybr.EditValue = m_data.BracAmean2Axis[0] as string;
 
-            spinEdit_brace_abr4.EditValue = m_data.BracAmean4Axis as string;
-            spinEdit_brace_abr6.EditValue = m_data.BracAmean6Axis as string;
-            spinEdit_brace_abr8.EditValue = m_data.BracAmean8Axis as string;
-            spinEdit_brace_abr10.EditValue = m_data.BracAmean10Axis as string;
-            spinEdit_brace_abr12.EditValue = m_data.BracAmean12Axis as string;
+            spinEdit_brace_abr4.EditValue = m_data.BracAmean4Axis[0] as string;
+            spinEdit_brace_abr6.EditValue = m_data.BracAmean6Axis[0] as string;
+            spinEdit_brace_abr8.EditValue = m_data.BracAmean8Axis[0] as string;
+            spinEdit_brace_abr10.EditValue = m_data.BracAmean10Axis[0] as string;
+            spinEdit_brace_abr12.EditValue = m_data.BracAmean12Axis[0] as string;
 
             // LDS
-            spinEdit_lds_hfL.EditValue = m_data.AmAldsHfL as string;
+            spinEdit_lds_hfL.EditValue = m_data.AmAldsHfL[0] as string;
             // comboBoxEdit_lm3 is assigned again in the fatigue block below, and that later value
             // is the one it shows.
             comboBoxEdit_lm3.SelectedItem = m_data.AmFatigueTraffic.ToString();
-            spinEdit_lds_ytr.EditValue = m_data.AmAldsEytr as string;
-            spinEdit_lds_hc.EditValue = m_data.AM_hc as string;
-            spinEdit_lds_hi.EditValue = m_data.AM_hi as string;
-            spinEdit_lds_hs.EditValue = m_data.AM_hs as string;
-            spinEdit_lds_hcmin.EditValue = m_data.AM_hcmin as string;
-            spinEdit_lds_hsmin.EditValue = m_data.Ciamax as string;
+            spinEdit_lds_ytr.EditValue = m_data.AmAldsEytr[0] as string;
+            spinEdit_lds_hc.EditValue = m_data.AM_hc[0] as string;
+            spinEdit_lds_hi.EditValue = m_data.AM_hi[0] as string;
+            spinEdit_lds_hs.EditValue = m_data.AM_hs[0] as string;
+            spinEdit_lds_hcmin.EditValue = m_data.AM_hcmin[0] as string;
+            spinEdit_lds_hsmin.EditValue = m_data.Ciamax[0] as string;
             comboBoxEdit_DewateringLayout.SelectedItem = ldsTypeToEnum[m_data.AmDewateringLayout.ToString()] as string;
-            spinEdit_lds_str.EditValue = m_data.AmDLHauteursouspente as string;
+            spinEdit_lds_str.EditValue = m_data.AmDLHauteursouspente[0] as string;
 
             #endregion
 
@@ -722,7 +722,7 @@ namespace ApplicationGUI.Tools
             spinEdit_live_RH_w.EditValue = Data.AMFatigueWidth4[0] as string;
             spinEdit_live_distr.EditValue = Data.AMFatigueDistribW[0] as string;
             spinEdit_live_combcoeff.EditValue = Data.AMFatigueCombCoef[0] as string;
-            comboBoxEdit_fat.EditValue = Data.AMFatigueTraffic as string;
+            comboBoxEdit_fat.EditValue = Data.AMFatigueTraffic[0] as string;
             spinEdit_fat_weight.EditValue = Data.AMFatigueUTLSWeight[0] as string;
             spinEdit_fat_ntruck.EditValue = Data.AMFatigueUTLSNumber[0] as string;
             spinEdit_fat_nyears.EditValue = Data.AMFatigueUTLSYears[0] as string;
@@ -797,17 +797,17 @@ namespace ApplicationGUI.Tools
 
             // Fy
 
-            comboBoxEdit_mat_arch_s.EditValue = comboBoxEdit_mat_arch.EditValue = Data.MaterialArchSec[0] == 1 ? Data.MaterialArchSec[0] as string : "300";
+            comboBoxEdit_mat_arch_s.EditValue = comboBoxEdit_mat_arch.EditValue = Data.MaterialArchSec[0] == 1 ? Data.MaterialArchSec[0].ToString() : "300";
 
-            comboBoxEdit_mat_tie_s.EditValue = comboBoxEdit_mat_tie.EditValue = Data.MaterialTieSec[0] == 1 ? Data.MaterialTieSec[0] as string : "300";
+            comboBoxEdit_mat_tie_s.EditValue = comboBoxEdit_mat_tie.EditValue = Data.MaterialTieSec[0] == 1 ? Data.MaterialTieSec[0].ToString() : "300";
 
-            comboBoxEdit_mat_brace.EditValue = comboBoxEdit_mat_br2.EditValue = comboBoxEdit_mat_br3.EditValue = Data.MaterialBraceSec[0] == 1 ? Data.MaterialBraceSec[0] as string : "300";
+            comboBoxEdit_mat_brace.EditValue = comboBoxEdit_mat_br2.EditValue = comboBoxEdit_mat_br3.EditValue = Data.MaterialBraceSec[0] == 1 ? Data.MaterialBraceSec[0].ToString() : "300";
 
-            comboBoxEdit_mat_hanger.EditValue = Data.MaterialHangerSec[0] == 1 ? Data.MaterialHangerSec[0] as string : "300";
+            comboBoxEdit_mat_hanger.EditValue = Data.MaterialHangerSec[0] == 1 ? Data.MaterialHangerSec[0].ToString() : "300";
 
-            comboBoxEdit_mat_cb.EditValue = Data.MaterialCBSec[0] == 1 ? Data.MaterialCBSec[0] as string : "300";
+            comboBoxEdit_mat_cb.EditValue = Data.MaterialCBSec[0] == 1 ? Data.MaterialCBSec[0].ToString() : "300";
 
-            comboBoxEdit_mat_ecb.EditValue = Data.MaterialECBSec[0] == 1 ? Data.MaterialECBSec[0] as string : "300";
+            comboBoxEdit_mat_ecb.EditValue = Data.MaterialECBSec[0] == 1 ? Data.MaterialECBSec[0].ToString() : "300";
 
             #endregion
         }
@@ -858,8 +858,8 @@ namespace ApplicationGUI.Tools
             m_data.AmCbxcbmax[0] = spinEdit_cb_xcbmax.Value;
 
             // Bracing System
-            m_data.AmBraceType = braceStyleToEnum[comboBoxEdit_brace_arrangement.SelectedItem];
-            m_data.BracType = braceTypeToEnum[comboBoxEdit_brace_type.SelectedItem];
+            m_data.AmBracearrangement = braceStyleToEnum[comboBoxEdit_brace_arrangement.SelectedItem];
+            m_data.AmBracetype = braceTypeToEnum[comboBoxEdit_brace_type.SelectedItem];
             m_data.AmBraceBrrem = (int)spinEdit_brace_BrRem.Value;
             m_data.AmBracebrN = (int)spinEdit_brace_brN.Value;
             m_data.BracAmean2Axis[0] = spinEdit_brace_abr2.Value;
@@ -1027,6 +1027,11 @@ namespace ApplicationGUI.Tools
     #endregion
 
         #region MVPAssistant Membres
+
+        public event EventHandler FileOpenNotification;
+        public event EventHandler FileSavingNotification;
+        public event EventHandler ExcavationEvent;
+        public event EventHandler ExcavationEvent_Channels;
 
         // Call the method of passive view
         public void OpenBtnClick()

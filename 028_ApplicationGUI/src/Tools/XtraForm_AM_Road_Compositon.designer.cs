@@ -278,7 +278,7 @@ namespace ApplicationGUI.Tools
             var cbKind = (BP_CB_KIND)this.cbKindToEnum[this.comboBoxEdit_crossbeam_type.Properties.Items[
              this.comboBoxEdit_crossbeam_type.SelectedIndex]];
 
-            if (cbKind == BP_CB_KIND.AUFLAST_REGELTRAGWERK)
+            if (cbKind == BP_CB_KIND.Filler)
             {
                 CalveVia.MessageBroadcaster.AddMessage(this.resources.GetResourceString("_MSG_WARNING_FILLER_BEAM"),
                     CalveVia.MESSAGE_TYPE.WARNING);
