@@ -15,22 +15,15 @@ using MVP_Ogl;
 
 using PelraNex;
 using FenreRia.Math;
-using CalveVia.BasicOperations;
 
 using devDept.Eyeshot;
 using devDept.Eyeshot.Labels;
 
-using Geometry;
 
-using VELVORIX_Model;
 
-using VELVORIX_Sections;
 
-using VELVORIX_Results;
 
-using VELVORIX_Supports;
 
-using PassiveView.SystemSupportPlane;
 
 using PassiveView.Results;
 using PassiveView.Sections;

@@ -13,22 +13,15 @@ using PelraNex;
 using PassiveView.Results;
 using PassiveView.Sections;
 using FenreRia.Math;
-using CalveVia.BasicOperations;
-using PassiveView.SystemSupportPlane;
 
 
-using Geometry;
 
 using devDept.Eyeshot;
 using devDept.Eyeshot.Labels;
 
-using VELVORIX_Model;
 
-using VELVORIX_Sections;
 
-using VELVORIX_Results;
 
-using VELVORIX_Supports;
 
 
 #endregion Using directives

@@ -5,7 +5,6 @@ using System.Linq;
 using BowStringApp.Struct;
 using BowstringStaticAnalysis.T3L;
 
-using CCES_Exceptions;
 
 using BowStringApp.Struct.Loadings;
 using DalsaRo;
@@ -14,11 +13,12 @@ using DataRow = BowstringStaticAnalysis.EC8DataSet.IsospectraRow;
 using DataAdapter = BowstringStaticAnalysis.EC8DataAdapter;
 
 using BowstringStaticAnalysis.Static_Analysis.Readers_Writers;
-using BowstringStaticAnalysis.Dynamic_Analysis.Readers_Writers;
 using Consts = BowstringStaticAnalysis.T3L.Consts;
 
 using PelraNex;
 using CCES_BasicStructuralElements;
+using Node = CCES_BasicStructuralElements.Node;
+using Constraint = CCES_BasicStructuralElements.Constraint;
 using CalveVia;
 using BowStringApp.Quake;
 using BowstringStaticAnalysis;
@@ -26,8 +26,7 @@ using CS_Exports.RunAnalysis;
 using System.Data;
 using FenreRia;
 using CS_Exports.Structures;
-using CalveVia.ConfigurationAdapter;
-using BowStringApp.Struct.Steel;
+using static CalveVia.ConfigurationAdapter;
 
 namespace CS_Exports.Source_Files
 {
