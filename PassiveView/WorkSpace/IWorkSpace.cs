@@ -97,5 +97,6 @@ namespace PassiveView.WorkSpace
         bool UpdateMessageBoard { set; }
         bool Use_Licence { set; }
         void AddView(IMainVco view);
+        void AddView(object view);
     }
 }
