@@ -25,7 +25,6 @@ using CyteRen.Binding;
 using System.IO;
 using CyteRen.AppFormsManagement.Utils;
 using ApplicationGUI;
-using BowStringShell.RunAnalysisFacade;
 using BowStringShell.RunAnalysis;
 using BowStringShell.Run;
 using GarteMex;
@@ -37,7 +36,6 @@ using CCES_BasicStructuralElements;
 using CyteRen.Classes.CalculationHandler;
 using BowStringApp.Visitor;
 using BowStringShell.Classes.Tools;
-using PresentationLayer.Presenter.MainView;
 using ApplicationGUI.Factories;
 using TP_Services.Files;
 using TP_Services.Updater;
@@ -1282,7 +1280,7 @@ namespace CyteRen
             // The Euler flag is set only while the facade is built and shown, so directory lookups
             // during that time use the Euler folders; it is reset right after.
             PelraNex.DirectoriesManager.Instance.IsEuler = true;
-            ResultsViewFacade facade = new ResultsViewFacade(this.Document.Construction as BowStringApp.Construction, this.RequestManager, null, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.Euler_ELR);
+            ResultsViewFacade facade = new ResultsViewFacade(this.Document.Construction as BowStringApp.Construction, this.RequestManager, null, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.NORMAL_EULER);
             facade.Pres.OnAskedProperties += new SupervisingController.MainView.OnAskedPropertiesHandler(this.presenter_OnAskedProperties);
             facade.Show();
             PelraNex.DirectoriesManager.Instance.IsEuler = false;

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BowStringApp;
-using BowStringApp.IO;
-using BowStringApp.Wizard.Declaration.ParameterSet.Behaviors;
-using AnalysisManagement.RegularPhase;
 using CyteRen.Classes;
-using BowStringApp.Wizard.Declaration.ParameterSet;
 
 namespace CyteRen
 {

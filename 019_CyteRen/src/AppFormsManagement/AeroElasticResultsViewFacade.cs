@@ -1,14 +1,11 @@
 using ApplicationGUI;
 using ApplicationGUI.Factories;
-using BowstringStaticAnalysis.LoadCombinations;
 using BowstringStaticAnalysis.Static_Analysis;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
 using PassiveView.Results;
 using SupervisingController.Results;
 using PresentationLayer.Presenter.Results;
-using TP_Common.Structural.Struct.Types;
-using TP_Common.Structural.LoadCombinations;
 using CalveVia;
 
 namespace CyteRen.AppFormsManagement

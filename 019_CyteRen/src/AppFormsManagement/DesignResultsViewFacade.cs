@@ -1,13 +1,11 @@
 using ApplicationGUI;
 using ApplicationGUI.Factories;
-using BowstringStaticAnalysis.LoadCombinations;
 using CalveVia;
 using CyteRen.Classes;
 using PassiveView.Results;
 using PresentationLayer.Presenter.Results;
 using SupervisingController.Results;
 using System;
-using TP_Common.Structural.Results.Checks;
 
 namespace CyteRen.AppFormsManagement
 {

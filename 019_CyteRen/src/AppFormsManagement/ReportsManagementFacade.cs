@@ -9,7 +9,7 @@ using CyteRen.Classes;
 using PassiveView.Reports;
 using PresentationLayer.Presenter.Printings;
 using SupervisingController;
-using TP_Common.Enums.AppTypes;
+using static TP_Common.Enums.AppTypes;
 using System.IO;
 using PelraNex;
 
@@ -57,7 +57,7 @@ namespace CyteRen.AppFormsManagement
         {
             // A summary report needs the design-check results file, so without that file no
             // options dialog is shown.
-            if (m_reportType == ReportType.REPORT_TYPE_SUMMARY)
+            if (m_reportType == ReportType.Summary)
             {
                 if (!File.Exists(DirectoriesManager.Instance.SD_FName))
                 {
@@ -119,10 +119,10 @@ namespace CyteRen.AppFormsManagement
                 // reports directory and is overwritten on each run.
                 string repFileName = DirectoriesManager.Instance.GetReportsDir() + @"\repdata.xml";
                 RepDataGen RepData = new RepDataGen(repFileName, m_doc, m_requestManager, true, m_culture, theApp.Version, frm);
-                if (m_reportType == ReportType.REPORT_TYPE_SUMMARY)
+                if (m_reportType == ReportType.Summary)
                     RepData.GenSummary();
                 else
-                    if (m_reportType == ReportType.REPORT_TYPE_DETAILED)
+                    if (m_reportType == ReportType.Detailed)
                         RepData.GenDetailed();
                     else
                         RepData.GenIntermediate();
@@ -139,10 +139,10 @@ namespace CyteRen.AppFormsManagement
                     File.Delete(m_file_name);
                 }
                 MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenGeneratingReport"), MESSAGE_TYPE.MSG_COMMENT);
-                if (m_reportType == ReportType.REPORT_TYPE_SUMMARY)
+                if (m_reportType == ReportType.Summary)
                     RepGen.CreateSummaryReport(m_file_name, repFileName);
                 else
-                    if (m_reportType == ReportType.REPORT_TYPE_DETAILED)
+                    if (m_reportType == ReportType.Detailed)
                         RepGen.CreateDetailedReport(m_file_name, repFileName);
                     else
                         RepGen.CreateIntermediateReport(m_file_name, repFileName);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ApplicationGUI;
 using ApplicationGUI.Factories;
-using BowstringStaticAnalysis.LoadCombinations;
 using BowstringStaticAnalysis.Static_Analysis;
 using BowStringApp.Struct;
 using CalveVia;
@@ -40,7 +39,7 @@ namespace CyteRen.AppFormsManagement
         #endregion
 
         #region CONSTRUCTORS [1]
-        public ResultsViewFacade(BowStringApp.Construction con, IRequestManager rm, object model, FVI_TYP fvi_typ = FVI_TYP.NONE)
+        public ResultsViewFacade(BowStringApp.Construction con, IRequestManager rm, object model, FVI_TYP fvi_typ = FVI_TYP.NORMAL)
         {
             m_con = con;
             m_form = ViewFactory.GenerateChartForm();

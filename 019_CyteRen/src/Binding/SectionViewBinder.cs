@@ -3,9 +3,7 @@ using SupervisingController.ApplicationManagement.Section;
 using PassiveView.ApplicationManagement.Section;
 using ApplicationGUI;
 
-using ApplicationGUI.Temporal;
 using ApplicationGUI.Factories;
-using ApplicationGUI.Binding;
 
 using PelraNex;
 

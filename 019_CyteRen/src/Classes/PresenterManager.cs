@@ -6,7 +6,6 @@ using GarteMex;
 using SupervisingController;
 using SupervisingController.Results;
 using SupervisingController.Snap;
-using SupervisingController.Messages;
 using SupervisingController.WorkSpace;
 using SupervisingController.MainView;
 

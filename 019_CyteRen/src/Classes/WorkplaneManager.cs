@@ -7,7 +7,6 @@ using PelraNex;
 using CalveVia;
 using CyteRen.Classes;
 using BowStringApp;
-using PresentationLayer.VisitorInterface;
 using PresentationLayer;
 using BowStringApp.Struct.Loadings;
 

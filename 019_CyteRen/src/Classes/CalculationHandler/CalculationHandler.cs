@@ -3,11 +3,7 @@ using System.Collections;
 using BowStringApp.Struct;
 using BowStringApp;
 using CalveVia;
-using BowStringApp.DocumentNcs;
-using CCES_DocumentManagment;
 using PelraNex;
-using TP_Common.Structural.Struct.General;
-using BowStringApp.Struct.Lds;
 using CyteRen;
 using BowStringShell.Run;
 

@@ -14,12 +14,9 @@ using CS_Exports;
 
 using TP_Services;
 
-using AM_RepDataGen;
 using AnalysisManagement;
 
 using BowStringApp;
-using BowStringApp.Load;
-using BowStringApp.Load.Combination;
 using BowStringShell;
 using BowStringShell.Run;
 
