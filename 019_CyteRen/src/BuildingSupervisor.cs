@@ -254,9 +254,9 @@ namespace CyteRen
             // The directories are rooted at the folder holding this assembly, so data and log
             // paths follow the install location.
             string assemblyLocation = this.GetType().Assembly.Location;
-            // Example: for "dir\\app\\Bowstring.exe" the last backslash index cuts the string to
+            // Example: for "dir\\app\\Bowstring.exe" the last separator index cuts the string to
             // "dir\\app", without the trailing separator.
-            int lastSlash = assemblyLocation.LastIndexOf("\\");
+            int lastSlash = assemblyLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             string thisFolder = assemblyLocation.Substring(0, lastSlash);
 
@@ -1009,7 +1009,7 @@ namespace CyteRen
 
             this.theApp.SaveDocumentToNewFile(FileName);
             (this.theApp.Document as BowStringDocument).ResultsAreCurrent = false;
-            UpdateUIVariables(AppTypes.JobStatus.INITIALIZED);
+            UpdateUIVariables(AppTypes.JobStatus.ModelUpdated);
             this.ResetChecksResultsFacade();
             this.theApp.ResetDesignInfo();
 
@@ -1020,13 +1020,13 @@ namespace CyteRen
             AM_Bridge bridge = (this.theApp.Document.Construction as BowStringApp.Construction).ActiveBridge;
 
             if (bridge is AM_RoadBridge)
-                Workspace.Bridge_Type = AppTypes.BridgeType.ROAD;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Road;
             else if (bridge is AM_RailBridge)
-                Workspace.Bridge_Type = AppTypes.BridgeType.RAIL;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Rail;
             else if (bridge is AM_FootBridge)
-                Workspace.Bridge_Type = AppTypes.BridgeType.FOOTBRIDGE;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Foot;
             else
-                Workspace.Bridge_Type = AppTypes.BridgeType.NAN;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Empty;
         }
 
         public void SaveDocument()
@@ -1038,13 +1038,13 @@ namespace CyteRen
         {
             this.theApp.NewDocument();
             (this.theApp.Document as BowStringDocument).Document_ModeExpert = (this.m_version == VERSION.VER_EXPERT);
-            this.UpdateUIVariables(AppTypes.JobStatus.UNINIT);
+            this.UpdateUIVariables(AppTypes.JobStatus.None);
         }
 
         public void OpenDocument(string FileName)
         {
             // The status is reset before loading, so a failed open leaves the UI uninitialised.
-            this.UpdateUIVariables(AppTypes.JobStatus.UNINIT);
+            this.UpdateUIVariables(AppTypes.JobStatus.None);
             PelraNex.DocumentBase doc;
             string msg = ((BowStringApplication)this.theApp).OpenDocument(FileName, out doc);
             // A non-null message means the open failed; the current document is kept and only a
@@ -1075,7 +1075,7 @@ namespace CyteRen
             this.theApp.SetDocument(doc);
             bool resultsAreCurrent = (this.theApp.Document as BowStringDocument).ResultsAreCurrent;
             // Results saved as current allow the "done" status; otherwise results must be rerun.
-            this.UpdateUIVariables(resultsAreCurrent ? AppTypes.JobStatus.DONE : AppTypes.JobStatus.INITIALIZED);
+            this.UpdateUIVariables(resultsAreCurrent ? AppTypes.JobStatus.RunCompleted : AppTypes.JobStatus.ModelUpdated);
         }
 
         private Informer Informer
@@ -1969,7 +1969,7 @@ namespace CyteRen
             if (ok)
             {
                 (this.theApp.Document as BowStringDocument).ResultsAreCurrent = true;
-                this.UpdateUIVariables(AppTypes.JobStatus.DONE);
+                this.UpdateUIVariables(AppTypes.JobStatus.RunCompleted);
                 this.SaveDocument(); // we save it again for the results
             }
 
@@ -2206,7 +2206,7 @@ namespace CyteRen
 
             if (em == PassiveView.Composition.ExitMode.APPLY )
             {
-                this.UpdateUIVariables(AppTypes.JobStatus.INITIALIZED);
+                this.UpdateUIVariables(AppTypes.JobStatus.ModelUpdated);
             }
 
             // Load generation can be long, so it runs on the worker thread; the general-action

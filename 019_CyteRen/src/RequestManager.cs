@@ -43,7 +43,7 @@ namespace CyteRen
         /*Outside Fields...*/
         BowStringApplication theApp;
 
-        ProjectionPlaneInfo m_ElevationInfo = null;
+        ProjectionPlaneInfo m_ElevationInfo;
 
 
         #endregion
@@ -219,7 +219,7 @@ namespace CyteRen
 
         public bool RequestUpdateView(object view)
         {
-            // The stored projection info is passed as it stands, and it is null until
+            // The stored projection info is passed as it stands, and it is the empty default until
             // SetProjectionInfo has been called.
             if (UpdateViewAsked != null)
 

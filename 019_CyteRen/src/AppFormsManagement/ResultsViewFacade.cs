@@ -51,7 +51,7 @@ namespace CyteRen.AppFormsManagement
             IDictionary<string, MeshedModel> models = generateDictionary(con);
             // The flag is true when the cross-beam kind is anything other than GIRDER, which is
             // the opposite of what its name suggests.
-            bool isGirder = ((m_con.ActiveBridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != CrossBeamKindEnum.GIRDER);
+            bool isGirder = ((m_con.ActiveBridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.Steel);
             presenter = new ResultsPresenter((IResultsVco)m_form, control, aqProvider, models, con.Informer,rm, con.Mediator.ResourcesAccess, isGirder);
             // The model may be null, as the two-argument constructor passes it; the presenter then
             // has no initial model.

@@ -8,7 +8,6 @@ using ApplicationGUI.Factories;
 using PelraNex;
 
 using CalveVia;
-using IApplicationPresenter = SupervisingController.IApplicationPresenter;
 using BowStringApp.Struct.Section;
 using PresentationLayer.Presenter;
 using BowStringApp;

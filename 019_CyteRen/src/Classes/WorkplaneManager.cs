@@ -151,7 +151,7 @@ namespace CyteRen.Classes
             mvp.InitializeWorkplane(null,
                 Orchestrator.VisitorFactory.GenerateDrawVisitor(
                 mvp,                                                                // View
-                (TheApp.Document as Document).Construction.Sections),   // Section List
+                (TheApp.Document as BowStringDocument).Construction.Sections),   // Section List
                 null);
 
             mvp.MVP_DrawNames = false;
@@ -183,7 +183,7 @@ namespace CyteRen.Classes
         {
             get
             {
-                return (TheApp.Document as Document).Construction.Informer;
+                return (TheApp.Document as BowStringDocument).Construction.Informer;
             }
         }
 
@@ -225,7 +225,7 @@ namespace CyteRen.Classes
             (iVisitor as IProjectionInfoContainer).ShowStuds = m_requestManager.ShowStuds;
             (iVisitor as IProjectionInfoContainer).SetVisibility(gridName, plane, z);
 
-            (iVisitor as IProjectionInfoContainer).SectionList = (TheApp.Document as Document).Construction.Sections;
+            (iVisitor as IProjectionInfoContainer).SectionList = (TheApp.Document as BowStringDocument).Construction.Sections;
 
 
             // Becomes true only when some perspective view other than mvp got the selection plane;
@@ -252,7 +252,7 @@ namespace CyteRen.Classes
 
             mvp.MovePlane = selectionPlane;
             mvp.SetGeometrySource(
-                (TheApp.Document as Document).Construction.Informer.ActiveBridgeCollection
+                (TheApp.Document as BowStringDocument).Construction.Informer.ActiveBridgeCollection
                 );
 
             if (!changes)
@@ -282,7 +282,7 @@ namespace CyteRen.Classes
                 if (item == m_active_mvp)
                     continue;
                 item.SetNewGeometrySource(
-                    (TheApp.Document as Document).Construction.Informer.ActiveBridgeCollection,
+                    (TheApp.Document as BowStringDocument).Construction.Informer.ActiveBridgeCollection,
                     reinitialize
                     );
 
@@ -292,7 +292,7 @@ namespace CyteRen.Classes
             if (m_active_mvp != null)
             {
                 m_active_mvp.SetNewGeometrySource(
-                    (TheApp.Document as Document).Construction.Informer.ActiveBridgeCollection,
+                    (TheApp.Document as BowStringDocument).Construction.Informer.ActiveBridgeCollection,
                     reinitialize
                     );
                 if (reinitialize)

@@ -62,7 +62,7 @@ namespace CyteRen.Binding.Composition
             Composite c = m_construction.ActiveBridgeCollection.Bridges;
             if (c.NumberOfChildren > 0)
             {
-                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail_Bridge)
+                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail)
                 {
                     foreach (AM_Bridge b in c.GetChildren())
                     {
@@ -73,7 +73,7 @@ namespace CyteRen.Binding.Composition
                         }
                     }
                 }
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road)
                 {
                     foreach (AM_Bridge b in c.GetChildren())
                     {
@@ -84,7 +84,7 @@ namespace CyteRen.Binding.Composition
                         }
                     }
                 }
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot)
                 {
                     foreach (AM_Bridge b in c.GetChildren())
                     {
@@ -103,11 +103,11 @@ namespace CyteRen.Binding.Composition
             m_created_bridge = false;
             if (m_bridge == null)
             {
-                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail_Bridge)
+                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail)
                     m_bridge = BowStringShell.BowStringFactory.Create_A_Rail_Bridge(m_app);
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road)
                     m_bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(m_app);
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot)
                     m_bridge = BowStringShell.BowStringFactory.Create_A_Foot_Bridge(m_app);
 
                 m_created_bridge = true;
