@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ApplicationGUI;
 using ApplicationGUI.Factories;
-using BowstringStaticAnalysis.LoadCombinations;
 using BowstringStaticAnalysis.Static_Analysis;
 using BowStringApp.Struct;
 using CalveVia;
@@ -40,7 +39,7 @@ namespace CyteRen.AppFormsManagement
         #endregion
 
         #region CONSTRUCTORS [1]
-        public ResultsViewFacade(BowStringApp.Construction con, IRequestManager rm, object model, FVI_TYP fvi_typ = FVI_TYP.NONE)
+        public ResultsViewFacade(BowStringApp.Construction con, IRequestManager rm, object model, FVI_TYP fvi_typ = FVI_TYP.NORMAL)
         {
             m_con = con;
             m_form = ViewFactory.GenerateChartForm();
@@ -52,7 +51,7 @@ namespace CyteRen.AppFormsManagement
             IDictionary<string, MeshedModel> models = generateDictionary(con);
             // The flag is true when the cross-beam kind is anything other than GIRDER, which is
             // the opposite of what its name suggests.
-            bool isGirder = ((m_con.ActiveBridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != CrossBeamKindEnum.GIRDER);
+            bool isGirder = ((m_con.ActiveBridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.Steel);
             presenter = new ResultsPresenter((IResultsVco)m_form, control, aqProvider, models, con.Informer,rm, con.Mediator.ResourcesAccess, isGirder);
             // The model may be null, as the two-argument constructor passes it; the presenter then
             // has no initial model.

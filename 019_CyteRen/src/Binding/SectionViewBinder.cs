@@ -3,14 +3,11 @@ using SupervisingController.ApplicationManagement.Section;
 using PassiveView.ApplicationManagement.Section;
 using ApplicationGUI;
 
-using ApplicationGUI.Temporal;
 using ApplicationGUI.Factories;
-using ApplicationGUI.Binding;
 
 using PelraNex;
 
 using CalveVia;
-using IApplicationPresenter = SupervisingController.IApplicationPresenter;
 using BowStringApp.Struct.Section;
 using PresentationLayer.Presenter;
 using BowStringApp;
