@@ -286,55 +286,55 @@ namespace ApplicationGUI.Factories
         {
             switch(t)
             {
-                case CalveVia.STYPE.Rolled_I:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled(showDB);
+                case CalveVia.STYPE.IROLLED:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled(showDB);
 
-                case CalveVia.STYPE.Welded_I:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IWelded(showDB);
+                case CalveVia.STYPE.IWELDED:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IWelded(showDB);
 
-                case CalveVia.STYPE.Double_I:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled_Double(showDB);
+                case CalveVia.STYPE.IROLLEDDOUBLE:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled_Double(showDB);
 
-                case CalveVia.STYPE.Welded_Box: return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_WeldedBox(showDB);
+                case CalveVia.STYPE.WELDEDBOX: return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_WeldedBox(showDB);
 
-                case CalveVia.STYPE.Rolled_H:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_HRolled(showDB);
+                case CalveVia.STYPE.HROLLED:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_HRolled(showDB);
 
-                case CalveVia.STYPE.Welded_H:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_HWelded(showDB);
+                case CalveVia.STYPE.HWELDED:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_HWelded(showDB);
 
-                case CalveVia.STYPE.Double_H:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_HRolled_Double(showDB);
+                case CalveVia.STYPE.HROLLEDDOUBLE:   return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_HRolled_Double(showDB);
 
-                case CalveVia.STYPE.Rolled_I_Bars:  return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled_Bar(showDB);
+                case CalveVia.STYPE.IROLLEDBAR:  return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled_Bar(showDB);
 
-                case CalveVia.STYPE.Rolled_I_2Bars: return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled_2Bars(showDB);
+                case CalveVia.STYPE.IROLLED2BARS: return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IRolled_2Bars(showDB);
 
-                case CalveVia.STYPE.Welded_I_Bars:  return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IWelded_Bar(showDB);
+                case CalveVia.STYPE.IWELDEDBAR:  return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IWelded_Bar(showDB);
 
-                case CalveVia.STYPE.Welded_I_2Bars: return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IWelded_2Bars(showDB);
+                case CalveVia.STYPE.IWELDED2BARS: return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_IWelded_2Bars(showDB);
 
-                case CalveVia.STYPE.Table :         return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_WeldedTable(showDB);
+                case CalveVia.STYPE.WELDEDTABLE :         return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_WeldedTable(showDB);
 
-                case CalveVia.STYPE.Rolled_C:       return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_CRolled(showDB);
+                case CalveVia.STYPE.CROLLED:       return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_CRolled(showDB);
 
-                case CalveVia.STYPE.Welded_C:       return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_CWelded(showDB);
+                case CalveVia.STYPE.CWELDED:       return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_CWelded(showDB);
 
-                case CalveVia.STYPE.Tube_Rolled:    return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RRolled(showDB);
+                case CalveVia.STYPE.RROLLED:    return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RRolled(showDB);
 
-                case CalveVia.STYPE.Tube_Welded:    return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RWelded(showDB);
+                case CalveVia.STYPE.RWELDED:    return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RWelded(showDB);
 
-                case CalveVia.STYPE.Rod_Rolled:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RodRolled(showDB);
+                case CalveVia.STYPE.RODROLLED:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RodRolled(showDB);
 
-                case CalveVia.STYPE.Rod_Welded:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RodWelded(showDB);
+                case CalveVia.STYPE.RODWELDED:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_RodWelded(showDB);
 
-                case CalveVia.STYPE.Bar_Rolled:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_BarRolled(showDB);
+                case CalveVia.STYPE.BARROLLED:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_BarRolled(showDB);
 
-                case CalveVia.STYPE.Bar_Welded:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_BarWelded(showDB);
+                case CalveVia.STYPE.BARWELDED:     return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_BarWelded(showDB);
 
-                case CalveVia.STYPE.L2_Rolled:      return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_L2Rolled(showDB);
+                case CalveVia.STYPE.L2ROLLED:      return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_L2Rolled(showDB);
 
-                case CalveVia.STYPE.L2_Welded:      return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_L2Welded(showDB);
+                case CalveVia.STYPE.L2WELDED:      return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_L2Welded(showDB);
 
-                case CalveVia.STYPE.Cross:          return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_CrossWelded(showDB);
+                case CalveVia.STYPE.CROSS:          return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_CrossWelded(showDB);
 
-                case CalveVia.STYPE.T_Const:        return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_TConst(showDB);
+                case CalveVia.STYPE.TCONST:        return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_TConst(showDB);
 
-                case CalveVia.STYPE.T_Varia:        return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_TVaria(showDB);
+                case CalveVia.STYPE.TVARIA:        return new ApplicationGUI.ApplicationForms.Section.Beams.XtraUserControl_SP_TVaria(showDB);
 
                 // Any section type without a case here returns null, so callers must check for
                 // null. Adding a new STYPE member needs a new case, or that type silently gets no
