@@ -66,8 +66,10 @@ namespace DevExpress.Utils
     }
 
     /// <summary>A list of images, kept in a Windows Forms ImageList so controls can show them.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container.Add(this); }

@@ -59,8 +59,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with its Text as a caption over a frame.</summary>
-    public class GroupControl : Panel
+    public class GroupControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public GroupControl() { Padding = new Padding(2, 18, 2, 2); SetStyle(ControlStyles.ResizeRedraw, true); }
         [Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }

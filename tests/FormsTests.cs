@@ -1,0 +1,76 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ApplicationGUI.Tools;
+using CalveVia;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 028: the colour selector (a colour picked in the form reaches the configuration, as the
+    // colour presenter passes it on) and the composition forms' section pictures.
+    public class FormsTests
+    {
+        [Fact]
+        public void ArchColourPickedInTheSelectorReachesTheColourSettings()
+        {
+            var adapter = ConfigurationAdapter.ColorAdapter;
+            Color before = adapter.ColorArch;
+            using (var form = new XtraFormColorSelector())
+            {
+                bool loaded = false;
+                form.Loaded += (s, e) => loaded = true;
+                // What the colour presenter does with a change: RGB from the view, alpha kept.
+                form.ColorArches_Changed += (s, e) =>
+                    adapter.ColorArch = Color.FromArgb(before.A, form.ColorArches.R, form.ColorArches.G, form.ColorArches.B);
+                form.Show();
+                Assert.True(loaded);
+                try
+                {
+                    var edit = (DevExpress.XtraEditors.ColorEdit)form.Controls.Find("colorEdit_Arch", true)[0];
+                    edit.Color = Color.FromArgb(255, 12, 34, 56);
+
+                    Color after = adapter.ColorArch;
+                    Assert.Equal(new[] { before.A, 12, 34, 56 }, new int[] { after.A, after.R, after.G, after.B });
+                }
+                finally
+                {
+                    adapter.ColorArch = before;
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void ColoursSetByThePresenterAreNotEchoedAndClosingWithoutOkCancels()
+        {
+            using (var form = new XtraFormColorSelector())
+            {
+                int changes = 0, cancels = 0;
+                form.ColorTies_Changed += (s, e) => changes++;
+                form.Canceled += (s, e) => cancels++;
+                form.Show();
+                form.ColorTies = Color.Red;
+                Assert.Equal(Color.Red.ToArgb(), form.ColorTies.ToArgb());
+                Assert.Equal(0, changes);
+                form.Close();
+                Assert.Equal(1, cancels);
+            }
+        }
+
+        // The Rail wizard's section pictures: the hollow sections (CROLLED the circular, RROLLED the
+        // rectangular) get the tube pictures, a type without a picture none. (The Road and Foot
+        // wizards give the same answers but do not open under Mono: their ImageList stream is empty.)
+        [Fact]
+        public void RailWizardShowsTheTubePicturesForTheHollowSections()
+        {
+            using (var rail = new XtraForm_AM_Rail_Compositon())
+            {
+                Assert.Equal(@"images\sections\sec_chs.png", rail.GetSectionImagePath(STYPE.CROLLED));
+                Assert.Equal(@"images\sections\sec_rhs.png", rail.GetSectionImagePath(STYPE.RROLLED));
+                Assert.Equal(@"images\sections\sec_t_varia.png", rail.GetSectionImagePath(STYPE.TVARIA));
+                Assert.Equal(string.Empty, rail.GetSectionImagePath(STYPE.UNDEF));
+            }
+        }
+    }
+}
