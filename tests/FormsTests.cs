@@ -58,18 +58,22 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // The Rail wizard's section pictures: the hollow sections (CROLLED the circular, RROLLED the
-        // rectangular) get the tube pictures, a type without a picture none. (The Road and Foot
-        // wizards give the same answers but do not open under Mono: their ImageList stream is empty.)
+        // The three wizards' section pictures: the hollow sections (CROLLED the circular, RROLLED the
+        // rectangular) get the tube pictures, a type without a picture none.
         [Fact]
-        public void RailWizardShowsTheTubePicturesForTheHollowSections()
+        public void CompositionWizardsShowTheTubePicturesForTheHollowSections()
         {
+            using (var road = new XtraForm_AM_Road_Compositon())
             using (var rail = new XtraForm_AM_Rail_Compositon())
+            using (var foot = new XtraForm_AM_Foot_Compositon())
             {
-                Assert.Equal(@"images\sections\sec_chs.png", rail.GetSectionImagePath(STYPE.CROLLED));
-                Assert.Equal(@"images\sections\sec_rhs.png", rail.GetSectionImagePath(STYPE.RROLLED));
-                Assert.Equal(@"images\sections\sec_t_varia.png", rail.GetSectionImagePath(STYPE.TVARIA));
-                Assert.Equal(string.Empty, rail.GetSectionImagePath(STYPE.UNDEF));
+                foreach (Func<STYPE, string> pic in new Func<STYPE, string>[] { road.GetSectionImagePath, rail.GetSectionImagePath, foot.GetSectionImagePath })
+                {
+                    Assert.Equal(@"images\sections\sec_chs.png", pic(STYPE.CROLLED));
+                    Assert.Equal(@"images\sections\sec_rhs.png", pic(STYPE.RROLLED));
+                    Assert.Equal(@"images\sections\sec_t_varia.png", pic(STYPE.TVARIA));
+                    Assert.Equal(string.Empty, pic(STYPE.UNDEF));
+                }
             }
         }
     }

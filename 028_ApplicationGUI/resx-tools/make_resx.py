@@ -185,11 +185,13 @@ def make(manifest):
             out[key] = data(key, base64.b64encode(ico()).decode(), 'System.Drawing.Icon, ' + SD, 'application/x-microsoft.net.object.bytearray.base64')
         elif t == 'DevExpress.Utils.ImageCollectionStreamer':
             out[key] = data(key, blob('imagecollection', nimg), mime='application/x-microsoft.net.object.binary.base64')
+        elif t == 'System.Windows.Forms.ImageListStreamer':
+            keys = re.findall(re.escape(key.split('.')[0]) + r'\.Images\.SetKeyName\(\s*(\d+)', code)
+            out[key] = data(key, blob('imagelist', max([int(k) for k in keys] + [0]) + 1), mime='application/x-microsoft.net.object.binary.base64')
         elif t == 'System.Collections.Hashtable':
             out[key] = data(key, blob('hashtable', 0), mime='application/x-microsoft.net.object.binary.base64')
         else:
-            # ImageListStreamer (Mono cannot serialise one) and the 3-D view's rotation axis (a type of
-            # the 3-D stand-in): a null the code's cast accepts
+            # the 3-D view's rotation axis (a type of the 3-D stand-in): a null the code's cast accepts
             out[key] = data(key, '', 'System.Resources.ResXNullRef, ' + SWF)
     for m in re.finditer(r'resources\.GetString\(\s*"([^"]+)"\s*\)', code):
         key = m.group(1); obj, _, rest = key.partition('.')
