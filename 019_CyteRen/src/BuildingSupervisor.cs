@@ -25,7 +25,6 @@ using CyteRen.Binding;
 using System.IO;
 using CyteRen.AppFormsManagement.Utils;
 using ApplicationGUI;
-using BowStringShell.RunAnalysisFacade;
 using BowStringShell.RunAnalysis;
 using BowStringShell.Run;
 using GarteMex;
@@ -37,7 +36,6 @@ using CCES_BasicStructuralElements;
 using CyteRen.Classes.CalculationHandler;
 using BowStringApp.Visitor;
 using BowStringShell.Classes.Tools;
-using PresentationLayer.Presenter.MainView;
 using ApplicationGUI.Factories;
 using TP_Services.Files;
 using TP_Services.Updater;
@@ -256,9 +254,9 @@ namespace CyteRen
             // The directories are rooted at the folder holding this assembly, so data and log
             // paths follow the install location.
             string assemblyLocation = this.GetType().Assembly.Location;
-            // Example: for "dir\\app\\Bowstring.exe" the last backslash index cuts the string to
+            // Example: for "dir\\app\\Bowstring.exe" the last separator index cuts the string to
             // "dir\\app", without the trailing separator.
-            int lastSlash = assemblyLocation.LastIndexOf("\\");
+            int lastSlash = assemblyLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             string thisFolder = assemblyLocation.Substring(0, lastSlash);
 
@@ -1011,7 +1009,7 @@ namespace CyteRen
 
             this.theApp.SaveDocumentToNewFile(FileName);
             (this.theApp.Document as BowStringDocument).ResultsAreCurrent = false;
-            UpdateUIVariables(AppTypes.JobStatus.INITIALIZED);
+            UpdateUIVariables(AppTypes.JobStatus.ModelUpdated);
             this.ResetChecksResultsFacade();
             this.theApp.ResetDesignInfo();
 
@@ -1022,13 +1020,13 @@ namespace CyteRen
             AM_Bridge bridge = (this.theApp.Document.Construction as BowStringApp.Construction).ActiveBridge;
 
             if (bridge is AM_RoadBridge)
-                Workspace.Bridge_Type = AppTypes.BridgeType.ROAD;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Road;
             else if (bridge is AM_RailBridge)
-                Workspace.Bridge_Type = AppTypes.BridgeType.RAIL;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Rail;
             else if (bridge is AM_FootBridge)
-                Workspace.Bridge_Type = AppTypes.BridgeType.FOOTBRIDGE;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Foot;
             else
-                Workspace.Bridge_Type = AppTypes.BridgeType.NAN;
+                Workspace.Bridge_Type = AppTypes.BridgeType.Empty;
         }
 
         public void SaveDocument()
@@ -1040,13 +1038,13 @@ namespace CyteRen
         {
             this.theApp.NewDocument();
             (this.theApp.Document as BowStringDocument).Document_ModeExpert = (this.m_version == VERSION.VER_EXPERT);
-            this.UpdateUIVariables(AppTypes.JobStatus.UNINIT);
+            this.UpdateUIVariables(AppTypes.JobStatus.None);
         }
 
         public void OpenDocument(string FileName)
         {
             // The status is reset before loading, so a failed open leaves the UI uninitialised.
-            this.UpdateUIVariables(AppTypes.JobStatus.UNINIT);
+            this.UpdateUIVariables(AppTypes.JobStatus.None);
             PelraNex.DocumentBase doc;
             string msg = ((BowStringApplication)this.theApp).OpenDocument(FileName, out doc);
             // A non-null message means the open failed; the current document is kept and only a
@@ -1077,7 +1075,7 @@ namespace CyteRen
             this.theApp.SetDocument(doc);
             bool resultsAreCurrent = (this.theApp.Document as BowStringDocument).ResultsAreCurrent;
             // Results saved as current allow the "done" status; otherwise results must be rerun.
-            this.UpdateUIVariables(resultsAreCurrent ? AppTypes.JobStatus.DONE : AppTypes.JobStatus.INITIALIZED);
+            this.UpdateUIVariables(resultsAreCurrent ? AppTypes.JobStatus.RunCompleted : AppTypes.JobStatus.ModelUpdated);
         }
 
         private Informer Informer
@@ -1282,7 +1280,7 @@ namespace CyteRen
             // The Euler flag is set only while the facade is built and shown, so directory lookups
             // during that time use the Euler folders; it is reset right after.
             PelraNex.DirectoriesManager.Instance.IsEuler = true;
-            ResultsViewFacade facade = new ResultsViewFacade(this.Document.Construction as BowStringApp.Construction, this.RequestManager, null, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.Euler_ELR);
+            ResultsViewFacade facade = new ResultsViewFacade(this.Document.Construction as BowStringApp.Construction, this.RequestManager, null, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.NORMAL_EULER);
             facade.Pres.OnAskedProperties += new SupervisingController.MainView.OnAskedPropertiesHandler(this.presenter_OnAskedProperties);
             facade.Show();
             PelraNex.DirectoriesManager.Instance.IsEuler = false;
@@ -1971,7 +1969,7 @@ namespace CyteRen
             if (ok)
             {
                 (this.theApp.Document as BowStringDocument).ResultsAreCurrent = true;
-                this.UpdateUIVariables(AppTypes.JobStatus.DONE);
+                this.UpdateUIVariables(AppTypes.JobStatus.RunCompleted);
                 this.SaveDocument(); // we save it again for the results
             }
 
@@ -2208,7 +2206,7 @@ namespace CyteRen
 
             if (em == PassiveView.Composition.ExitMode.APPLY )
             {
-                this.UpdateUIVariables(AppTypes.JobStatus.INITIALIZED);
+                this.UpdateUIVariables(AppTypes.JobStatus.ModelUpdated);
             }
 
             // Load generation can be long, so it runs on the worker thread; the general-action
