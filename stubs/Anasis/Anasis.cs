@@ -8,6 +8,8 @@
 // first line of test.fls (copied there by StaticAnalyzer) less its extension; the topology is the
 // job's TOP file, which 015's export writes.
 //   DIMSCS    the R00 and R20 headers that StaticAnalyzer.RunEuler reads, where the export left none.
+//   ASSECS    the working files W04, W05 (stiffness), MASDCS and MASCCS W07, W08 (masses), empty,
+//             where missing: StaticAnalyzer backs them up around the spectral stages.
 //   TOP2CS    RES: one result block a case named in NAM (blocks already there are kept): each node's
 //             and each support's record named after its node, zero displacements, reactions, forces
 //             and stresses.
@@ -40,6 +42,8 @@ static class Anasis
                 switch (name)
                 {
                     case "DIMSCS": Dims(job); break;
+                    case "ASSECS": Touch(job, ".W04", ".W05"); break;
+                    case "MASDCS": case "MASCCS": Touch(job, ".W07", ".W08"); break;
                     case "TOP2CS": StaticResults(job); break;
                     case "TOP2FS": Modes(job, ".FVI"); break;
                     case "EULER": Modes(job, ".FVIEU"); break;
@@ -103,6 +107,12 @@ static class Anasis
             File.WriteAllBytes(job + ".R00", new byte[48]);
         if (!File.Exists(job + ".R20"))
             File.WriteAllBytes(job + ".R20", new byte[4 * (6 + bars + 2)]);
+    }
+
+    static void Touch(string job, params string[] exts)
+    {
+        foreach (string ext in exts)
+            if (!File.Exists(job + ext)) File.WriteAllBytes(job + ext, new byte[0]);
     }
 
     // A result file: a 52-byte header whose first word is the count of blocks, then the blocks.
