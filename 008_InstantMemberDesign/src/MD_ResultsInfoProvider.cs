@@ -26,7 +26,7 @@ namespace InstantMemberDesign
         {
             // Missing combination lists are replaced by empty ones so identifyCombin can search
             // all three without null checks.
-            _combinations_sls_list = (List<AnalysisManagementKernel.Instant_Combination>)(object)m_analysisResultsAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.SLS);
+            _combinations_sls_list = (List<AnalysisManagementKernel.Instant_Combination>)(object)m_analysisResultsAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.SLS_FAT);
             _combinations_uls_list = (List<AnalysisManagementKernel.Instant_Combination>)(object)m_analysisResultsAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.ULS);
             _combinations_ula_list = (List<AnalysisManagementKernel.Instant_Combination>)(object)m_analysisResultsAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.ULA);
             if (_combinations_sls_list == null)

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Data;
-using BasicOperations;
-using BuildingStaticAnalysis;
-using BuildingStaticAnalysis.Static_Analysis;
-using BuildingStaticAnalysis.Static_Analysis.Readers_Writers;
+using CalveVia;
+using BowstringStaticAnalysis;
+using BowstringStaticAnalysis.Static_Analysis;
+using BowstringStaticAnalysis.Static_Analysis.Readers_Writers;
 
 namespace InstantMemberDesign
 {
@@ -349,8 +349,8 @@ namespace InstantMemberDesign
             int j = 0;
             foreach (Combination comb in combs)
             {
-                if (comb.Type == Combination.CombType.QUAKE)
-                    QuakeCombinGIDs[j++] = cmiReader.nSLS + cmiReader.nULS + comb.IntNum;
+                if (comb.Type == Combination.CombType.CT_ULA)
+                    QuakeCombinGIDs[j++] = cmiReader.nSLS_Char + cmiReader.nSLS_Freq + cmiReader.nSLS_QP + cmiReader.nSLS_Fat + cmiReader.nULS + comb.IntNum;
             }
 
             foreach (string rowId in m_dsMan.GetParentItems())
