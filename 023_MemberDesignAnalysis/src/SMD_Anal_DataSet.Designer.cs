@@ -1,4 +1,6 @@
 namespace MemberDesignAnalysis {
+    using tblSection_SDataTable = InstantMemberDesign.MD_DataSet.tblSection_SDataTable;
+    using tblNodeRow = InstantMemberDesign.MD_DataSet.tblNodeRow;
     
     
     /// <summary>

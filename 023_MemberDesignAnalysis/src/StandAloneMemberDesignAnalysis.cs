@@ -472,7 +472,7 @@ namespace MemberDesignAnalysis
 
                             // Becomes 0 when the MemberDesign_ENV setting is true, otherwise 1.
                             int regu =
-                                    (BasicOperations.ConfigurationAdapter.AnalysisAdapter.MemberDesign_ENV == true) ? 0 : 1;
+                                    (CalveVia.ConfigurationAdapter.AnalysisAdapter.MemberDesign_ENV == true) ? 0 : 1;
                             // If job creation fails, the method returns at once. The remaining
                             // parents are skipped and CloseJob is not called.
                             if ( CreateNewJob(cFilename, regu, regulation, psf, cWorkSpace, null) ==
