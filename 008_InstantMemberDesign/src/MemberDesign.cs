@@ -400,8 +400,7 @@ namespace InstantMemberDesign
                     {
                         ANG_SECTION sec = GetMemberSection(childID);
                         int retSec = AddSection(&sec);
-                        stemp = string.Format("M{0}", childID);
-                        pNew = Marshal.StringToHGlobalAnsi(stemp);
+                        pNew = Marshal.StringToHGlobalAnsi(string.Format("M{0}", childID));
                         char* szMemName = (char*)(void*)pNew;
                         // The gross area is passed as the net area, and lateral torsional buckling
                         // is always checked.
@@ -484,7 +483,7 @@ namespace InstantMemberDesign
                                 // Results come back as one packed block of nTotMemberCount
                                 // records, so record j starts j * sizeof(_SUMMARY) bytes after
                                 // pRes. This stride is only right while _SUMMARY keeps Pack=1.
-                                int offset = pRes.ToInt32() + j * sizeof(_SUMMARY);
+                                long offset = pRes.ToInt64() + j * sizeof(_SUMMARY);
                                 qweqs[j] = (_SUMMARY)Marshal.PtrToStructure(new IntPtr(offset), typeof(_SUMMARY));
                                 // Only valid records become rows. Row ids count up from 1 over
                                 // valid records only, so they can differ from the member order.

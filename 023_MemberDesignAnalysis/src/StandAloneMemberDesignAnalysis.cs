@@ -716,7 +716,7 @@ namespace MemberDesignAnalysis
                                             // Record i is read at byte offset i * SizeOf(_SUMMARY)
                                             // from the start of the engine's buffer.
                                             summary[i] = (_SUMMARY)Marshal.PtrToStructure(
-                                                                new IntPtr(pSummary.ToInt32() + i *
+                                                                new IntPtr(pSummary.ToInt64() + i *
                                                                 System.Runtime.InteropServices.
                                                                 Marshal.SizeOf(typeof(_SUMMARY))),
                                                                 typeof(_SUMMARY));

@@ -11,8 +11,11 @@
  *   EC3.dll              EC3MAN: writes INT_RES.txt (empty) in the working directory, where
  *                        002 Design copies it from; EC3SLS: accepted.
  *   MemberDesignEC3.dll  job, section, member and load calls succeed (MD_SUCCESS = 100, section
- *                        numbers from 1); DoMemberDesign returns MD_SUCCESS with no valid result. */
-#include <malloc.h>
+ *                        numbers from 1); DoMemberDesign designs nothing: it returns MD_SUCCESS with
+ *                        one valid summary record a member, all checks 0, load case 1 (or the first
+ *                        given), and writes the text report where 008/023 move it from:
+ *                        <job folder>/MDEC3/Printout/<job>.TXT (<job>_el/_en/_fr.TXT for all
+ *                        languages), the folder and job being CreateNewJob's fifth and first. */
 #include <stdio.h>
 #include <string.h>
 #include <sys/stat.h>
@@ -69,8 +72,15 @@ void EC3MAN(int *SECTIONPROGRESS)
 void EC3SLS(int *NUMN) { }
 
 static int sections;
+static char job_dir[4096], job_name[1024];
 int CreateNewJob(const char *szFileName, int nRegulation, int nPSF, int bLinked, const char *szLinkAJFPath,
-    const char *szLinkFileName) { sections = 0; return MD_SUCCESS; }
+    const char *szLinkFileName)
+{
+    sections = 0;
+    snprintf(job_dir, sizeof job_dir, "%s", szLinkAJFPath ? szLinkAJFPath : ".");
+    snprintf(job_name, sizeof job_name, "%s", szFileName ? szFileName : "job");
+    return MD_SUCCESS;
+}
 int AddSection(void *pSect) { return ++sections; }
 int MakeNewMemberEx(const char *szName, int nN1, int nN2, int nFamily, int nSect, float fBAnet, int nGrade,
     int bHasLTB) { return MD_SUCCESS; }
@@ -84,11 +94,42 @@ void SetPSF(float gm0, float gm1_buckling, float gm1_c4, float gm2, float gm_w) 
 int WriteJob(void) { return 1; }
 void CloseJob(void) { }
 
-/* The caller's result block comes from AllocHGlobal (malloc under Mono): it is cleared, so no
- * record reads as valid. */
-int DoMemberDesign(int nM, void *Ms, void *ExMs, int nLCs, void *LCs, int RepLang, unsigned Options,
+/* The callers' _SUMMARY record, packed (86 bytes). */
+#pragma pack(push, 1)
+typedef struct {
+    unsigned char Classi;
+    float BA, tens, Sy, Sz, BC, LTB_BC, LTB_BT, UF, worst;
+    unsigned char failed;
+    short LC, mb, exmb;
+    unsigned char valid;
+    char name[9];
+    float N, Fy, Fz, My, Mz, LTB_N, LTB_My, LTB_Mz;
+} MD_SUMMARY;
+#pragma pack(pop)
+
+#define DMD_TXT_REPORT 0x2
+#define LANG_ALL (-1)
+
+int DoMemberDesign(int nM, int *Ms, int *ExMs, int nLCs, int *LCs, int RepLang, unsigned Options,
     const char *szUnits, void **pRes, void *pbRun, void *pFunc)
 {
-    if (pRes && *pRes) memset(*pRes, 0, malloc_usable_size(*pRes));
+    static const char *langs[] = { "el", "en", "fr" };
+    char dir[4096], name[1200];
+    MD_SUMMARY *res = pRes ? (MD_SUMMARY *)*pRes : NULL;
+    for (int i = 0; res && i < nM; i++) {
+        memset(&res[i], 0, sizeof res[i]);
+        res[i].valid = 1;
+        res[i].mb = Ms ? Ms[i] : i + 1;
+        res[i].exmb = ExMs ? ExMs[i] : i + 1;
+        res[i].LC = (nLCs > 0 && LCs) ? LCs[0] : 1;
+    }
+    if (Options & DMD_TXT_REPORT) {
+        unix_path(dir, sizeof dir, job_dir, "MDEC3/Printout");
+        for (int l = 0; l < (RepLang == LANG_ALL ? 3 : 1); l++) {
+            if (RepLang == LANG_ALL) snprintf(name, sizeof name, "%s_%s.TXT", job_name, langs[l]);
+            else snprintf(name, sizeof name, "%s.TXT", job_name);
+            touch(dir, name, "Member design: stand-in, no checks made.");
+        }
+    }
     return MD_SUCCESS;
 }
