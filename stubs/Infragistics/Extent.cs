@@ -22,6 +22,12 @@ namespace Infragistics.Documents.RichText
             _emus = emus;
         }
 
+        /// <summary>A length given in logical pixels.</summary>
+        public Extent(double logicalPixels)
+            : this(logicalPixels, ExtentUnitType.LogicalPixel)
+        {
+        }
+
         public Extent(double value, ExtentUnitType unit)
         {
             _emus = (long)Math.Round(value * EmusPer(unit));
@@ -78,12 +84,34 @@ namespace Infragistics.Documents.RichText
             return new Extent(value.IntegralDevicePixels, ExtentUnitType.LogicalPixel);
         }
 
+        public static Extent RoundToIntegralDevicePixelExtent(double logicalPixels)
+        {
+            return RoundToIntegralDevicePixelExtent(logicalPixels, null);
+        }
+
+        public static Extent RoundToIntegralDevicePixelExtent(Extent value, double? minimumDevicePixels)
+        {
+            return RoundToIntegralDevicePixelExtent(value.LogicalPixels, minimumDevicePixels);
+        }
+
+        /// <summary>Rounded to whole device pixels, and no fewer than minimumDevicePixels where one is given.</summary>
+        public static Extent RoundToIntegralDevicePixelExtent(double logicalPixels, double? minimumDevicePixels)
+        {
+            double devicePixels = Math.Round(logicalPixels * _logicalToDevicePixelFactor, MidpointRounding.AwayFromZero);
+            if (minimumDevicePixels != null && devicePixels < minimumDevicePixels.Value)
+                devicePixels = minimumDevicePixels.Value;
+
+            return new Extent(devicePixels / _logicalToDevicePixelFactor, ExtentUnitType.LogicalPixel);
+        }
+
         public double GetValue(ExtentUnitType unit)
         {
             return _emus / EmusPer(unit);
         }
 
         public static Extent Max(Extent x, Extent y) { return x._emus >= y._emus ? x : y; }
+        /// <summary>The larger of the two; an unset second extent leaves the first.</summary>
+        public static Extent Max(Extent x, Extent? y) { return y == null ? x : Max(x, y.Value); }
         public static Extent Min(Extent x, Extent y) { return x._emus <= y._emus ? x : y; }
 
         public static Extent operator +(Extent x, Extent y) { return new Extent(x._emus + y._emus); }
@@ -118,6 +146,12 @@ namespace Infragistics.Documents.RichText
         {
             _start = start;
             _length = length;
+        }
+
+        /// <summary>A span whose start may lie before the document's (a span relative to a node); spans are not checked either way.</summary>
+        public DocumentSpan(int start, int length, bool allowNegativeStart)
+            : this(start, length)
+        {
         }
 
         public static readonly DocumentSpan Empty = new DocumentSpan(0, 0);

@@ -3,7 +3,7 @@ namespace BowStringApp.Struct
     /// <summary>
     /// National annex kinds
     /// </summary>
-    public enum NA { UNDEF, EC, LUX, FR, BEL, GE, IT, UK, POL }
+    public enum NA { UNDEF, EC, LUX, FR, BEL, GE, IT, UK, POL, PT_LG }
 
 	/// <summary>
 	/// Six kinds of loading, named A to F.
@@ -12,7 +12,7 @@ namespace BowStringApp.Struct
 
 	public enum BP_HANGER_TYPE { VERTICAL, RADIAL, FAN, TRUSS, NETWORK }
 
-	public enum BP_CB_KIND { Steel, Composite, Filler, NONE, CBK_RAIL, I, Box, LightCb, TrainCb, BP_CB_TIE, BP_CB_ARCH };
+	public enum BP_CB_KIND { Steel, Composite, Filler, NONE, CBK_RAIL, I, Box, LightCb, TrainCb, BP_CB_TIE, BP_CB_ARCH, CAISSON, CB_250_S, CB_180_ArcelorMittal, BrivefenMethod };
 
 	public enum TERRAIN_CATEGORY { O, I, II, III, IV }
 
@@ -27,11 +27,11 @@ namespace BowStringApp.Struct
 	/// </summary>
 	public enum BP_BHINGE_TYPE { BH_0, BH_12, BH_23 }
 
-	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE }
+	public enum BP_CB_TYPE { FIXED, FIXED1, FIXED2, FREALLIGNED, FREE, CONTINU, CONTINU_RAID, SURTANT, SOUS_TABLIER, KINGPOST, NONE, ONLY_ENDING, EVERY_SECOND_ENDING, NONORM, FULL }
 
-	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE }
+	public enum BP_BRACE_TYPE { FIXED, FIXEDORTHO, FREE, NONE, TYPE_1, TYPE_2, PRATT }
 
-	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE }
+	public enum BP_BRACE_STYLE { X, I, K, XI, KI, NONE, RECTANGULAR, PERPENDICULAR, MINERVE }
 
 	/// <summary>
 	/// OK must stay first, so the default value of this enum means no error; each other member
@@ -92,13 +92,23 @@ namespace BowStringApp.Struct
 	/// <summary>
 	/// Traffic direction: left-hand side, right-hand side or both.
 	/// </summary>
-	public enum BP_LOAD_TRAFFIC_DIR { LHS, RHS, BOTH }
+	public enum BP_LOAD_TRAFFIC_DIR { LHS, RHS, BOTH, PARALLEL, OPPOSITE }
 
 	public enum BP_LOAD_BRCLASS_ENUM { CLASS_1, CLASS_2, CLASS_3 }
 
 	public enum BP_ECCE_TYPE { TOP, BOTTOM, CENTER }
 
-	public enum BP_TRAM_PED_TYPE { LEFT, RIGHT, BOTH }
+	public enum BP_TRAM_PED_TYPE { LEFT, RIGHT, BOTH, MIDDLE, SIDE, INSIDE, OUTSIDE, TPT_NO_SA, TPT_NO_TTP, TPT_TNS }
+
+	/// <summary>
+	/// Hanger arrangements shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_HAN_TYPE { BP_HA_VER, BP_HA_VI, BP_HA_VIP, BP_HA_MI, BP_HA_K }
+
+	/// <summary>
+	/// Dewatering bar layouts shown by the composition forms (pictures A to E).
+	/// </summary>
+	public enum BP_BARLAYOUT { A, B, C, D, E }
 }
 
 namespace BowStringApp.Quake
@@ -112,14 +122,4 @@ namespace BowStringApp.Quake
 	/// Ground categories A to E for seismic analysis.
 	/// </summary>
 	public enum QUAKE_GROUND_CATEGORY { A, B, C, D, E }
-
-	/// <summary>
-	/// Hanger arrangements shown by the composition forms (pictures A to E).
-	/// </summary>
-	public enum BP_HAN_TYPE { BP_HA_VER, BP_HA_VI, BP_HA_VIP, BP_HA_MI, BP_HA_K }
-
-	/// <summary>
-	/// Dewatering bar layouts shown by the composition forms (pictures A to E).
-	/// </summary>
-	public enum BP_BARLAYOUT { A, B, C, D, E }
 }

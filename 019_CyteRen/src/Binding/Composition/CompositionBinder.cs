@@ -6,26 +6,19 @@ using CalveVia;
 using PresentationLayer.Presenter.Composition;
 using SupervisingController.WorkSpace;
 using System.Windows.Forms;
-using LoadsAndCombinations;
 using BowStringApp.Struct;
-using CCES_Commons.Helper;
 using TP_Common.Enums;
 using System.Data;
 using System.Data.OleDb;
 using TP_Common;
 using BowStringApp.Struct.Section;
-using BowStringApp.Construct;
-using LoadsAndCombinations.Calculator;
 using ApplicationGUI;
 using ApplicationGUI.Factories;
-using PresentationLayer.Presenter.Loads;
 using PassiveView.Composition;
 using PelraNex;
 using BowstringStaticAnalysis;
 using BowStringShell;
-using AM_Bowstring.Module_Elements;
 using DalsaRo;
-using BowStringApp.Analysis;
 using BowStringApp.Composition;
 using System.Globalization;
 
@@ -69,7 +62,7 @@ namespace CyteRen.Binding.Composition
             Composite c = m_construction.ActiveBridgeCollection.Bridges;
             if (c.NumberOfChildren > 0)
             {
-                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail_Bridge)
+                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail)
                 {
                     foreach (AM_Bridge b in c.GetChildren())
                     {
@@ -80,7 +73,7 @@ namespace CyteRen.Binding.Composition
                         }
                     }
                 }
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road)
                 {
                     foreach (AM_Bridge b in c.GetChildren())
                     {
@@ -91,7 +84,7 @@ namespace CyteRen.Binding.Composition
                         }
                     }
                 }
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot)
                 {
                     foreach (AM_Bridge b in c.GetChildren())
                     {
@@ -110,11 +103,11 @@ namespace CyteRen.Binding.Composition
             m_created_bridge = false;
             if (m_bridge == null)
             {
-                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail_Bridge)
+                if (brt == TP_Common.Enums.AppTypes.BridgeType.Rail)
                     m_bridge = BowStringShell.BowStringFactory.Create_A_Rail_Bridge(m_app);
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Road)
                     m_bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(m_app);
-                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot_Bridge)
+                else if (brt == TP_Common.Enums.AppTypes.BridgeType.Foot)
                     m_bridge = BowStringShell.BowStringFactory.Create_A_Foot_Bridge(m_app);
 
                 m_created_bridge = true;
