@@ -1,17 +1,22 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using AM_RepData;
 using BowStringApp;
 using BowStringApp.Struct;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using Infragistics.Documents.Word;
+using InfragisticsReports;
 using PelraNex;
 using Xunit;
 
 namespace BowstringPRO.Tests
 {
     // J19: the report data (Reports\repdata.xml) of a new bridge, read back with the XPath forms of
-    // 031 ReportsMain. The Word report itself is drawn through WPF imaging (front page picture),
-    // which does not run under Mono.
+    // 031 ReportsMain, and the Word report made from it. The report's fonts, colours and front page
+    // picture go through WPF (System.Windows.Media), which does not run under Mono.
     public class ReportsTests
     {
         static ReportsTests()
@@ -72,6 +77,72 @@ namespace BowstringPRO.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SummaryReportUnderMonoTakesItsFailurePathAndWritesNoDocx()
+        {
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var bsDoc = (BowStringDocument)app.Document;
+            NewRailBridge(bsDoc);
+
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, "repdata.xml"), docx = Path.Combine(dir, "summary.docx");
+            try
+            {
+                new RepDataGen(xml, bsDoc, null, true, "en", app.Version, null).GenSummary();
+                // Under Mono the shared font's WPF colour (InitDoc) does not load: the run ends in
+                // its own catch and writes nothing; ReportsManagementFacade tells failure by that.
+                new ReportsMain().CreateSummaryReport(docx, xml);
+                Assert.False(File.Exists(docx));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // The report's own paragraph writer (no font set, so no WPF colour; the writer's tables
+        // carry WPF border colours and don't load under Mono) puts the bridge's values into a real .docx.
+        [Fact]
+        public void ParagraphWriterPutsTheBridgeValuesIntoTheDocx()
+        {
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var bsDoc = (BowStringDocument)app.Document;
+            bsDoc.Project_Name = "Tied arch over the Vistula";
+            NewRailBridge(bsDoc);
+
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, "repdata.xml"), docx = Path.Combine(dir, "part.docx");
+            try
+            {
+                new RepDataGen(xml, bsDoc, null, true, "en", app.Version, null).GenSummary();
+                var doc = Load(xml, out var nsmgr);
+
+                var reports = new ReportsMain();
+                var writer = WordDocumentWriter.Create(docx);
+                writer.Unit = UnitOfMeasurement.Point;
+                writer.StartDocument();
+                reports.AddParagraph(writer, Read(doc, nsmgr, "MsBuild:tblBridge/MsBuild:projectName"), 0);
+                reports.AddParagraph(writer, Read(doc, nsmgr, "MsBuild:tblBridge/MsBuild:bridgeType"));
+                writer.EndDocument();
+                writer.Close();
+
+                using (var word = WordprocessingDocument.Open(docx, false))
+                {
+                    var texts = word.MainDocumentPart.Document.Body.Elements<Paragraph>().Select(p => p.InnerText).ToArray();
+                    // newLinesAfter 0: the text alone; the default 1: the text, then one empty paragraph.
+                    Assert.Equal(new[] { "Tied arch over the Vistula", "rail", "" }, texts);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
             }
         }
     }
