@@ -409,7 +409,7 @@ namespace Infragistics.Documents.RichText
                 this.UnhookFromStyle(oldId);
 
                 if (this._rootNode != null)
-                    this._rootNode._styleListeners.AddListener(this.ListStyleId, this, add: true);
+                    this._rootNode._styleListeners.AddListener(this.ListStyleId, this, false);
             }
 
             bool changed = this.ResolveTemplate();
@@ -575,7 +575,7 @@ namespace Infragistics.Documents.RichText
                             // setting
 
                             if (paragraph.StyleId != null || (paragraph.Settings != null && paragraph.Settings.ListId != null))
-                                paragraph.DirtyListInfo(forListStyleResolution: true, forListinfoResolution: true);
+                                paragraph.DirtyListInfo(rehook: true, reprocessParagraph: true);
                         }
                         else
                         {
