@@ -538,7 +538,7 @@ namespace CyteRen
 
             Object view = ModelComponentViewBinder.GetComponentView(this,
                                                                     Informer,
-                                                                    args.model,
+                                                                    (ModelComponent)args.model,
                                                                     this.RequestManager,
                                                                     out presenter );
 
@@ -784,7 +784,7 @@ namespace CyteRen
             // let's see if we actually need to run with loud
             switch( chk )
             {
-                case LOUD_CHECK.NORMAL_OR_LOADS:
+                case LOUD_CHECK.ALL:
                     if (this.LoadsVisitorLoaded &&
                         this.NormalVisitorLoaded )
                     {
@@ -793,7 +793,7 @@ namespace CyteRen
                     }
                     break;
 
-                case LOUD_CHECK.ONLY_LOADS:
+                case LOUD_CHECK.LOADS:
                     if (this.LoadsVisitorLoaded)
                     {
                         this.loud_activated = false;
@@ -801,11 +801,11 @@ namespace CyteRen
                     }
                     break;
 
-                // ALWAYS_LOUD never skips, even when both visitors are loaded.
-                case LOUD_CHECK.ALWAYS_LOUD:
+                // NONE never skips, even when both visitors are loaded.
+                case LOUD_CHECK.NONE:
                     break;
 
-                case LOUD_CHECK.ONLY_NORMAL:
+                case LOUD_CHECK.NORMAL:
                     if (this.NormalVisitorLoaded )
                     {
                         this.loud_activated = false;
@@ -1051,7 +1051,7 @@ namespace CyteRen
             // warning is posted.
             if (msg != null)
             {
-                MessageBroadcaster.AddMessage(msg, MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(msg, MESSAGE_TYPE.WARNING);
                 return;
             }
             //we have to check if the user can open expert version documents. It should be interpreted
@@ -1061,13 +1061,13 @@ namespace CyteRen
             // A non-expert session must not open an expert document: in that case a new empty
             // document replaces the current one and the loaded one is dropped.
             bool docIsExpert = bstrDoc.Document_ModeExpert;
-            bool userIsNotExp = (this.m_version != BowStringShell.VERSION.VER_EXPERT);
+            bool userIsNotExp = (this.m_version != VERSION.VER_EXPERT);
             //Check file can be open
             if (userIsNotExp && docIsExpert)
             {
                 //File is expert and user isn't. Not.
                 msg = this.Document.Construction.Mediator.ResourcesAccess.GetResourceString("_MSG_CANNOT_OPEN_EXPERT_DOC");
-                MessageBroadcaster.AddMessage(msg, MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(msg, MESSAGE_TYPE.WARNING);
                 this.NewDocument();
                 return;
             }
@@ -1214,7 +1214,7 @@ namespace CyteRen
             bool isBridgeWidgetResults = File.Exists(DirectoriesManager.Instance.GetJobFilePath("RES"));
             if (!isBridgeWidgetResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WARNING);
                 return;
             }
 
@@ -1235,7 +1235,7 @@ namespace CyteRen
             bool isBridgeResults = model.GetEigenRes().Any();
             if (!isBridgeResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WARNING);
                 return;
             }
 
@@ -1266,7 +1266,7 @@ namespace CyteRen
             bool isResults = File.Exists(DirectoriesManager.Instance.GetJobFilePath("RES"));
             if (!isResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WARNING);
                 return;
             }
 
@@ -1292,7 +1292,7 @@ namespace CyteRen
 
             if (!isDesignResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WARNING);
                 return;
             }
 
@@ -1514,7 +1514,7 @@ namespace CyteRen
 
             this._informInstantRunStatus(false);
             
-            T3LModel_Legacy t3l = new T3LModel_Legacy(this.theApp.Document as BowStringDocument, this.RequestManager);
+            T3LModel_Legacy t3l = new T3LModel_Legacy(this.theApp.Document as BowStringDocument, this.RequestManager, false);
             RunValidityChecker checker = new RunValidityChecker(this.theApp.Document.Construction as BowStringApp.Construction);
 
             ExportToInstant_Struct ets2 = new ExportToInstant_Struct(t3l, checker);
@@ -1531,7 +1531,7 @@ namespace CyteRen
                 return;
             }
 
-            MessageBroadcaster.AddMessage(this.ResourcesAccess.GetResourceString("MSG_RUN_FINISHEDWITHERRORS"),MESSAGE_TYPE.WAR);
+            MessageBroadcaster.AddMessage(this.ResourcesAccess.GetResourceString("MSG_RUN_FINISHEDWITHERRORS"),MESSAGE_TYPE.WARNING);
 
 
 
@@ -1557,7 +1557,7 @@ namespace CyteRen
             bool isBridgeResults = File.Exists(DirectoriesManager.Instance.GetJobFilePath("RES"));
             if (!isBridgeResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_RUN_NON_DONE"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_RUN_NON_DONE"), MESSAGE_TYPE.WARNING);
                 return;
             }
 
@@ -1570,7 +1570,7 @@ namespace CyteRen
             bool isBridgeResults = File.Exists(DirectoriesManager.Instance.GetJobFilePath("RES"));
             if (!isBridgeResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_RUN_NON_DONE"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_RUN_NON_DONE"), MESSAGE_TYPE.WARNING);
                 return;
             }
 
@@ -1591,7 +1591,7 @@ namespace CyteRen
             bool isBridgeResults = File.Exists(DirectoriesManager.Instance.GetJobFilePath("RES"));
             if (!isBridgeResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_RUN_NON_DONE"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_RUN_NON_DONE"), MESSAGE_TYPE.WARNING);
                 return;
             }
 
@@ -1695,7 +1695,7 @@ namespace CyteRen
             orig_bridge.Name = "Bridge EULER";
 
             //THERE IS A SET MODE IN THE BRIDGE TO CHANGE IT
-            (orig_bridge.Composition_data as BowStringApp.Struct.CommonComposition_Data).Cb_data.Cb_kind = BowStringApp.Struct.BP_CB_KIND.STEEL_BEAM_SYSTEM;
+            (orig_bridge.Composition_data as BowStringApp.Struct.CommonComposition_Data).Cb_data.Cb_kind = BowStringApp.Struct.BP_CB_KIND.Steel;
 
             // If we just have this we don't generate the centrelines and this results in
             //the calculation  not being done. Since last orientation is added, then first orientation
@@ -1800,7 +1800,7 @@ namespace CyteRen
             // The configured Euler combination is used as both range ends; a value of 0 also sets
             // the "all combinations" flag.
             BowStringShell.RunAnalysis.Design.MakeSectionDesign(this.theApp,
-                                                                 BowstringStaticAnalysis.Static_Analysis.ResLoadType.ResLoad_Instant,
+                                                                 BowstringStaticAnalysis.Static_Analysis.ResLoadType.LoadingCase,
                                                                  combination,
                                                                  combination,
                                                                  combination == 0,
@@ -1847,15 +1847,15 @@ namespace CyteRen
 
             // Every kind other than steel beam system, including filler beam, counts as composite
             // and gets the composite design pass.
-            bool composite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.STEEL_BEAM_SYSTEM;
+            bool composite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.Steel;
 
-            bool asFillerBeam = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind == BP_CB_KIND.FILLER_BEAM;
+            bool asFillerBeam = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind == BP_CB_KIND.Filler;
             if (asFillerBeam)
             {
                 string reason = "";
                 // A filler beam that fails the rules only triggers a warning; the user may still
                 // continue.
-                if (!bridge.CanBeFiller(out reason))
+                if (!bridge.CanBeFiller(ref reason))
                 {
                     msg = "Warning! Filler beam does not accomplish the regulations restrictions due to the following reason: ";
                     msg += " " + reason + " ";
@@ -1881,14 +1881,14 @@ namespace CyteRen
 
                 // Selection 0 or any unlisted value gives instant loads, 1 ultimate, 2 Euler, 3
                 // quake; -1 means no design.
-                BowstringStaticAnalysis.Static_Analysis.ResLoadType resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.ResLoad_Instant;
+                BowstringStaticAnalysis.Static_Analysis.ResLoadType resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.LoadingCase;
 
                 if (f.DesignChecksSelection == 1)
-                    resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.ResLoad_ELU;
+                    resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.CombinationULS;
                 else if (f.DesignChecksSelection == 2)
-                    resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.Res_Load_Euler;
+                    resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.Euler;
                 else if (f.DesignChecksSelection == 3)
-                    resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.ResLoad_Quake;
+                    resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.CombinationULA;
 
                 // Batch design always covers all combinations; the 0, 0 range is not used when
                 // "all" is true.
@@ -1931,11 +1931,11 @@ namespace CyteRen
 
             BowStringApp.Struct.AM_Bridge bridge = ((this.theApp.Document as BowStringDocument).Construction as BowStringApp.Construction).ActiveBridge;
 
-            bool asFillerBeam = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind == BP_CB_KIND.FILLER_BEAM;
+            bool asFillerBeam = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind == BP_CB_KIND.Filler;
             if (asFillerBeam)
             {
                 string reason = "";
-                if (!bridge.CanBeFiller(out reason))
+                if (!bridge.CanBeFiller(ref reason))
                 {
                     string msg = this.ResourcesAccess.GetResourceString("_MSG_ASK_RUN_FILLER_AS_STEEL");
                     msg += " (" + reason + ")";
@@ -1953,7 +1953,7 @@ namespace CyteRen
 
             bool ok = false;
 
-            bool composite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.STEEL_BEAM_SYSTEM;
+            bool composite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.Steel;
 
             // Steel beam systems and composite bridges use different export and run paths.
             if (!composite)
@@ -2029,20 +2029,20 @@ namespace CyteRen
             BowstringStaticAnalysis.Static_Analysis.ResLoadType resLoad = default(BowstringStaticAnalysis.Static_Analysis.ResLoadType);
 
             if (f.Selection == 0)
-                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.ResLoad_Instant;
+                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.LoadingCase;
             else if (f.Selection == 1)
-                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.ResLoad_ELU;
+                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.CombinationULS;
             else if (f.Selection == 2)
-                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.Res_Load_Euler;
+                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.Euler;
             else if (f.Selection == 3)
-                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.ResLoad_Quake;
+                resLoad = BowstringStaticAnalysis.Static_Analysis.ResLoadType.CombinationULA;
 
             int from = f.From;
             int to = f.To;
             bool all = f.All;
 
             AM_Bridge bridge = ((this.theApp.Document as BowStringDocument).Construction as BowStringApp.Construction).ActiveBridge;
-            bool composite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.STEEL_BEAM_SYSTEM;
+            bool composite = (bridge.Composition_data as CommonComposition_Data).Cb_data.Cb_kind != BP_CB_KIND.Steel;
 
             this.RunDesign(from, to, all, resLoad, composite);
         }
@@ -2197,7 +2197,7 @@ namespace CyteRen
             // publishes its new state.
             if (geo_changed)
             {
-                this._BeginLoud(LOUD_CHECK.ALWAYS_LOUD);
+                this._BeginLoud(LOUD_CHECK.NONE);
 
                 this.theApp.Document.Construction.Mediator.NotifyOpen();
 
@@ -2242,14 +2242,14 @@ namespace CyteRen
 
         public void EulerResults()
         {
-            IEigenModesModel model = new EigenModesModelFacade(BowstringStaticAnalysis.Static_Analysis.FVI_TYP.Euler);
+            IEigenModesModel model = new EigenModesModelFacade(BowstringStaticAnalysis.Static_Analysis.FVI_TYP.EULER);
             bool crossResults = model.GetEigenRes().Any();
             if (!crossResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WARNING);
                 return;
             }
-            ResultsBinder.ShowEigenForm(this, this.ResourcesAccess, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.Euler);
+            ResultsBinder.ShowEigenForm(this, this.ResourcesAccess, BowstringStaticAnalysis.Static_Analysis.FVI_TYP.EULER);
         
 
         }
@@ -2336,13 +2336,13 @@ namespace CyteRen
         public void DynResults()
         {
             // Example: the file checked is the dynamic displacement file name followed by
-            // "_ACCELERATIONS".
-            string file_name = DirectoriesManager.Instance.DYNDISP_FName + "_" + LC_MASS_TYPE.ACCELERATIONS.ToString() ;
+            // "_LOW".
+            string file_name = DirectoriesManager.Instance.DYNDISP_FName + "_" + LC_MASS_TYPE.LOW.ToString() ;
 
                 bool isResults = File.Exists(file_name);
             if (!isResults)
             {
-                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WAR);
+                MessageBroadcaster.AddMessage(ResourcesAccess.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.WARNING);
                 return;
             }
 

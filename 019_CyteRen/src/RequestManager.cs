@@ -175,7 +175,7 @@ namespace CyteRen
         private bool elevationLegal()
         {
             // True only when no grid plane projection is active.
-            return m_ElevationInfo.projection == GRIDPLANE_PROJECTION.NONE;
+            return m_ElevationInfo.projection == GRIDPLANE_PROJECTION.PLANE_ALL;
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace CyteRen
         }
 
         /// <summary>
-        /// The reset view uses a UCS projection with an empty grid name and level 0.
+        /// The reset view uses the full projection with an empty grid name and level 0.
         /// m_ElevationInfo is not changed, so a later RequestUpdateView goes back to the stored
         /// plane.
         /// </summary>
@@ -240,7 +240,7 @@ namespace CyteRen
             if (UpdateViewAsked != null)
             {
                 UpdateViewEventArgs args = new UpdateViewEventArgs(
-                    new ProjectionPlaneInfo("", 0, GRIDPLANE_PROJECTION.UCS), view as IModelWorkplane);
+                    new ProjectionPlaneInfo("", 0, GRIDPLANE_PROJECTION.PLANE_ALL), view as IModelWorkplane);
                 UpdateViewAsked(this, args);
             }
 
@@ -273,7 +273,7 @@ namespace CyteRen
                 ResultsViewFacade rvf = new ResultsViewFacade(
                     theApp.Document.Construction as Construction,
                     this,
-                    model, FVI_TYP.envelope_values);
+                    model, FVI_TYP.NORMAL);
                 rvf.Show();
             }
         }

@@ -40,7 +40,7 @@ namespace CyteRen.AppFormsManagement
         {
             m_con = con;
             m_form = ViewFactory.GenerateAeroElasticResultsForm();
-            resAdapter = new AnalysisManagementKernel.ResultsAdapter(con.Mediator.ResourcesAccess, FVI_TYP.NONE);
+            resAdapter = new AnalysisManagementKernel.ResultsAdapter(con.Mediator.ResourcesAccess, FVI_TYP.NORMAL);
             // The form is cast to IAeroElasticResultsVco, so the factory must return a form that
             // implements that view interface or this cast throws.
             presenter = new AeroElasticResultsPresenter((PassiveView.Results.IAeroElasticResultsVco)m_form, con.Mediator.ResourcesAccess, rm, oper);

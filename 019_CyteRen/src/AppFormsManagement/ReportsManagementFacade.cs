@@ -62,7 +62,7 @@ namespace CyteRen.AppFormsManagement
                 if (!File.Exists(DirectoriesManager.Instance.SD_FName))
                 {
                     Resourcer m_resourceProvider = m_doc.Construction.Mediator.ResourcesAccess;
-                    MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_NoDesignChecksResults"), MESSAGE_TYPE.MSG_WARNING);
+                    MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_NoDesignChecksResults"), MESSAGE_TYPE.WARNING);
                     return false;
                 }
             }
@@ -93,7 +93,7 @@ namespace CyteRen.AppFormsManagement
             catch (Exception ex)
             {
                 Resourcer m_resourceProvider = m_doc.Construction.Mediator.ResourcesAccess;
-                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_FileNF"), MESSAGE_TYPE.MSG_ERROR);
+                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_FileNF"), MESSAGE_TYPE.ERROR);
             }
         }
 
@@ -114,7 +114,7 @@ namespace CyteRen.AppFormsManagement
                 if (saveFileDialog.FileName == "")
                     return;
                 m_file_name = saveFileDialog.FileName;
-                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenStarted"), MESSAGE_TYPE.MSG_COMMENT);
+                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenStarted"), MESSAGE_TYPE.INFORMATION);
                 // The intermediate XML data is always written to the same fixed file in the
                 // reports directory and is overwritten on each run.
                 string repFileName = DirectoriesManager.Instance.GetReportsDir() + @"\repdata.xml";
@@ -138,7 +138,7 @@ namespace CyteRen.AppFormsManagement
                 {
                     File.Delete(m_file_name);
                 }
-                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenGeneratingReport"), MESSAGE_TYPE.MSG_COMMENT);
+                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenGeneratingReport"), MESSAGE_TYPE.INFORMATION);
                 if (m_reportType == ReportType.Summary)
                     RepGen.CreateSummaryReport(m_file_name, repFileName);
                 else
@@ -148,11 +148,11 @@ namespace CyteRen.AppFormsManagement
                         RepGen.CreateIntermediateReport(m_file_name, repFileName);
                 if (File.Exists(m_file_name))
                 {
-                    MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenEnded"), MESSAGE_TYPE.MSG_COMMENT);
+                    MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenEnded"), MESSAGE_TYPE.INFORMATION);
                 }
                 else
                 {
-                    MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenFailed"), MESSAGE_TYPE.MSG_COMMENT);
+                    MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenFailed"), MESSAGE_TYPE.INFORMATION);
                 }
                 Directory.SetCurrentDirectory(curDir);
             }
@@ -160,11 +160,11 @@ namespace CyteRen.AppFormsManagement
             {
                 MessageBroadcaster.AddMessage(
                     m_resourceProvider.GetResourceString("_MSG_RepGenExistingFileDeleteFailed"),
-                    MESSAGE_TYPE.MSG_COMMENT);
+                    MESSAGE_TYPE.INFORMATION);
             }
             catch (Exception e)
             {
-                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenFailed"), MESSAGE_TYPE.MSG_COMMENT);
+                MessageBroadcaster.AddMessage(m_resourceProvider.GetResourceString("_MSG_RepGenFailed"), MESSAGE_TYPE.INFORMATION);
             }
         }
         #endregion

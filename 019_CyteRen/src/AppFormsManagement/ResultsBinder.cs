@@ -31,7 +31,7 @@ namespace CyteRen.AppFormsManagement
                 frm.ShowDialog();
             }
             else
-                MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.MSG_ERROR);
+                MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.ERROR);
 
         }
 
@@ -45,7 +45,7 @@ namespace CyteRen.AppFormsManagement
                 frm.ShowDialog();
             }
             else
-                MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.MSG_ERROR);
+                MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.ERROR);
 
         }
 
@@ -65,7 +65,7 @@ namespace CyteRen.AppFormsManagement
                 frm.ShowDialog();
             }
             else
-                MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.MSG_ERROR);
+                MessageBroadcaster.AddMessage(res.GetResourceString("_MSG_NO_RES"), MESSAGE_TYPE.ERROR);
 
         }
 

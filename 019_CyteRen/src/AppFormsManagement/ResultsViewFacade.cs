@@ -67,7 +67,7 @@ namespace CyteRen.AppFormsManagement
 
         #region CONCRETE METHODS [1]
         public ResultsViewFacade(BowStringApp.Construction con, IRequestManager rm)
-            : this(con, rm, null,FVI_TYP.NONE)
+            : this(con, rm, null,FVI_TYP.NORMAL)
         { }
         /// <summary>
         /// When the results are out of date, an error is reported and false is returned instead of
@@ -82,7 +82,7 @@ namespace CyteRen.AppFormsManagement
             }
             else
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("_MSG_NO_CUR_INSTANT_RES_PLAIN"), MESSAGE_TYPE.MSG_ERROR);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("_MSG_NO_CUR_INSTANT_RES_PLAIN"), MESSAGE_TYPE.ERROR);
                 return false;
             }
         }

@@ -38,7 +38,7 @@ namespace CyteRen.AppFormsManagement
         {
             m_con = con;
             m_form = ViewFactory.GenerateToughResultsForm();
-            resAdapter = new AnalysisManagementKernel.ResultsAdapter(con.Mediator.ResourcesAccess, FVI_TYP.NONE);
+            resAdapter = new AnalysisManagementKernel.ResultsAdapter(con.Mediator.ResourcesAccess, FVI_TYP.NORMAL);
             // The form must implement IToughResultsVco for this cast to succeed.
             presenter = new ToughResultsPresenter((IToughResultsVco)m_form, rm, oper);
         }

@@ -39,7 +39,7 @@ namespace CyteRen.Binding
         /// </summary>
         internal bool LoadSteelSectionManager(VERSION ver)
         { 
-            ISectionForm view = null;
+            ApplicationGUI.ISectionForm view = null;
             ISectionPresenter sec = null;
 
             view = ViewFactory.GenerateSection_SteelBeam();
@@ -59,7 +59,7 @@ namespace CyteRen.Binding
         internal bool Load(VERSION ver)
         {
             bool retVal = false;
-            ISectionForm view = null;
+            ApplicationGUI.ISectionForm view = null;
             ISectionPresenter sec=null;
 
             // A plate section gets no view here, so the view cast that follows throws a null

@@ -12,9 +12,9 @@ namespace CyteRen.Classes
             ExportToInstant_Struct strct, bool hangersAsOneBeam)
         {
             // Stops before any message or file output when the checks report a data error.
-            if (strct.checker.PerformErrorChecks() == RUN_CHECK_STATE.DATA_ERROR)
+            if (strct.checker.PerformErrorChecks() == RUN_CHECK_STATE.Errors)
                 return false;
-            CalveVia.MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.INFO);
+            CalveVia.MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT"), CalveVia.MESSAGE_TYPE.INFORMATION);
 
             // The connections file must be written successfully before the T3L file is generated.
             if (strct.handler.ExportToInstant(hangersAsOneBeam) == false) //Export Connections file
@@ -26,7 +26,7 @@ namespace CyteRen.Classes
             PelraNex.DirectoriesManager.Instance.GenerateInstantPaths();
             wizard.GenerateT3L(PelraNex.DirectoriesManager.Instance.T3L_FileFullPath);
 
-            CalveVia.MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT_FINISHED"),CalveVia.MESSAGE_TYPE.INFO);
+            CalveVia.MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_EXPORTING_TO_INSTANT_FINISHED"),CalveVia.MESSAGE_TYPE.INFORMATION);
             return true;
         }
     }

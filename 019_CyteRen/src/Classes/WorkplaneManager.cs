@@ -170,20 +170,20 @@ namespace CyteRen.Classes
         /// </summary>
         GarteMex.planes.PLANE_TYPE MVP2StructPlane(CalveVia.GRIDPLANE_PROJECTION plane)
         {
-            if( plane == CalveVia.GRIDPLANE_PROJECTION.GP_PROJECTION_YZ )
-                return GarteMex.planes.PLANE_TYPE.PLANE_YZ;
-            else if( plane == CalveVia.GRIDPLANE_PROJECTION.GP_PROJECTION_XZ )
-                return GarteMex.planes.PLANE_TYPE.PLANE_XZ;
-            else if( plane == CalveVia.GRIDPLANE_PROJECTION.GP_PROJECTION_XY )
-                return GarteMex.planes.PLANE_TYPE.PLANE_XY;
-            return GarteMex.planes.PLANE_TYPE.PLANE_YZ;
+            if( plane == CalveVia.GRIDPLANE_PROJECTION.PLANE_YZ )
+                return GarteMex.planes.PLANE_TYPE.planY;
+            else if( plane == CalveVia.GRIDPLANE_PROJECTION.PLANE_ZX )
+                return GarteMex.planes.PLANE_TYPE.elevation;
+            else if( plane == CalveVia.GRIDPLANE_PROJECTION.PLANE_XY )
+                return GarteMex.planes.PLANE_TYPE.planX;
+            return GarteMex.planes.PLANE_TYPE.planY;
         }
 
         BowStringApp.Informer Informer
         {
             get
             {
-                return (TheApp.Document as BowStringDocument).Construction.Informer;
+                return ((TheApp.Document as BowStringDocument).Construction as BowStringApp.Construction).Informer;
             }
         }
 
@@ -239,10 +239,10 @@ namespace CyteRen.Classes
 
                 if (item == mvp)
                     continue;
-                if (plane == CalveVia.GRIDPLANE_PROJECTION.GP_PROJECTION_PERSPECTIVE)
+                if (plane == CalveVia.GRIDPLANE_PROJECTION.PLANE_ALL)
                     continue;
 
-                if (visitor_.ViewPlane != CalveVia.GRIDPLANE_PROJECTION.GP_PROJECTION_PERSPECTIVE)
+                if (visitor_.ViewPlane != CalveVia.GRIDPLANE_PROJECTION.PLANE_ALL)
                     continue;
 
                 // Set a selection 
@@ -252,7 +252,7 @@ namespace CyteRen.Classes
 
             mvp.MovePlane = selectionPlane;
             mvp.SetGeometrySource(
-                (TheApp.Document as BowStringDocument).Construction.Informer.ActiveBridgeCollection
+                ((TheApp.Document as BowStringDocument).Construction as BowStringApp.Construction).ActiveBridgeCollection
                 );
 
             if (!changes)
@@ -282,7 +282,7 @@ namespace CyteRen.Classes
                 if (item == m_active_mvp)
                     continue;
                 item.SetNewGeometrySource(
-                    (TheApp.Document as BowStringDocument).Construction.Informer.ActiveBridgeCollection,
+                    ((TheApp.Document as BowStringDocument).Construction as BowStringApp.Construction).ActiveBridgeCollection,
                     reinitialize
                     );
 
@@ -292,7 +292,7 @@ namespace CyteRen.Classes
             if (m_active_mvp != null)
             {
                 m_active_mvp.SetNewGeometrySource(
-                    (TheApp.Document as BowStringDocument).Construction.Informer.ActiveBridgeCollection,
+                    ((TheApp.Document as BowStringDocument).Construction as BowStringApp.Construction).ActiveBridgeCollection,
                     reinitialize
                     );
                 if (reinitialize)

@@ -137,7 +137,7 @@ namespace CyteRen.Binding.Composition
         {
             // With no annex chosen, the factors have not yet been read from the data file. The
             // annex dialog must set one before the bridge input can be edited.
-            if (m_bridge.Composition_data.Na == NA.None)
+            if (m_bridge.Composition_data.Na == NA.UNDEF)
             {
                 AM_NA_DataForm v =  ApplicationGUI.Factories.ViewFactory.GenarateAM_NA_DataVco() as AM_NA_DataForm ;
                 AM_NA_Presenter p = new AM_NA_Presenter(m_bridge.Composition_data, v, m_resourcer);
@@ -215,7 +215,7 @@ namespace CyteRen.Binding.Composition
                     bp.IsSynchronized = false;
                     notify = false;
                     string s = bp.Mediator.ResourcesAccess.GetResourceString("_MSG_ERROR_IN_SYNCHRONIZATION");
-                    MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR_AND_LOG);
+                    MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR);
 
                 }
                 bp.IsSynchronized = true;
@@ -262,7 +262,7 @@ namespace CyteRen.Binding.Composition
                     bp.IsSynchronized = false;
                     notify = false;
                     string s = bp.Mediator.ResourcesAccess.GetResourceString("_MSG_ERROR_IN_SYNCHRONIZATION");
-                    MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR_AND_LOG);
+                    MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR);
 
                 }
                 bp.IsSynchronized = true;
@@ -302,7 +302,7 @@ namespace CyteRen.Binding.Composition
 
             foreach (string type in m_construction.Sections.Keys)
             {
-                Section.SectionType sect = (Section.SectionType)m_construction.Sections[type];
+                SectionType sect = (SectionType)m_construction.Sections[type];
 
                 // A section counts as used only if the construction still references it. This is
                 // why structural objects are cleared before this runs.
@@ -362,7 +362,7 @@ namespace CyteRen.Binding.Composition
                     bp.IsSynchronized = false;
                     notify = false;
                     string s = bp.Mediator.ResourcesAccess.GetResourceString("_MSG_ERROR_IN_SYNCHRONIZATION");
-                    MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR_AND_LOG);
+                    MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR);
 
                 }
                 bp.IsSynchronized = true;
@@ -451,38 +451,38 @@ namespace CyteRen.Binding.Composition
                 dt = dsTest.RoadBridge;
             }
 
-            if (m_bridge.Composition_data.Na == NA.None)
+            if (m_bridge.Composition_data.Na == NA.UNDEF)
             { return; }
 
             // The value is matched against the "description" column. An annex not handled by the
             // branches below falls back to the "EC - Defaults" row.
             string stringToFind = "EC - Defaults";
 
-            if (m_bridge.Composition_data.Na == NA.Belgium)
+            if (m_bridge.Composition_data.Na == NA.BEL)
             {
                 stringToFind = "Belgium";
             }
-            else if (m_bridge.Composition_data.Na == NA.France)
+            else if (m_bridge.Composition_data.Na == NA.FR)
             {
                 stringToFind = "France";
             }
-            else if (m_bridge.Composition_data.Na == NA.Germany)
+            else if (m_bridge.Composition_data.Na == NA.GE)
             {
                 stringToFind = "Germany";
             }
-            else if (m_bridge.Composition_data.Na == NA.Italy)
+            else if (m_bridge.Composition_data.Na == NA.IT)
             {
                 stringToFind = "Italy";
             }
-            else if (m_bridge.Composition_data.Na == NA.Luxembourg)
+            else if (m_bridge.Composition_data.Na == NA.LUX)
             {
                 stringToFind = "Luxembourg";
             }
-            else if (m_bridge.Composition_data.Na == NA.Poland)
+            else if (m_bridge.Composition_data.Na == NA.POL)
             {
                 stringToFind = "Poland";
             }
-            else if (m_bridge.Composition_data.Na == NA.UnitedKingdom)
+            else if (m_bridge.Composition_data.Na == NA.UK)
             {
                 stringToFind = "UK";
             }

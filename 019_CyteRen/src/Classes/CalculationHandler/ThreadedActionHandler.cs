@@ -433,7 +433,7 @@ namespace CyteRen.Classes.CalculationHandler
             if (run__thread.IsAlive)
             { 
                 run__thread.Abort();
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_THREAD_ABORTING"), MESSAGE_TYPE.TT_MSG_NORMAL);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_THREAD_ABORTING"), MESSAGE_TYPE.INFORMATION);
                 OnFinishedRun(new EventArgs());
                 // A separate thread posts the aborted message after 4000 ms so the caller is not
                 // blocked.
@@ -445,7 +445,7 @@ namespace CyteRen.Classes.CalculationHandler
         void _wait()
         {
             Thread.Sleep(4000);
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_THREAD_ABORTED"), MESSAGE_TYPE.TT_MSG_NORMAL);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("_MSG_THREAD_ABORTED"), MESSAGE_TYPE.INFORMATION);
         }
     }
 }
