@@ -20,8 +20,8 @@ namespace MVP_Ogl
         }
 
         /// <summary>
-        /// Maps a tool to a new mode instance bound to the view; an unlisted mode gives null, so
-        /// callers must check the result.
+        /// Maps a tool to a new mode instance bound to the view; a mode without its own class
+        /// gives the standard mode.
         /// </summary>
         internal static MVP_ModeBase Create(MVP_MODE mode, MViewProf ctrl)
         {
@@ -60,7 +60,7 @@ namespace MVP_Ogl
                 case MVP_MODE.MEASURELINE:
                     return new MVP_ModeMeasureLine(ctrl);
                 default:
-                    return null;
+                    return new MVP_ModeStd(ctrl);
             }
         }
 

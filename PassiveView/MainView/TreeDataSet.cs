@@ -107,6 +107,7 @@ namespace PassiveView.MainView
                 this.columnparentId = new DataColumn("parentId", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnparentId);
                 this.columnelementType = new DataColumn("elementType", typeof(int), null, MappingType.Element);
+                this.columnelementType.DefaultValue = ((int)(-1));
                 base.Columns.Add(this.columnelementType);
             }
 

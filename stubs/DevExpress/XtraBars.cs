@@ -323,8 +323,10 @@ namespace DevExpress.XtraBars
     public class BarDockControls : Collection<BarDockControl> { }
 
     /// <summary>A context menu of links, shown by the control it is set on.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         ContextMenuStrip strip;
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container.Add(this); }

@@ -22,8 +22,10 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class StyleController : Component
+    public class StyleController : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public StyleController() { }
         public StyleController(IContainer container) { container.Add(this); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -88,7 +90,11 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl() { AutoScroll = true; }
     }
 
-    public class PopupContainerControl : Panel { }
+    public class PopupContainerControl : Panel, ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
 
     public class SplitGroupPanel : Panel
     {
@@ -96,8 +102,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two panels split by a bar; Horizontal (the default) puts them side by side.</summary>
-    public class SplitContainerControl : Panel
+    public class SplitContainerControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly Splitter splitter = new Splitter();
         bool horizontal = true;
         public SplitContainerControl()
@@ -479,8 +487,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box that draws each item's image from its image list before the text.</summary>
-    public class ImageListBoxControl : ListBox
+    public class ImageListBoxControl : ListBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         ImageList images;
         public ImageListBoxControl()
         {

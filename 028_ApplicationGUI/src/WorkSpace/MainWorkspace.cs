@@ -47,7 +47,7 @@ namespace ApplicationGUI.WorkSpace
         {
             Text = "Bowstring PRO";
             Size = new Size(1200, 860);
-            StartPosition = FormStartPosition.CenterScreen;
+            WindowState = FormWindowState.Maximized;
 
             ToolStripMenuItem file = _menu("File");
             _item(file, "New", delegate { _raise(BeforeChangeDocument_Requested); _raise(NewDocument_Requested); });
@@ -132,7 +132,7 @@ namespace ApplicationGUI.WorkSpace
 
             SplitContainer split = new SplitContainer();
             split.Dock = DockStyle.Fill;
-            split.SplitterDistance = 300;
+            split.FixedPanel = FixedPanel.Panel1;
             tabsLeft.Dock = DockStyle.Fill;
             split.Panel1.Controls.Add(tabsLeft);
             tabsViews.Dock = DockStyle.Fill;
@@ -146,9 +146,10 @@ namespace ApplicationGUI.WorkSpace
             Controls.Add(messages);
             Controls.Add(status);
             Controls.Add(menu);
+            split.SplitterDistance = 300;
             MainMenuStrip = menu;
 
-            Load += delegate { _raise(Loaded); };
+            Shown += delegate { _raise(Loaded); };
             FormClosing += new FormClosingEventHandler(MainWorkspace_FormClosing);
         }
 
@@ -292,8 +293,8 @@ namespace ApplicationGUI.WorkSpace
             page.Tag = view;
             page.Controls.Add(form);
             tabsViews.TabPages.Add(page);
-            form.Show();
             tabsViews.SelectedTab = page;
+            form.Show();
         }
 
         public void ClearMsgs()
