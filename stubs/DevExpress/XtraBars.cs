@@ -259,6 +259,44 @@ namespace DevExpress.XtraBars
         protected override ToolStripItem CreateStripItem(bool inMenu)
         {
             if (Edit is RepositoryItemProgressBar) return new ToolStripProgressBar { Width = Width };
+            if (Edit is RepositoryItemPopupContainerEdit popupEdit)
+            {
+                // A drop-down button whose caption is the edit value; it opens the popup control.
+                var button = new ToolStripDropDownButton { Text = Convert.ToString(editValue) };
+                button.DropDownOpening += (s, e) =>
+                {
+                    if (popupEdit.PopupControl != null && !(button.DropDownItems[0] is ToolStripControlHost))
+                    {
+                        button.DropDownItems.Clear();
+                        popupEdit.PopupControl.Visible = true;
+                        button.DropDownItems.Add(new ToolStripControlHost(popupEdit.PopupControl));
+                    }
+                };
+                button.DropDownItems.Add(new ToolStripSeparator()); // until the popup control is placed
+                return button;
+            }
+            if (Edit is RepositoryItemComboBox || Edit is RepositoryItemRadioGroup)
+            {
+                // A combo box listing the combo's items or the radio group's choices; the edit value is selected.
+                var combo = new ToolStripComboBox { Width = Width, DropDownStyle = ComboBoxStyle.DropDownList };
+                if (Edit is RepositoryItemComboBox c && c.TextEditStyle == TextEditStyles.Standard) combo.DropDownStyle = ComboBoxStyle.DropDown;
+                EventHandler fill = (s, e) =>
+                {
+                    combo.Items.Clear();
+                    if (Edit is RepositoryItemRadioGroup r) foreach (RadioGroupItem i in r.Items) combo.Items.Add(i);
+                    else foreach (object i in ((RepositoryItemComboBox)Edit).Items) combo.Items.Add(i);
+                    UpdateView(combo);
+                };
+                Edit.Changed += fill;
+                fill(null, null);
+                combo.SelectedIndexChanged += (s, e) =>
+                {
+                    if (combo.SelectedIndex < 0 || SameValue(ValueOf(combo.SelectedItem), editValue)) return;
+                    editValue = ValueOf(combo.SelectedItem);
+                    EditValueChanged?.Invoke(this, EventArgs.Empty);
+                };
+                return combo;
+            }
             var box = new ToolStripTextBox { Width = Width, ReadOnly = Edit != null && Edit.ReadOnly };
             box.TextChanged += (s, e) => { if (Convert.ToString(editValue) != box.Text) { editValue = box.Text; EditValueChanged?.Invoke(this, EventArgs.Empty); } };
             return box;
@@ -269,7 +307,17 @@ namespace DevExpress.XtraBars
             if (view is ToolStripProgressBar bar && editValue != null)
                 bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Convert.ToInt32(editValue)));
             else if (view is ToolStripTextBox box && box.Text != Convert.ToString(editValue)) box.Text = Convert.ToString(editValue);
+            else if (view is ToolStripDropDownButton button) button.Text = Convert.ToString(editValue);
+            else if (view is ToolStripComboBox combo)
+            {
+                int index = -1;
+                for (int i = 0; i < combo.Items.Count && index < 0; i++) if (SameValue(ValueOf(combo.Items[i]), editValue)) index = i;
+                if (index >= 0 || combo.DropDownStyle == ComboBoxStyle.DropDownList) combo.SelectedIndex = index;
+                else combo.Text = Convert.ToString(editValue);
+            }
         }
+        static object ValueOf(object item) { return item is RadioGroupItem r ? r.Value : item is ImageComboBoxItem i ? i.Value : item; }
+        static bool SameValue(object a, object b) { return Equals(a, b) || (a != null && b != null && Convert.ToString(a) == Convert.ToString(b)); }
     }
 
     public class BarOptions

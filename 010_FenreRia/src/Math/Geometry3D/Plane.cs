@@ -20,7 +20,9 @@ namespace FenreRia.Math.Geometry3D
         public Plane(Vector3F normal, Vector3F point)
         {
             this.normal = normal;
-            this.normal.Normalize();
+            // A zero normal (the reset view's plane, which has no grid) is kept as it is.
+            if (normal.X != 0 || normal.Y != 0 || normal.Z != 0)
+                this.normal.Normalize();
             this.constant = Vector3F.DotProduct(this.normal, point);
         }
 
