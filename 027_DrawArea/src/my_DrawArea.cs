@@ -43,7 +43,7 @@ namespace DrawArea
 
         public my_DrawArea()
         {
-            MVP_Mode = PassiveView.Workplane.MVP_MODE.RENDER_MODE_STD;
+            MVP_Mode = PassiveView.Workplane.MVP_MODE.MVP_STANDARD;
             DenyMouseActivity = false;
         }
 

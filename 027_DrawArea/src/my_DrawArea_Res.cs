@@ -47,7 +47,7 @@ namespace DrawArea
 		/// </summary>
 		public my_DrawArea_Res(): base()
 		{
-			this.MVP_Mode = PassiveView.Workplane.MVP_MODE.RENDER_MODE_STD;
+			this.MVP_Mode = PassiveView.Workplane.MVP_MODE.MVP_STANDARD;
 			
 			m_DrawAxis = false;
 
@@ -93,7 +93,7 @@ namespace DrawArea
 				MI_Mode.MenuItems[0].Checked = true;
 				MI_Mode.MenuItems[1].Checked = false;
 
-				MVP_Mode = PassiveView.Workplane.MVP_MODE.RENDER_MODE_STD;
+				MVP_Mode = PassiveView.Workplane.MVP_MODE.MVP_STANDARD;
 			}
 		}
 		private void selectModeMeasure(Object sender, EventArgs e)

@@ -59,9 +59,10 @@ namespace ApplicationGUI
 namespace ApplicationGUI.ApplicationForms
 {
     /// <summary>
-    /// The steel beam section manager; its presenter drives it through ISteelBeamSectionVco.
+    /// The steel beam section manager; its presenter drives it through ISteelBeamSectionVco and
+    /// reaches its profile drawing through IModelWorkplaneContainer.
     /// </summary>
-    public interface ISteelBeamSectionForm : ISectionForm
+    public interface ISteelBeamSectionForm : ISectionForm, PassiveView.Workplane.IModelWorkplaneContainer
     {
     }
 }

@@ -38,7 +38,7 @@ namespace ApplicationGUI.Tools
 
         public string Selected_Culture
         {
-            get { return comboBoxEdit_Selected_Culture.Text; }
+            get { return comboBoxEdit_Selected_Culture.SelectedIndex < 0 ? null : comboBoxEdit_Selected_Culture.Text; }
             set { m_silent = true; comboBoxEdit_Selected_Culture.Text = value; m_silent = false; }
         }
 

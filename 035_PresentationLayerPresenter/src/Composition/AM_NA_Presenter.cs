@@ -54,8 +54,8 @@ namespace PresentationLayer.Presenter.Composition
 		/// </summary>
 		protected void _attachViewLists()
 		{
-			// The list order must follow the numeric values of the NA enum, because the selected
-			// index is cast to and from NA.
+			// The list follows the NA enum from EC on; the selected index is the annex's offset
+			// from NA.EC.
 			IList<string> arrayList = new List<string>();
             arrayList.Add(m_res.GetResourceString("IDS_NA_EC"));
             arrayList.Add(m_res.GetResourceString("IDS_NA_LUX"));
@@ -81,7 +81,7 @@ namespace PresentationLayer.Presenter.Composition
             if (theSource.Na != NA.UNDEF) {
                 n = theSource.Na;
             }
-            m_view.ICON = (int)n;
+            m_view.ICON = (int)n - (int)NA.EC;
 		}
 
 		/// <summary>
@@ -103,9 +103,9 @@ namespace PresentationLayer.Presenter.Composition
 		{
             if (m_view.ExitOnOk)
 			{
-                // The combo index is cast straight to NA, so any reordering of the list changes
+                // The combo index is the offset from NA.EC, so any reordering of the list changes
                 // which annex is saved.
-                theSource.Na = (NA)m_view.ICON;
+                theSource.Na = (NA)(m_view.ICON + (int)NA.EC);
 			}
 			if (Disposed != null)
                 Disposed(this, new EventArgs());

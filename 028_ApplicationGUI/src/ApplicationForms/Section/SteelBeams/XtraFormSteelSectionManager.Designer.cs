@@ -222,7 +222,7 @@ namespace ApplicationGUI.ApplicationForms.Section.SteelBeams
             this.myMVP.MVP_DrawAxis = true;
             this.myMVP.MVP_DrawNames = true;
             this.myMVP.MVP_IdTable = null;
-            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.AXES;
+            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MVP_STANDARD;
             this.myMVP.Name = "myMVP";
             this.myMVP.OriginLabelDistance = 24;
             this.myMVP.OriginSymbolSize = 10F;
