@@ -449,6 +449,12 @@ namespace DevExpress.XtraBars
                 }
                 if (i < 2) dock.Height = extent; else dock.Width = extent;
             }
+            // The bars take their room from the form's client area: a control placed at a fixed point
+            // (not docked) moves down past the top bars, so that it does not cover them.
+            int top = DockControls.Count > 0 ? DockControls[0].Height : 0;
+            if (Form != null && top > 0)
+                foreach (Control c in Form.Controls)
+                    if (!(c is BarDockControl) && c.Dock == DockStyle.None) c.Top += top;
         }
 
         internal static void FillItems(ToolStripItemCollection target, LinksInfo links, bool inMenu)

@@ -150,7 +150,7 @@ namespace PresentationLayer.Presenter.Composition
         protected virtual void _attachViewLists(CommonComposition_Data data)
         {
             // hangers
-            bool hastie = (data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1);
+            bool hastie = (data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.FREE);
             bool noties = (data.Ab == 0) && (data.Hanger_data.Hanger_type != BP_HANGER_TYPE.NETWORK)
                                 && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
             bool hasint = (data.Ab != 0) && !(data.Cb_data.Cb_kind == BP_CB_KIND.Filler);
@@ -244,10 +244,10 @@ namespace PresentationLayer.Presenter.Composition
             m_view.CrossBeamTypes_List = values;
             ht = new Hashtable();
             ht.Add(s1, BP_CB_TYPE.FIXED);
-            ht.Add(s2, BP_CB_TYPE.FIXED1);
-            ht.Add(s3, BP_CB_TYPE.FIXED2);
-            ht.Add(s4, BP_CB_TYPE.FREALLIGNED);
-            ht.Add(s5E, BP_CB_TYPE.FREE);
+            ht.Add(s2, BP_CB_TYPE.FREE);
+            ht.Add(s3, BP_CB_TYPE.FIXED1);
+            ht.Add(s4, BP_CB_TYPE.FIXED2);
+            ht.Add(s5E, BP_CB_TYPE.FREALLIGNED);
             m_view.CBTypeToEnum = ht;
 
             // braces
@@ -1834,8 +1834,8 @@ namespace PresentationLayer.Presenter.Composition
             // This uses the same condition as hastie in _attachViewLists: the advanced hanger list
             // entry and an editable Ah1 go together.
             hanger_row.ah1_active = ((data.Hanger_data.Hanger_type != BP_HANGER_TYPE.NETWORK) &&
-                                      ((data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1)));
-            hanger_row.ah1_auto = (data.Ab != 0) && !(data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1);
+                                      ((data.Ab == 0) || (data.Ab != 0) && (data.Cb_data.Cb_type == BP_CB_TYPE.FREE)));
+            hanger_row.ah1_auto = (data.Ab != 0) && !(data.Cb_data.Cb_type == BP_CB_TYPE.FREE);
             hanger_row.afs_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.FAN;
             hanger_row.nst_active = data.Hanger_data.Hanger_type == BP_HANGER_TYPE.TRUSS ||
                                     data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK;
@@ -1984,13 +1984,13 @@ namespace PresentationLayer.Presenter.Composition
                 // When Ab is zero, advanced hangers always need custom cross beams, so the cross
                 // beam type is the value that gets corrected here. In the Ab != 0 branch it is the
                 // hanger type that gets corrected instead.
-                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && !(data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1))
-                    data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
+                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && !(data.Cb_data.Cb_type == BP_CB_TYPE.FREE))
+                    data.Cb_data.Cb_type = BP_CB_TYPE.FREE;
                 // When Ab is zero, only the steel and custom cross beam arrangements are kept. Any
                 // other arrangement becomes custom. This matches the Ab == 0 list built in
                 // _attachViewLists.
-                if (data.Cb_data.Cb_type != BP_CB_TYPE.FIXED1 && data.Cb_data.Cb_type != BP_CB_TYPE.FIXED)
-                    data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
+                if (data.Cb_data.Cb_type != BP_CB_TYPE.FREE && data.Cb_data.Cb_type != BP_CB_TYPE.FIXED)
+                    data.Cb_data.Cb_type = BP_CB_TYPE.FREE;
 
                 data.Brace_data.Br_type = (BP_BRACE_TYPE)brac_row.arrangement_enum;
                 // Advanced hangers force brace type BT_2. Any type other than BT_2 or BT_1 then
@@ -2019,11 +2019,11 @@ namespace PresentationLayer.Presenter.Composition
                 // When Ab is nonzero, the plain steel cross beam arrangement is not kept and
                 // becomes custom. This is checked before the hanger rule below, which relies on
                 // the corrected value.
-                if (data.Cb_data.Cb_type == BP_CB_TYPE.FIXED) data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
+                if (data.Cb_data.Cb_type == BP_CB_TYPE.FIXED) data.Cb_data.Cb_type = BP_CB_TYPE.FREE;
                 data.Hanger_data.Hanger_type = (BP_HANGER_TYPE)hanger_row.arrangement_enum;
                 // Here it is the hanger that gives way: advanced hangers without custom cross
                 // beams fall back to vertical hangers.
-                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && !(data.Cb_data.Cb_type == BP_CB_TYPE.FIXED1))
+                if (data.Hanger_data.Hanger_type == BP_HANGER_TYPE.NETWORK && !(data.Cb_data.Cb_type == BP_CB_TYPE.FREE))
                     data.Hanger_data.Hanger_type = BP_HANGER_TYPE.VERTICAL;
 
                 data.Brace_data.Br_type = (BP_BRACE_TYPE)brac_row.arrangement_enum;
@@ -2041,7 +2041,7 @@ namespace PresentationLayer.Presenter.Composition
             data.Cb_data.Cb_kind = (BP_CB_KIND)cross_row.type_enum;
             if (data.Cb_data.Cb_kind == BP_CB_KIND.Filler)
             {
-                data.Cb_data.Cb_type = BP_CB_TYPE.FIXED1;
+                data.Cb_data.Cb_type = BP_CB_TYPE.FREE;
             }
 
             // Every count and ratio below is clamped to a fixed range instead of being rejected.
