@@ -92,6 +92,8 @@ namespace DevExpress.XtraEditors
 
     public class PopupContainerControl : Panel, ISupportInitialize
     {
+        /// <summary>Hidden on its form; the edit that owns it shows it in its drop-down.</summary>
+        public PopupContainerControl() { Visible = false; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
