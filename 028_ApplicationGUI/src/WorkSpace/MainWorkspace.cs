@@ -41,7 +41,6 @@ namespace ApplicationGUI.WorkSpace
         private bool m_save_layout;
         private bool m_use_licence;
         private bool m_board_updating = true;
-        private bool m_res_enabled, m_reports_enabled;
         private bool m_silent;
 
         public MainWorkspace()
@@ -409,10 +408,8 @@ namespace ApplicationGUI.WorkSpace
             {
                 _ui(delegate
                 {
-                    // Results, checks and reports come back only where the presenter left them enabled.
                     for (int i = 0; i < menu.Items.Count - 1; i++)
-                        menu.Items[i].Enabled = value && (menu.Items[i] == menuReports ? m_reports_enabled
-                            : menu.Items[i] == menuResults || menu.Items[i] == menuChecks ? m_res_enabled : true);
+                        menu.Items[i].Enabled = value;
                     tabsViews.Enabled = value;
                     tabsLeft.Enabled = value;
                 });
@@ -444,8 +441,8 @@ namespace ApplicationGUI.WorkSpace
             }
         }
 
-        public bool ResEnabled { set { m_res_enabled = value; _ui(delegate { menuResults.Enabled = value; menuChecks.Enabled = value; }); } }
-        public bool ReportsEnabled { set { m_reports_enabled = value; _ui(delegate { menuReports.Enabled = value; }); } }
+        public bool ResEnabled { set { _ui(delegate { menuResults.Enabled = value; menuChecks.Enabled = value; }); } }
+        public bool ReportsEnabled { set { _ui(delegate { menuReports.Enabled = value; }); } }
         public bool EulerCalcEnabled { set { _ui(delegate { itemEulerRun.Enabled = value; itemEuler.Enabled = value; }); } }
         public bool HasEulerResults { set { _ui(delegate { foreach (ToolStripMenuItem item in eulerResultItems) item.Enabled = value; }); } }
         public bool DynDataEnabled { set { _ui(delegate { itemDynData.Enabled = value; }); } }
