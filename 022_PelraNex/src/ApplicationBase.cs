@@ -328,7 +328,7 @@ namespace PelraNex
 		protected virtual string OpenDocument(string fullFilePath,SerializationBinder binder, out DocumentBase doc)
 		{
 			doc = null ;
-			int pathEndIndex = fullFilePath.LastIndexOf("\\");
+			int pathEndIndex = fullFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			string fileName  = fullFilePath.Substring(pathEndIndex + 1) ;
 			string workpath = fullFilePath.Substring(0,pathEndIndex + 1)	;
 			FileStream myFileStream = null;
@@ -368,7 +368,7 @@ namespace PelraNex
 
         public virtual bool SaveDocumentToNewFile(string fullName, object[] inVStates, string[] inVStateKeys)
         {
-            int pathEndIndex = fullName.LastIndexOf("\\");
+            int pathEndIndex = fullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             WorkingFileName = fullName.Substring(pathEndIndex + 1);
             WorkingFilePath = fullName.Substring(0, pathEndIndex + 1);
 
