@@ -3,11 +3,16 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using AnalysisManagement;
 using BowStringApp;
+using BowStringApp.Composition;
 using BowStringApp.Struct;
 using BowStringApp.Struct.Section;
+using BowstringStaticAnalysis.Static_Analysis;
 using C1.Win.C1Chart;
+using CS_Exports;
 using ChartView;
+using DrawArea;
 using MVP_Ogl;
 using PassiveView.Controls;
 using PelraNex;
@@ -15,7 +20,8 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // 036/033/030/034: the 3-D model view (J10), its DXF export (J11) and the results chart (J18).
+    // 036/033/030/034: the 3-D model view (J10), its DXF export (J11) and the results chart (J18);
+    // 027/005/030: a mode shape of an Euler run drawn in the animated draw area.
     public class ViewTests
     {
         static ViewTests()
@@ -106,6 +112,58 @@ namespace BowstringPRO.Tests
             {
                 view.Dispose();
                 File.Delete(file);
+            }
+        }
+
+        // Euler run of a road bridge through the solver stand-ins (mode k moves every node by 1
+        // along axis k); mode 1 drawn at scale 2 gives the undisplaced model and, as "Output", the
+        // same beams with both ends moved 2 along X.
+        [Fact]
+        public void EigenShapeOfAnEulerModeIsDrawnAsTheBeamsWithTheirNodesMovedByTheScaledMode()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "eigen_" + Guid.NewGuid().ToString("N"));
+            string cwd = Directory.GetCurrentDirectory();
+            try
+            {
+                BowStringApplication app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+                app.NewDocument();
+                Assert.True(CompositionFactory.Synchronize(app, BowStringShell.BowStringFactory.Create_A_Road_Bridge(app)));
+                BuildingApp.Structure.AM.LoadFactory.Generate(app);
+                DirectoriesManager.Instance.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+                DirectoriesManager.Instance.WorkingFileName = "job1.amb";
+                Construction c = (Construction)app.Document.Construction;
+                Assert.True(RunAnalysisFacade.Euler((BowStringDocument)app.Document, c.Mediator.ResourcesAccess, false));
+
+                EigenModelFacade model = new EigenModelFacade(FVI_TYP.EULER);
+                model.Mode = 1;
+                var nodes = model.Adapter.GetNodeList(true).ToDictionary(n => n.Id);
+                var beams = model.Adapter.GetBeamList(true);
+                Assert.NotEmpty(beams);
+                using (my_AnimDrawArea view = new my_AnimDrawArea())
+                {
+                    view.Visitor = Orchestrator.VisitorFactory.GenerateEigenVisitor(view, 2);
+                    view.AnalysisStructure = model;
+                    view.Redraw();
+
+                    devDept.Eyeshot.Block input = view.Blocks.Single(b => b.Name == "Input");
+                    devDept.Eyeshot.Block output = view.Blocks.Single(b => b.Name == "Output");
+                    Assert.Equal(beams.Count, output.Entities.Count);
+                    for (int i = 0; i < beams.Count; i++)
+                    {
+                        var line = (devDept.Eyeshot.Standard.Line)output.Entities[i];
+                        var s = nodes[beams[i].n1.Id];
+                        var e = nodes[beams[i].n2.Id];
+                        double[] want = { s.Xcoor + 2, s.Ycoor, s.Zcoor, e.Xcoor + 2, e.Ycoor, e.Zcoor };
+                        double[] got = { line.StartPoint.X, line.StartPoint.Y, line.StartPoint.Z, line.EndPoint.X, line.EndPoint.Y, line.EndPoint.Z };
+                        for (int k = 0; k < 6; k++) Assert.Equal(want[k], got[k], 3);
+                        Assert.Equal(s.Xcoor, ((devDept.Eyeshot.Standard.Line)input.Entities[i]).StartPoint.X, 3);
+                    }
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
         }
 
