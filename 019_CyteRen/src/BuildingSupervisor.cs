@@ -2095,6 +2095,9 @@ namespace CyteRen
 
             if (ok)
             {
+                this.m_checksResultsViewFacade.ClearResults();
+                this.ClearRes();
+                this.UpdateUIVariables(AppTypes.JobStatus.ModelUpdated);
             }
         }
 
@@ -2157,14 +2160,29 @@ namespace CyteRen
 
         public void RemoveAutoLoadingCases()
         {
+            this._removeLoadingCases(lc => lc.Automatic);
         }
 
         public void RemoveAllLoadingCases()
         {
+            this._removeLoadingCases(lc => true);
         }
 
         public void RemoveUserLoadingCases()
         {
+            this._removeLoadingCases(lc => !lc.Automatic);
+        }
+
+        private void _removeLoadingCases(Func<BowStringApp.Struct.Loadings.LoadingCase, bool> inScope)
+        {
+            this._do_beforeLoadOperations();
+
+            PelraNex.Composite cases = (this.theApp.Document.Construction as BowStringApp.Construction).ActiveBridge.LoadingCases;
+            foreach (BowStringApp.Struct.Loadings.LoadingCase lc in cases.GetChildren().OfType<BowStringApp.Struct.Loadings.LoadingCase>().Where(inScope).ToList())
+                cases.Remove(lc);
+
+            this.UpdateUIVariables(AppTypes.JobStatus.ModelUpdated);
+            this.ClearRes();
         }
 
      
