@@ -2,7 +2,8 @@
 // program's callers only: the entities the program builds (lines, arcs, points, polylines,
 // meshes, blocks and block references) kept as plain vertex lists. Moves and rotations transform
 // the vertices, so extents, picking and the DXF export see where an entity is; meshes keep
-// only their vertices (no faces, normals or smoothing) and nothing is drawn with OpenGL.
+// their vertices, the outlines they are made from and the side faces that extruding or turning an
+// outline gives (no end caps, normals or smoothing), and nothing is drawn with OpenGL.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -191,15 +192,51 @@ namespace devDept.Eyeshot.Standard
     public class Mesh : Entity
     {
         public double SmoothingAngle;
+        /// <summary>The outlines added (first vertex index, count) and the faces (3 or 4 vertex
+        /// indices) between an outline and its moved copy.</summary>
+        internal List<int[]> Rings = new List<int[]>();
+        internal List<int[]> Faces = new List<int[]>();
 
         public Mesh() { }
         public Mesh(Color color) : base(color) { }
 
-        internal void Add(IEnumerable<Point3D> points)
+        public override object Clone()
+        {
+            Mesh m = (Mesh)base.Clone();
+            m.Rings = new List<int[]>(Rings);
+            m.Faces = new List<int[]>(Faces);
+            return m;
+        }
+
+        /// <summary>Adds the points as one outline.</summary>
+        internal int[] Add(IEnumerable<Point3D> points)
         {
             List<Point3D> v = new List<Point3D>(Vertices);
+            if (v.Count == 0) { Rings = new List<int[]>(); Faces = new List<int[]>(); }
+            int start = v.Count;
             foreach (Point3D p in points) if (p != null) v.Add(new Point3D(p));
             Vertices = v.ToArray();
+            int[] ring = { start, v.Count - start };
+            if (ring[1] > 0) Rings.Add(ring);
+            return ring;
+        }
+
+        /// <summary>The faces between two outlines of one size (an outline of more than two points
+        /// is closed), or between an outline and a single point.</summary>
+        internal void Join(int[] a, int[] b)
+        {
+            int n = a[1];
+            for (int i = 0; i < (n > 2 ? n : n - 1); i++)
+            {
+                int j = (i + 1) % n;
+                if (b[1] == 1) Faces.Add(new[] { a[0] + i, a[0] + j, b[0] });
+                else if (b[1] == n) Faces.Add(new[] { a[0] + i, a[0] + j, b[0] + j, b[0] + i });
+            }
+        }
+
+        void JoinAll()
+        {
+            for (int k = 1; k < Rings.Count; k++) Join(Rings[k - 1], Rings[k]);
         }
 
         static IEnumerable<Point3D> Ring(double r, double z, int slices)
@@ -214,8 +251,8 @@ namespace devDept.Eyeshot.Standard
         public void MakeBox(double width, double depth, double height)
         {
             Vertices = new Point3D[0];
-            for (int i = 0; i < 8; i++)
-                Add(new[] { new Point3D((i & 1) * width, ((i >> 1) & 1) * depth, ((i >> 2) & 1) * height) });
+            Add(new[] { new Point3D(0, 0, 0), new Point3D(width, 0, 0), new Point3D(width, depth, 0), new Point3D(0, depth, 0) });
+            Extrude(height);
         }
 
         public void MakeCylinder(double radius, double height, int slices)
@@ -223,6 +260,7 @@ namespace devDept.Eyeshot.Standard
             Vertices = new Point3D[0];
             Add(Ring(radius, 0, slices));
             Add(Ring(radius, height, slices));
+            JoinAll();
         }
 
         public void MakeSphere(double radius, int slices, int stacks)
@@ -233,6 +271,7 @@ namespace devDept.Eyeshot.Standard
                 double phi = Math.PI * j / stacks - Math.PI / 2;
                 Add(Ring(radius * Math.Cos(phi), radius * Math.Sin(phi), slices));
             }
+            JoinAll();
         }
 
         /// <summary>An arrow along Z: a shaft of the given radius and length, then a cone.</summary>
@@ -243,12 +282,13 @@ namespace devDept.Eyeshot.Standard
             Add(Ring(shaftRadius, shaftLength, slices));
             Add(Ring(headRadius, shaftLength, slices));
             Add(new[] { new Point3D(0, 0, shaftLength + headLength) });
+            JoinAll();
         }
 
         public void MakeFace(PointF[] contour)
         {
             Vertices = new Point3D[0];
-            foreach (PointF p in contour) Add(new[] { new Point3D(p.X, p.Y, 0) });
+            Add(Array.ConvertAll(contour, p => new Point3D(p.X, p.Y, 0)));
         }
 
         public void MakeFace(Point2D[] contour) { MakeFace(contour, null); }
@@ -256,7 +296,7 @@ namespace devDept.Eyeshot.Standard
         public void MakeFace(Point2D[] contour, Point2D[][] holes)
         {
             Vertices = new Point3D[0];
-            foreach (Point2D p in contour) Add(new[] { new Point3D(p.X, p.Y, 0) });
+            Add(Array.ConvertAll(contour, p => new Point3D(p.X, p.Y, 0)));
         }
 
         public void MakeFace(Point3D[] contour, Point3D[][] holes, Vector3D normal)
@@ -268,19 +308,24 @@ namespace devDept.Eyeshot.Standard
         public void MakeFace(Entity[] contour, Vector3D normal, double tolerance)
         {
             Vertices = new Point3D[0];
-            foreach (Entity e in contour) Add(e.Vertices);
+            List<Point3D> v = new List<Point3D>();
+            foreach (Entity e in contour) v.AddRange(e.Vertices);
+            Add(v);
         }
 
         /// <summary>Adds a copy of the vertices moved along Z by the given amount.</summary>
         public void Extrude(double amount) { Extrude(new Vector3D(0, 0, amount)); }
 
-        /// <summary>Adds a copy of the vertices moved by the vector.</summary>
+        /// <summary>Adds a copy of each outline moved by the vector, joined to it by faces.</summary>
         public void Extrude(Vector3D amount)
         {
             Point3D[] v = Vertices;
-            List<Point3D> top = new List<Point3D>();
-            foreach (Point3D p in v) top.Add(new Point3D(p.X + amount.X, p.Y + amount.Y, p.Z + amount.Z));
-            Add(top);
+            foreach (int[] r in Rings.ToArray())
+            {
+                List<Point3D> top = new List<Point3D>();
+                for (int i = r[0]; i < r[0] + r[1]; i++) top.Add(new Point3D(v[i].X + amount.X, v[i].Y + amount.Y, v[i].Z + amount.Z));
+                Join(r, Add(top));
+            }
         }
 
         /// <summary>Adds copies of the vertices turned about the axis through the point by the
@@ -291,24 +336,39 @@ namespace devDept.Eyeshot.Standard
             Vector3D k = new Vector3D(axis.X, axis.Y, axis.Z);
             k.Normalize();
             int n = Math.Max(1, slices);
+            int[][] last = Rings.ToArray();
             for (int i = 1; i <= n; i++)
             {
                 double a = Utility.DegToRad(angle * i / n), c = Math.Cos(a), s = Math.Sin(a);
-                List<Point3D> ring = new List<Point3D>();
-                foreach (Point3D p0 in v)
+                for (int r = 0; r < last.Length; r++)
                 {
-                    double x = p0.X - center.X, y = p0.Y - center.Y, z = p0.Z - center.Z;
-                    double d = k.X * x + k.Y * y + k.Z * z;
-                    double cx = k.Y * z - k.Z * y, cy = k.Z * x - k.X * z, cz = k.X * y - k.Y * x;
-                    ring.Add(new Point3D(center.X + x * c + cx * s + k.X * d * (1 - c),
-                                         center.Y + y * c + cy * s + k.Y * d * (1 - c),
-                                         center.Z + z * c + cz * s + k.Z * d * (1 - c)));
+                    List<Point3D> ring = new List<Point3D>();
+                    for (int q = Rings[r][0]; q < Rings[r][0] + Rings[r][1]; q++)
+                    {
+                        Point3D p0 = v[q];
+                        double x = p0.X - center.X, y = p0.Y - center.Y, z = p0.Z - center.Z;
+                        double d = k.X * x + k.Y * y + k.Z * z;
+                        double cx = k.Y * z - k.Z * y, cy = k.Z * x - k.X * z, cz = k.X * y - k.Y * x;
+                        ring.Add(new Point3D(center.X + x * c + cx * s + k.X * d * (1 - c),
+                                             center.Y + y * c + cy * s + k.Y * d * (1 - c),
+                                             center.Z + z * c + cz * s + k.Z * d * (1 - c)));
+                    }
+                    int[] next = Add(ring);
+                    Join(last[r], next);
+                    last[r] = next;
                 }
-                Add(ring);
             }
         }
 
-        public void MergeWith(Mesh other) { Add(other.Vertices); }
+        /// <summary>Adds the other mesh's vertices with its outlines and faces.</summary>
+        public void MergeWith(Mesh other)
+        {
+            int o = Vertices.Length;
+            List<int[]> rings = other.Rings, faces = other.Faces;
+            if (Add(other.Vertices)[1] > 0) Rings.RemoveAt(Rings.Count - 1);
+            foreach (int[] r in rings) Rings.Add(new[] { r[0] + o, r[1] });
+            foreach (int[] f in faces) Faces.Add(Array.ConvertAll(f, i => i + o));
+        }
         public void FlipNormal() { }
         public void Regen(double tolerance) { }
     }

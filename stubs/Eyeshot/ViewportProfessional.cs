@@ -2,8 +2,8 @@
 // program's callers only. ViewportProfessional adds the CAD exchange the program calls:
 // WriteAutodesk writes the entities it holds (block references expanded, visible ones only) to
 // an ASCII DXF file (R12: HEADER, TABLES with the LAYER table, ENTITIES, EOF) as LINE, POLYLINE
-// (3-D, with VERTEX/SEQEND), CIRCLE or ARC, POINT and TEXT for the labels; meshes are not
-// written. ReadAutodesk reads LINE, LWPOLYLINE, POLYLINE, POINT, CIRCLE and ARC back from an
+// (3-D, with VERTEX/SEQEND), CIRCLE or ARC, POINT, 3DFACE for each face of a mesh and TEXT for
+// the labels. ReadAutodesk reads LINE, LWPOLYLINE, POLYLINE, POINT, CIRCLE and ARC back from an
 // ASCII DXF file; a DWG or binary DXF file is not read (it returns false).
 using System;
 using System.Collections;
@@ -68,8 +68,19 @@ namespace devDept.Eyeshot
 
         static void WriteEntity(StreamWriter w, Entity e, string layer)
         {
-            if (e is Mesh) return;
             Point3D[] v = Array.FindAll(e.Vertices, p => p != null);
+            Mesh mesh = e as Mesh;
+            if (mesh != null)
+            {
+                // A triangle repeats its third corner as the fourth.
+                foreach (int[] f in mesh.Faces)
+                {
+                    if (Array.Exists(f, i => i >= v.Length)) continue;
+                    Pair(w, 0, "3DFACE"); Pair(w, 8, layer);
+                    for (int k = 0; k < 4; k++) Xyz(w, 10 + k, v[f[Math.Min(k, f.Length - 1)]]);
+                }
+                return;
+            }
             Arc arc = e as Arc;
             if (arc != null && Math.Abs(arc.Normal.X) < 1e-9 && Math.Abs(arc.Normal.Y) < 1e-9 && arc.Normal.Z > 0)
             {

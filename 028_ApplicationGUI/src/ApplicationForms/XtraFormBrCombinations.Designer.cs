@@ -32,6 +32,7 @@ namespace ApplicationGUI.ApplicationForms
             // 
             this.gridControl_Combination.Location = new System.Drawing.Point(12, 12);
             this.gridControl_Combination.Name = "gridControl_Combination";
+            this.gridControl_Combination.ReadOnly = true;
             this.gridControl_Combination.Size = new System.Drawing.Size(560, 160);
             this.gridControl_Combination.TabIndex = 0;
             // 
@@ -39,6 +40,7 @@ namespace ApplicationGUI.ApplicationForms
             // 
             this.gridControl_CombinationType.Location = new System.Drawing.Point(12, 182);
             this.gridControl_CombinationType.Name = "gridControl_CombinationType";
+            this.gridControl_CombinationType.ReadOnly = true;
             this.gridControl_CombinationType.Size = new System.Drawing.Size(560, 160);
             this.gridControl_CombinationType.TabIndex = 1;
             // 
@@ -46,6 +48,7 @@ namespace ApplicationGUI.ApplicationForms
             // 
             this.gridControl_LC.Location = new System.Drawing.Point(12, 352);
             this.gridControl_LC.Name = "gridControl_LC";
+            this.gridControl_LC.ReadOnly = true;
             this.gridControl_LC.Size = new System.Drawing.Size(560, 160);
             this.gridControl_LC.TabIndex = 2;
             // 

@@ -20,13 +20,15 @@ namespace ApplicationGUI.WorkSpace
         private MenuStrip menu = new MenuStrip();
         private ToolStripMenuItem menuRun, menuResults, menuChecks, menuReports, itemStructural;
         private ToolStripMenuItem itemRun, itemFullRun, itemBatchRun, itemQuickRun, itemToughRun, itemAeroRun;
-        private ToolStripMenuItem itemEulerRun, itemEuler, itemDynData, itemDynRes, itemEigenRes;
+        private ToolStripMenuItem itemEulerRun, itemEuler, itemDynData, itemDynRes, itemEigenRes, itemLoads, itemCombs;
+        private ToolStripMenuItem itemPrepareChecks, itemCheckResults;
         private List<ToolStripMenuItem> eulerResultItems = new List<ToolStripMenuItem>();
         private ToolStripComboBox comboLang = new ToolStripComboBox();
         private StatusStrip status = new StatusStrip();
         private ToolStripStatusLabel labelVersion = new ToolStripStatusLabel();
         private ToolStripStatusLabel labelUnits = new ToolStripStatusLabel();
         private ToolStripStatusLabel labelJob = new ToolStripStatusLabel();
+        private ToolStripStatusLabel labelStatus = new ToolStripStatusLabel();
         private ToolStripStatusLabel labelLang = new ToolStripStatusLabel();
         private ToolStripProgressBar progress = new ToolStripProgressBar();
         private TabControl tabsLeft = new TabControl();
@@ -40,7 +42,9 @@ namespace ApplicationGUI.WorkSpace
         private bool m_can_close = true;
         private bool m_save_layout;
         private bool m_use_licence;
-        private bool m_board_updating = true;
+        private bool m_environment = true;
+        private bool m_results;
+        private bool m_reports;
         private bool m_silent;
 
         public MainWorkspace()
@@ -52,7 +56,7 @@ namespace ApplicationGUI.WorkSpace
             ToolStripMenuItem file = _menu("File");
             _item(file, "New", delegate { _raise(BeforeChangeDocument_Requested); _raise(NewDocument_Requested); });
             _item(file, "Open", delegate { _open(); });
-            _item(file, nameof(SaveDocument_Requested), delegate { _raise(SaveDocument_Requested); });
+            _item(file, nameof(SaveDocument_Requested), delegate { if (string.IsNullOrEmpty(PelraNex.DirectoriesManager.Instance.WorkingFileName)) _saveAs(); else _raise(SaveDocument_Requested); });
             _item(file, "Save as", delegate { _saveAs(); });
             _item(file, nameof(AutoSave_Requested), delegate { _raise(AutoSave_Requested); });
             _item(file, "Exit", delegate { Close(); });
@@ -61,8 +65,8 @@ namespace ApplicationGUI.WorkSpace
             _item(bridge, nameof(BP_Wizard_Requested), delegate { _raise(BP_Wizard_Requested); });
             _item(bridge, nameof(BPRoute_Wizard_Requested), delegate { _raise(BPRoute_Wizard_Requested); });
             _item(bridge, nameof(BPFoot_Wizard_Requested), delegate { _raise(BPFoot_Wizard_Requested); });
-            _item(bridge, nameof(Loads_Requested), delegate { _raise(Loads_Requested); });
-            _item(bridge, nameof(Combs_Requested), delegate { _raise(Combs_Requested); });
+            itemLoads = _item(bridge, nameof(Loads_Requested), delegate { _raise(Loads_Requested); });
+            itemCombs = _item(bridge, nameof(Combs_Requested), delegate { _raise(Combs_Requested); });
             eulerResultItems.Add(_item(bridge, nameof(Loads_ELR_Requested), delegate { _raise(Loads_ELR_Requested); }));
             eulerResultItems.Add(_item(bridge, nameof(Combs_ELR_Requested), delegate { _raise(Combs_ELR_Requested); }));
             _item(bridge, nameof(GenerateAutoLoads_Requested), delegate { _raise(GenerateAutoLoads_Requested); });
@@ -95,8 +99,8 @@ namespace ApplicationGUI.WorkSpace
 
             menuChecks = _menu("Checks");
             _item(menuChecks, nameof(PerformChecks_Requested), delegate { _raise(PerformChecks_Requested); });
-            _item(menuChecks, nameof(PrepareChecksResults_Requested), delegate { _raise(PrepareChecksResults_Requested); });
-            _item(menuChecks, nameof(CheckResults_Requested), delegate { _raise(CheckResults_Requested); });
+            itemPrepareChecks = _item(menuChecks, nameof(PrepareChecksResults_Requested), delegate { _raise(PrepareChecksResults_Requested); });
+            itemCheckResults = _item(menuChecks, nameof(CheckResults_Requested), delegate { _raise(CheckResults_Requested); });
             eulerResultItems.Add(_item(menuChecks, nameof(CheckResults_ELR_Requested), delegate { _raise(CheckResults_ELR_Requested); }));
             _item(menuChecks, nameof(SwayCheck_Requested), delegate { _raise(SwayCheck_Requested); });
             _item(menuChecks, nameof(Design_Requested), delegate { _raise(Design_Requested); });
@@ -128,7 +132,7 @@ namespace ApplicationGUI.WorkSpace
             progress.Visible = false;
             progress.Step = 1;
             labelLang.Visible = false;
-            status.Items.AddRange(new ToolStripItem[] { labelVersion, labelUnits, labelJob, labelLang, progress });
+            status.Items.AddRange(new ToolStripItem[] { labelVersion, labelUnits, labelJob, labelStatus, labelLang, progress });
 
             SplitContainer split = new SplitContainer();
             split.Dock = DockStyle.Fill;
@@ -282,7 +286,8 @@ namespace ApplicationGUI.WorkSpace
             form.Show();
         }
 
-        /// <summary>A model view fills a tab of its own; the newest is selected.</summary>
+        /// <summary>A model view fills a tab of its own; the newest is selected and shows the whole
+        /// model its presenter drew into it as it loaded.</summary>
         public void AddView(IMainVco view)
         {
             Form form = (Form)view;
@@ -295,6 +300,7 @@ namespace ApplicationGUI.WorkSpace
             tabsViews.TabPages.Add(page);
             tabsViews.SelectedTab = page;
             form.Show();
+            view.WorkPlane.ZoomFit();
         }
 
         public void ClearMsgs()
@@ -302,7 +308,8 @@ namespace ApplicationGUI.WorkSpace
             _ui(delegate { messages.Items.Clear(); });
         }
 
-        /// <summary>Start-up is over: the splash may close, and a document named on the command line opens.</summary>
+        /// <summary>Start-up is over: the splash may close, and a document named on the command line
+        /// opens once it has closed (its own thread is then over).</summary>
         public void FinishedInitializations()
         {
             SplashFacade.MainLoaded();
@@ -310,7 +317,11 @@ namespace ApplicationGUI.WorkSpace
             {
                 string file = m_pending_doc;
                 m_pending_doc = null;
-                _openFile(file);
+                SplashScreen.SplashScreen splash = SplashScreen.SplashScreen.SplashForm;
+                if (splash == null || splash.IsDisposed)
+                    _openFile(file);
+                else
+                    splash.FormClosed += delegate { BeginInvoke((MethodInvoker)delegate { _openFile(file); }); };
             }
         }
 
@@ -391,41 +402,71 @@ namespace ApplicationGUI.WorkSpace
             }
         }
 
-        public AppTypes.BridgeType Bridge_Type { set { _ui(delegate { labelJob.Text = value.ToString(); }); } }
+        /// <summary>Loads and combinations are there to show once the document holds a bridge.</summary>
+        public AppTypes.BridgeType Bridge_Type
+        {
+            set
+            {
+                _ui(delegate
+                {
+                    labelJob.Text = value.ToString();
+                    itemLoads.Enabled = itemCombs.Enabled = value != AppTypes.BridgeType.Empty;
+                });
+            }
+        }
         public bool CanClose { set { m_can_close = value; } }
         public bool SaveLayout { set { m_save_layout = value; } }
         public bool Use_Licence { set { m_use_licence = value; } }
         public string FileFilter { set { m_filter = value; } }
         public string TitleText { set { _ui(delegate { Text = value; }); } }
         public string UnitsDescription { set { _ui(delegate { labelUnits.Text = value; }); } }
-        public AppTypes.JobStatus ProgressStatus { set { _ui(delegate { labelJob.Text = value.ToString(); }); } }
+        /// <summary>A completed run brings results, check results and reports; any other status has none.</summary>
+        public AppTypes.JobStatus ProgressStatus
+        {
+            set
+            {
+                _ui(delegate
+                {
+                    labelStatus.Text = value.ToString();
+                    m_results = m_reports = value == AppTypes.JobStatus.RunCompleted;
+                    _enableMenus();
+                });
+            }
+        }
         public bool ProgressActive { set { _ui(delegate { progress.Visible = value; progress.Value = 0; }); } }
 
-        /// <summary>While a job runs only the break item stays usable.</summary>
+        /// <summary>While a job runs only the break item stays usable; afterwards each menu is as
+        /// the presenter and the supervisor last set it.</summary>
         public bool EnableEnvironment
         {
             set
             {
                 _ui(delegate
                 {
-                    for (int i = 0; i < menu.Items.Count - 1; i++)
-                        menu.Items[i].Enabled = value;
+                    m_environment = value;
+                    _enableMenus();
                     tabsViews.Enabled = value;
                     tabsLeft.Enabled = value;
                 });
             }
         }
 
+        private void _enableMenus()
+        {
+            for (int i = 0; i < menu.Items.Count - 1; i++)
+                menu.Items[i].Enabled = m_environment;
+            menuResults.Enabled = m_environment && m_results;
+            menuReports.Enabled = m_environment && m_reports;
+            itemPrepareChecks.Enabled = itemCheckResults.Enabled = m_results;
+        }
+
+        /// <summary>Errors, warnings and the end of a job refresh the board; every line is painted as it comes.</summary>
         public bool UpdateMessageBoard
         {
             set
             {
-                _ui(delegate
-                {
-                    if (value == m_board_updating) return;
-                    m_board_updating = value;
-                    if (value) messages.EndUpdate(); else messages.BeginUpdate();
-                });
+                if (value)
+                    _ui(delegate { messages.Refresh(); });
             }
         }
 
@@ -441,8 +482,8 @@ namespace ApplicationGUI.WorkSpace
             }
         }
 
-        public bool ResEnabled { set { _ui(delegate { menuResults.Enabled = value; menuChecks.Enabled = value; }); } }
-        public bool ReportsEnabled { set { _ui(delegate { menuReports.Enabled = value; }); } }
+        public bool ResEnabled { set { _ui(delegate { m_results = value; _enableMenus(); }); } }
+        public bool ReportsEnabled { set { _ui(delegate { m_reports = value; _enableMenus(); }); } }
         public bool EulerCalcEnabled { set { _ui(delegate { itemEulerRun.Enabled = value; itemEuler.Enabled = value; }); } }
         public bool HasEulerResults { set { _ui(delegate { foreach (ToolStripMenuItem item in eulerResultItems) item.Enabled = value; }); } }
         public bool DynDataEnabled { set { _ui(delegate { itemDynData.Enabled = value; }); } }
