@@ -2,33 +2,37 @@ using System;
 
 namespace PassiveView.Workplane
 {
+    /// <summary>
+    /// The model view's show/hide boxes (BVForm) and the structural list name an element kind in
+    /// the singular; the model view's presenter reads the plural: each such pair is one value.
+    /// </summary>
     public enum ELEMENT_TYPE
     {
-        ARCH,
         ARCHES,
         BEAMS,
         BRACE,
         BRACES,
-        BRACING,
         CBEAMS,
         COMPOSITE_CROSSBEAM,
-        COMPOSITE_SLAB,
         CROSSBEAM,
         CSLABS,
         DECKS,
-        DECK_SLAB,
         DIMENSIONS,
-        FOOT,
         FOOTS,
-        HANGER,
         HANGERS,
-        PRIMARY_BEAM,
-        SECONDARY_BEAM,
         SLAB,
-        SUPPORT,
         SUPPORTS,
-        TIE,
         TIES,
-        UNSPECIFIED
+        UNSPECIFIED,
+        ARCH = ARCHES,
+        BRACING = BRACES,
+        COMPOSITE_SLAB = CSLABS,
+        DECK_SLAB = DECKS,
+        FOOT = FOOTS,
+        HANGER = HANGERS,
+        PRIMARY_BEAM = BEAMS,
+        SECONDARY_BEAM = CBEAMS,
+        SUPPORT = SUPPORTS,
+        TIE = TIES
     }
 }
