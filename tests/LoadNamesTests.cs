@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using AnalysisManagement;
+using AnalysisManagementKernel;
+using ApplicationGUI.Factories;
+using BowStringApp;
+using BowStringApp.Composition;
+using BowStringApp.Struct;
+using BowStringApp.Struct.Loadings;
+using BowstringStaticAnalysis.Static_Analysis;
+using CalveVia;
+using PelraNex;
+using PresentationLayer.Presenter;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 002/021/035/005: the loads and combinations LoadFactory makes for a road bridge and a
+    // footbridge of the wizard's defaults, the load types the Loads view shows, and the results
+    // providers over a run, all of which rest on the names and types of the cases and combinations.
+    public class LoadNamesTests : IDisposable
+    {
+        class Recorder<T> : RealProxy
+        {
+            public Recorder() : base(typeof(T)) { }
+            public T Object { get { return (T)GetTransparentProxy(); } }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type rt = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object r = rt.IsValueType && rt != typeof(void) ? Activator.CreateInstance(rt) : null;
+                return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "names_" + Guid.NewGuid().ToString("N"));
+        private readonly BowStringApplication app;
+
+        public LoadNamesTests()
+        {
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            VELVORIX_UNITS.U_ReadUnitsFile(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+
+        private Construction Con { get { return (Construction)app.Document.Construction; } }
+
+        private AM_RoadBridge RoadBridge()
+        {
+            var bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, bridge));
+            BuildingApp.Structure.AM.LoadFactory.Generate(app);
+            return bridge;
+        }
+
+        // J08: CombinFac hands each case to 021 under the T_LOAD_TYPE of the same value, so self
+        // weight and finishes are the permanent loads of every ULS combination (factor 1.35) and
+        // the traffic a variable load added to them, for a road bridge and a footbridge alike.
+        [Fact]
+        public void CombinationsHoldSelfWeightAndFinishesAsPermanentLoadsAndTrafficAsVariable()
+        {
+            var road = RoadBridge();
+            var app2 = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app2.NewDocument();
+            var foot = BowStringShell.BowStringFactory.Create_A_Foot_Bridge(app2);
+            Assert.True(CompositionFactory.Synchronize(app2, foot));
+            BuildingApp.Structure.AM.LoadFactory.Generate(app2);
+
+            foreach (var pair in new[] { Tuple.Create((AM_Bridge)road, "NAME_LM11"), Tuple.Create((AM_Bridge)foot, "NAME_TROT") })
+            {
+                AM_Bridge bridge = pair.Item1;
+                Assert.True(bridge.CombinationsSLS.NumberOfChildren > 0);
+                Assert.True(bridge.CombinationsULA.NumberOfChildren > 0);
+                var uls = bridge.CombinationsULS.GetChildren().Cast<BrCombination>().ToList();
+                Assert.NotEmpty(uls);
+                foreach (BrCombination comb in uls)
+                {
+                    Assert.Equal(1.35, comb.LoadEntries.Single(e => e.LoadName == "NAME_STEEL_SELF").Coeff);
+                    Assert.Equal(1.35, comb.LoadEntries.Single(e => e.LoadName == "NAME_SDL1").Coeff);
+                }
+                Assert.Equal(3, uls[0].LoadEntries.Count);
+                Assert.Contains(uls, c => c.LoadEntries.Any(e => e.LoadName == pair.Item2));
+            }
+        }
+
+        // J08: the Loads view names the type of every generated case; the generators' load types
+        // are the ones its name table holds.
+        [Fact]
+        public void LoadsViewShowsTheTypeOfEveryGeneratedCase()
+        {
+            var bridge = RoadBridge();
+            var loads = ViewFactory.GenerateBrLoadsView();
+            new BrLoadingCasesPresenter(bridge, loads, new Recorder<IRequestManager>().Object, Con.Mediator.ResourcesAccess);
+            var form = (Form)loads;
+            form.Show();
+            try
+            {
+                var grid = (DataGridView)form.Controls.Find("gridControl_cases", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem).Row).ToList();
+                Assert.Equal(bridge.LoadingCases.NumberOfChildren, rows.Count);
+                Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r["type"] as string), (string)r["name"]));
+                Assert.Equal("NAME_LOAD_TYPE_G", rows.Single(r => (string)r["name"] == "NAME_STEEL_SELF")["type"]);
+                Assert.Equal("NAME_LOAD_TYPE_LM11", rows.Single(r => (string)r["name"] == "NAME_LM11")["type"]);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // J18: the names of a run's cases, combinations and envelopes are unique, so the results
+        // providers (Results > Results, Results > Something, the design and toughness runs) build
+        // their name tables over them; each combination family is numbered by its own key.
+        [Fact]
+        public void ARunsNamesAreUniqueAndTheResultsProvidersReadThem()
+        {
+            RoadBridge();
+            DirectoriesManager.Instance.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+            DirectoriesManager.Instance.WorkingFileName = "job1.amb";
+            Resourcer res = Con.Mediator.ResourcesAccess;
+            Assert.True(CS_Exports.RunAnalysisFacade.ExportAndRunInstant((BowStringDocument)app.Document, res));
+
+            var names = File.ReadAllLines(DirectoriesManager.Instance.GetJobFilePath("NAM")).Select(n => Resourcer.GetRESXDecodedName(n, "")).ToList();
+            Assert.Equal(names.Count, names.Distinct().Count());
+
+            var provider = new AnalysisResultsProvider(new AnalysisManagementKernel.ResultsAdapter(res, FVI_TYP.NORMAL), false, "");
+            var uls = provider.GetLoadDescriptionList(RESLOAD_TYPE.CombinationULS);
+            Assert.Equal(Con.ActiveBridge.CombinationsULS.NumberOfChildren, uls.Count);
+            Assert.StartsWith("NAME_COMBIN_ULS 1#", uls[0]);
+            Assert.True(new DisplacedAnalysisModelFacade(res).Results_are_current);
+        }
+    }
+}
