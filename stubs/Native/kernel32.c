@@ -1,8 +1,9 @@
 /* Stand-in for the four Win32 kernel32 functions the program calls through DllImport:
  * GetPrivateProfileString and WritePrivateProfileString (019 CyteRen IniFile: real .ini files,
- * read and written in place) and LoadLibrary / FreeLibrary (002 Design: load a library from the
- * program's folder, release it by its base address). Built by gcc as libkernel32.so, the name
- * Mono looks for when the code imports "kernel32" or "kernel32.dll" (stubs/Stubs.targets). */
+ * read and written in place, at the Windows paths the callers give) and LoadLibrary / FreeLibrary
+ * (002 Design: load a library from the program's folder, release it by its base address). Built by
+ * gcc as libkernel32.so, the name Mono looks for when the code imports "kernel32" (stubs/Stubs.targets),
+ * and "kernel32.dll" through the dllmap in App.config. */
 #define _GNU_SOURCE
 #include <ctype.h>
 #include <dlfcn.h>
@@ -32,6 +33,16 @@ static int put(char *dst, int n, const char *src)
     return len;
 }
 
+/* The callers give Windows paths: a copy with '/' for each '\\'. */
+static const char *unix_path(const char *file, char *buf)
+{
+    char *c;
+    if (!file) return NULL;
+    snprintf(buf, LINE, "%s", file);
+    for (c = buf; *c; c++) if (*c == '\\') *c = '/';
+    return buf;
+}
+
 /* Appends name to a double-zero-terminated list; returns the new length. */
 static int list_add(char *dst, int n, int used, const char *name)
 {
@@ -46,9 +57,9 @@ static int list_add(char *dst, int n, int used, const char *name)
 
 int GetPrivateProfileString(const char *section, const char *key, const char *def, char *ret, int size, const char *file)
 {
-    char buf[LINE], cur[LINE] = "";
+    char buf[LINE], cur[LINE] = "", fn[LINE];
     int used = 0, insec = 0;
-    FILE *f = file ? fopen(file, "r") : NULL;
+    FILE *f = file ? fopen(unix_path(file, fn), "r") : NULL;
     if (ret && size > 0) ret[0] = 0; else return 0;
     if (size > 1) ret[1] = 0;
     while (f && fgets(buf, sizeof buf, f)) {
@@ -74,11 +85,12 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
 /* A null key removes the section, a null value removes the key; the file is created if missing. */
 long WritePrivateProfileString(const char *section, const char *key, const char *val, const char *file)
 {
-    char buf[LINE], cur[LINE] = "";
+    char buf[LINE], cur[LINE] = "", fn[LINE];
     char *out = NULL; size_t len = 0;
     int insec = 0, seen = 0, done = 0;
     FILE *f, *m;
     if (!section || !file) return 0;
+    file = unix_path(file, fn);
     m = open_memstream(&out, &len);
     f = fopen(file, "r");
     while (f && fgets(buf, sizeof buf, f)) {
