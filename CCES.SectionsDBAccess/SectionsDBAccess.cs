@@ -162,20 +162,23 @@ namespace CCES.SectionsDBAccess
         }
 
         /// <summary>
-        /// The yield strength of an AM steel by thickness band: band upper thickness (mm) to fy
-        /// (MPa), ordered by thickness; empty for an unknown steel.
+        /// The yield strength of an AM steel, or else of a welded-section steel grade (DataBase.xml),
+        /// by thickness band: band upper thickness (mm) to fy (MPa), ordered by thickness; empty for
+        /// an unknown steel.
         /// </summary>
         public Dictionary<double, double> Get_Material_Grades(string name)
         {
-            return Bands(name, "fy");
+            Dictionary<double, double> bands = Bands(name, "fy");
+            return bands.Count > 0 ? bands : PelraNex.Database_Access.DatabaseFacade.Instance.GetSteelGrades(name);
         }
 
         /// <summary>
-        /// The ultimate strength of an AM steel by thickness band, as Get_Material_Grades.
+        /// The ultimate strength of a steel by thickness band, as Get_Material_Grades.
         /// </summary>
         public Dictionary<double, double> Get_Material_Grades_Fu(string name)
         {
-            return Bands(name, "fu");
+            Dictionary<double, double> bands = Bands(name, "fu");
+            return bands.Count > 0 ? bands : PelraNex.Database_Access.DatabaseFacade.Instance.GetSteelGrades_Fu(name);
         }
 
         private Dictionary<double, double> Bands(string name, string value)

@@ -52,6 +52,16 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        /// <summary>The Click handlers run before the button's DialogResult reaches its form (Mono closes a modal form as soon as it is set).</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            DialogResult result = DialogResult;
+            DialogResult = DialogResult.None;
+            base.OnClick(e);
+            DialogResult = result;
+            Form form = FindForm();
+            if (result != DialogResult.None && form != null && !form.IsDisposed) form.DialogResult = result;
+        }
     }
 
     public class LabelControl : Label
@@ -326,8 +336,9 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (filling) return;
             base.OnSelectedIndexChanged(e);
-            if (filling || SelectedIndex < 0) return;
+            if (SelectedIndex < 0) return;
             editValue = SelectedItem;
             OnEditValueChanged();
         }

@@ -1181,7 +1181,7 @@ namespace ApplicationGUI.Tools
                 System.IO.Directory.SetCurrentDirectory(basicDir);
                 // The STYPE value passed in picks the image shown behind groupBox1; the file is
                 // opened each time the property is set.
-                this.groupBox1.BackgroundImage = Image.FromFile(this.GetSectionImagePath(value));
+                this.groupBox1.BackgroundImage = Image.FromFile(this.GetSectionImagePath(value).Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
 

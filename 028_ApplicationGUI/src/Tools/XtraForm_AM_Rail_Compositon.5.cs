@@ -131,7 +131,7 @@ namespace ApplicationGUI.Tools
         string curDir = DirectoriesManager.Instance.BasicDir; 
         System.IO.Directory.SetCurrentDirectory(curDir);        
         // Image.FromFile keeps the file open for as long as the image exists.
-        this.groupBox1.BackgroundImage = Image.FromFile(GetSectionImagePath(value));
+        this.groupBox1.BackgroundImage = Image.FromFile(GetSectionImagePath(value).Replace('\\', System.IO.Path.DirectorySeparatorChar));
       }
     }
     /// <summary>

@@ -49,7 +49,7 @@ namespace ApplicationGUI.Tools {
         // The section image path is relative, so the working directory is set first. An STYPE
         // without an image maps to an empty path, which Image.FromFile cannot load.
         System.IO.Directory.SetCurrentDirectory(dir.BasicDir);
-        groupBox1.BackgroundImage = Image.FromFile(GetSectionImagePath(value));
+        groupBox1.BackgroundImage = Image.FromFile(GetSectionImagePath(value).Replace('\\', System.IO.Path.DirectorySeparatorChar));
       }
     }
 

@@ -55,7 +55,7 @@ namespace ApplicationGUI.Tools
         {
             set
             {
-                string path = System.IO.Path.Combine(Application.StartupPath, value);
+                string path = System.IO.Path.Combine(Application.StartupPath, value.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 pictureEdit_info.Image = System.IO.File.Exists(path) ? System.Drawing.Image.FromFile(path) : null;
             }
         }

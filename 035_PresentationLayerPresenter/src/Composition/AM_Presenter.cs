@@ -359,27 +359,14 @@ namespace PresentationLayer.Presenter.Composition
 
         /// <summary>
         /// Reads the current view values into m_data_util first, so the preview shows unsaved edits
-        /// too. Geometrical view maps to bowstring; profile view maps to half-through; any other
-        /// value maps to through.
+        /// too. The preview is built for the bridge type of the data being edited.
         /// </summary>
         protected virtual void m_view_BuildingPreview_Requested(object sender, BuildingPreviewEventArgs e)
         {
             m_data_set = m_view.Data;
             _generateData(m_data_set, m_data_util);
 
-            BridgeType type;
-            if (e.Type == BuildingPreviewType.GeometricalView)
-            {
-                type = BridgeType.BT_BOWSTRING;
-            }
-            else if (e.Type == BuildingPreviewType.ProfileView)
-            {
-                type = BridgeType.BT_HALFTHROUGH;
-            }
-            else
-            {
-                type = BridgeType.BT_THROUGH;
-            }
+            BridgeType type = m_data_util is BPRail_Composition_Data ? BridgeType.Rail : m_data_util is BPRoad_Composition_Data ? BridgeType.Road : BridgeType.Foot;
             Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util as CommonComposition_Data);
             IBuildingPreviewModel tempVar = new BuildingPreviewModelFacade(modelLocal);
 
@@ -399,19 +386,7 @@ namespace PresentationLayer.Presenter.Composition
             m_data_set = m_view.Data;
             _generateData(m_data_set, m_data_util);
 
-            BridgeType type;
-            if (e.Type == BuildingPreviewType.GeometricalView)
-            {
-                type = BridgeType.BT_BOWSTRING;
-            }
-            else if (e.Type == BuildingPreviewType.ProfileView)
-            {
-                type = BridgeType.BT_HALFTHROUGH;
-            }
-            else
-            {
-                type = BridgeType.BT_THROUGH;
-            }
+            BridgeType type = m_data_util is BPRail_Composition_Data ? BridgeType.Rail : m_data_util is BPRoad_Composition_Data ? BridgeType.Road : BridgeType.Foot;
             Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util as CommonComposition_Data);
             IBuildingPreviewModel tempVar = new BuildingPreviewModelFacade(modelLocal);
 

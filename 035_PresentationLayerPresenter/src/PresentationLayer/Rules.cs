@@ -93,45 +93,77 @@ namespace PresentationLayer
             // through and yields an empty list rather than an exception.
             if (section is Struct.Section.ArchSectionType)
             {
-                available.Add(STYPE.L2ROLLED);
-                available.Add(STYPE.IWELDED);
-                available.Add(STYPE.WELDEDBOX);
                 available.Add(STYPE.IROLLED);
+                available.Add(STYPE.HROLLED);
+                available.Add(STYPE.HWELDED);
+                available.Add(STYPE.IROLLEDDOUBLE);
+                available.Add(STYPE.IWELDED);
+                available.Add(STYPE.HROLLEDDOUBLE);
             }
             else if (section is Struct.Section.TieSectionType)
             {
+                available.Add(STYPE.IROLLED);
+                available.Add(STYPE.HROLLED);
                 available.Add(STYPE.L2ROLLED);
-                available.Add(STYPE.CROLLED);
                 available.Add(STYPE.WELDEDBOX);
+                available.Add(STYPE.L2WELDED);
+                available.Add(STYPE.IWELDED);
             }
             else if (section is Struct.Section.BraceSectionType)
             {
-                available.Add(STYPE.L2ROLLED);
-                available.Add(STYPE.CROLLED);
+                available.Add(STYPE.IROLLED);
+                available.Add(STYPE.HROLLED);
                 available.Add(STYPE.WELDEDBOX);
+                available.Add(STYPE.TCONST);
+                available.Add(STYPE.TVARIA);
+                available.Add(STYPE.CROLLED);
+                available.Add(STYPE.CWELDED);
+                available.Add(STYPE.BARROLLED);
+                available.Add(STYPE.BARWELDED);
+                available.Add(STYPE.RROLLED);
+                available.Add(STYPE.RWELDED);
+                available.Add(STYPE.L2ROLLED);
+                available.Add(STYPE.L2WELDED);
+                available.Add(STYPE.IWELDED);
+                available.Add(STYPE.CROSS);
             }
             else if (section is Struct.Section.HangerSectionType)
             {
+                available.Add(STYPE.TCONST);
+                available.Add(STYPE.TVARIA);
+                available.Add(STYPE.IROLLEDBAR);
+                available.Add(STYPE.CROSS);
+                available.Add(STYPE.RODROLLED);
+                available.Add(STYPE.RODWELDED);
+                available.Add(STYPE.CROLLED);
+                available.Add(STYPE.CWELDED);
+                available.Add(STYPE.BARROLLED);
+                available.Add(STYPE.BARWELDED);
+                available.Add(STYPE.IWELDEDBAR);
+                available.Add(STYPE.RROLLED);
+                available.Add(STYPE.RWELDED);
+                available.Add(STYPE.IROLLED);
                 available.Add(STYPE.L2ROLLED);
             }
             else if (section is Struct.Section.CrossBeamSectionType ||
                 section is Struct.Section.CompositeCrossBeamSectionType)
             {
-                available.Add(STYPE.L2ROLLED);
-                // The kind argument is read only here: welded double channels are offered for a
-                // cross beam only when its kind is CBK_RAIL, and every other kind gets two angles
-                // alone.
+                available.Add(STYPE.IROLLED);
+                // The kind argument is read only here: welded I sections are offered for a
+                // cross beam only when its kind is CBK_RAIL, and every other kind gets rolled I
+                // sections alone.
                 if (kind == Struct.BP_CB_KIND.CBK_RAIL)
                 {
-                    available.Add(STYPE.WELDEDBOX);
+                    available.Add(STYPE.IWELDED);
                 }
             }
             else if (section is Struct.Section.EndCrossBeamSectionType ||
                 section is Struct.Section.CompositeEndCrossBeamSectionType)
             {
-                available.Add(STYPE.CROLLED);
-                available.Add(STYPE.L2ROLLED);
                 available.Add(STYPE.WELDEDBOX);
+                available.Add(STYPE.L2ROLLED);
+                available.Add(STYPE.IROLLED);
+                available.Add(STYPE.IWELDED);
             }
 
             return available;
