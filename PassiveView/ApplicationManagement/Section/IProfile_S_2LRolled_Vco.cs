@@ -5,7 +5,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_2LRolled_Vco : IModelVco
+    public interface IProfile_S_2LRolled_Vco : IModelVco, ISteelProfVco
     {
         double A { get; set; }
         string Catalog { get; set; }

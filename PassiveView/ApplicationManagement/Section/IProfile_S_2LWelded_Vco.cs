@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_2LWelded_Vco : IModelVco
+    public interface IProfile_S_2LWelded_Vco : IModelVco, ISteelProfVco
     {
         double A { get; set; }
         double B { get; set; }

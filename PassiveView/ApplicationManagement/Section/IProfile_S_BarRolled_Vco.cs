@@ -5,7 +5,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_BarRolled_Vco : IModelVco
+    public interface IProfile_S_BarRolled_Vco : IModelVco, ISteelProfVco
     {
         string Catalog { get; set; }
         string SName { get; set; }

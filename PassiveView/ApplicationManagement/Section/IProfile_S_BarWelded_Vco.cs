@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_BarWelded_Vco : IModelVco
+    public interface IProfile_S_BarWelded_Vco : IModelVco, ISteelProfVco
     {
         double L { get; set; }
         double T { get; set; }

@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_CWelded_Vco : IModelVco
+    public interface IProfile_S_CWelded_Vco : IModelVco, ISteelProfVco
     {
         double R1 { get; set; }
         double R2 { get; set; }

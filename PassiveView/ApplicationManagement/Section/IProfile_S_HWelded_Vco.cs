@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_HWelded_Vco : IModelVco
+    public interface IProfile_S_HWelded_Vco : IModelVco, ISteelProfVco
     {
         double Bl { get; set; }
         double Bu { get; set; }

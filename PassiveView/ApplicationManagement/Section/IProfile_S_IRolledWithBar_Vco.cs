@@ -5,7 +5,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IRolledWithBar_Vco : IModelVco
+    public interface IProfile_S_IRolledWithBar_Vco : IModelVco, ISteelProfVco
     {
         string Catalog { get; set; }
         double L { get; set; }

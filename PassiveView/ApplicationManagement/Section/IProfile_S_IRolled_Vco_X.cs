@@ -5,7 +5,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IRolled_Vco_X : IModelVco
+    public interface IProfile_S_IRolled_Vco_X : IModelVco, ISteelProfVco
     {
         string Catalog { get; set; }
         bool IsH { get; set; }

@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_IWeldedWithBar_Vco : IModelVco
+    public interface IProfile_S_IWeldedWithBar_Vco : IModelVco, ISteelProfVco
     {
         double B { get; set; }
         double H { get; set; }

@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_TVariaWelded_Vco : IModelVco
+    public interface IProfile_S_TVariaWelded_Vco : IModelVco, ISteelProfVco
     {
         double B1 { get; set; }
         double B2 { get; set; }

@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_WeldedBox_Vco : IModelVco
+    public interface IProfile_S_WeldedBox_Vco : IModelVco, ISteelProfVco
     {
         double Bf1 { get; set; }
         double Bf2 { get; set; }

@@ -3,7 +3,7 @@ using PassiveView;
 
 namespace PassiveView.ApplicationManagement.Section
 {
-    public interface IProfile_S_WeldedTable_Vco : IModelVco
+    public interface IProfile_S_WeldedTable_Vco : IModelVco, ISteelProfVco
     {
         double L1 { get; set; }
         double L2 { get; set; }

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using ApplicationGUI.Factories;
+using BowStringApp;
+using BowStringApp.Composition;
+using BowStringApp.Struct;
+using BowStringApp.Struct.Section;
+using CalveVia;
+using PelraNex;
+using PresentationLayer.Presenter;
+using PresentationLayer.Presenter.Composition;
+using SupervisingController.WorkSpace;
+using Xunit;
+using BridgeType = TP_Common.Enums.AppTypes.BridgeType;
+
+namespace BowstringPRO.Tests
+{
+    // The bridge wizards (028 forms with their 035 presenters), their sub-dialogs and the section
+    // manager, opened as the wizard opens them, over a footbridge of the wizard's defaults.
+    public class WizardTests
+    {
+        // The operator the wizard calls back: each call is recorded; the preview's geometry is
+        // built as the supervisor builds it, and its dialog is the program's own.
+        class Operator : RealProxy
+        {
+            public readonly List<object[]> Calls = new List<object[]>();
+            readonly BowStringApplication app;
+            public Operator(BowStringApplication a) : base(typeof(IOperator)) { app = a; }
+            public IOperator Object { get { return (IOperator)GetTransparentProxy(); } }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Calls.Add(new object[] { call.MethodName }.Concat(call.Args).ToArray());
+                object r = null;
+                if (call.MethodName == "RequestBuildingGeometry")
+                    r = CompositionFactory.SynchronizeDummyGeometry(app, (BridgeType)call.Args[0], (CommonComposition_Data)call.Args[1]);
+                else if (call.MethodName == "Request_BuildingPreview_DataVco")
+                    r = ViewFactory.Genarate_BuildingPreview_DataVco();
+                return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private readonly BowStringApplication app;
+        private readonly AM_FootBridge bridge;
+
+        public WizardTests()
+        {
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            VELVORIX_UNITS.U_ReadUnitsFile(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            bridge = BowStringShell.BowStringFactory.Create_A_Foot_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, bridge));
+        }
+
+        private Construction Con { get { return (Construction)app.Document.Construction; } }
+        private Resourcer Res { get { return Con.Mediator.ResourcesAccess; } }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // Runs act once the modal dialog opened next is shown, as a user would act on it.
+        static void OnNextDialog(Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        // J04: an edited hanger count in the footbridge wizard is applied (the lists the edit
+        // rebuilds raise no change while refilled, so it does not recurse) and the wizard's data
+        // follows it; the building preview is asked for the bridge being edited, a footbridge.
+        [Fact]
+        public void FootWizardTakesAnEditedHangerCountAndPreviewsAFootbridge()
+        {
+            var op = new Operator(app);
+            var view = ViewFactory.GenerateAMFootDataView();
+            new AMFoot_Presenter(bridge.CompositionData, view, Res, op.Object);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                var nh = Find<NumericUpDown>(form, "spinEdit_hanger_nh");
+                nh.Value += 2;
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nh, new object[] { EventArgs.Empty });
+                Assert.Equal((int)nh.Value, view.Data.tblHanger.First().nh);
+
+                OnNextDialog(d => d.Close());
+                Find<Button>(form, "simpleButton8").PerformClick();
+                object[] geometry = op.Calls.Single(c => (string)c[0] == "RequestBuildingGeometry");
+                Assert.Equal(BridgeType.Foot, geometry[1]);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // J04: a value edited in a wizard's sub-dialog (the partial safety factors) reaches the
+        // bridge's data when the dialog is closed with OK.
+        [Fact]
+        public void SafetyFactorEditedInItsDialogIsKeptOnOk()
+        {
+            var comp = bridge.CompositionData;
+            double gm0 = comp.General_data.Gamma_m0 + 0.05;
+            var view = ViewFactory.GenarateAM_PSF_DataVco();
+            new AM_PSF_Presenter(comp.General_data, comp, view, Res);
+            OnNextDialog(d =>
+            {
+                Find<NumericUpDown>(d, "calcEditgm0").Value = (decimal)gm0;
+                Find<Button>(d, "simpleButton_ok").PerformClick();
+            });
+            view.ShowDlg();
+            Assert.Equal(gm0, comp.General_data.Gamma_m0, 9);
+        }
+
+        // J04: the section picture behind the wizard's section properties (a path written with
+        // backslashes) loads.
+        [Fact]
+        public void SectionPictureOfTheWizardLoads()
+        {
+            using (var wizard = new ApplicationGUI.Tools.XtraForm_AM_Foot_Compositon())
+            {
+                wizard.ProfDisp = STYPE.IWELDED;
+                Assert.NotNull(Find<Control>(wizard, "groupBox1").BackgroundImage);
+            }
+        }
+
+        // J06: the section properties of a welded I (show-only manager): the characteristics
+        // grid holds the section's computed values, and the editor lies beside the drawing.
+        [Fact]
+        public void WeldedSectionPropertiesShowItsCharacteristicsBesideTheDrawing()
+        {
+            var section = new ArchSectionType("dummy", false, new SteelProfileIWelded("w"), null);
+            var view = ViewFactory.GenerateSection_SteelBeam();
+            new SteelBeamSectionPresenter((PassiveView.ApplicationManagement.Section.ISteelBeamSectionVco)view, section, Res, true, "S355", BP_CB_KIND.Steel);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                var grid = Find<DataGridView>(form, "gridControlSDB");
+                Assert.True(grid.Visible);
+                var rows = grid.Rows.Cast<DataGridViewRow>().ToDictionary(r => Convert.ToString(r.Cells["name"].Value), r => Convert.ToString(r.Cells["attribute"].Value));
+                Assert.True(double.Parse(rows["Iz (cm4)"]) > 0);
+
+                Control editor = grid.Parent, drawing = Find<Control>(form, "myMVP");
+                var e = form.RectangleToClient(editor.RectangleToScreen(editor.ClientRectangle));
+                var d = form.RectangleToClient(drawing.RectangleToScreen(drawing.ClientRectangle));
+                Assert.False(e.IntersectsWith(d));
+                Assert.True(form.ClientRectangle.Contains(Rectangle(grid, form)));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        static System.Drawing.Rectangle Rectangle(Control c, Form form)
+        {
+            return form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
+        }
+
+        // J07: a welded section's steel grade (the grades the wizard offers) gives its yield
+        // strength by thickness, not the fallback 1.
+        [Fact]
+        public void WeldedSteelGradeGivesItsYieldStrength()
+        {
+            var visitor = new SteelChars.SteelProfilesCharsVisitor_X(Res, "S355", new CCES.SectionsDBAccess.SectionsDBAccess(DirectoriesManager.Instance.DirSectionProfiles, DirectoriesManager.Instance.DirAMDB), false, false);
+            double fy = 0, fu = 0, t = 0;
+            visitor.GetFyThick(new SteelProfileIWelded("w"), "S355", ref t, ref fy);
+            visitor.GetFu("S355", 20, ref fu);
+            Assert.True(t <= 16);
+            Assert.Equal(new[] { 355.0, 470.0 }, new[] { fy, fu });
+        }
+
+        // J06: the hanger's section picker offers rods, rolled from the catalogue or welded; a
+        // rolled rod picked there becomes the hanger's section.
+        [Fact]
+        public void HangerPickerOffersRodsFromTheCatalogue()
+        {
+            var section = new HangerSectionType("dummy", false, bridge.CompositionData.Section_data.Hanger_section, null);
+            var view = ViewFactory.GenerateSection_SteelBeam();
+            new SteelBeamSectionPresenter((PassiveView.ApplicationManagement.Section.ISteelBeamSectionVco)view, section, Res, false, "S355", BP_CB_KIND.Steel);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                var type = Find<ComboBox>(form, "comboBoxEditType");
+                Assert.Contains(Res.GetResourceString("IDS_RodWelded"), type.Items.Cast<string>());
+                type.SelectedItem = Res.GetResourceString("IDS_RodRolled");
+                Assert.Equal("RD21.3", Assert.IsType<SteelProfileRod>(section.ProfileStart).Name);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
