@@ -42,6 +42,8 @@ namespace BowstringPRO.Tests
                     r = CompositionFactory.SynchronizeDummyGeometry(app, (BridgeType)call.Args[0], (CommonComposition_Data)call.Args[1]);
                 else if (call.MethodName == "Request_BuildingPreview_DataVco")
                     r = ViewFactory.Genarate_BuildingPreview_DataVco();
+                else if (call.MethodName == "Request_HangerPrestress_DataVco")
+                    r = ViewFactory.Genarate_HangerPrestress_DataVco();
                 return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
             }
         }
@@ -65,6 +67,11 @@ namespace BowstringPRO.Tests
         static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static void Leave(Control edit)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
         }
 
         // Runs act once the modal dialog opened next is shown, as a user would act on it.
@@ -96,7 +103,7 @@ namespace BowstringPRO.Tests
             {
                 var nh = Find<NumericUpDown>(form, "spinEdit_hanger_nh");
                 nh.Value += 2;
-                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nh, new object[] { EventArgs.Empty });
+                Leave(nh);
                 Assert.Equal((int)nh.Value, view.Data.tblHanger.First().nh);
 
                 OnNextDialog(d => d.Close());
@@ -121,7 +128,10 @@ namespace BowstringPRO.Tests
             new AM_PSF_Presenter(comp.General_data, comp, view, Res);
             OnNextDialog(d =>
             {
-                Find<NumericUpDown>(d, "calcEditgm0").Value = (decimal)gm0;
+                // Typed in, then OK clicked: the edit is left before the button is clicked.
+                var edit = Find<NumericUpDown>(d, "calcEditgm0");
+                edit.Controls.OfType<TextBox>().Single().Text = gm0.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                Leave(edit);
                 Find<Button>(d, "simpleButton_ok").PerformClick();
             });
             view.ShowDlg();
@@ -203,6 +213,65 @@ namespace BowstringPRO.Tests
                 Assert.Contains(Res.GetResourceString("IDS_RodWelded"), type.Items.Cast<string>());
                 type.SelectedItem = Res.GetResourceString("IDS_RodRolled");
                 Assert.Equal("RD21.3", Assert.IsType<SteelProfileRod>(section.ProfileStart).Name);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // J04: for rod hangers the wizard's hanger prestress opens, with one value per hanger of
+        // the bridge the wizard builds.
+        [Fact]
+        public void HangerPrestressOpensForRodHangersWithAValuePerHanger()
+        {
+            bridge.CompositionData.Section_data.Hanger_section = SteelProfileAdapter.Instance.GetProfile("RD21.3", "ROD");
+            var op = new Operator(app);
+            var view = ViewFactory.GenerateAMFootDataView();
+            new AMFoot_Presenter(bridge.CompositionData, view, Res, op.Object);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                var prestress = Find<Button>(form, "simpleButton_hangerPrestress");
+                Assert.True(prestress.Enabled);
+                Control page = prestress;
+                while (!(page is TabPage)) page = page.Parent;
+                ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                int fields = -1;
+                OnNextDialog(d =>
+                {
+                    fields = Find<Control>(d, "xtraScrollableControl1").Controls.Cast<Control>().SelectMany(l => l.Controls.OfType<NumericUpDown>()).Count();
+                    d.Close();
+                });
+                prestress.PerformClick();
+                var geometry = (Construction)CompositionFactory.SynchronizeDummyGeometry(app, BridgeType.Foot, bridge.CompositionData);
+                Assert.Equal(geometry.ActiveBridge.Hangers.NumberOfChildren, fields);
+                Assert.True(fields > 0);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // J06: a rolled profile picked from another catalogue in the section manager: the
+        // catalogue list shows the section's catalogue, and the pick becomes the section.
+        [Fact]
+        public void RolledProfilePickedFromAnotherCatalogueBecomesTheSection()
+        {
+            var section = new ArchSectionType("dummy", false, SteelProfileAdapter.Instance.GetProfile("IPE300", "IPE"), null);
+            var view = ViewFactory.GenerateSection_SteelBeam();
+            new SteelBeamSectionPresenter((PassiveView.ApplicationManagement.Section.ISteelBeamSectionVco)view, section, Res, false, "S355", BP_CB_KIND.Steel);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                var catalog = Find<ComboBox>(form, "comboBoxCatalog");
+                Assert.Equal("IPE", catalog.Text);
+                catalog.SelectedItem = "HEA";
+                var profile = Assert.IsType<SteelProfileIRolled>(section.ProfileStart);
+                Assert.Equal(new object[] { "HEA", "HEA300", 290.0 }, new object[] { profile.Catalog, profile.Name, profile.H });
             }
             finally
             {

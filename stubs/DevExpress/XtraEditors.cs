@@ -90,8 +90,10 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
@@ -271,6 +273,12 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             properties.RaiseEditValueChanged(this);
         }
+        /// <summary>A value typed in is taken when the editor is left (Mono's NumericUpDown keeps it as text until its Value is read).</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            ValidateEditText();
+            base.OnLeave(e);
+        }
     }
 
     public class SpinEdit : BaseSpinEdit
@@ -319,6 +327,16 @@ namespace DevExpress.XtraEditors
                 if (index >= 0 || DropDownStyle == ComboBoxStyle.DropDownList) SelectedIndex = index;
                 else Text = Convert.ToString(value);
                 OnEditValueChanged();
+            }
+        }
+        /// <summary>A text set by code that no item holds yet is kept as the edit value, shown once the list holds it.</summary>
+        public new string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (DropDownStyle == ComboBoxStyle.DropDownList && FindStringExact(value) < 0) editValue = value;
+                else base.Text = value;
             }
         }
         protected virtual void OnPropertiesChanged()

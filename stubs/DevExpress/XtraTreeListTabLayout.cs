@@ -203,7 +203,7 @@ namespace DevExpress.XtraLayout
         void ISupportInitialize.EndInit() { }
     }
 
-    /// <summary>Lays its root group's controls out in one column, each below the one before.</summary>
+    /// <summary>Holds its root group's controls and lays them out in one column, each below the one before.</summary>
     public class LayoutControl : Panel, ISupportInitialize
     {
         public LayoutControlGroup Root { get; set; } = new LayoutControlGroup();
@@ -214,6 +214,7 @@ namespace DevExpress.XtraLayout
             foreach (LayoutControlItem item in Root.Items)
             {
                 if (item.Control == null) continue;
+                if (item.Control.Parent != this) Controls.Add(item.Control);
                 item.Control.SetBounds(2, y, Math.Max(10, ClientSize.Width - 4), item.Control.Height);
                 y += item.Control.Height + 4;
             }
