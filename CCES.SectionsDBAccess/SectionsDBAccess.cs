@@ -162,14 +162,14 @@ namespace CCES.SectionsDBAccess
         }
 
         /// <summary>
-        /// The yield strength of an AM steel, or else of a welded-section steel grade (DataBase.xml),
-        /// by thickness band: band upper thickness (mm) to fy (MPa), ordered by thickness; empty for
+        /// The yield strength of an AM steel, or else of the grade of a welded-section steel
+        /// ("S355 J4": S355 in DataBase.xml), by thickness band: band upper thickness (mm) to fy (MPa), ordered by thickness; empty for
         /// an unknown steel.
         /// </summary>
         public Dictionary<double, double> Get_Material_Grades(string name)
         {
             Dictionary<double, double> bands = Bands(name, "fy");
-            return bands.Count > 0 ? bands : PelraNex.Database_Access.DatabaseFacade.Instance.GetSteelGrades(name);
+            return bands.Count > 0 ? bands : PelraNex.Database_Access.DatabaseFacade.Instance.GetSteelGrades(name.Split(' ')[0]);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace CCES.SectionsDBAccess
         public Dictionary<double, double> Get_Material_Grades_Fu(string name)
         {
             Dictionary<double, double> bands = Bands(name, "fu");
-            return bands.Count > 0 ? bands : PelraNex.Database_Access.DatabaseFacade.Instance.GetSteelGrades_Fu(name);
+            return bands.Count > 0 ? bands : PelraNex.Database_Access.DatabaseFacade.Instance.GetSteelGrades_Fu(name.Split(' ')[0]);
         }
 
         private Dictionary<double, double> Bands(string name, string value)

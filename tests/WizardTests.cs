@@ -184,17 +184,23 @@ namespace BowstringPRO.Tests
             return form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
         }
 
-        // J07: a welded section's steel grade (the grades the wizard offers) gives its yield
-        // strength by thickness, not the fallback 1.
+        // J07: each steel the wizard offers for a welded section gives its yield and ultimate
+        // strengths by thickness, not the fallback 1.
         [Fact]
-        public void WeldedSteelGradeGivesItsYieldStrength()
+        public void EachWeldedSteelOfferedGivesItsStrengths()
         {
-            var visitor = new SteelChars.SteelProfilesCharsVisitor_X(Res, "S355", new CCES.SectionsDBAccess.SectionsDBAccess(DirectoriesManager.Instance.DirSectionProfiles, DirectoriesManager.Instance.DirAMDB), false, false);
-            double fy = 0, fu = 0, t = 0;
-            visitor.GetFyThick(new SteelProfileIWelded("w"), "S355", ref t, ref fy);
-            visitor.GetFu("S355", 20, ref fu);
-            Assert.True(t <= 16);
-            Assert.Equal(new[] { 355.0, 470.0 }, new[] { fy, fu });
+            var welded = new SteelProfileIWelded("w");
+            var visitor = new SteelChars.SteelProfilesCharsVisitor_X(Res, "", new CCES.SectionsDBAccess.SectionsDBAccess(DirectoriesManager.Instance.DirSectionProfiles, DirectoriesManager.Instance.DirAMDB), false, false);
+            var offered = BP_Section_Data.GetMatList(welded);
+            Assert.Contains("S355 J4", offered);
+            foreach (string steel in offered)
+            {
+                double fy = 0, fu = 0, t = 0;
+                visitor.GetFyThick(welded, steel, ref t, ref fy);
+                visitor.GetFu(steel, 20, ref fu);
+                Assert.Equal(steel.Substring(1, 3), fy.ToString());
+                Assert.True(fu > fy, steel);
+            }
         }
 
         // J06: the hanger's section picker offers rods, rolled from the catalogue or welded; a
