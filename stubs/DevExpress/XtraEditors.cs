@@ -52,6 +52,16 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        /// <summary>The Click handlers run before the button's DialogResult reaches its form (Mono closes a modal form as soon as it is set).</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            DialogResult result = DialogResult;
+            DialogResult = DialogResult.None;
+            base.OnClick(e);
+            DialogResult = result;
+            Form form = FindForm();
+            if (result != DialogResult.None && form != null && !form.IsDisposed) form.DialogResult = result;
+        }
     }
 
     public class LabelControl : Label
@@ -80,8 +90,10 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
@@ -261,6 +273,12 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             properties.RaiseEditValueChanged(this);
         }
+        /// <summary>A value typed in is taken when the editor is left (Mono's NumericUpDown keeps it as text until its Value is read).</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            ValidateEditText();
+            base.OnLeave(e);
+        }
     }
 
     public class SpinEdit : BaseSpinEdit
@@ -311,6 +329,16 @@ namespace DevExpress.XtraEditors
                 OnEditValueChanged();
             }
         }
+        /// <summary>A text set by code that no item holds yet is kept as the edit value, shown once the list holds it.</summary>
+        public new string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (DropDownStyle == ComboBoxStyle.DropDownList && FindStringExact(value) < 0) editValue = value;
+                else base.Text = value;
+            }
+        }
         protected virtual void OnPropertiesChanged()
         {
             filling = true;
@@ -326,8 +354,9 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (filling) return;
             base.OnSelectedIndexChanged(e);
-            if (filling || SelectedIndex < 0) return;
+            if (SelectedIndex < 0) return;
             editValue = SelectedItem;
             OnEditValueChanged();
         }
