@@ -127,7 +127,7 @@ namespace CS_Exports.DRun
                 Source_Files.X_main X = RunAnalysisFacade.PrepareAnasisExport(m_Rm, null);
                 
                 Structures.VIGN_REC vign_rec = T3.ReadVign();
-                X.ExportForAnasis(vign_rec, false, null);
+                X.ExportForAnasis(vign_rec, false, null, true);
                 
 
                 AM_RailBridge railbridge = (doc.Construction as BowStringApp.Construction).ActiveBridge as AM_RailBridge;
@@ -408,7 +408,7 @@ namespace CS_Exports.DRun
             X_main X = RunAnalysisFacade.PrepareAnasisExport(m_Rm, null);
 
             Structures.VIGN_REC vign_rec = T3.ReadVign();
-            X.ExportForAnasis(vign_rec, false, null);
+            X.ExportForAnasis(vign_rec, false, null, true);
 
             int modcount = 0;
             bool result = RunAnalysisFacade.RunSpectral(X, vign_rec, m_Rm, ref modcount, outputMods: true, inirmodecount: nmodesCount);
