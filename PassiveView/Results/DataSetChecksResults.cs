@@ -139,20 +139,20 @@ namespace PassiveView.Results
 
             private void InitClass()
             {
+                this.columnSection = new DataColumn("Section", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnSection);
+                this.columnElement = new DataColumn("Element", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnElement);
+                this.columnLoad = new DataColumn("Load", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnLoad);
                 this.columnClass = new DataColumn("Class", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnClass);
                 this.columnCriterion = new DataColumn("Criterion", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnCriterion);
-                this.columnElement = new DataColumn("Element", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnElement);
-                this.columnid = new DataColumn("id", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnid);
-                this.columnLoad = new DataColumn("Load", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnLoad);
                 this.columnpass = new DataColumn("pass", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnpass);
-                this.columnSection = new DataColumn("Section", typeof(string), null, MappingType.Element);
-                base.Columns.Add(this.columnSection);
+                this.columnid = new DataColumn("id", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnid);
                 this.columnCheck = new DataColumn("Check", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCheck);
             }
