@@ -254,8 +254,8 @@ namespace AnalysisManagement
                 {
                     switch (type)
                     {
-                        // Each block of 12 is regrouped starting at its "Max Fx" entry, the first name
-                        // of a group as the export writes it.
+                        // Combinations (convoy extremes in LOADCOMB_TYPE order, moments first) are regrouped
+                        // from their "Max Mx" entry, cases and envelopes (forces first) from "Max Fx".
                         case RESLOAD_TYPE.Combination:
                         case RESLOAD_TYPE.CombinationSLS_CHAR:
                         case RESLOAD_TYPE.CombinationSLS_FAT:
@@ -336,7 +336,7 @@ namespace AnalysisManagement
             {
                 // The single & still evaluates both operands. Contains has no side effects, so the
                 // result equals that of &&.
-                if ( (list[i].Contains("Max Fx") & normal) || (list[i].Contains("Max Fx") && !normal) )
+                if ( (list[i].Contains("Max Mx") & normal) || (list[i].Contains("Max Fx") && !normal) )
                 {
                     tmp.Add(list[i]);    //max fx / max fz
                     tmp.Add(list[i + 1]);//max fx / max fz
