@@ -1334,7 +1334,12 @@ namespace MVP_Ogl
 
         public void DoInvalidate()
         {
-            this.Invalidate();
+            // A run thread's selection reaches here too; it is handed to the control's thread,
+            // as Redraw does.
+            if (this.InvokeRequired)
+                this.BeginInvoke(new MethodInvoker(this.Invalidate));
+            else
+                this.Invalidate();
         }
 
         #endregion
