@@ -442,7 +442,7 @@ namespace BowStringShell.RunAnalysis
                 PHG = (float)(1 - spcr.Per / 100);
             }
 
-            ResultsAdapter ra = new ResultsAdapter(m_Rm, isEuler ? FVI_TYP.EULER : FVI_TYP.NORMAL);
+            ResultsAdapter ra = new ResultsAdapter(m_Rm, isEuler ? FVI_TYP.NORMAL_EULER : FVI_TYP.NORMAL);
             ResultsReader rr = ra.ResReader;
             AnalysisResultsProvider arp = new AnalysisResultsProvider(ra, true, "");
 
