@@ -16,6 +16,8 @@
 //   TOP2FS    FVI: three modes over the TOP's nodes (mode k: eigenvalue and frequency k, mass 1/3 of
 //   EULER     the total in each direction, every node moved by 1 along axis k); EULER writes FVIEU.
 //   TOPSPDEx  REM, which StaticAnalyzer patches in place, where there is none.
+//   TOP2TE    DMM: after a 312-byte header, two zero blocks (maximum, minimum) for each train passage
+//             run (three records a node, one a support, two a beam), as 015 RunDA_ExportFiles reads.
 //   top2cm    turns each combination request (CMI_<kind> as 015 RunCombinations writes it) into the
 //             CMI layout CMIReader reads and writes that kind's result file (FLS, CHR, FRQ, QPT, ULS,
 //             ULA), one zero block a combination; each envelope request RunEnvelops appends to ENV
@@ -49,6 +51,7 @@ static class Anasis
                     case "EULER": Modes(job, ".FVIEU"); break;
                     case "TOPSPDEX": if (!File.Exists(job + ".REM")) File.WriteAllBytes(job + ".REM", new byte[48]); break;
                     case "TOP2CM": Combinations(job); break;
+                    case "TOP2TE": DynamicEnvelopes(job); break;
                 }
             }
             File.WriteAllBytes("ANASIS.ERR", new byte[4]);
@@ -107,6 +110,17 @@ static class Anasis
             File.WriteAllBytes(job + ".R00", new byte[48]);
         if (!File.Exists(job + ".R20"))
             File.WriteAllBytes(job + ".R20", new byte[4 * (6 + bars + 2)]);
+    }
+
+    static void DynamicEnvelopes(string job)
+    {
+        Top top = ReadTop(job);
+        long block = (long)Rec * (3 * top.Nodes.Length + top.Supports.Length + 2 * top.Beams);
+        using (var fs = new FileStream(job + ".DMM", FileMode.Append))
+        {
+            if (fs.Length == 0) fs.SetLength(312);
+            fs.SetLength(fs.Length + 2 * block);
+        }
     }
 
     static void Touch(string job, params string[] exts)
