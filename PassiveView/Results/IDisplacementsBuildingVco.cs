@@ -5,7 +5,7 @@ using PassiveView;
 
 namespace PassiveView.Results
 {
-    public interface IDisplacementsBuildingVco
+    public interface IDisplacementsBuildingVco : IModelVco
     {
         void _BeginThread();
         void _EndThread();
