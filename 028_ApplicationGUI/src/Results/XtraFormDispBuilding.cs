@@ -71,9 +71,14 @@ namespace ApplicationGUI.Results
 		{
 			// The dialog belongs to the other thread, so it must be closed through its own Invoke
 			// rather than directly from here. If the thread has not created it yet, the field is
-			// still null and no close is sent.
+			// still null and no close is sent. Once closed, its thread is let end its ShowDialog
+			// before the abort, as an abort inside it leaves Mono's modal window stack to the dead
+			// dialog and this form takes no more input.
 			if (_XtraFormDeserializationInfo != null)
+			{
 				_XtraFormDeserializationInfo.Invoke(new CloseFormDelegate(CloseFormDeserialize));
+				afuckin_thread.Join();
+			}
 			try
 			{
 				// Exceptions from aborting the thread are swallowed, so this method can be called

@@ -105,9 +105,14 @@ namespace ApplicationGUI.Results
         public void _EndThread()
         {
             // WinForms requires the window to be closed on the thread that created it. Invoke runs
-            // CloseFormDeserialize on that thread and waits for it to finish.
+            // CloseFormDeserialize on that thread and waits for it to finish. The thread is then let
+            // end its ShowDialog before the abort, as an abort inside it leaves Mono's modal window
+            // stack to the dead window and this form takes no more input.
             if (_XtraFormDeserializationInfo != null)
+            {
                 _XtraFormDeserializationInfo.Invoke(new CloseFormDelegate(this.CloseFormDeserialize));
+                afuckin_thread.Join();
+            }
             try
             {
                 // Closing the dialog normally lets InitOpenForm return, so the thread may already

@@ -337,7 +337,7 @@ namespace ApplicationGUI.WorkSpace
 
         public void SendMessage(PassiveView.Message message)
         {
-            _ui(delegate
+            BeginInvoke((MethodInvoker)delegate
             {
                 messages.Items.Add(message.type + ": " + message.message);
                 messages.TopIndex = messages.Items.Count - 1;
