@@ -335,13 +335,17 @@ namespace ApplicationGUI.WorkSpace
             });
         }
 
+        /// <summary>A line is posted to the window's own loop, also from its thread: scrolling the
+        /// board at once waits under Mono for an X event that a progress window's loop on its own
+        /// thread (the results views') takes, and hangs.</summary>
         public void SendMessage(PassiveView.Message message)
         {
-            BeginInvoke((MethodInvoker)delegate
+            MethodInvoker line = delegate
             {
                 messages.Items.Add(message.type + ": " + message.message);
                 messages.TopIndex = messages.Items.Count - 1;
-            });
+            };
+            if (IsHandleCreated) BeginInvoke(line); else line();
         }
 
         public void SetPendingDoc(string str)
