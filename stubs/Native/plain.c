@@ -8,14 +8,17 @@
  *                        stand-ins (stubs/Anasis); returns 1.
  *   Preproc.dll          PREPROC (nothing to do), POSTPROC (returns 1).
  *   ARCELOR.dll          ARCEXT, ARCEXT_ELR, ARCCON_MV: accepted, nothing exported.
- *   EC3.dll              EC3MAN: writes INT_RES.txt (empty) in the working directory, where
- *                        002 Design copies it from; EC3SLS: accepted.
+ *   EC3.dll              EC3MAN: checks nothing; each design section gets its first point and the
+ *                        first case of each list it was given as governing, all ratios 0, and
+ *                        INT_RES.txt (empty) is written in the working directory, where 002 Design
+ *                        copies it from; EC3SLS: accepted.
  *   MemberDesignEC3.dll  job, section, member and load calls succeed (MD_SUCCESS = 100, section
  *                        numbers from 1); DoMemberDesign designs nothing: it returns MD_SUCCESS with
  *                        one valid summary record a member, all checks 0, load case 1 (or the first
  *                        given), and writes the text report where 008/023 move it from:
  *                        <job folder>/MDEC3/Printout/<job>.TXT (<job>_el/_en/_fr.TXT for all
  *                        languages), the folder and job being CreateNewJob's fifth and first. */
+#include <stdarg.h>
 #include <stdio.h>
 #include <string.h>
 #include <sys/stat.h>
@@ -64,9 +67,30 @@ void ARCEXT(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char 
 void ARCEXT_ELR(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char *FILEN, int FILEN_len) { }
 void ARCCON_MV(float *LB) { }
 
-/* Only the first arguments are named; cdecl leaves the rest to the caller. */
-void EC3MAN(int *SECTIONPROGRESS)
+/* Only the first arguments are named; cdecl leaves the rest to the caller. EC3MAN's 108 arguments
+ * are all pointers (002 Design's declaration), taken in order: NDS is the 65th, NLC the 74th,
+ * NLCSLS the 78th, and from the 87th the outputs a section: KJMAXSD, JLMAXSD, ICLSSD, CRTSD,
+ * KJMAXMD, JLMAXMD, ICLSMD, CRTMD, KJMAXSC, JLMAXSC, ELSC, KJMAXRF, JLMAXRF, ASFRF, five CRT_*,
+ * KJMAXSLS, JLMAXSLS, CRTSLS. */
+void EC3MAN(int *SECTIONPROGRESS, ...)
 {
+    void *arg[108];
+    va_list ap;
+    int n, i, k, lc, lcsls;
+    arg[0] = SECTIONPROGRESS;
+    va_start(ap, SECTIONPROGRESS);
+    for (i = 1; i < 108; i++) arg[i] = va_arg(ap, void *);
+    va_end(ap);
+    n = *(int *)arg[64];
+    lc = *(int *)arg[73] > 0;
+    lcsls = *(int *)arg[77] > 0;
+    for (i = 0; i < n; i++)
+    {
+        int kj[] = { 86, 90, 94, 97 };
+        for (k = 0; k < 4; k++) { ((int *)arg[kj[k]])[i] = 1; ((int *)arg[kj[k] + 1])[i] = lc; }
+        ((int *)arg[105])[i] = 1; ((int *)arg[106])[i] = lcsls;
+    }
+    *SECTIONPROGRESS = n;
     touch(".", "INT_RES.txt", NULL);
 }
 void EC3SLS(int *NUMN) { }

@@ -533,12 +533,11 @@ namespace BowStringShell.RunAnalysis
                 JLC[i] = jlc_first + i + _makeExternalIdx(loadList[jlc_first - 1 + i]);
             }
 
-            List<BrCombination> comb75List = _getSLSCombins(bridge, COMB_TYPE.SLS_FREQ);
+            List<BrCombination> comb75List = _getSLSCombins(bridge, COMB_TYPE.SLS_FAT);
             int comb75Count = Enumerable.Count(comb75List);
 
-            // Frequent (F75) combinations are paired by position with the Vehicles description
-            // list. That list must therefore hold at least as many entries as there are F75
-            // combinations.
+            // Fatigue combinations (the FLS file the library reads) are paired by position with
+            // the fatigue combination descriptions (Vehicles), one of each a combination.
             int NLCTOT = comb75Count;
             int[] JLCTOT = new int[NLCTOT];
             int[] JLCTOT_ext = new int[NLCTOT];
@@ -1251,7 +1250,7 @@ namespace BowStringShell.RunAnalysis
             }
 
             // FILEN.txt in the library folder lists, in this order: the path length, the ULS/ULA
-            // job file, the frequent SLS file, and the check output file. Its line order is part
+            // job file, the fatigue SLS file, and the check output file. Its line order is part
             // of the native interface.
             string device = dllPath + "\\" + "FILEN.txt";
             using (FileStream devPath = File.Open(device, FileMode.Create))
@@ -1923,7 +1922,7 @@ namespace BowStringShell.RunAnalysis
             if (resType == ResLoadType.CombinationULS)
                 return RESLOAD_TYPE.CombinationULS;
             else if (resType == ResLoadType.Vehicles)
-                return RESLOAD_TYPE.Vehicles;
+                return RESLOAD_TYPE.CombinationSLS_FAT;
             else if (resType == ResLoadType.CombinationULA)
                 return RESLOAD_TYPE.CombinationULA;
             else if (resType == ResLoadType.User11)
