@@ -9,7 +9,9 @@
  *   Preproc.dll          PREPROC (nothing to do), POSTPROC (returns 1).
  *   ARCELOR.dll          ARCEXT, ARCEXT_ELR, ARCCON_MV: accepted, nothing exported.
  *   EC3.dll              EC3MAN: writes INT_RES.txt (empty) in the working directory, where
- *                        002 Design copies it from; EC3SLS: accepted.
+ *                        002 Design copies it from, and gives each of the NDS design sections the
+ *                        first load case given as its governing one (KJMAXSD, JLMAXSD = 1; its
+ *                        ratios stay 0); EC3SLS: accepted.
  *   MemberDesignEC3.dll  job, section, member and load calls succeed (MD_SUCCESS = 100, section
  *                        numbers from 1); DoMemberDesign designs nothing: it returns MD_SUCCESS with
  *                        one valid summary record a member, all checks 0, load case 1 (or the first
@@ -64,9 +66,13 @@ void ARCEXT(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char 
 void ARCEXT_ELR(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char *FILEN, int FILEN_len) { }
 void ARCCON_MV(float *LB) { }
 
-/* Only the first arguments are named; cdecl leaves the rest to the caller. */
-void EC3MAN(int *SECTIONPROGRESS)
+/* Only the arguments up to JLMAXSD (88th of 002 Design's 108) are declared; cdecl leaves the rest
+ * to the caller. */
+#define SKIP7(n) void *n##1, void *n##2, void *n##3, void *n##4, void *n##5, void *n##6, void *n##7
+void EC3MAN(int *SECTIONPROGRESS, SKIP7(a), SKIP7(b), SKIP7(c), SKIP7(d), SKIP7(e), SKIP7(f), SKIP7(g),
+    SKIP7(h), SKIP7(i), int *NDS, SKIP7(j), SKIP7(k), SKIP7(l), int *KJMAXSD, int *JLMAXSD)
 {
+    for (int s = 0; s < *NDS; s++) KJMAXSD[s] = JLMAXSD[s] = 1;
     touch(".", "INT_RES.txt", NULL);
 }
 void EC3SLS(int *NUMN) { }

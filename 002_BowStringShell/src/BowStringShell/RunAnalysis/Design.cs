@@ -1920,7 +1920,9 @@ namespace BowStringShell.RunAnalysis
         /// </summary>
         private static RESLOAD_TYPE _type2type(ResLoadType resType)
         {
-            if (resType == ResLoadType.CombinationULS)
+            if (resType == ResLoadType.LoadingCase)
+                return RESLOAD_TYPE.LoadingCase;
+            else if (resType == ResLoadType.CombinationULS)
                 return RESLOAD_TYPE.CombinationULS;
             else if (resType == ResLoadType.Vehicles)
                 return RESLOAD_TYPE.Vehicles;

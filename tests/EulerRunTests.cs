@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ApplicationGUI.Factories;
+using BowStringApp;
+using BowStringApp.Composition;
+using BowstringStaticAnalysis.Static_Analysis;
+using CyteRen;
+using PassiveView.Results;
+using PassiveView.WorkSpace;
+using PelraNex;
+using PresentationLayer.Presenter.Workspace;
+using SupervisingController.WorkSpace;
+using Xunit;
+
+namespace BowstringPRO.Tests
+{
+    // 019 Run > Euler Run on a saved road bridge of the wizard's defaults, as the main window
+    // joins it (workspace view, presenter, supervisor), through the solver stand-ins.
+    public class EulerRunTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "euler_" + Guid.NewGuid().ToString("N"));
+        private readonly BuildingSupervisor sp;
+        private readonly Form form;
+
+        public EulerRunTests()
+        {
+            Directory.CreateDirectory(dir);
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, bridge));
+            BuildingApp.Structure.AM.LoadFactory.Generate(app);
+            string file = Path.Combine(dir, "job1.amb");
+            app.SaveDocumentToNewFile(file);
+
+            sp = new BuildingSupervisor();
+            IWorkSpace view = ViewFactory.GenerateWorkspaceView();
+            new WorkSpacePresenter(view, sp as IOperator, sp.ResourcesAccess);
+            form = (Form)view;
+            form.Show();
+            for (int i = 0; i < 200 && !form.Text.StartsWith("Bowstring PRO "); i++) { Application.DoEvents(); Thread.Sleep(10); }
+            sp.OpenDocument(file);
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+
+        // J17: the Euler run designs the Euler copy of the bridge on its own static results and
+        // runs the buckling analysis; the Euler results and its bridge are there for the menus.
+        [Fact]
+        public void EulerRunOfASavedRoadBridgeWritesTheModesOfItsEulerBridge()
+        {
+            sp._eulerRun(false);
+
+            Assert.NotNull(((Construction)sp.Document.Construction).EulerBridge);
+            // Read as the Euler menus read them, with the Euler folders raised.
+            DirectoriesManager.Instance.IsEuler = true;
+            try
+            {
+                var design = new DataSetChecksResults();
+                design.ReadXml(DirectoriesManager.Instance.SD_FName);
+                Assert.NotEmpty(design.tblDesignCheck.Rows);
+                Assert.Equal(3, new ResultsReader(sp.ResourcesAccess, FVI_TYP.EULER).GetEulerValues().Count);
+            }
+            finally
+            {
+                DirectoriesManager.Instance.IsEuler = false;
+            }
+        }
+    }
+}
