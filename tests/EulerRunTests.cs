@@ -53,13 +53,18 @@ namespace BowstringPRO.Tests
         }
 
         // J17: the Euler run designs the Euler copy of the bridge on its own static results and
-        // runs the buckling analysis; the Euler results and its bridge are there for the menus.
+        // runs the buckling analysis; run again (the saved bridge now holds the first run's Euler
+        // bridge), the new copy replaces the old one under its name and is the one exported. The
+        // Euler results and its bridge are there for the menus.
         [Fact]
         public void EulerRunOfASavedRoadBridgeWritesTheModesOfItsEulerBridge()
         {
             sp._eulerRun(false);
+            sp._eulerRun(false);
 
-            Assert.NotNull(((Construction)sp.Document.Construction).EulerBridge);
+            var con = (Construction)sp.Document.Construction;
+            Assert.Equal(2, con.ActiveBridgeCollection.Bridges.NumberOfChildren);
+            Assert.Equal("Bridge EULER", con.EulerBridge.Name);
             // Read as the Euler menus read them, with the Euler folders raised.
             DirectoriesManager.Instance.IsEuler = true;
             try

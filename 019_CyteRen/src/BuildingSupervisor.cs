@@ -1688,6 +1688,14 @@ namespace CyteRen
             // dialogs use the configured language.
             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(CalveVia.ConfigurationAdapter.Culture, true);
             cons = (this.theApp.Document as BowStringDocument).Construction as BowStringApp.Construction;
+            // With more than one bridge, the previous Euler bridge is removed before the copy is
+            // made, so that the copy can take its name and only the newest Euler copy stays next
+            // to the active bridge.
+            if (cons.ActiveBridgeCollection.Bridges.NumberOfChildren > 1)
+            {
+                cons.ActiveBridgeCollection.Bridges.Remove(cons.EulerBridge);
+            }
+
             // The copy is edited so that the user's bridge keeps its composition kind and hanger
             // lines.
             other = BowStringFactory.DeepCopy(cons);
@@ -1766,13 +1774,6 @@ namespace CyteRen
             }
 
             this._loadsgenEuler(other);
-
-            // With more than one bridge, the previous Euler bridge is removed first so only the
-            // newest Euler copy stays next to the active bridge.
-            if (cons.ActiveBridgeCollection.Bridges.NumberOfChildren > 1)
-            {
-                cons.ActiveBridgeCollection.Bridges.Remove(cons.EulerBridge);
-            }
 
             cons.ActiveBridgeCollection.Bridges.Add(orig_bridge);
 
