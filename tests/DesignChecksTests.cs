@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using AnalysisManagement;
 using BowStringApp;
 using BowStringApp.Composition;
@@ -16,38 +14,9 @@ namespace BowstringPRO.Tests
 {
     // 002 Design (Checks > Design) after the Full Run of the wizard's road bridge, through the
     // solver and EC3 stand-ins (zero results and ratios).
-    public class DesignChecksTests : IDisposable
+    public class DesignChecksTests : ModelTests
     {
-        // The request manager the run calls back (selection of each member): each call answers
-        // the default of its return type.
-        class Recorder<T> : RealProxy
-        {
-            public Recorder() : base(typeof(T)) { }
-            public T Object { get { return (T)GetTransparentProxy(); } }
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type rt = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object r = rt.IsValueType && rt != typeof(void) ? Activator.CreateInstance(rt) : null;
-                return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "design_" + Guid.NewGuid().ToString("N"));
-        private readonly BowStringApplication app;
-
-        public DesignChecksTests()
-        {
-            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            VELVORIX_UNITS.U_ReadUnitsFile(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
-            app.NewDocument();
-        }
-
-        public void Dispose()
-        {
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
+        public DesignChecksTests() : base("design_") { }
 
         // J14: the section design pairs the fatigue combinations with the fatigue combination
         // list of the FLS file the library reads (the frequent ones outnumber any list it could

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using AnalysisManagement;
 using AnalysisManagementKernel;
@@ -22,36 +20,9 @@ namespace BowstringPRO.Tests
     // 002/021/035/005: the loads and combinations LoadFactory makes for a road bridge and a
     // footbridge of the wizard's defaults, the load types the Loads view shows, and the results
     // providers over a run, all of which rest on the names and types of the cases and combinations.
-    public class LoadNamesTests : IDisposable
+    public class LoadNamesTests : ModelTests
     {
-        class Recorder<T> : RealProxy
-        {
-            public Recorder() : base(typeof(T)) { }
-            public T Object { get { return (T)GetTransparentProxy(); } }
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type rt = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object r = rt.IsValueType && rt != typeof(void) ? Activator.CreateInstance(rt) : null;
-                return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "names_" + Guid.NewGuid().ToString("N"));
-        private readonly BowStringApplication app;
-
-        public LoadNamesTests()
-        {
-            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            VELVORIX_UNITS.U_ReadUnitsFile(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
-            app.NewDocument();
-        }
-
-        public void Dispose()
-        {
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
+        public LoadNamesTests() : base("names_") { }
 
         private Construction Con { get { return (Construction)app.Document.Construction; } }
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using AnalysisManagement;
 using AnalysisManagementKernel;
@@ -25,38 +23,9 @@ namespace BowstringPRO.Tests
     // 015/041/005/002/028/035: the runs of the Run, Checks, Results and Reports menus on bridges of
     // the wizards' defaults, through the solver stand-ins (zero results, unit modes), and what
     // their forms are given.
-    public class RunsEndToEndTests : IDisposable
+    public class RunsEndToEndTests : ModelTests
     {
-        // The request manager the runs call back (selection of each member): each call answers
-        // the default of its return type.
-        class Recorder<T> : RealProxy
-        {
-            public Recorder() : base(typeof(T)) { }
-            public T Object { get { return (T)GetTransparentProxy(); } }
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type rt = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object r = rt.IsValueType && rt != typeof(void) ? Activator.CreateInstance(rt) : null;
-                return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "runs_" + Guid.NewGuid().ToString("N"));
-        private readonly BowStringApplication app;
-
-        public RunsEndToEndTests()
-        {
-            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            VELVORIX_UNITS.U_ReadUnitsFile(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
-            app.NewDocument();
-        }
-
-        public void Dispose()
-        {
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
+        public RunsEndToEndTests() : base("runs_") { }
 
         private Construction Con { get { return (Construction)app.Document.Construction; } }
         private Resourcer Res { get { return Con.Mediator.ResourcesAccess; } }

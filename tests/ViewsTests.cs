@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using ApplicationGUI.Factories;
 using BowStringApp;
@@ -24,42 +22,15 @@ namespace BowstringPRO.Tests
 {
     // 028 views opened as their jobs open them: ViewFactory makes the form, its 035 presenter
     // binds it, and the form is shown under Xvfb over a road bridge of the wizard's defaults.
-    public class ViewsTests : IDisposable
+    public class ViewsTests : ModelTests
     {
-        // The request manager and operator the presenters call back: each call is recorded and
-        // answers the default of its return type.
-        class Recorder<T> : RealProxy
-        {
-            public readonly List<string> Calls = new List<string>();
-            public Recorder() : base(typeof(T)) { }
-            public T Object { get { return (T)GetTransparentProxy(); } }
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Calls.Add(call.MethodName + "(" + string.Join(",", call.Args) + ")");
-                Type rt = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object r = rt.IsValueType && rt != typeof(void) ? Activator.CreateInstance(rt) : null;
-                return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "views_" + Guid.NewGuid().ToString("N"));
-        private readonly BowStringApplication app;
         private readonly AM_RoadBridge bridge;
 
         public ViewsTests()
+            : base("views_")
         {
-            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            VELVORIX_UNITS.U_ReadUnitsFile(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
-            app.NewDocument();
             bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
             Assert.True(CompositionFactory.Synchronize(app, bridge));
-        }
-
-        public void Dispose()
-        {
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
 
         private Construction Con { get { return (Construction)app.Document.Construction; } }
