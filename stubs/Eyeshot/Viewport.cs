@@ -6,6 +6,7 @@
 // perspective or mouse rotation; the many display settings the forms set are only kept.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using devDept.Eyeshot.Geometry;
@@ -93,6 +94,9 @@ namespace devDept.Eyeshot
         Vector3D m_right = new Vector3D(1, 0, 0), m_up = new Vector3D(0, 1, 0);
         Point3D m_center = new Point3D(0, 0, 0);
         double m_scale = 1;
+        // A ZoomFit on an empty model (the constructor's) is done at the first paint that has
+        // entities, so a model added later is seen whole.
+        bool m_fitPending;
         Timer m_animTimer;
 
         public Viewport()
@@ -153,10 +157,12 @@ namespace devDept.Eyeshot
             RescaleModel();
             m_center = new Point3D((globalMin.X + globalMax.X) / 2, (globalMin.Y + globalMax.Y) / 2, (globalMin.Z + globalMax.Z) / 2);
             double du = 0, dv = 0;
+            bool drawn = false;
             foreach (Entity e in DrawnEntities())
                 foreach (Point3D p in e.Vertices)
                 {
                     if (p == null) continue;
+                    drawn = true;
                     Point3D d = p - m_center;
                     du = Math.Max(du, Math.Abs(Dot(d, m_right)));
                     dv = Math.Max(dv, Math.Abs(Dot(d, m_up)));
@@ -164,6 +170,7 @@ namespace devDept.Eyeshot
             double w = Math.Max(1, Width - 2 * ZoomFitMargin), h = Math.Max(1, Height - 2 * ZoomFitMargin);
             m_scale = Math.Min(du > 0 ? w / (2 * du) : double.MaxValue, dv > 0 ? h / (2 * dv) : double.MaxValue);
             if (m_scale == double.MaxValue) m_scale = 1;
+            m_fitPending = !drawn;
             Invalidate();
         }
 
@@ -330,6 +337,7 @@ namespace devDept.Eyeshot
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            if (m_fitPending && DrawnEntities().Any(en => Array.Exists(en.Vertices, p => p != null))) ZoomFit();
             PaintModel(e.Graphics, ClientRectangle);
         }
 
