@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using TP_Common.Enums;
 using TP_Services.Files;
@@ -33,18 +34,22 @@ namespace BowstringPRO.Tests
             return new CheckVersionsService(new SectionsService(files), new SettingsService(), new UpdaterService(new DownloadService(), files));
         }
 
-        static float[] Ipe(float h, float iy)
-        {
-            return new[] { h, 100f, 8.5f, 5.6f, 12f, 22.4f, 28.5f, 159f, iy, 194.3f, 220.6f, 8.26f, 14f, 142.4f, 28.47f, 44.61f, 2.24f, 6.98f, 12990f };
-        }
-
+        // The program's shipped section database (AMDB/*.bdb, v1.0.0) is read, found older than the
+        // server's and replaced by it, all three files.
         [Fact]
         public void NewerVersionsAreReportedAndTheSectionDatabaseIsUpdated()
         {
-            File.WriteAllBytes(Path.Combine(amdb, files.GetISecFileName()), BdbFile.ISections("1.0.0", "IPE", "IPE 100", Ipe(100f, 171f)));
+            string shippedDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AMDB");
+            string[] names = { files.GetISecFileName(), files.GetLSecFileName(), files.GetSteelsFileName() };
+            foreach (string n in names) File.Copy(Path.Combine(shippedDir, n), Path.Combine(amdb, n));
+            var shipped = new SectionsService(files);
+            Assert.Equal(new[] { "1.0.0", "1.0.0", "1.0.0" }, new[] { shipped.GetIDbVersion(), shipped.GetLDbVersion(), shipped.GetSteelDbVersion() });
+            Assert.Equal(8356.0, shipped.GetAllSections("IPE", AppTypes.SectionTypes.I).Single(p => p.Name == "IPE300").Data["Iy"], 3);
+            Assert.Equal(335.0, shipped.GetSectionFy(1, "S355", "", "J2", 50));
+
             using (var server = new LocalUpdateServer())
             {
-                server.Publish("2.0.0", "1.1.0", Tuple.Create(files.GetISecFileName(), BdbFile.ISections("1.1.0", "IPE", "IPE 200", Ipe(200f, 1943f))));
+                server.Publish("2.0.0", "99.0.0", BdbFile.FromAmdb(Path.Combine(shippedDir, "AMDB.xml"), "99.0.0"));
                 server.Start();
                 files.SetUpdateFileUri(server.UpdateFileUri);
                 var check = CheckVersions();
@@ -56,15 +61,11 @@ namespace BowstringPRO.Tests
                 check.UpdateDBAsync();
                 string old = Path.Combine(amdb, "old" + files.GetISecFileName());
                 var sections = new SectionsService(files);
-                for (var clock = Stopwatch.StartNew(); (sections.GetIDbVersion() != "1.1.0" || File.Exists(old)) && clock.Elapsed.TotalSeconds < 20; Thread.Sleep(100))
+                for (var clock = Stopwatch.StartNew(); (sections.GetSteelDbVersion() != "99.0.0" || File.Exists(old)) && clock.Elapsed.TotalSeconds < 20; Thread.Sleep(100))
                     sections.Reset();
                 Assert.False(File.Exists(old));
+                Assert.Equal(new[] { "99.0.0", "99.0.0", "99.0.0" }, new[] { sections.GetIDbVersion(), sections.GetLDbVersion(), sections.GetSteelDbVersion() });
             }
-
-            var profile = Assert.Single(new SectionsService(files).GetAllSections("IPE", AppTypes.SectionTypes.I));
-            Assert.Equal("IPE200", profile.Name);
-            Assert.Equal(200.0, profile.Data["H"], 3);
-            Assert.Equal(1943.0, profile.Data["Iy"], 3);
         }
 
         [Fact]

@@ -19,12 +19,6 @@ namespace UpdateServer
         const int nCp = 20; // profile label width
         const int nCg = 10, nCq = 8, nCn = 4; // steel grade, quality and curve widths
 
-        /// <param name="values">19 values in the reader's H_PROFILE_VALUES order (H, b, tf, tw, r, G, A, d, Iy, ...).</param>
-        public static byte[] ISections(string version, string series, string label, float[] values)
-        {
-            return Sections(version, 19, Tuple.Create(series, new[] { Tuple.Create(label, values) }));
-        }
-
         /// <summary>A catalogue of series of profiles, each profile a label and nValues values.</summary>
         public static byte[] Sections(string version, int nValues, params Tuple<string, Tuple<string, float[]>[]>[] series)
         {
