@@ -1,108 +1,34 @@
 using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
 using PassiveView.ApplicationManagement.Section;
 
 namespace ApplicationGUI.ApplicationForms.Section.Beams
 {
     /// <summary>
-    /// User control for the double angle rolled profile: the presenter writes the dimensions and hears of the
-    /// user's edits through the _Changed events.
+    /// User control for the double angle rolled profile: the rectangular tube one's catalogue and dimensions, and
+    /// the gap A between the two angles, which the presenter writes and hears of through A_Changed.
     /// </summary>
-    public partial class XtraUserControl_SP_L2Rolled : DevExpress.XtraEditors.XtraUserControl, IProfile_S_2LRolled_Vco
+    public class XtraUserControl_SP_L2Rolled : XtraUserControl_SP_RRolled, IProfile_S_2LRolled_Vco
     {
-        /// to avoid update events while the values are changed hardly in the code
-        private bool m_inbatchMode = false;
+        private readonly DevExpress.XtraEditors.CalcEdit calcEdit_a = new DevExpress.XtraEditors.CalcEdit();
 
-        public XtraUserControl_SP_L2Rolled(bool showDB)
+        public XtraUserControl_SP_L2Rolled(bool showDB) : base(showDB)
         {
-            InitializeComponent();
-
-            // parent user controls only inherit the colors from the main window -> own look and feel
-            this.LookAndFeel.ParentLookAndFeel = null;
-
-            // The characteristics label and grid are shown or hidden together.
-            this.labelControlSDB.Visible = showDB;
-            this.gridControlSDB.Visible = showDB;
-            this.gridControlSDB.Enabled = showDB;
-        }
-
-        public dsSectChars Ds
-        {
-            set { this.gridControlSDB.DataSource = value.tblSteelSecChars; }
-        }
-
-        public bool InbatchMode
-        {
-            get { return m_inbatchMode; }
-            set { m_inbatchMode = value; }
-        }
-
-        public event EventHandler Loaded;
-
-        public List<string> CatalogList
-        {
-            set
-            {
-                comboBoxCatalog.Properties.Items.Clear();
-                comboBoxCatalog.Properties.Items.AddRange(value);
-            }
-        }
-
-        public List<string> SNameList
-        {
-            set
-            {
-                comboBoxEditName.Properties.Items.Clear();
-                comboBoxEditName.Properties.Items.AddRange(value);
-            }
-        }
-
-        public string Catalog
-        {
-            get { return comboBoxCatalog.Text; }
-            set { m_inbatchMode = true; comboBoxCatalog.Text = value; m_inbatchMode = false; }
-        }
-
-        public string SName
-        {
-            get { return comboBoxEditName.Text; }
-            set { m_inbatchMode = true; comboBoxEditName.Text = value; m_inbatchMode = false; }
-        }
-
-        public event EventHandler Catalog_Changed;
-        public event EventHandler SName_Changed;
-
-        private void comboBoxCatalog_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (m_inbatchMode) return;
-            if (Catalog_Changed != null) Catalog_Changed(this, new EventArgs());
-        }
-
-        private void comboBoxEditName_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (m_inbatchMode) return;
-            if (SName_Changed != null) SName_Changed(this, new EventArgs());
-        }
-
-        public double H
-        {
-            set { this.calcEdit_h.Value = (decimal)value; }
-        }
-
-        public double B
-        {
-            set { this.calcEdit_b.Value = (decimal)value; }
-        }
-
-        public double T
-        {
-            set { this.calcEdit_t.Value = (decimal)value; }
+            DevExpress.XtraEditors.LabelControl labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            labelControl6.Location = new System.Drawing.Point(12, 155);
+            labelControl6.Size = new System.Drawing.Size(70, 13);
+            labelControl6.Text = "A [mm]";
+            this.calcEdit_a.Location = new System.Drawing.Point(90, 152);
+            this.calcEdit_a.Name = "calcEdit_a";
+            this.calcEdit_a.Size = new System.Drawing.Size(100, 20);
+            this.calcEdit_a.EditValueChanged += new System.EventHandler(this.calcEdit_a_EditValueChanged);
+            this.Controls.Add(labelControl6);
+            this.Controls.Add(this.calcEdit_a);
+            this.Name = "XtraUserControl_SP_L2Rolled";
         }
 
         public double A
         {
-            set { this.m_inbatchMode = true; this.calcEdit_a.Value = (decimal)value; this.m_inbatchMode = false; }
+            set { this.InbatchMode = true; this.calcEdit_a.Value = (decimal)value; this.InbatchMode = false; }
             get { return (double)calcEdit_a.Value; }
         }
 
@@ -110,7 +36,7 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams
 
         private void calcEdit_a_EditValueChanged(object sender, EventArgs e)
         {
-            if (m_inbatchMode) return;
+            if (this.InbatchMode) return;
             if (this.A_Changed != null) this.A_Changed(this, new EventArgs());
         }
     }
