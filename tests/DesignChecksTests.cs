@@ -1,5 +1,9 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ApplicationGUI.Factories;
 using AnalysisManagement;
 using BowStringApp;
 using BowStringApp.Composition;
@@ -7,6 +11,7 @@ using BowstringStaticAnalysis.Static_Analysis;
 using CalveVia;
 using CS_Exports;
 using PassiveView.Results;
+using PresentationLayer.Presenter.Results;
 using PelraNex;
 using Xunit;
 
@@ -25,6 +30,48 @@ namespace BowstringPRO.Tests
         [Fact]
         public void SectionDesignWritesTheSectionAndFatigueChecksOfEverySection()
         {
+            RunDesign();
+
+            var fatigue = new DataSetChecksResults();
+            fatigue.ReadXml(DirectoriesManager.Instance.FAT_CRT_NORMAL_FName);
+            var sections = new DataSetChecksResults();
+            sections.ReadXml(DirectoriesManager.Instance.SD_FName);
+            Assert.NotEmpty(sections.tblDesignCheck.Rows);
+            Assert.Equal(sections.tblDesignCheck.Rows.Count, fatigue.tblDesignCheck.Rows.Count);
+            Assert.True(File.Exists(DirectoriesManager.Instance.MD_FName));
+        }
+
+        // Checks > Check Results, the X types: each row takes its governing check from the job's
+        // INT_RES.txt by the row's section id, so each design section needs its block there.
+        [Fact]
+        public void CheckResultsXTypesShowARowForEachSection()
+        {
+            var con = RunDesign();
+            var form = (Form)ViewFactory.GenerateDesignResForm();
+            new DesignResultsPresenter((IDesignResultsVco)form, new Recorder<IRequestManager>().Object, con).DesignResultsView = (IDesignResultsVco)form;
+            form.Show();
+            try
+            {
+                var combo = (ComboBox)form.Controls.Find("comboBoxEdit_ResultType", true)[0];
+                var grid = (DataGridView)form.Controls.Find("gridControl_design", true)[0];
+                foreach (var type in new[] { "CHECK_SectionDesignX", "CHECK_MemberDesignX" })
+                {
+                    combo.SelectedItem = type;
+                    var file = new DataSetChecksResults();
+                    file.ReadXml(type == "CHECK_SectionDesignX" ? DirectoriesManager.Instance.SD_FName : DirectoriesManager.Instance.MD_FName);
+                    var rows = ((DataTable)grid.DataSource).Rows.Cast<DataSetChecksResults.tblDesignCheckRow>().ToList();
+                    Assert.Equal(file.tblDesignCheck.Rows.Count, rows.Count);
+                    Assert.All(rows, r => Assert.StartsWith("Checks", r.Check));
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        Construction RunDesign()
+        {
             var con = (Construction)app.Document.Construction;
             var bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
             Assert.True(CompositionFactory.Synchronize(app, bridge));
@@ -36,13 +83,7 @@ namespace BowstringPRO.Tests
             BowStringShell.RunAnalysis.Design.MakeSectionDesign(app, ResLoadType.LoadingCase, 1, 1, true,
                 con.Mediator.ResourcesAccess, new Recorder<IRequestManager>().Object, false, false);
 
-            var fatigue = new DataSetChecksResults();
-            fatigue.ReadXml(DirectoriesManager.Instance.FAT_CRT_NORMAL_FName);
-            var sections = new DataSetChecksResults();
-            sections.ReadXml(DirectoriesManager.Instance.SD_FName);
-            Assert.NotEmpty(sections.tblDesignCheck.Rows);
-            Assert.Equal(sections.tblDesignCheck.Rows.Count, fatigue.tblDesignCheck.Rows.Count);
-            Assert.True(File.Exists(DirectoriesManager.Instance.MD_FName));
+            return con;
         }
     }
 }

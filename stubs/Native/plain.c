@@ -10,8 +10,11 @@
  *   ARCELOR.dll          ARCEXT, ARCEXT_ELR, ARCCON_MV: accepted, nothing exported.
  *   EC3.dll              EC3MAN: checks nothing; each design section gets its first point and the
  *                        first case of each list it was given as governing, all ratios 0, and
- *                        INT_RES.txt (empty) is written in the working directory, where 002 Design
- *                        copies it from; EC3SLS: accepted.
+ *                        INT_RES.txt is written in the working directory, where 002 Design copies
+ *                        it from: a block a design section (SECTION;<number from 1>), its section
+ *                        checks 1-13 and member checks 14-17 with the ratios returned in CRTSD and
+ *                        CRTMD, each group closed by Cr_SD / Cr_MD (the first ratio, the one 002
+ *                        tables); EC3SLS: accepted.
  *   MemberDesignEC3.dll  job, section, member and load calls succeed (MD_SUCCESS = 100, section
  *                        numbers from 1); DoMemberDesign designs nothing: it returns MD_SUCCESS with
  *                        one valid summary record a member, all checks 0, load case 1 (or the first
@@ -67,6 +70,24 @@ void ARCEXT(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char 
 void ARCEXT_ELR(int *NUMN, int *NUMSP, int *NUMBE, int *LDC, int *NNAME, const char *FILEN, int FILEN_len) { }
 void ARCCON_MV(float *LB) { }
 
+/* CRTSD (13 ratios a section) and CRTMD (4) are the caller's [k, 2000] arrays: ratio k of section i
+ * at k * 2000 + i. */
+static void int_res(int n, const float *sd, const float *md)
+{
+    FILE *f = fopen("INT_RES.txt", "w");
+    if (!f) return;
+    fprintf(f, "Section-Member Design\n");
+    for (int i = 0; i < n; i++)
+    {
+        fprintf(f, "SECTION;%d\n", i + 1);
+        for (int k = 0; k < 13; k++) fprintf(f, "%d;\nCr_%d;%g\n", k + 1, k + 1, sd[k * 2000 + i]);
+        fprintf(f, "Cr_SD;%g\n", sd[i]);
+        for (int k = 0; k < 4; k++) fprintf(f, "%d;\nCr_%d;%g\n", k + 14, k + 14, md[k * 2000 + i]);
+        fprintf(f, "Cr_MD;%g\n", md[i]);
+    }
+    fclose(f);
+}
+
 /* Only the first arguments are named; cdecl leaves the rest to the caller. EC3MAN's 108 arguments
  * are all pointers (002 Design's declaration), taken in order: NDS is the 65th, NLC the 74th,
  * NLCSLS the 78th, and from the 87th the outputs a section: KJMAXSD, JLMAXSD, ICLSSD, CRTSD,
@@ -91,7 +112,7 @@ void EC3MAN(int *SECTIONPROGRESS, ...)
         ((int *)arg[105])[i] = 1; ((int *)arg[106])[i] = lcsls;
     }
     *SECTIONPROGRESS = n;
-    touch(".", "INT_RES.txt", NULL);
+    int_res(n, (float *)arg[89], (float *)arg[93]);
 }
 void EC3SLS(int *NUMN) { }
 
