@@ -150,7 +150,8 @@ namespace BowstringPRO.Tests
         }
 
         // 020: the section properties of a welded I come from the SECTION library; the plastic
-        // moduli come back divided by the design strength the steel's thickness band gives.
+        // moduli come back divided by the design strength the steel's thickness band gives; its
+        // weight is the area (mm²) by the steel's density (kg/m³), in kg/m.
         [Fact]
         public void WeldedIProfileGetsItsSectionPropertiesFromTheSectionLibrary()
         {
@@ -166,6 +167,7 @@ namespace BowstringPRO.Tests
             Assert.Equal(542180000.0, visitor.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Iy), tolerance: 1e3);
             Assert.Equal(26705000.0, visitor.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Iz), tolerance: 1e3);
             Assert.Equal(2449000.0, visitor.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Wply), tolerance: 1e2);
+            Assert.Equal(98.91, Convert.ToDouble(visitor.Ds.tblSteelSecChars.Select("name = 'W (Kg/m)'")[0]["attribute"]), 2);
         }
 
         // A 32-byte mode-shape record: 8-char node name and six floats.
