@@ -44,6 +44,28 @@ namespace BowstringPRO.Tests
         }
 
         [Fact]
+        public void ColourSavedToTheConfigIsReadBackAndTheKernel32MapStays()
+        {
+            // As ColorSettingsAdapter's setters do: set a colour on the config's section, Save; then read the file anew.
+            string file = Path.Combine(Path.GetTempPath(), "cfg" + Guid.NewGuid().ToString("N") + ".config");
+            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, file);
+            try
+            {
+                var map = new ExeConfigurationFileMap { ExeConfigFilename = file };
+                var config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+                ((CalveVia.Configuration.ColorSettings)config.GetSection("ColorSettings")).ArchColor = System.Drawing.Color.Gold;
+                config.Save();
+                var again = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+                Assert.Equal(System.Drawing.Color.Gold, ((CalveVia.Configuration.ColorSettings)again.GetSection("ColorSettings")).ArchColor);
+                Assert.Contains("<dllmap dll=\"kernel32.dll\" target=\"libkernel32.so\" />", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ResourcerReadsAnEmbeddedStringTable()
         {
             Assert.Equal("IDS_DONE", new Resourcer(RESOURCE_TYPE.ANALYSIS).GetResourceString("IDS_DONE"));

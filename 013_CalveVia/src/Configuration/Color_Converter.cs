@@ -5,8 +5,8 @@ using System.Drawing;
 namespace CalveVia.Configuration
 {
     /// <summary>
-    /// Parses text written as "Color [A=a, R=r, G=g, B=b]" back into a Color; writing uses the base
-    /// converter.
+    /// Parses text written as "Color [A=a, R=r, G=g, B=b]" or, for a named colour, "Color [Name]"
+    /// back into a Color; writing uses the base converter, which writes these two forms.
     /// </summary>
     class Color_Converter : TypeConverter
     {
@@ -23,10 +23,11 @@ namespace CalveVia.Configuration
             // A non-string value becomes null and the Replace call throws.
             string txt = value as string;
             string orig_txt = txt.Replace("Color [", ""); orig_txt = orig_txt.Replace("]", "");
+            if (!orig_txt.Contains("=")) return Color.FromName(orig_txt);
             orig_txt = orig_txt.Replace("A=", ""); orig_txt = orig_txt.Replace("R=", "");
             orig_txt = orig_txt.Replace("G=", ""); orig_txt = orig_txt.Replace("B=", "");
-            // Expects exactly the four ARGB numbers in order, e.g. "Color [A=255, R=10, G=20,
-            // B=30]" gives 255,10,20,30; named colours fail to parse.
+            // Otherwise expects exactly the four ARGB numbers in order, e.g. "Color [A=255, R=10,
+            // G=20, B=30]" gives 255,10,20,30.
             string[] str = orig_txt.Split(new char[] { ',' });
 
             a = Convert.ToInt32(str[0]);
