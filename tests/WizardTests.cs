@@ -44,6 +44,10 @@ namespace BowstringPRO.Tests
                     r = ViewFactory.Genarate_BuildingPreview_DataVco();
                 else if (call.MethodName == "Request_HangerPrestress_DataVco")
                     r = ViewFactory.Genarate_HangerPrestress_DataVco();
+                else if (call.MethodName == "RequireRoad_Fat_DataVco")
+                    r = ViewFactory.GenarateAM_Road_Fat_DataVco();
+                else if (call.MethodName == "RequireWindLoad_DataVco")
+                    r = ViewFactory.GenarateAM_Wind_DataVco();
                 return new ReturnMessage(r, null, 0, call.LogicalCallContext, call);
             }
         }
@@ -136,6 +140,50 @@ namespace BowstringPRO.Tests
             });
             view.ShowDlg();
             Assert.Equal(gm0, comp.General_data.Gamma_m0, 9);
+        }
+
+        // J04: the rail wizard's fatigue dialog, OK'd twice, shows its warning box each time (the
+        // default data give cb2t values below the tie's) once its own modal loop has ended, and
+        // the wizard goes on: its Wind dialog opens next.
+        [Fact]
+        public void RailFatigueDialogOkdTwiceShowsItsWarningAndTheWizardGoesOn()
+        {
+            app.NewDocument();
+            var rail = BowStringShell.BowStringFactory.Create_A_Rail_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, rail));
+            var view = ViewFactory.GenerateAMRailDataView();
+            new AMRail_Presenter(rail.CompositionData, view, Res, new Operator(app).Object);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                var loads = Find<TabPage>(form, "xtraTabPageLoads");
+                ((TabControl)loads.Parent).SelectedTab = loads;
+                var shown = new List<Form>();
+                for (int i = 0; i < 2; i++)
+                {
+                    OnNextDialog(fat =>
+                    {
+                        // Should the closed dialog's loop never end (it waits for a quit under Mono), a
+                        // quit ends it and the test fails.
+                        var stuck = new Timer { Interval = 5000 };
+                        stuck.Tick += (s, e) => { stuck.Stop(); typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostQuitMessage").Invoke(null, new object[] { 0 }); };
+                        stuck.Start();
+                        OnNextDialog(d => { stuck.Stop(); shown.Add(d); d.Close(); });
+                        Find<Button>(fat, "simpleButton_ok").PerformClick();
+                    });
+                    Find<Button>(form, "simpleButtonFat").PerformClick();
+                }
+                Assert.Equal(new[] { "WARNING", "WARNING" }, shown.Select(d => d.Text));
+
+                OnNextDialog(d => { shown.Add(d); d.Close(); });
+                Find<Button>(form, "simpleButton_Wind").PerformClick();
+                Assert.IsType<ApplicationGUI.Tools.XtraWindForm>(shown.Last());
+            }
+            finally
+            {
+                form.Close();
+            }
         }
 
         // J04: the section picture behind the wizard's section properties (a path written with

@@ -114,12 +114,10 @@ namespace ApplicationGUI.Tools
                 Loaded(this, new EventArgs());
         }
         /// <summary>
-        /// The form disposes itself once closed, so it cannot be shown again and the controller
-        /// must not use it after ShowDlg returns.
+        /// The form is disposed by ShowDlg once its modal loop has ended, not here.
         /// </summary>
         private void XtraGenForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            this.Dispose();
         }
 
         private void groupControl1_Paint(object sender, PaintEventArgs e)
@@ -225,12 +223,14 @@ namespace ApplicationGUI.Tools
 
 
         /// <summary>
-        /// Modal: blocks the caller until the dialog closes, and by then the form has already been
-        /// disposed in FormClosed.
+        /// Modal: blocks the caller until the dialog closes, then disposes the form (its Disposed
+        /// listeners may open a box of their own), so it cannot be shown again and the controller
+        /// must not use it after ShowDlg returns.
         /// </summary>
         public void ShowDlg()
         {
             ShowDialog();
+            Dispose();
         }
         /// <summary>
         /// Each handler below follows one pattern: return early while m_silent is set, otherwise
