@@ -37,6 +37,7 @@ namespace BowstringPRO.Tests
             Construction con = (Construction)sp.Document.Construction;
             bridge = new AM_RoadBridge(con.Informer.GetNextAvailableName(typeof(AM_RoadBridge)), con.Mediator);
             con.ActiveBridgeCollection.Bridges.Add(bridge);
+            ((IWorkSpace)form).Bridge_Type = TP_Common.Enums.AppTypes.BridgeType.Road; // as the supervisor sets it once a bridge is in
             DirectoriesManager.Instance.WorkingFilePath = dir + Path.DirectorySeparatorChar;
             DirectoriesManager.Instance.WorkingFileName = "job1.amb";
         }

@@ -96,15 +96,18 @@ namespace BowstringPRO.Tests
                 .TabPages.Cast<TabPage>().Select(p => (BVForm)p.Controls[0]).ToList();
         }
 
-        // A new document has no bridge and no results: Loads/Combs and Results/Reports stay off,
-        // also after a job on the worker thread (Checks > Perform Checks), whose end line is on
-        // the board; the status bar shows the job status beside the bridge type.
+        static readonly string[] LoadsItems = { "Loads", "Combs", "Remove All Loads", "Remove Auto Loads", "Remove User Loads" };
+
+        // A new document has no bridge and no results: Loads/Combs, the Remove items (which need
+        // an active bridge) and Results/Reports stay off, also after a job on the worker thread
+        // (Checks > Perform Checks), whose end line is on the board; the status bar shows the job
+        // status beside the bridge type.
         [Fact]
         public void NewDocumentOffersNoLoadsNorResultsAlsoAfterABackgroundJob()
         {
             Start(null);
-            Assert.False(Item("Bridge", "Loads").Enabled);
-            Assert.False(Item("Bridge", "Combs").Enabled);
+            foreach (string loads in LoadsItems)
+                Assert.False(Item("Bridge", loads).Enabled);
             Assert.Contains("Empty", StatusTexts());
             Assert.Contains("None", StatusTexts());
 
@@ -118,8 +121,9 @@ namespace BowstringPRO.Tests
             Assert.True(Item("Checks", "Perform Checks").Enabled);
         }
 
-        // The saved bridge named on the command line opens at start: its loads, combinations and
-        // checks are offered; its results are not current, so Results and Reports stay off.
+        // The saved bridge named on the command line opens at start: its loads, combinations (to
+        // show and to remove) and checks are offered; its results are not current, so Results
+        // and Reports stay off.
         [Fact]
         public void DocumentNamedOnTheCommandLineOpensWithItsMenus()
         {
@@ -127,8 +131,8 @@ namespace BowstringPRO.Tests
             BuildingSupervisor sp = Start(file);
 
             Assert.Equal("road.amb", DirectoriesManager.Instance.WorkingFileName);
-            Assert.True(Item("Bridge", "Loads").Enabled);
-            Assert.True(Item("Bridge", "Combs").Enabled);
+            foreach (string loads in LoadsItems)
+                Assert.True(Item("Bridge", loads).Enabled);
             Assert.True(Menu("Checks").Enabled);
             Assert.False(Menu("Results").Enabled);
             Assert.False(Menu("Reports").Enabled);

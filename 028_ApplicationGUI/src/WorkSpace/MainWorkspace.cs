@@ -21,6 +21,7 @@ namespace ApplicationGUI.WorkSpace
         private ToolStripMenuItem menuRun, menuResults, menuChecks, menuReports, itemStructural;
         private ToolStripMenuItem itemRun, itemFullRun, itemBatchRun, itemQuickRun, itemToughRun, itemAeroRun;
         private ToolStripMenuItem itemEulerRun, itemEuler, itemDynData, itemDynRes, itemEigenRes, itemLoads, itemCombs;
+        private ToolStripMenuItem itemRemoveAll, itemRemoveAuto, itemRemoveUser;
         private ToolStripMenuItem itemPrepareChecks, itemCheckResults;
         private List<ToolStripMenuItem> eulerResultItems = new List<ToolStripMenuItem>();
         private ToolStripComboBox comboLang = new ToolStripComboBox();
@@ -70,9 +71,9 @@ namespace ApplicationGUI.WorkSpace
             eulerResultItems.Add(_item(bridge, nameof(Loads_ELR_Requested), delegate { _raise(Loads_ELR_Requested); }));
             eulerResultItems.Add(_item(bridge, nameof(Combs_ELR_Requested), delegate { _raise(Combs_ELR_Requested); }));
             _item(bridge, nameof(GenerateAutoLoads_Requested), delegate { _raise(GenerateAutoLoads_Requested); });
-            _item(bridge, nameof(RemoveAllLoads_Requested), delegate { _raise(RemoveAllLoads_Requested); });
-            _item(bridge, nameof(RemoveAutoLoads_Requested), delegate { _raise(RemoveAutoLoads_Requested); });
-            _item(bridge, nameof(RemoveUserLoads_Requested), delegate { _raise(RemoveUserLoads_Requested); });
+            itemRemoveAll = _item(bridge, nameof(RemoveAllLoads_Requested), delegate { _raise(RemoveAllLoads_Requested); });
+            itemRemoveAuto = _item(bridge, nameof(RemoveAutoLoads_Requested), delegate { _raise(RemoveAutoLoads_Requested); });
+            itemRemoveUser = _item(bridge, nameof(RemoveUserLoads_Requested), delegate { _raise(RemoveUserLoads_Requested); });
             itemDynData = _item(bridge, nameof(DynData_Requested), delegate { _raise(DynData_Requested); });
 
             menuRun = _menu("Run");
@@ -406,7 +407,7 @@ namespace ApplicationGUI.WorkSpace
             }
         }
 
-        /// <summary>Loads and combinations are there to show once the document holds a bridge.</summary>
+        /// <summary>Loads and combinations are there to show, and to remove, once the document holds a bridge.</summary>
         public AppTypes.BridgeType Bridge_Type
         {
             set
@@ -414,7 +415,7 @@ namespace ApplicationGUI.WorkSpace
                 _ui(delegate
                 {
                     labelJob.Text = value.ToString();
-                    itemLoads.Enabled = itemCombs.Enabled = value != AppTypes.BridgeType.Empty;
+                    itemLoads.Enabled = itemCombs.Enabled = itemRemoveAll.Enabled = itemRemoveAuto.Enabled = itemRemoveUser.Enabled = value != AppTypes.BridgeType.Empty;
                 });
             }
         }
