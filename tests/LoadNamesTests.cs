@@ -89,9 +89,10 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J18: the names of a run's cases, combinations and envelopes are unique, so the results
-        // providers (Results > Results, Results > Something, the design and toughness runs) build
-        // their name tables over them; each combination family is numbered by its own key.
+        // J18: the names of a run's cases, combinations and envelopes are written encoded and are
+        // unique, so the results providers (Results > Results, Results > Something, the design and
+        // toughness runs) build their name tables over them and decode each combination with its
+        // cases; each combination family is numbered by its own key.
         [Fact]
         public void ARunsNamesAreUniqueAndTheResultsProvidersReadThem()
         {
@@ -101,13 +102,14 @@ namespace BowstringPRO.Tests
             Resourcer res = Con.Mediator.ResourcesAccess;
             Assert.True(CS_Exports.RunAnalysisFacade.ExportAndRunInstant((BowStringDocument)app.Document, res));
 
-            var names = File.ReadAllLines(DirectoriesManager.Instance.GetJobFilePath("NAM")).Select(n => Resourcer.GetRESXDecodedName(n, "")).ToList();
-            Assert.Equal(names.Count, names.Distinct().Count());
+            var names = File.ReadAllLines(DirectoriesManager.Instance.GetJobFilePath("NAM"));
+            Assert.All(names, n => Assert.StartsWith("RESX", n));
+            Assert.Equal(names.Length, names.Select(n => Resourcer.GetRESXDecodedName(n, "")).Distinct().Count());
 
             var provider = new AnalysisResultsProvider(new AnalysisManagementKernel.ResultsAdapter(res, FVI_TYP.NORMAL), false, "");
             var uls = provider.GetLoadDescriptionList(RESLOAD_TYPE.CombinationULS);
             Assert.Equal(Con.ActiveBridge.CombinationsULS.NumberOfChildren, uls.Count);
-            Assert.StartsWith("NAME_COMBIN_ULS 1#", uls[0]);
+            Assert.StartsWith("NAME_COMBIN_ULS 1 (1.35*NAME_STEEL_SELF", uls[0]);
             Assert.True(new DisplacedAnalysisModelFacade(res).Results_are_current);
         }
     }

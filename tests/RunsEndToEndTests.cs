@@ -9,6 +9,7 @@ using ApplicationGUI.Factories;
 using BowStringApp;
 using BowStringApp.Composition;
 using BowStringApp.Struct;
+using BowStringApp.Struct.Section;
 using BowstringStaticAnalysis.Static_Analysis;
 using CalveVia;
 using CS_Exports;
@@ -107,6 +108,27 @@ namespace BowstringPRO.Tests
             int mx = uls.ToList().FindIndex(c => c.Contains("(Max Mx)"));
             Assert.Contains("(Max My)", uls[mx + 2]);
             Assert.Contains("(Max Fx)", uls[mx + 6]);
+        }
+
+        // J20: Aero Elastic Run on bar hangers of S355, after the Full Run and Checks > Design,
+        // finds the characteristic SLS combination it asks for by its encoded name and writes a
+        // row a hanger.
+        [Fact]
+        public void AeroElasticRunOnBarHangersWritesARowAHanger()
+        {
+            var bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            bridge.CompositionData.Section_data.Hanger_section = SteelProfileAdapter.Instance.GetProfile("BAR100", "BAR");
+            bridge.CompositionData.Section_data.Hanger_material.Designation = "S355 J2";
+            Generate(CompositionFactory.Synchronize(app, bridge));
+            Assert.True(RunAnalysisFacade.ExportAndRunInstant(Doc, Res));
+            BowStringShell.RunAnalysis.Design.MakeSectionDesign(app, ResLoadType.CombinationULS, 1, 5, false, Res,
+                new Recorder<IRequestManager>().Object, false, false);
+
+            BowStringShell.Classes.Tools.AeroElastic.Design(app, Res, new Recorder<IRequestManager>().Object);
+
+            var ds = new AeroDataSet();
+            ds.ReadXml(DirectoriesManager.Instance.AERO_FName);
+            Assert.Equal(Con.ActiveBridge.Hangers.NumberOfChildren, ds.tblAeroPlate.Rows.Count);
         }
 
         // J14: Checks > Design's SLS check stores each tie's, cross-beam's and arch's ratio under

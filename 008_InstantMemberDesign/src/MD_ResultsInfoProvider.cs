@@ -98,15 +98,15 @@ namespace InstantMemberDesign
             // Searches SLS, then ULS, then ULA, and returns the first match, so a name shared by
             // several limit states resolves to SLS.
             AnalysisManagementKernel.Instant_Combination res;
-            res = _combinations_sls_list.Find(icomb => icomb.Name == name);
+            res = _combinations_sls_list.Find(icomb => CalveVia.Resourcer.GetRESXDecodedName(icomb.Name, "") == name);
             // The cast to object forces a reference comparison in case the type defines its own
             // equality operator.
             if ((object)res != null)
                 return res;
-            res = _combinations_uls_list.Find(icomb => icomb.Name == name);
+            res = _combinations_uls_list.Find(icomb => CalveVia.Resourcer.GetRESXDecodedName(icomb.Name, "") == name);
             if ((object)res != null)
                 return res;
-            res = _combinations_ula_list.Find(icomb => icomb.Name == name);
+            res = _combinations_ula_list.Find(icomb => CalveVia.Resourcer.GetRESXDecodedName(icomb.Name, "") == name);
             if ((object)res != null)
                 return res;
             return null;

@@ -161,7 +161,7 @@ namespace CS_Exports
                         factors[i] += (float)entry.Coeff;
                 }
                 Tools.WriteArrayToFile(factors, file);
-                X_lca.AddCombinationName(comb.Name);
+                X_lca.AddCombinationName(comb.NameRESX);
             }
             return StaticAnalyzer.RunCombinationsComputation();
         }

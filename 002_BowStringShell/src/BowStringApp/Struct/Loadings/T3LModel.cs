@@ -304,7 +304,7 @@ namespace BowStringApp.Struct.Loadings
 		private void ReadLoadingCase(LoadingCase lc)
 		{
 			int lcId = ++m_lcCount;
-			m_read.T_ReadStaticLoadingCases(lc.Name);
+			m_read.T_ReadStaticLoadingCases(lc.NameRESX);
 			var acase = new AnalLoadingCase(lc.LoadType, lc.Name, lc is SimpleConvoyLoadingCase);
 
 			Composite distributed = lc is LinearLoadingCase ? (lc as LinearLoadingCase).Distributed : (lc as SimpleConvoyLoadingCase).Distributed;
@@ -344,7 +344,7 @@ namespace BowStringApp.Struct.Loadings
 				}
 			}
 
-			m_read.FillLoadingCasesCounters(lc.Name);
+			m_read.FillLoadingCasesCounters(lc.NameRESX);
 			m_cases.Add(acase);
 		}
 		#endregion
