@@ -59,13 +59,15 @@ namespace BowstringPRO.Tests
         }
 
         // J12: the rail Full Run ends with the modal analysis of both masses; its exports keep the
-        // job's files (the saved FVI, the static results), so it completes and writes the modes
-        // of each mass beside the results.
+        // job's files (the saved FVI, the static results, the case names once each), so it
+        // completes and writes the modes of each mass beside the results.
         [Fact]
         public void RailFullRunCompletesWithTheModesOfBothMassesBesideItsResults()
         {
             RailRun();
 
+            var names = File.ReadAllLines(DirectoriesManager.Instance.GetJobFilePath("NAM"));
+            Assert.Equal(names.Length, names.Distinct().Count());
             Assert.True(File.Exists(DirectoriesManager.Instance.GetJobFilePath("FVIDH")));
             Assert.True(File.Exists(DirectoriesManager.Instance.GetJobFilePath("FVIDL")));
             Assert.True(File.Exists(DirectoriesManager.Instance.GetJobFilePath("RES")));

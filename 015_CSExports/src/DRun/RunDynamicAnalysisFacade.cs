@@ -408,7 +408,6 @@ namespace CS_Exports.DRun
             X_main X = RunAnalysisFacade.PrepareAnasisExport(m_Rm, null);
 
             Structures.VIGN_REC vign_rec = T3.ReadVign();
-            X.ExportForAnasis(vign_rec, false, null, true);
 
             int modcount = 0;
             bool result = RunAnalysisFacade.RunSpectral(X, vign_rec, m_Rm, ref modcount, outputMods: true, inirmodecount: nmodesCount);

@@ -48,10 +48,12 @@ namespace CS_Exports.Source_Files
 
 		public static void A_Write_CASE_Static(VIGN_REC Vign, bool isEulerConvoy)
 		{
-			// Creating the file first starts the name list empty, because AddName only appends.
+			// CreateFile makes the file only when it is missing and AddName appends, so each run's
+			// names follow those of the job's earlier runs that the cleanup kept; a spectral
+			// (modes) run keeps them as they are and adds none.
 			Tools.CreateFile(X_declar.INAMName);
 			char[] arr;
-			if (!X_main.IsConvoyRun || isEulerConvoy)
+			if ((!X_main.IsConvoyRun || isEulerConvoy) && !X_main.IsSpectralRun)
 			{
 				for (int i = 0; i < Vign.NLoCases; i++)
 				{
