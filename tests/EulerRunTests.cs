@@ -55,7 +55,7 @@ namespace BowstringPRO.Tests
         // J17: the Euler run designs the Euler copy of the bridge on its own static results and
         // runs the buckling analysis; run again (the saved bridge now holds the first run's Euler
         // bridge), the new copy replaces the old one under its name and is the one exported. The
-        // Euler results and its bridge are there for the menus.
+        // Euler results and its bridge are there for the menus, its case names once each.
         [Fact]
         public void EulerRunOfASavedRoadBridgeWritesTheModesOfItsEulerBridge()
         {
@@ -73,6 +73,8 @@ namespace BowstringPRO.Tests
                 design.ReadXml(DirectoriesManager.Instance.SD_FName);
                 Assert.NotEmpty(design.tblDesignCheck.Rows);
                 Assert.Equal(3, new ResultsReader(sp.ResourcesAccess, FVI_TYP.EULER).GetEulerValues().Count);
+                var names = File.ReadAllLines(DirectoriesManager.Instance.GetJobFilePath("NAM"));
+                Assert.Equal(names.Length, names.Distinct().Count());
             }
             finally
             {

@@ -50,10 +50,10 @@ namespace CS_Exports.Source_Files
 		{
 			// CreateFile makes the file only when it is missing and AddName appends, so each run's
 			// names follow those of the job's earlier runs that the cleanup kept; a spectral
-			// (modes) run keeps them as they are and adds none.
+			// (modes) or Euler run, which adds no static results, keeps them as they are.
 			Tools.CreateFile(X_declar.INAMName);
 			char[] arr;
-			if ((!X_main.IsConvoyRun || isEulerConvoy) && !X_main.IsSpectralRun)
+			if ((!X_main.IsConvoyRun || isEulerConvoy) && !X_main.IsSpectralRun && !X_main.IsEulerRun)
 			{
 				for (int i = 0; i < Vign.NLoCases; i++)
 				{
