@@ -917,10 +917,10 @@ namespace BowStringApp.Struct
 		public double Hcmean(double w)
 		{
 			double _res = 0.0;
-			// The E and B types average over width w. With hcmin=10, ytr=2, str=0.5, w=4: sdw=11,
+			// The A and B types average over width w. With hcmin=10, ytr=2, str=0.5, w=4: sdw=11,
 			// S=21*2/2+21*2/2=42, result 10.5. A w of zero gives a division by zero, which yields
 			// Infinity or NaN rather than an exception.
-			if (m_lds_type == BP_LDS_TYPE.E || m_lds_type == BP_LDS_TYPE.B)
+			if (m_lds_type == BP_LDS_TYPE.A || m_lds_type == BP_LDS_TYPE.B)
 			{
 				double _S = 0.0;
 				double _sdw = m_hcmin + m_ytr * m_str;
