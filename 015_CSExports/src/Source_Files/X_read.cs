@@ -726,6 +726,21 @@ namespace CS_Exports.Source_Files
 			Vign.BLoadRoot.Add(BL);
 		}
 
+		/// <summary>
+		/// A temperature load (type 4) on the whole beam: P1 and P2 the temperatures of its two
+		/// fibres, which X_temper turns into end forces.
+		/// </summary>
+		internal void T_ReadStaticBeamLoads_Temperature(AnalTemperature anal_t, int lcId)
+		{
+			BEAML_REC BL = new BEAML_REC();
+			BL.Bptr = Vign.BeamRoot.Single(beam => beam.IntNum.Equals(int.Parse(anal_t.Beam)));
+			BL.LodCas = (short)lcId;
+			BL.Type = 4;
+			BL.P1 = (float)anal_t.IntensityS;
+			BL.P2 = (float)anal_t.IntensityE;
+			Vign.BLoadRoot.Add(BL);
+		}
+
 		internal void T_ReadStaticBeamLoads_Joint(AnalJointLoad anal_j, int lcId, bool isForce)
 		{
 			NODEL_REC NL = new NODEL_REC();

@@ -297,8 +297,9 @@ namespace BowStringApp.Struct.Loadings
 
 		#region loads
 		/// <summary>
-		/// One case of the run: its distributed and concentrated loads on the members of the
-		/// element each load names, a load's position being its distance from the element's start.
+		/// One case of the run: its distributed, concentrated and temperature loads on the members
+		/// of the element each load names, a load's position being its distance from the element's
+		/// start (a temperature load lies on each member it reaches).
 		/// Loads on anything that is not an exported element are not read.
 		/// </summary>
 		private void ReadLoadingCase(LoadingCase lc)
@@ -343,6 +344,22 @@ namespace BowStringApp.Struct.Loadings
 					s += beam.Len;
 				}
 			}
+
+			if (lc is LinearLoadingCase)
+				foreach (BrTemperatureLoad t in (lc as LinearLoadingCase).Temperature.GetChildren().OfType<BrTemperatureLoad>())
+				{
+					double x0 = t.Position.X, x1 = x0 + t.Length, s = 0;
+					foreach (BEAM_REC beam in m_read.GetBeamsOfElement(t.Elem))
+					{
+						if (Math.Min(x1, s + beam.Len) > Math.Max(x0, s))
+						{
+							var load = new AnalTemperature(beam.IntNum.ToString(), t.TemperatureValue, t.TemperatureValue, Load_Anal_Type.Beam);
+							m_read.T_ReadStaticBeamLoads_Temperature(load, lcId);
+							acase.Add(load);
+						}
+						s += beam.Len;
+					}
+				}
 
 			m_read.FillLoadingCasesCounters(lc.Name);
 			m_cases.Add(acase);
