@@ -335,10 +335,11 @@ namespace BowStringShell.Classes.Tools
 
 		private static Dictionary<string, string> _getSLSCombins(AM_Bridge bridge)
 		{
-			// Only SLS combinations that contain a load whose resource name includes NAME_TEMP_NEG
-			// are kept, with keys taken from the combination name.
+			// Only frequent SLS combinations (the only ones 021's generators give the cold
+			// temperature) that contain a load whose resource name includes NAME_TEMP_NEG are
+			// kept, with keys taken from the combination name.
 			return ((from BrCombination comb in bridge.CombinationsSLS.GetChildren()
-					 where comb.CombType == COMB_TYPE.SLS_CARA
+					 where comb.CombType == COMB_TYPE.SLS_FREQ
 					 where (from LoadEntry e in comb.LoadEntries where e.LoadNameRESX.Contains("NAME_TEMP_NEG") select e).Any()
 					 select comb).ToDictionary((BrCombination comb) => (comb.NameRESX),
 
