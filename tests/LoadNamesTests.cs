@@ -110,5 +110,34 @@ namespace BowstringPRO.Tests
             Assert.StartsWith("NAME_COMBIN_ULS 1#", uls[0]);
             Assert.True(new DisplacedAnalysisModelFacade(res).Results_are_current);
         }
+
+        // J18: every generated case that holds loads is one of the run's cases (the slab's self
+        // weight, the default deck being Hc thick, and both temperature cases), the temperature
+        // loads handed to the export as type 4 beam loads of their temperature.
+        [Fact]
+        public void EveryLoadedCaseIsARunCaseWithTheTemperatureLoadsInTheSolversInput()
+        {
+            var bridge = RoadBridge();
+            DirectoriesManager.Instance.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+            DirectoriesManager.Instance.WorkingFileName = "job1.amb";
+            Assert.True(CS_Exports.RunAnalysisFacade.ExportAndRunInstant((BowStringDocument)app.Document, Con.Mediator.ResourcesAccess));
+
+            var names = File.ReadAllLines(DirectoriesManager.Instance.GetJobFilePath("NAM")).Select(n => Resourcer.GetRESXDecodedName(n, "")).ToList();
+            var cases = bridge.LoadingCases.GetChildren().OfType<LinearLoadingCase>().ToList();
+            Assert.All(cases.Where(c => c.Distributed.NumberOfChildren + c.Concentrated.NumberOfChildren + c.Temperature.NumberOfChildren > 0),
+                c => Assert.Contains(c.Name, names));
+
+            var handler = new T3LModel((BowStringDocument)app.Document);
+            Assert.True(handler.ExportToInstant(CS_Exports.RunAnalysis.LC_RUN_TYPE.ALL));
+            var vign = handler.ReadVign();
+            foreach (var lc in cases.Where(c => c.Temperature.NumberOfChildren > 0))
+            {
+                int id = vign.LocArr.FindIndex(l => Resourcer.GetRESXDecodedName(l.Name, "") == lc.Name) + 1;
+                var loads = vign.BLoadRoot.Where(l => l.LodCas == id).ToList();
+                Assert.NotEmpty(loads);
+                Assert.All(loads, l => Assert.Equal(4, l.Type));
+                Assert.All(loads, l => Assert.Equal(lc.Temperature.GetChildren().Cast<BrTemperatureLoad>().Single(t => t.Elem == l.Bptr.ElementName).TemperatureValue, l.P1, 3));
+            }
+        }
     }
 }
