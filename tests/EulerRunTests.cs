@@ -81,5 +81,19 @@ namespace BowstringPRO.Tests
                 DirectoriesManager.Instance.IsEuler = false;
             }
         }
+
+        // Run > Euler buckles the user's own bridge into the job's folder, where Results > Euler
+        // Results reads its modes: the item is offered with no Euler Run, unlike the ELR items.
+        [Fact]
+        public void EulerResultsShowsTheModesOfRunEulerWithoutAnEulerRun()
+        {
+            Assert.True(CS_Exports.RunAnalysisFacade.Euler((BowStringDocument)sp.Document, sp.ResourcesAccess, false));
+
+            Assert.Equal(3, new AnalysisManagement.EigenModesModelFacade(FVI_TYP.EULER).GetEigenRes().Count);
+            Application.DoEvents();
+            var results = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Results").DropDownItems.OfType<ToolStripMenuItem>();
+            Assert.True(results.Single(m => m.Text == "Euler Results").Enabled);
+            Assert.False(results.Single(m => m.Text == "Euler Results ELR").Enabled);
+        }
     }
 }

@@ -92,7 +92,7 @@ namespace ApplicationGUI.WorkSpace
             eulerResultItems.Add(_item(menuResults, nameof(Results_ELR_Requested), delegate { _raise(Results_ELR_Requested); }));
             itemEigenRes = _item(menuResults, nameof(EigenRes_Requested), delegate { _raise(EigenRes_Requested); });
             itemDynRes = _item(menuResults, nameof(DynRes_Requested), delegate { _raise(DynRes_Requested); });
-            eulerResultItems.Add(_item(menuResults, nameof(EulerResults_Requested), delegate { _raise(EulerResults_Requested); }));
+            _item(menuResults, nameof(EulerResults_Requested), delegate { _raise(EulerResults_Requested); });
             eulerResultItems.Add(_item(menuResults, nameof(EulerResults_ELR_Requested), delegate { _raise(EulerResults_ELR_Requested); }));
             _item(menuResults, nameof(ToughResults_Requested), delegate { _raise(ToughResults_Requested); });
             _item(menuResults, nameof(AeroElasticResults_Requested), delegate { _raise(AeroElasticResults_Requested); });
