@@ -92,6 +92,15 @@ namespace BowstringPRO.Tests
             timer.Start();
         }
 
+        // The footbridge wizard on the test's bridge, shown, its requests going to op.
+        PassiveView.Composition.AMFoot_DataVco ShowFootWizard(Operator op)
+        {
+            var view = ViewFactory.GenerateAMFootDataView();
+            new AMFoot_Presenter(bridge.CompositionData, view, Res, op.Object);
+            ((Form)view).Show();
+            return view;
+        }
+
         // J04: an edited hanger count in the footbridge wizard is applied (the lists the edit
         // rebuilds raise no change while refilled, so it does not recurse) and the wizard's data
         // follows it; the building preview is asked for the bridge being edited, a footbridge.
@@ -99,10 +108,8 @@ namespace BowstringPRO.Tests
         public void FootWizardTakesAnEditedHangerCountAndPreviewsAFootbridge()
         {
             var op = new Operator(app);
-            var view = ViewFactory.GenerateAMFootDataView();
-            new AMFoot_Presenter(bridge.CompositionData, view, Res, op.Object);
+            var view = ShowFootWizard(op);
             var form = (Form)view;
-            form.Show();
             try
             {
                 var nh = Find<NumericUpDown>(form, "spinEdit_hanger_nh");
@@ -281,10 +288,8 @@ namespace BowstringPRO.Tests
         {
             bridge.CompositionData.Section_data.Hanger_section = SteelProfileAdapter.Instance.GetProfile("RD21.3", "ROD");
             var op = new Operator(app);
-            var view = ViewFactory.GenerateAMFootDataView();
-            new AMFoot_Presenter(bridge.CompositionData, view, Res, op.Object);
+            var view = ShowFootWizard(op);
             var form = (Form)view;
-            form.Show();
             try
             {
                 var prestress = Find<Button>(form, "simpleButton_hangerPrestress");

@@ -113,13 +113,6 @@ namespace ApplicationGUI.Tools
             if (Loaded != null)
                 Loaded(this, new EventArgs());
         }
-        /// <summary>
-        /// The form is disposed by ShowDlg once its modal loop has ended, not here.
-        /// </summary>
-        private void XtraGenForm_FormClosed(object sender, FormClosedEventArgs e)
-        {
-        }
-
         private void groupControl1_Paint(object sender, PaintEventArgs e)
         {
 

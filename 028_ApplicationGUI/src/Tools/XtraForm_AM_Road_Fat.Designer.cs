@@ -1682,7 +1682,6 @@ namespace ApplicationGUI.Tools
             this.Controls.Add(this.labelControl8);
             this.Name = "XtraForm_AM_Road_Fat";
             this.ShowIcon = false;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.XtraGenForm_FormClosed);
             this.Load += new System.EventHandler(this.XtraGenForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.styleController1)).EndInit();
