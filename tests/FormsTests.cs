@@ -8,7 +8,7 @@ using Xunit;
 namespace BowstringPRO.Tests
 {
     // 028: the colour selector (a colour picked in the form reaches the configuration, as the
-    // colour presenter passes it on) and the composition forms' section pictures.
+    // colour presenter passes it on), the Wind dialog's OK and the composition forms' section pictures.
     public class FormsTests
     {
         [Fact]
@@ -55,6 +55,20 @@ namespace BowstringPRO.Tests
                 Assert.Equal(0, changes);
                 form.Close();
                 Assert.Equal(1, cancels);
+            }
+        }
+
+        // The Wind dialog at its own size, the bar at its top included: OK lies whole in the form, below the values.
+        [Fact]
+        public void WindDialogShowsItsOkWholeBelowItsValues()
+        {
+            using (var form = new XtraWindForm())
+            {
+                form.Show();
+                Control ok = form.Controls["simpleButton_ok"], values = form.Controls["groupControl2"];
+                Assert.True(form.ClientRectangle.Contains(ok.Bounds), ok.Bounds + " in " + form.ClientRectangle);
+                Assert.False(ok.Bounds.IntersectsWith(values.Bounds));
+                form.Close();
             }
         }
 
