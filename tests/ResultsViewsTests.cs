@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -34,6 +36,42 @@ namespace BowstringPRO.Tests
 
                 Assert.Null(form.ListenerView);
                 Assert.Equal(ThreadState.Stopped, thread.ThreadState);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // J17, Results > Aero Elastic Results at the form's own size: the grid shows every hanger's
+        // row in each of its columns, and the legend's labels stand apart in their panel.
+        [Fact]
+        public void AeroElasticResultsShowEachHangerRowAndTheLegendApart()
+        {
+            var form = (XtraFormAeroElastic)ViewFactory.GenerateAeroElasticResultsForm();
+            form.IsRod = true;
+            form.Show();
+            try
+            {
+                var ds = new AeroDataSet();
+                for (int i = 1; i <= 8; i++)
+                {
+                    var row = ds.tblAeroRod.NewtblAeroRodRow();
+                    foreach (DataColumn c in ds.tblAeroRod.Columns)
+                        row[c] = c.DataType == typeof(string) ? c.ColumnName + i : Convert.ChangeType(i, c.DataType);
+                    ds.tblAeroRod.AddtblAeroRodRow(row);
+                }
+                ((IAeroElasticResultsVco)form).Results = ds;
+                Application.DoEvents();
+
+                var grid = (DataGridView)form.Controls.Find("grid1", true).Single();
+                Assert.Equal(8, grid.DisplayedRowCount(false));
+                Assert.Equal(grid.Columns.Count, grid.DisplayedColumnCount(false));
+                Control legend = form.Controls.Find("labelControl6", true).Single().Parent;
+                var labels = legend.Controls.Cast<Control>().Where(l => l.Visible).ToList();
+                Assert.Equal(7, labels.Count);
+                Assert.All(labels, l => Assert.True(legend.ClientRectangle.Contains(l.Bounds)));
+                Assert.All(labels, l => Assert.Single(labels, m => m.Bounds.IntersectsWith(l.Bounds)));
             }
             finally
             {
