@@ -151,7 +151,7 @@ namespace BowstringPRO.Tests
 
         // 020: the section properties of a welded I come from the SECTION library; the plastic
         // moduli come back divided by the design strength the steel's thickness band gives; its
-        // weight is the area (mm²) by the steel's density (kg/m³), in kg/m.
+        // weight is the area (mm²) by the steel's density (g/mm³), in kg/m.
         [Fact]
         public void WeldedIProfileGetsItsSectionPropertiesFromTheSectionLibrary()
         {

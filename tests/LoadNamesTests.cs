@@ -64,6 +64,17 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Issue 31: a steel member's self weight is its area (mm²) by the steel's density (g/mm³)
+        // in newtons per mm: the default road bridge's IPE300 tie carries 0.414 N/mm.
+        [Fact]
+        public void AnIPE300TieCarriesItsSelfWeightOf0414NPerMm()
+        {
+            var bridge = RoadBridge();
+            var steel = bridge.LoadingCases.GetChildren().OfType<LinearLoadingCase>().Single(c => Resourcer.GetRESXDecodedName(c.Name, "") == "NAME_STEEL_SELF");
+            var load = steel.Distributed.GetChildren().Cast<BrDistributedLoad>().First(l => l.Elem == ((Beam)bridge.Ties[0]).NameRESX);
+            Assert.Equal(-0.414, load.Height1, 3);
+        }
+
         // J08: the Loads view names the type of every generated case; the generators' load types
         // are the ones its name table holds.
         [Fact]

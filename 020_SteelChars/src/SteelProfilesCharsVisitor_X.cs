@@ -1740,8 +1740,9 @@ namespace SteelChars
             // Iw is always the 15th value. A zero here is later shown as "-".
             list.Add(System.Math.Round(wI / 1000000, 5));
 
-            // Weight in kg/m: AX in mm² (10⁻⁶ m²) times the density read in the constructor (kg/m³).
-            double to=aX * m_ro / 1000000;
+            // Weight uses the unscaled AX times the density coefficient read in the constructor,
+            // not the cm² value.
+            double to=aX * m_ro;
             list.Add(System.Math.Round(to,5));
 
             return list;
