@@ -67,7 +67,7 @@ namespace BowstringPRO.Tests
 
                 Assert.Equal("kN", VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE));
                 Assert.Equal("mm", VELVORIX_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH));
-                Assert.Equal(2.0, VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, 2.0), 9);
+                Assert.Equal(2.0, VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, 2000.0), 9);
             }
             finally
             {

@@ -10,23 +10,15 @@ namespace BowstringPRO.Tests
     public class UnitsAndConfigTests
     {
         [Fact]
-        public void UnitsFileConvertsNewtonPerSquareMillimetreToInternalUnits()
+        public void UnitsFileConvertsKilonewtonPerSquareMetreToInternalNewtonAndMillimetre()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             Assert.Equal(5, VELVORIX_UNITS.U_ReadUnitsFile(dir));
-            try
-            {
-                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "mm");
-                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, "N");
-                Assert.Equal(1000.0, VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, 1.0), 9);
-                Assert.Equal(2.5, VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, 2.5e-6), 9);
-                Assert.Equal("M: N*mm", VELVORIX_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, "M: "));
-            }
-            finally
-            {
-                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m");
-                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, "kN");
-            }
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m");
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, "kN");
+            Assert.Equal(0.001, VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, 1.0), 12);
+            Assert.Equal(2.5, VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, 2.5e6), 9);
+            Assert.Equal("M: kN*m", VELVORIX_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, "M: "));
         }
 
         [Fact]

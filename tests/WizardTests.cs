@@ -193,6 +193,50 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Issue 31: the road wizard's span (30000 mm inside) reads 30 in m and 30000 once Tools >
+        // Units sets mm, 30 again in m; a span of 40 typed in m is applied as 40000 mm.
+        [Fact]
+        public void RoadWizardSpanFollowsTheLengthUnitAndATypedSpanIsKeptInMillimetres()
+        {
+            app.NewDocument();
+            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, road));
+            var form = (Form)ViewFactory.GenerateAMRoadDataView();
+            new AMRoad_Presenter(road.CompositionData, (PassiveView.Composition.AMRoad_DataVco)form, Res, new Operator(app).Object, true);
+            form.Show();
+            Action<string> pickLength = unit =>
+            {
+                using (var units = new ApplicationGUI.Tools.XtraUnitsForm())
+                {
+                    new PresentationLayer.Presenter.Tools.UnitsPresenter(units);
+                    units.Show();
+                    Find<ComboBox>(units, "comboBoxEdit_unitLength").SelectedItem = unit;
+                    Find<Button>(units, "simpleButton_ok").PerformClick();
+                }
+            };
+            try
+            {
+                var span = Find<NumericUpDown>(form, "spinEdit_geom_Lb");
+                Assert.Equal(30m, span.Value);
+                pickLength("mm");
+                Assert.Equal(30000m, span.Value);
+                pickLength("m");
+                Assert.Equal(30m, span.Value);
+
+                span.Value = 40;
+                Leave(span);
+                var loads = Find<TabPage>(form, "xtraTabPageLoads");
+                ((TabControl)loads.Parent).SelectedTab = loads;
+                Find<Button>(form, "simpleButton_Save_Exit").PerformClick();
+                Assert.Equal(40000.0, road.CompositionData.Lb, 6);
+            }
+            finally
+            {
+                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m");
+                form.Close();
+            }
+        }
+
         // J04: the section picture behind the wizard's section properties (a path written with
         // backslashes) loads.
         [Fact]
