@@ -181,9 +181,9 @@ namespace PresentationLayer.Presenter
            kdx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
            kdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
            kdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
-           krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UROTMOM);
-           kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UROTMOM);
-           krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UROTMOM);
+           krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+           kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+           krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
         }
        public void OnUnitsChanged(object anObj, EventArgs args)
        {

@@ -238,7 +238,7 @@ namespace PresentationLayer.Presenter.Composition
 		/// </summary>
 		private double _getOutForLen(double inval)
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
 			aNum.InternalValue = Math.Round(inval,3);
 			return aNum.ExternalValue;
 		}
@@ -256,7 +256,7 @@ namespace PresentationLayer.Presenter.Composition
 
 		private double _getInForLen(double val)//Input contents of view to internal distant object
 		{
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
+			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
 			aNum.ExternalValue = val;
 			return aNum.InternalValue;
 		}
