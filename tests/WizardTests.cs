@@ -237,6 +237,33 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Issue 35: at the road wizard's own size its Loads tab scrolls the far right group
+        // (groupControl7) into view inside the tab page and the form.
+        [Fact]
+        public void RoadWizardLoadsTabScrollsItsFarRightGroupIntoTheForm()
+        {
+            app.NewDocument();
+            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, road));
+            var form = (Form)ViewFactory.GenerateAMRoadDataView();
+            new AMRoad_Presenter(road.CompositionData, (PassiveView.Composition.AMRoad_DataVco)form, Res, new Operator(app).Object, true);
+            form.Show();
+            try
+            {
+                var loads = Find<TabPage>(form, "xtraTabPageLoads");
+                ((TabControl)loads.Parent).SelectedTab = loads;
+                var group = Find<Control>(form, "groupControl7");
+                loads.ScrollControlIntoView(group);
+                var shown = group.RectangleToScreen(group.ClientRectangle);
+                Assert.True(loads.RectangleToScreen(loads.ClientRectangle).Contains(shown), shown + " outside the page");
+                Assert.True(form.RectangleToScreen(form.ClientRectangle).Contains(shown), shown + " outside the form");
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // J04: the section picture behind the wizard's section properties (a path written with
         // backslashes) loads.
         [Fact]
