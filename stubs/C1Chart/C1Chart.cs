@@ -104,10 +104,17 @@ namespace C1.Win.C1Chart
                         g.DrawLine(Pens.LightGray, r.Left, y, r.Right, y);
                     g.DrawString(v.ToString("G4"), Font, text, 2, y - Font.Height / 2);
                 }
-                // X axis: the value labels, or ten steps.
+                // X axis: the value labels (each where it clears the last one drawn), or ten steps.
                 if (ChartArea.AxisX.ValueLabels.Count > 0)
+                {
+                    float clear = float.MinValue;
                     foreach (ValueLabel l in ChartArea.AxisX.ValueLabels)
-                        g.DrawString(l.Text, Font, text, ToX(l.Value) - 10, r.Bottom + 4);
+                        if (ToX(l.Value) - 10 >= clear)
+                        {
+                            g.DrawString(l.Text, Font, text, ToX(l.Value) - 10, r.Bottom + 4);
+                            clear = ToX(l.Value) - 10 + g.MeasureString(l.Text, Font).Width + 4;
+                        }
+                }
                 else
                     for (int k = 0; k <= 10; k++)
                     {
