@@ -73,6 +73,18 @@ namespace BowstringPRO.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        // The road wizard on a new default road bridge, as Bridge > BPRoute Wizard opens it.
+        Form ShowRoadWizard(out AM_RoadBridge road)
+        {
+            app.NewDocument();
+            road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, road));
+            var form = (Form)ViewFactory.GenerateAMRoadDataView();
+            new AMRoad_Presenter(road.CompositionData, (PassiveView.Composition.AMRoad_DataVco)form, Res, new Operator(app).Object, true);
+            form.Show();
+            return form;
+        }
+
         static void Leave(Control edit)
         {
             typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
@@ -198,12 +210,8 @@ namespace BowstringPRO.Tests
         [Fact]
         public void RoadWizardSpanFollowsTheLengthUnitAndATypedSpanIsKeptInMillimetres()
         {
-            app.NewDocument();
-            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
-            Assert.True(CompositionFactory.Synchronize(app, road));
-            var form = (Form)ViewFactory.GenerateAMRoadDataView();
-            new AMRoad_Presenter(road.CompositionData, (PassiveView.Composition.AMRoad_DataVco)form, Res, new Operator(app).Object, true);
-            form.Show();
+            AM_RoadBridge road;
+            var form = ShowRoadWizard(out road);
             Action<string> pickLength = unit =>
             {
                 using (var units = new ApplicationGUI.Tools.XtraUnitsForm())
@@ -242,12 +250,8 @@ namespace BowstringPRO.Tests
         [Fact]
         public void RoadWizardLoadsTabScrollsItsFarRightGroupIntoTheForm()
         {
-            app.NewDocument();
-            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
-            Assert.True(CompositionFactory.Synchronize(app, road));
-            var form = (Form)ViewFactory.GenerateAMRoadDataView();
-            new AMRoad_Presenter(road.CompositionData, (PassiveView.Composition.AMRoad_DataVco)form, Res, new Operator(app).Object, true);
-            form.Show();
+            AM_RoadBridge road;
+            var form = ShowRoadWizard(out road);
             try
             {
                 var loads = Find<TabPage>(form, "xtraTabPageLoads");
