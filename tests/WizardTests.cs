@@ -268,6 +268,32 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Issue 38: after Structure is scrolled right to the span group (groupControl35), a visit to
+        // Loads leaves Structure with its scrollbar, which still brings that group into the page.
+        [Fact]
+        public void RoadWizardStructureTabKeepsItsScrollbarAfterAVisitToLoads()
+        {
+            AM_RoadBridge road;
+            var form = ShowRoadWizard(out road);
+            try
+            {
+                var structure = Find<TabPage>(form, "xtraTabPageStructure");
+                var tabs = (TabControl)structure.Parent;
+                var group = Find<Control>(form, "groupControl35");
+                structure.ScrollControlIntoView(group);
+                tabs.SelectedTab = Find<TabPage>(form, "xtraTabPageLoads");
+                tabs.SelectedTab = structure;
+                Assert.True(structure.HorizontalScroll.Visible, "no scrollbar on Structure");
+                structure.ScrollControlIntoView(group);
+                var shown = group.RectangleToScreen(group.ClientRectangle);
+                Assert.True(structure.RectangleToScreen(structure.ClientRectangle).Contains(shown), shown + " outside the page");
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // J04: the section picture behind the wizard's section properties (a path written with
         // backslashes) loads.
         [Fact]

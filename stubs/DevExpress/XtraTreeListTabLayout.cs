@@ -136,7 +136,19 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabPage : TabPage { }
+    /// <summary>A tab page. Mono's ScrollableControl zeroes a hidden page's scrollbar but keeps its controls
+    /// scrolled, so a page scrolled sideways came back with no scrollbar: it scrolls home as it hides and
+    /// back as it shows.</summary>
+    public class XtraTabPage : TabPage
+    {
+        System.Drawing.Point scrolled;
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (!Visible) { scrolled = AutoScrollPosition; AutoScrollPosition = System.Drawing.Point.Empty; }
+            base.OnVisibleChanged(e);
+            if (Visible) AutoScrollPosition = new System.Drawing.Point(-scrolled.X, -scrolled.Y);
+        }
+    }
 
     public class XtraTabPageCollection
     {
