@@ -85,6 +85,15 @@ namespace BowstringPRO.Tests
             return form;
         }
 
+        // Scrolls group into view on page and asserts that it then lies inside the page and the form.
+        static void AssertScrollsIntoView(Form form, TabPage page, Control group)
+        {
+            page.ScrollControlIntoView(group);
+            var shown = group.RectangleToScreen(group.ClientRectangle);
+            Assert.True(page.RectangleToScreen(page.ClientRectangle).Contains(shown), shown + " outside the page");
+            Assert.True(form.RectangleToScreen(form.ClientRectangle).Contains(shown), shown + " outside the form");
+        }
+
         static void Leave(Control edit)
         {
             typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
@@ -256,11 +265,7 @@ namespace BowstringPRO.Tests
             {
                 var loads = Find<TabPage>(form, "xtraTabPageLoads");
                 ((TabControl)loads.Parent).SelectedTab = loads;
-                var group = Find<Control>(form, "groupControl7");
-                loads.ScrollControlIntoView(group);
-                var shown = group.RectangleToScreen(group.ClientRectangle);
-                Assert.True(loads.RectangleToScreen(loads.ClientRectangle).Contains(shown), shown + " outside the page");
-                Assert.True(form.RectangleToScreen(form.ClientRectangle).Contains(shown), shown + " outside the form");
+                AssertScrollsIntoView(form, loads, Find<Control>(form, "groupControl7"));
             }
             finally
             {
@@ -284,9 +289,7 @@ namespace BowstringPRO.Tests
                 tabs.SelectedTab = Find<TabPage>(form, "xtraTabPageLoads");
                 tabs.SelectedTab = structure;
                 Assert.True(structure.HorizontalScroll.Visible, "no scrollbar on Structure");
-                structure.ScrollControlIntoView(group);
-                var shown = group.RectangleToScreen(group.ClientRectangle);
-                Assert.True(structure.RectangleToScreen(structure.ClientRectangle).Contains(shown), shown + " outside the page");
+                AssertScrollsIntoView(form, structure, group);
             }
             finally
             {
