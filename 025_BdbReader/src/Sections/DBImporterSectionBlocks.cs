@@ -182,8 +182,8 @@ namespace Bdb_Reader.Sections
 
                 int tmp = 0;
                 // The delivery offsets start at a fixed 34 bytes past ADB, wherever the language
-                // list ends. Unlike the reads above it, there is no -1 on this seek.
-                FileSetPositionAt(f, ADB + 34);
+                // list ends. As with the reads above it, the -1 turns the offset into a stream position.
+                FileSetPositionAt(f, ADB + 34 - 1);
                 for (int i = 1; i <= nDelivery; i++)
                 {
                     c = EmptyBuffer(BitConverter.GetBytes(tmp));
