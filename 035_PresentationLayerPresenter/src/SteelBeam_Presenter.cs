@@ -114,8 +114,8 @@ namespace PresentationLayer.Presenter
             m_Man = rm;
             m_view = view;
 
-            // The section setter fills the section list only for CrossBeam elements. Other beams
-            // get their list when _regenDBLists runs.
+            // The section setter fills the section list for CrossBeam, Tie, Brace and Hanger
+            // elements. Other beams get their list when _regenDBLists runs.
             SectionInfoProvider = si;
             MaterialInfoProvider = mi;
 
@@ -438,7 +438,7 @@ namespace PresentationLayer.Presenter
             set
             {
                 m_sectionInfoProvider = value;
-                if (m_elem is CrossBeam)
+                if (m_elem is CrossBeam || m_elem is Tie || m_elem is Brace || m_elem is Hanger)
                     SetSecList();
             }
         }
