@@ -269,6 +269,7 @@ namespace PresentationLayer.Presenter.Workspace
             {
                 System.Threading.Thread.Sleep(100);
             }
+            filling = true;
             
             hndlr.Run(new callbackDelegate(_ft));
 
