@@ -194,5 +194,39 @@ namespace BowstringPRO.Tests
                 form.Close();
             }
         }
+
+        class StructureTree : PassiveView.WorkSpace.IStructuralListVco, PassiveView.IModelVco
+        {
+            public int Fills;
+            public List<string> Names = new List<string>();
+            public bool IsTreeSet { get; set; }
+            public PassiveView.MainView.TreeDataSet.tblTreeNodeElementDataTable TreeTable
+            {
+                set { Names = value.Rows.Cast<PassiveView.MainView.TreeDataSet.tblTreeNodeElementRow>().Select(r => r.name).ToList(); Fills++; }
+            }
+            public event PassiveView.SelectedItemChangedHandler LocateItem_Requested, Properties_Request, SelectedItemChange_Requested;
+            public event EventHandler Disposed, Loaded;
+            public void ExpandTree() { }
+            public void RemoveNode(string name) { }
+            public void RenameNode(string oldName, string newName) { }
+            public void SelectNode(string p) { }
+            public void Dispose() { Disposed(this, EventArgs.Empty); }
+        }
+
+        // The structure tree asked to refill twice at once (a units change just as a fill starts):
+        // the second fill waits for the first, so each element stands once in the tree.
+        [Fact]
+        public void StructureTreeRefilledTwiceAtOnceListsEachElementOnce()
+        {
+            var view = new StructureTree();
+            var presenter = new PresentationLayer.Presenter.Workspace.StructuralListPresenter(view, null, Con.Informer, Res);
+            presenter.OnUnitsChanged(null, EventArgs.Empty);
+            presenter.OnUnitsChanged(null, EventArgs.Empty);
+            for (int i = 0; i < 1000 && view.Fills < 3; i++) System.Threading.Thread.Sleep(10);
+            view.Dispose();
+            Assert.Equal(3, view.Fills);
+            Assert.Contains(Res.GetResourceString("NAME_HANGER") + " 1", view.Names);
+            Assert.Equal(view.Names.Count, view.Names.Distinct().Count());
+        }
     }
 }
