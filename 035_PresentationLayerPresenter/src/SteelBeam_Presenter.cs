@@ -326,16 +326,16 @@ namespace PresentationLayer.Presenter
 
             // Beam-type and restraint-enable settings apply only to Beam elements. For anything
             // else the beam type control is just hidden.
-            bool cb = m_elem is Beam;
+            bool isBeam = m_elem is Beam;
 
-            if (cb)
+            if (isBeam)
             {
                 m_view.BeamType = (m_elem as Beam).BeamType;
                 m_view.StartConstraintEnabled = (m_elem as Beam).BeamType == BEAM_TYPE.NORMAL;
                 m_view.EndConstraintEnabled = (m_elem as Beam).BeamType == BEAM_TYPE.NORMAL;
             }
 
-            m_view.BeamTypeVisible = cb;
+            m_view.BeamTypeVisible = isBeam;
 
 
         }

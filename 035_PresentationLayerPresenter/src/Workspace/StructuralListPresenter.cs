@@ -271,11 +271,11 @@ namespace PresentationLayer.Presenter.Workspace
             }
             filling = true;
             
-            hndlr.Run(new callbackDelegate(_ft));
+            hndlr.Run(new callbackDelegate(FillTreeRows));
 
         }
 
-        private void _ft()
+        private void FillTreeRows()
         {
             //delete all certain rows with root elements as parents
             for (int RootId = 0; RootId <= MaxCategoryId; RootId++)
