@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // 001/022: a new bridge document, saved with BinaryFormatter and opened again (jobs J01-J03).
+    // 001/022: a new bridge document, saved with BinaryFormatter and opened again.
     public class BridgeDocumentTests
     {
         static BridgeDocumentTests()

@@ -23,7 +23,7 @@ namespace BowstringPRO.Tests
     {
         public DesignChecksTests() : base("design_") { }
 
-        // J14: the section design pairs the fatigue combinations with the fatigue combination
+        // The section design pairs the fatigue combinations with the fatigue combination
         // list of the FLS file the library reads (the frequent ones outnumber any list it could
         // take), so Checks > Design gets past its case lists and writes the section and fatigue
         // checks, a row a design section.

@@ -22,7 +22,7 @@ namespace BowstringPRO.Tests
             DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
         }
 
-        // J10, the wizard's building preview: the first paint shows the whole road bridge inside
+        // The wizard's building preview: the first paint shows the whole road bridge inside
         // the area, not a zoomed-in piece of it running off the edges.
         [Fact]
         public void BuildingPreviewShowsTheWholeBridgeInsideTheArea()

@@ -52,7 +52,7 @@ namespace BowstringPRO.Tests
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
 
-        // J17: the Euler run designs the Euler copy of the bridge on its own static results and
+        // The Euler run designs the Euler copy of the bridge on its own static results and
         // runs the buckling analysis; run again (the saved bridge now holds the first run's Euler
         // bridge), the new copy replaces the old one under its name and is the one exported. The
         // Euler results and its bridge are there for the menus, its case names once each.

@@ -34,7 +34,7 @@ namespace BowstringPRO.Tests
             return bridge;
         }
 
-        // J08: CombinFac hands each case to 021 under the T_LOAD_TYPE of the same value, so self
+        // CombinFac hands each case to 021 under the T_LOAD_TYPE of the same value, so self
         // weight and finishes are the permanent loads of every ULS combination (factor 1.35) and
         // the traffic a variable load added to them, for a road bridge and a footbridge alike.
         [Fact]
@@ -64,7 +64,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // Issue 31: a steel member's self weight is its area (mm²) by the steel's density (g/mm³)
+        // A steel member's self weight is its area (mm²) by the steel's density (g/mm³)
         // in newtons per mm: the default road bridge's IPE300 tie carries 0.414 N/mm.
         [Fact]
         public void AnIPE300TieCarriesItsSelfWeightOf0414NPerMm()
@@ -75,7 +75,7 @@ namespace BowstringPRO.Tests
             Assert.Equal(-0.414, load.Height1, 3);
         }
 
-        // J08: the Loads view names the type of every generated case; the generators' load types
+        // The Loads view names the type of every generated case; the generators' load types
         // are the ones its name table holds.
         [Fact]
         public void LoadsViewShowsTheTypeOfEveryGeneratedCase()
@@ -100,7 +100,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J18: the names of a run's cases, combinations and envelopes are written encoded and are
+        // The names of a run's cases, combinations and envelopes are written encoded and are
         // unique, so the results providers (Results > Results, Results > Something, the design and
         // toughness runs) build their name tables over them and decode each combination with its
         // cases; each combination family is numbered by its own key.
@@ -124,7 +124,7 @@ namespace BowstringPRO.Tests
             Assert.True(new DisplacedAnalysisModelFacade(res).Results_are_current);
         }
 
-        // J18: every generated case that holds loads is one of the run's cases (the slab's self
+        // Every generated case that holds loads is one of the run's cases (the slab's self
         // weight, the default deck being Hc thick, and both temperature cases), the temperature
         // loads handed to the export as type 4 beam loads of their temperature.
         [Fact]

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // 035: the units dialog (J20) and the project's general information (J25), through their
+    // 035: the units dialog and the project's general information, through their
     // presenters and small stand-ins of their views.
     public class PresenterTests
     {

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // J19: the report data (Reports\repdata.xml) of a new bridge, read back with the XPath forms of
+    // The report data (Reports\repdata.xml) of a new bridge, read back with the XPath forms of
     // 031 ReportsMain, and the Word report made from it. The report's fonts, colours and front page
     // picture go through WPF (System.Windows.Media), which does not run under Mono.
     public class ReportsTests

@@ -11,11 +11,11 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // 028 results views (J18) as their presenters drive them: the progress window each opens on
+    // 028 results views as their presenters drive them: the progress window each opens on
     // its own thread while a load's or mode's results are fetched and drawn.
     public class ResultsViewsTests
     {
-        // J18, Results > Something: the progress window is closed on its thread, which ends its
+        // Results > Something: the progress window is closed on its thread, which ends its
         // dialog before the abort reaches it, so the displaced bridge view keeps taking input.
         [Fact]
         public void DisplacedViewsProgressThreadEndsItsDialogBeforeTheAbort()
@@ -43,7 +43,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J17, Results > Aero Elastic Results at the form's own size: the grid shows every hanger's
+        // Results > Aero Elastic Results at the form's own size: the grid shows every hanger's
         // row in each of its columns, and the legend's labels stand apart in their panel.
         [Fact]
         public void AeroElasticResultsShowEachHangerRowAndTheLegendApart()

@@ -58,7 +58,7 @@ namespace BowstringPRO.Tests
             return bridge;
         }
 
-        // J12: the rail Full Run ends with the modal analysis of both masses; its exports keep the
+        // The rail Full Run ends with the modal analysis of both masses; its exports keep the
         // job's files (the saved FVI, the static results, the case names once each), so it
         // completes and writes the modes of each mass beside the results.
         [Fact]
@@ -74,7 +74,7 @@ namespace BowstringPRO.Tests
             Assert.NotEmpty(new ResultsReader(Res, FVI_TYP.DHIGH).GetEigenModesList());
         }
 
-        // J16: after the rail Full Run, Dyn Data > Run runs each train passage for both masses
+        // After the rail Full Run, Dyn Data > Run runs each train passage for both masses
         // and writes the dynamic summaries that Results > Dyn Res opens, a row a passage.
         [Fact]
         public void RailDynamicRunWritesTheSummariesDynResOpensARowAPassage()
@@ -90,7 +90,7 @@ namespace BowstringPRO.Tests
             Assert.Equal(bridge.Dyn.Load_list.Count, ds.tblDynRes.Rows.Count);
         }
 
-        // J18/J14: the results lists in the swapped-axis convention (Results > Results, Checks >
+        // The results lists in the swapped-axis convention (Results > Results, Checks >
         // Design) regroup each convoy block: combinations, whose convoy extremes come moments
         // first, from Max Mx; cases, forces first, from Max Fx.
         [Fact]
@@ -112,7 +112,7 @@ namespace BowstringPRO.Tests
             Assert.Contains("(Max Fx)", uls[mx + 6]);
         }
 
-        // J20: Aero Elastic Run on bar hangers of S355, after the Full Run and Checks > Design,
+        // Aero Elastic Run on bar hangers of S355, after the Full Run and Checks > Design,
         // finds the characteristic SLS combination it asks for by its encoded name and writes a
         // row a hanger.
         [Fact]
@@ -133,7 +133,7 @@ namespace BowstringPRO.Tests
             Assert.Equal(Con.ActiveBridge.Hangers.NumberOfChildren, ds.tblAeroPlate.Rows.Count);
         }
 
-        // J14: Checks > Design's SLS check stores each tie's, cross-beam's and arch's ratio under
+        // Checks > Design's SLS check stores each tie's, cross-beam's and arch's ratio under
         // Criterion in the job's _SLS.xml, which the design results form reads.
         [Fact]
         public void SlsDesignStoresEachMembersRatioUnderCriterion()
@@ -150,7 +150,7 @@ namespace BowstringPRO.Tests
             Assert.Equal(new[] { "tie", "cb", "arch" }, rows.Select(r => r.Section).Distinct());
         }
 
-        // J19: the report options' building view is initialised when the dialog loads, as the
+        // The report options' building view is initialised when the dialog loads, as the
         // model views are, so OK draws the bridge for the report's pictures and closes.
         [Fact]
         public void ReportOptionsInitialiseTheirBuildingViewOnLoadSoOkDrawsTheBridge()
@@ -174,7 +174,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J18: the eigen mode view shows its mode list and scale side by side in its bottom
+        // The eigen mode view shows its mode list and scale side by side in its bottom
         // panel, the drawing above them.
         [Fact]
         public void EigenModeViewShowsTheModeListAndTheScaleSideBySideBelowTheDrawing()

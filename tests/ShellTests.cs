@@ -15,8 +15,8 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // 002/015: the bridge built from the wizard's data (J04), its loads and combinations (J04),
-    // the model check (J09) and the export and static run of the solver (J12).
+    // 002/015: the bridge built from the wizard's data, its loads and combinations,
+    // the model check and the export and static run of the solver.
     public class ShellTests
     {
         static ShellTests()

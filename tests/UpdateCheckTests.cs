@@ -13,7 +13,7 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // J23: the update check (009 TPServices) against a local update server, and the section
+    // The update check (009 TPServices) against a local update server, and the section
     // database (025 BdbReader) it brings into the AMDB folder. The services are put together as
     // BuildingSupervisor.CheckAppVersions does.
     public class UpdateCheckTests : IDisposable

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace BowstringPRO.Tests
 {
-    // 036/033/030/034: the 3-D model view (J10), its DXF export (J11) and the results chart (J18);
+    // 036/033/030/034: the 3-D model view, its DXF export and the results chart;
     // 027/005/030: a mode shape of an Euler run drawn in the animated draw area.
     public class ViewTests
     {

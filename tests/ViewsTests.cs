@@ -47,7 +47,7 @@ namespace BowstringPRO.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem).Row[column]).ToList();
         }
 
-        // J07/J08: the load-case and combination lists of a bridge whose loads LoadFactory made;
+        // The load-case and combination lists of a bridge whose loads LoadFactory made;
         // a case picked in the list is asked for in the model.
         [Fact]
         public void LoadCaseAndCombinationViewsListTheGeneratedCasesAndAPickedCaseIsSelectedInTheModel()
@@ -83,7 +83,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J17: the Euler view over the modes of an Euler run, as ResultsBinder opens it.
+        // The Euler view over the modes of an Euler run, as ResultsBinder opens it.
         [Fact]
         public void EulerViewListsTheLoadFactorOfEachBucklingModeOfTheRun()
         {
@@ -110,7 +110,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J13: an arch section changed in the section manager to a welded I (RequestChangeSection's
+        // An arch section changed in the section manager to a welded I (RequestChangeSection's
         // editable path); the height typed in the welded editor reaches the section on OK.
         [Fact]
         public void HeightTypedInTheWeldedEditorReachesTheSectionOnOk()
@@ -135,7 +135,7 @@ namespace BowstringPRO.Tests
             Assert.True(presenter.NeedsRedraw);
         }
 
-        // J05: the road bridge's combination coefficients; an edit reaches the bridge's load data
+        // The road bridge's combination coefficients; an edit reaches the bridge's load data
         // only when the dialog closes with OK.
         [Fact]
         public void RoadCombinationCoefficientEditedReachesTheLoadDataOnlyWithOk()
@@ -156,7 +156,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J04: the national annex asked for before the bridge data (CompositionBinder); the list
+        // The national annex asked for before the bridge data (CompositionBinder); the list
         // starts at EC while the enum starts at UNDEF.
         [Fact]
         public void NationalAnnexDialogShowsTheBridgesAnnexAndSavesThePickedOne()
@@ -175,7 +175,7 @@ namespace BowstringPRO.Tests
             Assert.Equal(NA.UK, Comp.Na);
         }
 
-        // J21: the report options keep the configured language until the user picks another.
+        // The report options keep the configured language until the user picks another.
         [Fact]
         public void ReportOptionsKeepTheConfiguredCultureUntilAnotherLanguageIsPicked()
         {

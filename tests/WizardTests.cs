@@ -122,7 +122,7 @@ namespace BowstringPRO.Tests
             return view;
         }
 
-        // J04: an edited hanger count in the footbridge wizard is applied (the lists the edit
+        // An edited hanger count in the footbridge wizard is applied (the lists the edit
         // rebuilds raise no change while refilled, so it does not recurse) and the wizard's data
         // follows it; the building preview is asked for the bridge being edited, a footbridge.
         [Fact]
@@ -149,7 +149,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J04: a value edited in a wizard's sub-dialog (the partial safety factors) reaches the
+        // A value edited in a wizard's sub-dialog (the partial safety factors) reaches the
         // bridge's data when the dialog is closed with OK.
         [Fact]
         public void SafetyFactorEditedInItsDialogIsKeptOnOk()
@@ -170,7 +170,7 @@ namespace BowstringPRO.Tests
             Assert.Equal(gm0, comp.General_data.Gamma_m0, 9);
         }
 
-        // J04: the rail wizard's fatigue dialog, OK'd twice, shows its warning box each time (the
+        // The rail wizard's fatigue dialog, OK'd twice, shows its warning box each time (the
         // default data give cb2t values below the tie's) once its own modal loop has ended, and
         // the wizard goes on: its Wind dialog opens next.
         [Fact]
@@ -214,7 +214,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // Issue 31: the road wizard's span (30000 mm inside) reads 30 in m and 30000 once Tools >
+        // The road wizard's span (30000 mm inside) reads 30 in m and 30000 once Tools >
         // Units sets mm, 30 again in m; a span of 40 typed in m is applied as 40000 mm.
         [Fact]
         public void RoadWizardSpanFollowsTheLengthUnitAndATypedSpanIsKeptInMillimetres()
@@ -254,7 +254,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // Issue 35: at the road wizard's own size its Loads tab scrolls the far right group
+        // At the road wizard's own size its Loads tab scrolls the far right group
         // (groupControl7) into view inside the tab page and the form.
         [Fact]
         public void RoadWizardLoadsTabScrollsItsFarRightGroupIntoTheForm()
@@ -273,7 +273,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // Issue 38: after Structure is scrolled right to the span group (groupControl35), a visit to
+        // After Structure is scrolled right to the span group (groupControl35), a visit to
         // Loads leaves Structure with its scrollbar, which still brings that group into the page.
         [Fact]
         public void RoadWizardStructureTabKeepsItsScrollbarAfterAVisitToLoads()
@@ -297,7 +297,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J04: the section picture behind the wizard's section properties (a path written with
+        // The section picture behind the wizard's section properties (a path written with
         // backslashes) loads.
         [Fact]
         public void SectionPictureOfTheWizardLoads()
@@ -309,7 +309,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J06: the section properties of a welded I (show-only manager): the characteristics
+        // The section properties of a welded I (show-only manager): the characteristics
         // grid holds the section's computed values, and the editor lies beside the drawing.
         [Fact]
         public void WeldedSectionPropertiesShowItsCharacteristicsBesideTheDrawing()
@@ -343,7 +343,7 @@ namespace BowstringPRO.Tests
             return form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
         }
 
-        // J07: each steel the wizard offers for a welded section gives its yield and ultimate
+        // Each steel the wizard offers for a welded section gives its yield and ultimate
         // strengths by thickness, not the fallback 1.
         [Fact]
         public void EachWeldedSteelOfferedGivesItsStrengths()
@@ -362,7 +362,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J06: the hanger's section picker offers rods, rolled from the catalogue or welded; a
+        // The hanger's section picker offers rods, rolled from the catalogue or welded; a
         // rolled rod picked there becomes the hanger's section.
         [Fact]
         public void HangerPickerOffersRodsFromTheCatalogue()
@@ -385,7 +385,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J04: for rod hangers the wizard's hanger prestress opens, with one value per hanger of
+        // For rod hangers the wizard's hanger prestress opens, with one value per hanger of
         // the bridge the wizard builds.
         [Fact]
         public void HangerPrestressOpensForRodHangersWithAValuePerHanger()
@@ -418,7 +418,7 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // J06: a rolled profile picked from another catalogue in the section manager: the
+        // A rolled profile picked from another catalogue in the section manager: the
         // catalogue list shows the section's catalogue, and the pick becomes the section.
         [Fact]
         public void RolledProfilePickedFromAnotherCatalogueBecomesTheSection()
