@@ -11,7 +11,6 @@ using CyteRen;
 using PassiveView.WorkSpace;
 using PelraNex;
 using PresentationLayer.Presenter.Workspace;
-using SupervisingController.WorkSpace;
 using Xunit;
 
 namespace BowstringPRO.Tests
@@ -29,7 +28,7 @@ namespace BowstringPRO.Tests
         {
             sp = new BuildingSupervisor();
             IWorkSpace view = ViewFactory.GenerateWorkspaceView();
-            new WorkSpacePresenter(view, sp as IOperator, sp.ResourcesAccess);
+            new WorkSpacePresenter(view, sp, sp.ResourcesAccess);
             form = (Form)view;
             form.Show();
             for (int i = 0; i < 200 && !form.Text.StartsWith("Bowstring PRO "); i++) { Application.DoEvents(); Thread.Sleep(10); }

@@ -12,7 +12,6 @@ using PassiveView.Results;
 using PassiveView.WorkSpace;
 using PelraNex;
 using PresentationLayer.Presenter.Workspace;
-using SupervisingController.WorkSpace;
 using Xunit;
 
 namespace BowstringPRO.Tests
@@ -39,7 +38,7 @@ namespace BowstringPRO.Tests
 
             sp = new BuildingSupervisor();
             IWorkSpace view = ViewFactory.GenerateWorkspaceView();
-            new WorkSpacePresenter(view, sp as IOperator, sp.ResourcesAccess);
+            new WorkSpacePresenter(view, sp, sp.ResourcesAccess);
             form = (Form)view;
             form.Show();
             for (int i = 0; i < 200 && !form.Text.StartsWith("Bowstring PRO "); i++) { Application.DoEvents(); Thread.Sleep(10); }
@@ -87,7 +86,7 @@ namespace BowstringPRO.Tests
         [Fact]
         public void EulerResultsShowsTheModesOfRunEulerWithoutAnEulerRun()
         {
-            Assert.True(CS_Exports.RunAnalysisFacade.Euler((BowStringDocument)sp.Document, sp.ResourcesAccess, false));
+            Assert.True(CS_Exports.RunAnalysisFacade.Euler(sp.Document, sp.ResourcesAccess, false));
 
             Assert.Equal(3, new AnalysisManagement.EigenModesModelFacade(FVI_TYP.EULER).GetEigenRes().Count);
             Application.DoEvents();

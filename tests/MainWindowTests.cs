@@ -14,7 +14,6 @@ using devDept.Eyeshot.Standard;
 using PassiveView.WorkSpace;
 using PelraNex;
 using PresentationLayer.Presenter.Workspace;
-using SupervisingController.WorkSpace;
 using Xunit;
 
 namespace BowstringPRO.Tests
@@ -68,7 +67,7 @@ namespace BowstringPRO.Tests
             IWorkSpace view = ViewFactory.GenerateWorkspaceView();
             if (pending != null)
                 view.SetPendingDoc(pending);
-            new WorkSpacePresenter(view, sp as IOperator, sp.ResourcesAccess);
+            new WorkSpacePresenter(view, sp, sp.ResourcesAccess);
             form = (Form)view;
             form.Show();
             Wait(() => form.Text.StartsWith("Bowstring PRO ") && (pending == null || form.Text.Contains(Path.GetFileName(pending))));

@@ -9,7 +9,6 @@ using CyteRen;
 using CyteRen.Classes;
 using PassiveView.WorkSpace;
 using PresentationLayer.Presenter.Workspace;
-using SupervisingController.WorkSpace;
 using Xunit;
 
 namespace BowstringPRO.Tests
@@ -25,7 +24,7 @@ namespace BowstringPRO.Tests
         {
             var sp = new BuildingSupervisor();
             IWorkSpace view = ViewFactory.GenerateWorkspaceView();
-            new WorkSpacePresenter(view, sp as IOperator, sp.ResourcesAccess);
+            new WorkSpacePresenter(view, sp, sp.ResourcesAccess);
             var form = (Form)view;
             form.Show();
             for (int i = 0; i < 200 && !form.Text.StartsWith("Bowstring PRO "); i++) { Application.DoEvents(); Thread.Sleep(10); }

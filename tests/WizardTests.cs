@@ -408,7 +408,7 @@ namespace BowstringPRO.Tests
                     d.Close();
                 });
                 prestress.PerformClick();
-                var geometry = (Construction)CompositionFactory.SynchronizeDummyGeometry(app, BridgeType.Foot, bridge.CompositionData);
+                var geometry = CompositionFactory.SynchronizeDummyGeometry(app, BridgeType.Foot, bridge.CompositionData);
                 Assert.Equal(geometry.ActiveBridge.Hangers.NumberOfChildren, fields);
                 Assert.True(fields > 0);
             }
