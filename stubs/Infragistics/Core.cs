@@ -265,8 +265,7 @@ namespace Infragistics
             ICollection c = items as ICollection;
             if (c != null)
                 return c.Count > 0;
-            IEnumerator e = items.GetEnumerator();
-            return e.MoveNext();
+            return items.GetEnumerator().MoveNext();
         }
 
         public static void CopyTo<T>(ICollection<T> source, T[] array, int index)
