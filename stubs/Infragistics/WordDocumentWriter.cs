@@ -625,8 +625,8 @@ namespace Infragistics.Documents.Word
                 part.FeedData(ms);
             string relId = main.GetIdOfPart(part);
             uint id = ++_pictureId;
-            long cx = (long)Math.Round(this.ToTwips(picture.Size.Width) * 635);
-            long cy = (long)Math.Round(this.ToTwips(picture.Size.Height) * 635);
+            long cx = (long)Math.Round(this.ToTwips(picture.Size.Width) * RichText.Extent.EmusPerTwip);
+            long cy = (long)Math.Round(this.ToTwips(picture.Size.Height) * RichText.Extent.EmusPerTwip);
             string name = "Picture " + id;
 
             W.Drawing drawing = new W.Drawing(
