@@ -128,8 +128,8 @@ namespace BowstringPRO.Tests
                 {
                     foreach (float v in m) w.Write(v);
                     w.Write(0);
-                    NodeRecord2(w, "N2      ", 0, 1f);
-                    NodeRecord2(w, "N1      ", 0, 0);
+                    ModeShapeRecord(w, "N2      ", 0, 1f);
+                    ModeShapeRecord(w, "N1      ", 0, 0);
                 }
             }
             var reader = new FVIReader(fvi, 2);
@@ -171,7 +171,7 @@ namespace BowstringPRO.Tests
         }
 
         // A 32-byte mode-shape record: 8-char node name and six floats.
-        private static void NodeRecord2(BinaryWriter w, string name, float dx, float dy)
+        private static void ModeShapeRecord(BinaryWriter w, string name, float dx, float dy)
         {
             Text(w, name, 8);
             w.Write(dx); w.Write(dy); w.Write(0f); w.Write(0f); w.Write(0f); w.Write(0f);
