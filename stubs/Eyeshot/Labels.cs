@@ -1,6 +1,6 @@
 // Stand-in for the devDept Eyeshot 3-D library (no registry serves it), written from this
 // program's callers only: text labels anchored at a model point. They are kept and exported
-// to DXF as TEXT; nothing is drawn.
+// to DXF as TEXT, and the viewport draws the visible ones at their anchor.
 using System.Drawing;
 
 namespace devDept.Eyeshot.Labels
