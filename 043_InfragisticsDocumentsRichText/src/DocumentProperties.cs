@@ -227,7 +227,7 @@ namespace Infragistics.Documents.RichText
             // SetField with the id records the change through the shared store; the
             // PropertyChanged event comes later through OnSubObjectPropertyChanged, not from this
             // setter.
-            set { this.SetField(ref _author, value, (int)StorageProps.Author); }
+            set { this.SetField(ref _author, value, StorageProps.Author); }
         }
      
 		/// <summary>
@@ -236,7 +236,7 @@ namespace Infragistics.Documents.RichText
 		public string Category
 		{
 			get { return _category; }
-			set { this.SetField(ref _category, value, (int)StorageProps.Category); }
+			set { this.SetField(ref _category, value, StorageProps.Category); }
 		}
       
 
@@ -246,7 +246,7 @@ namespace Infragistics.Documents.RichText
 			public string Comments
         {
             get { return _comments; }
-            set { this.SetField(ref _comments, value, (int)StorageProps.Comments); }
+            set { this.SetField(ref _comments, value, StorageProps.Comments); }
         }
      
 		/// <summary>
@@ -255,7 +255,7 @@ namespace Infragistics.Documents.RichText
         public string Company
 		{
 			get { return _company; }
-		    set { this.SetField(ref _company, value, (int)StorageProps.Company); }
+		    set { this.SetField(ref _company, value, StorageProps.Company); }
 		}
 
 		/// <summary>
@@ -265,7 +265,7 @@ namespace Infragistics.Documents.RichText
         {
             get { return _created; }
             // A null value clears the date; the change is recorded the same way as for a set date.
-            set { this.SetField(ref _created, value, (int) StorageProps.Created); }
+            set { this.SetField(ref _created, value, StorageProps.Created); }
         }
       
  		/// <summary>
@@ -274,7 +274,7 @@ namespace Infragistics.Documents.RichText
 		public string Keywords
         {
             get { return _keywords; }
-            set { this.SetField(ref _keywords, value, (int)StorageProps.Keywords); }
+            set { this.SetField(ref _keywords, value, StorageProps.Keywords); }
         }
       
          /// <summary>
@@ -283,7 +283,7 @@ namespace Infragistics.Documents.RichText
 		public DateTime? LastModified
 		{
 			get { return _lastModified; }
-            set { this.SetField(ref _lastModified, value, (int)StorageProps.LastModified); }
+            set { this.SetField(ref _lastModified, value, StorageProps.LastModified); }
 		}
 
 		/// <summary>
@@ -292,7 +292,7 @@ namespace Infragistics.Documents.RichText
 		public string LastModifiedBy
         {
             get { return _lastModifiedBy; }
-            set { this.SetField(ref _lastModifiedBy, value, (int)StorageProps.LastModifiedBy); }
+            set { this.SetField(ref _lastModifiedBy, value, StorageProps.LastModifiedBy); }
         }
        
 		/// <summary>
@@ -301,7 +301,7 @@ namespace Infragistics.Documents.RichText
 		public string Manager
 		{
 			get { return _manager; }
-			set { this.SetField(ref _manager, value, (int)StorageProps.Manager); }
+			set { this.SetField(ref _manager, value, StorageProps.Manager); }
 		}
 
 		/// <summary>
@@ -310,7 +310,7 @@ namespace Infragistics.Documents.RichText
 		public string Status
 		{
 			get { return _status; }
-			set { this.SetField(ref _status, value, (int)StorageProps.Status); }
+			set { this.SetField(ref _status, value, StorageProps.Status); }
 		}
 
 		/// <summary>
@@ -319,7 +319,7 @@ namespace Infragistics.Documents.RichText
 		public string Subject
         {
             get { return _subject; }
-            set { this.SetField(ref _subject, value, (int)StorageProps.Subject); }
+            set { this.SetField(ref _subject, value, StorageProps.Subject); }
         }
        
 		/// <summary>
@@ -328,7 +328,7 @@ namespace Infragistics.Documents.RichText
 		public string Title
 		{
 			get { return _title; }
-			set { this.SetField(ref _title, value, (int)StorageProps.Title); }
+			set { this.SetField(ref _title, value, StorageProps.Title); }
 		}
       
 	}

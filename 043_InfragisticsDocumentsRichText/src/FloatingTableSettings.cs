@@ -122,7 +122,7 @@ namespace Infragistics.Documents.RichText
 		public bool? AllowOverlap
 		{
 			get { return _allowOverlap; }
-			set { this.SetField(ref _allowOverlap, value, (int)StorageProps.AllowOverlap); }
+			set { this.SetField(ref _allowOverlap, value, StorageProps.AllowOverlap); }
 		}
 		
 		/// <summary>
@@ -142,7 +142,7 @@ namespace Infragistics.Documents.RichText
 
 				// Reached only after the check succeeds, so a rejected value leaves the old
 				// clearance and records no change.
-				this.SetField(ref _bottomFromText, value, (int)StorageProps.BottomFromText);
+				this.SetField(ref _bottomFromText, value, StorageProps.BottomFromText);
             }
         }
         
@@ -161,7 +161,7 @@ namespace Infragistics.Documents.RichText
                 if (value != null)
                     CoreUtilities.ValidateIsNotNegative(value.Value.Emus);
 
-				this.SetField(ref _leftFromText, value, (int)StorageProps.LeftFromText);
+				this.SetField(ref _leftFromText, value, StorageProps.LeftFromText);
             }
         }
         
@@ -179,7 +179,7 @@ namespace Infragistics.Documents.RichText
                 if (null != value)
                     CoreUtilities.ValidateIsNotNegative(value.Value.Emus);
 
-				this.SetField(ref _rightFromText, value, (int)StorageProps.RightFromText);
+				this.SetField(ref _rightFromText, value, StorageProps.RightFromText);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Infragistics.Documents.RichText
                 if (null != value)
                     CoreUtilities.ValidateIsNotNegative(value.Value.Emus);
 
-				this.SetField(ref _topFromText, value, (int)StorageProps.TopFromText);
+				this.SetField(ref _topFromText, value, StorageProps.TopFromText);
             }
         }
     }

@@ -128,7 +128,7 @@ namespace Infragistics.Documents.RichText
 			get { return _horizontalAlignment;}
 			// Only the nullable value is stored; a null alignment leaves placement to X and Y or
 			// to what the resolver supplies.
-			set { this.SetField(ref _horizontalAlignment, value, (int)StorageProps.HorizontalAlignment); }
+			set { this.SetField(ref _horizontalAlignment, value, StorageProps.HorizontalAlignment); }
         }
        
 		/// <summary>
@@ -137,7 +137,7 @@ namespace Infragistics.Documents.RichText
 		public TextFrameAnchor? HorizontalAnchor
 		{
 			get { return _horizontalAnchor;}
-			set { this.SetField(ref _horizontalAnchor, value, (int)StorageProps.HorizontalAnchor); }
+			set { this.SetField(ref _horizontalAnchor, value, StorageProps.HorizontalAnchor); }
 		}
 
 		/// <summary>
@@ -146,7 +146,7 @@ namespace Infragistics.Documents.RichText
 		public TextFrameVerticalAlignment? VerticalAlignment
         {
 			get { return _verticalAlignment; }
-			set { this.SetField(ref _verticalAlignment, value, (int)StorageProps.VerticalAlignment); }
+			set { this.SetField(ref _verticalAlignment, value, StorageProps.VerticalAlignment); }
         }
        
 		/// <summary>
@@ -155,7 +155,7 @@ namespace Infragistics.Documents.RichText
 		public TextFrameAnchor? VerticalAnchor
 		{
 			get { return _verticalAnchor; }
-			set { this.SetField(ref _verticalAnchor, value, (int)StorageProps.VerticalAnchor); }
+			set { this.SetField(ref _verticalAnchor, value, StorageProps.VerticalAnchor); }
 		}
 
 		/// <summary>
@@ -166,7 +166,7 @@ namespace Infragistics.Documents.RichText
             get { return _x; }
             // No range check is made here, unlike the text clearances in FloatingTableSettings, so
             // negative positions are kept as given.
-            set { this.SetField(ref this._x, value, (int)StorageProps.X); }
+            set { this.SetField(ref this._x, value, StorageProps.X); }
         }
         
 		/// <summary>
@@ -175,7 +175,7 @@ namespace Infragistics.Documents.RichText
         public Extent? Y
         {
             get { return _y; }
-            set { this.SetField(ref this._y, value, (int)StorageProps.Y); }
+            set { this.SetField(ref this._y, value, StorageProps.Y); }
         }
         
     }

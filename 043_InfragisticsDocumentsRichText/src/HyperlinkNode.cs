@@ -123,7 +123,7 @@ namespace Infragistics.Documents.RichText
 			{
 				// The setter is internal, so only the library marks a link as visited. SetField
 				// records the change under the IsFollowed property id.
-				this.SetField(ref this.Data._isFollowed, value, (int)StorageProps.IsFollowed);
+				this.SetField(ref this.Data._isFollowed, value, StorageProps.IsFollowed);
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField(ref this.Data._tooltip, value, (int)StorageProps.Tooltip);
+				this.SetField(ref this.Data._tooltip, value, StorageProps.Tooltip);
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField(ref this.Data._trackHistory, value, (int)StorageProps.TrackHistory);
+				this.SetField(ref this.Data._trackHistory, value, StorageProps.TrackHistory);
 			}
 		}
 
@@ -202,7 +202,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField(ref this.Data._uri, value, (int)StorageProps.Uri);
+				this.SetField(ref this.Data._uri, value, StorageProps.Uri);
 			}
 		}
 		#endregion //Uri

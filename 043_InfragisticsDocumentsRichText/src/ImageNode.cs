@@ -126,7 +126,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField(ref this.Data._cropping, value, (int)StorageProps.Cropping);
+				this.SetField(ref this.Data._cropping, value, StorageProps.Cropping);
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace Infragistics.Documents.RichText
 				// The status is derived from the format right away. EMF and WMF images are always
 				// marked DecodeFailed, and every other format is marked ImageAvailable. A null
 				// value leaves _imageStatus unchanged.
-				this.SetField(ref this.Data._image, value, (int)StorageProps.Image);
+				this.SetField(ref this.Data._image, value, StorageProps.Image);
 				if (value != null)
 				{
 					var format = value.Format;
@@ -218,7 +218,7 @@ namespace Infragistics.Documents.RichText
                 if (_loadData != null)
                     _loadData = null;
 
-				this.SetField(ref this.Data._imageUri, value, (int)StorageProps.ImageUri);
+				this.SetField(ref this.Data._imageUri, value, StorageProps.ImageUri);
 
 				this.OnImagePropertyChanged();
             }
@@ -263,7 +263,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField(ref this.Data._renderEffectsMargin, value, (int)StorageProps.RenderEffectsMargin);
+				this.SetField(ref this.Data._renderEffectsMargin, value, StorageProps.RenderEffectsMargin);
 			}
 		}
 		#endregion //RenderEffectsMargin
@@ -285,7 +285,7 @@ namespace Infragistics.Documents.RichText
 				if (value != null && value.Value.Width.Emus < 0 && value.Value.Height.Emus < 0)
 					throw new ArgumentOutOfRangeException(Utilities.GetString("LE_ArgumentException_InvalidRenderSize"));
 
-				this.SetField(ref this.Data._renderSize, value, (int)StorageProps.RenderSize);
+				this.SetField(ref this.Data._renderSize, value, StorageProps.RenderSize);
 			}
 		}
 		#endregion //RenderSize
@@ -376,7 +376,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField(ref this.Data._transform, value, (int)StorageProps.Transform);
+				this.SetField(ref this.Data._transform, value, StorageProps.Transform);
 			}
 		}
 		#endregion //Transform

@@ -42,56 +42,56 @@ namespace Infragistics.Documents.RichText
 				// Levels are zero-based and only 0 through 8 are accepted, which gives nine levels
 				// in all.
 				Utilities.ValidateInRange(value, "Level", 0, 8);
-				this.SetField(ref this._level, value, (int)StorageProps.Level);
+				this.SetField(ref this._level, value, StorageProps.Level);
 			}
 		}
 
 		public string LevelText
 		{
 			get { return this._levelText; }
-			set { this.SetField(ref this._levelText, value, (int)StorageProps.LevelText); }
+			set { this.SetField(ref this._levelText, value, StorageProps.LevelText); }
 		}
 
 		public Nullable<NumberAlignment> NumberAlignment
 		{
 			get { return this._numberAlignment; }
-			set { this.SetField(ref this._numberAlignment, value, (int)StorageProps.NumberAlignment); }
+			set { this.SetField(ref this._numberAlignment, value, StorageProps.NumberAlignment); }
 		}
 
 		public NumberFormat NumberFormat
 		{
 			get { return this._numberFormat; }
-			set { this.SetField(ref this._numberFormat, value, (int)StorageProps.NumberFormat); }
+			set { this.SetField(ref this._numberFormat, value, StorageProps.NumberFormat); }
 		}
 
 		public CharacterSettings NumberSettings
 		{
 			get { return this._numberSymbolSettings; }
-			set { this.SetField(ref this._numberSymbolSettings, value, (int)StorageProps.NumberSettings); }
+			set { this.SetField(ref this._numberSymbolSettings, value, StorageProps.NumberSettings); }
 		}
 
 		public Nullable<NumberSuffix> NumberSuffix
 		{
 			get { return this._numberSymbolSuffix; }
-			set { this.SetField(ref this._numberSymbolSuffix, value, (int)StorageProps.NumberSuffix); }
+			set { this.SetField(ref this._numberSymbolSuffix, value, StorageProps.NumberSuffix); }
 		}
 
 		public ParagraphSettings ParagraphSettings
 		{
 			get { return this._paragraphSettings; }
-			set { this.SetField(ref this._paragraphSettings, value, (int)StorageProps.ParagraphSettings); }
+			set { this.SetField(ref this._paragraphSettings, value, StorageProps.ParagraphSettings); }
 		}
 
 		public string ParagraphStyleId
 		{
 			get { return this._paragraphStyleId; }
-			set { this.SetField(ref this._paragraphStyleId, value, (int)StorageProps.ParagraphStyleId); }
+			set { this.SetField(ref this._paragraphStyleId, value, StorageProps.ParagraphStyleId); }
 		}
 
 		public Nullable<int> RestartAtLevel
 		{
 			get { return this._restartAtLevel; }
-			set { this.SetField(ref this._restartAtLevel, value, (int)StorageProps.RestartAtLevel); }
+			set { this.SetField(ref this._restartAtLevel, value, StorageProps.RestartAtLevel); }
 		}
 
 		public Nullable<int> Start
@@ -104,14 +104,14 @@ namespace Infragistics.Documents.RichText
 				if (value.HasValue && value.Value < 0)
 					value = null;
 
-				this.SetField(ref this._start, value, (int)StorageProps.Start);
+				this.SetField(ref this._start, value, StorageProps.Start);
 			}
 		}
 
 		public Nullable<bool> UseLegalNumberFormat
 		{
 			get { return this._useLegalNumberFormat; }
-			set { this.SetField(ref this._useLegalNumberFormat, value, (int)StorageProps.UseLegalNumberFormat); }
+			set { this.SetField(ref this._useLegalNumberFormat, value, StorageProps.UseLegalNumberFormat); }
 		}
 
 		internal static readonly NumberFormat DefaultNumberFormat = NumberFormat.Bullet;

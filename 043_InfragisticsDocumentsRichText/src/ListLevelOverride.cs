@@ -89,7 +89,7 @@ namespace Infragistics.Documents.RichText
 			get { return _level; }
 			// Each setter passes its storage key so the change goes through the shared property
 			// change handling.
-			set { this.SetField(ref _level, value, (int)StorageProps.Level); }
+			set { this.SetField(ref _level, value, StorageProps.Level); }
 		}
 		#endregion Level
 
@@ -102,7 +102,7 @@ namespace Infragistics.Documents.RichText
 		public ListLevelDefinition LevelDefinition
 		{
 			get { return _levelDefinition; }
-			set { this.SetField(ref _levelDefinition, value, (int)StorageProps.LevelDefinition); }
+			set { this.SetField(ref _levelDefinition, value, StorageProps.LevelDefinition); }
 		}
 		#endregion LevelDefinition
 
@@ -115,7 +115,7 @@ namespace Infragistics.Documents.RichText
 		public int? StartOverride
 		{
 			get { return _startOverride; }
-			set { this.SetField(ref _startOverride, value, (int)StorageProps.StartOverride); }
+			set { this.SetField(ref _startOverride, value, StorageProps.StartOverride); }
 		}
 		#endregion StartOverride
 

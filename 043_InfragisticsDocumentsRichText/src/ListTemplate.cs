@@ -116,7 +116,7 @@ namespace Infragistics.Documents.RichText
 			{
 				// Unlike the lazy creation in the getter, an explicit set passes the storage key
 				// so the change is reported for LevelDefinitions.
-				this.SetField(ref _levelDefinitions, value, (int)StorageProps.LevelDefinitions);
+				this.SetField(ref _levelDefinitions, value, StorageProps.LevelDefinitions);
 			}
 
 		}

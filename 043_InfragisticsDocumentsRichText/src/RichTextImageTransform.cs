@@ -52,25 +52,25 @@ namespace Infragistics.Documents.RichText
 		public Nullable<RichTextSize> StretchSize
 		{
 			get { return this._stretchSize; }
-			set { this.SetField(ref this._stretchSize, value, (int)StorageProps.StretchSize); }
+			set { this.SetField(ref this._stretchSize, value, StorageProps.StretchSize); }
 		}
 
 		public float RotationAngle
 		{
 			get { return this._rotationAngle; }
-			set { this.SetField(ref this._rotationAngle, value, (int)StorageProps.RotationAngle); }
+			set { this.SetField(ref this._rotationAngle, value, StorageProps.RotationAngle); }
 		}
 
 		public bool FlipHorizontally
 		{
 			get { return this._flipHorizontally; }
-			set { this.SetField(ref this._flipHorizontally, value, (int)StorageProps.FlipHorizontally); }
+			set { this.SetField(ref this._flipHorizontally, value, StorageProps.FlipHorizontally); }
 		}
 
 		public bool FlipVertically
 		{
 			get { return this._flipVertically; }
-			set { this.SetField(ref this._flipVertically, value, (int)StorageProps.FlipVertically); }
+			set { this.SetField(ref this._flipVertically, value, StorageProps.FlipVertically); }
 		}
 
 		/// <summary>

@@ -93,7 +93,7 @@ namespace Infragistics.Documents.RichText
 			{
 				// Passes the property id so the change is attributed to MajorFonts and not to a
 				// sibling property.
-				this.SetField( ref _majorFonts, value, (int)StorageProps.MajorFonts );
+				this.SetField( ref _majorFonts, value, StorageProps.MajorFonts );
 			}
 		}
 		#endregion //MajorFonts
@@ -107,7 +107,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _minorFonts, value, (int)StorageProps.MinorFonts );
+				this.SetField( ref _minorFonts, value, StorageProps.MinorFonts );
 			}
 		}
 		#endregion //MinorFonts
@@ -121,7 +121,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _name, value, (int)StorageProps.Name );
+				this.SetField( ref _name, value, StorageProps.Name );
 			}
 		}
 		#endregion //Name

@@ -90,7 +90,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _complexScriptFontName, value, (int)StorageProps.ComplexScriptFontName );
+				this.SetField( ref _complexScriptFontName, value, StorageProps.ComplexScriptFontName );
 			}
 		}
 		#endregion //ComplexScriptFontName
@@ -104,7 +104,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _eastAsianFontName, value, (int)StorageProps.EastAsianFontName );
+				this.SetField( ref _eastAsianFontName, value, StorageProps.EastAsianFontName );
 			}
 		}
 		#endregion //EastAsianFontName
@@ -118,7 +118,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _latinFontName, value, (int)StorageProps.LatinFontName );
+				this.SetField( ref _latinFontName, value, StorageProps.LatinFontName );
 			}
 		}
 		#endregion //LatinFontName
@@ -136,7 +136,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _scriptCodeMappings, value, (int)StorageProps.ScriptCodeMappings );
+				this.SetField( ref _scriptCodeMappings, value, StorageProps.ScriptCodeMappings );
 			}
 		}
 		#endregion //ScriptCodeMappings

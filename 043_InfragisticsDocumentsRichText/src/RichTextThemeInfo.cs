@@ -196,7 +196,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _colorScheme, value, (int)StorageProps.ColorScheme );
+				this.SetField( ref _colorScheme, value, StorageProps.ColorScheme );
 			}
 		}
 		#endregion //ColorScheme
@@ -210,7 +210,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _fontScheme, value, (int)StorageProps.FontScheme );
+				this.SetField( ref _fontScheme, value, StorageProps.FontScheme );
 			}
 		}
 		#endregion //FontScheme
@@ -224,7 +224,7 @@ namespace Infragistics.Documents.RichText
 			}
 			set
 			{
-				this.SetField( ref _name, value, (int)StorageProps.Name );
+				this.SetField( ref _name, value, StorageProps.Name );
 			}
 		}
 		#endregion //Name

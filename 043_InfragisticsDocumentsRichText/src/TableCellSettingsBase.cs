@@ -174,7 +174,7 @@ namespace Infragistics.Documents.RichText
 			set 
 			{
 				// The id passed here tells change notification which registered property changed.
-				this.SetField(ref _borders, value, (int)StorageProps.Borders);
+				this.SetField(ref _borders, value, StorageProps.Borders);
 			}
 		} 
 		#endregion // Borders
@@ -189,7 +189,7 @@ namespace Infragistics.Documents.RichText
 			get { return _margins; }
 			set 
 			{
-				this.SetField(ref _margins, value, (int)StorageProps.Margins);
+				this.SetField(ref _margins, value, StorageProps.Margins);
 			}
 		} 
 		#endregion // Margins
@@ -204,7 +204,7 @@ namespace Infragistics.Documents.RichText
 			get { return _shading; }
 			set 
 			{
-				this.SetField(ref _shading, value, (int)StorageProps.Shading);
+				this.SetField(ref _shading, value, StorageProps.Shading);
 			}
 		} 
 		#endregion // Shading
@@ -218,7 +218,7 @@ namespace Infragistics.Documents.RichText
 			get { return _verticalAlignment; }
 			set 
 			{
-				this.SetField(ref _verticalAlignment, value, (int)StorageProps.VerticalAlignment);
+				this.SetField(ref _verticalAlignment, value, StorageProps.VerticalAlignment);
 			}
 		} 
 		#endregion // VerticalAlignment
@@ -238,7 +238,7 @@ namespace Infragistics.Documents.RichText
 			get { return this.GetFlag(InternalFlags.Wrap); }
 			set
 			{
-				this.SetFlag(InternalFlags.Wrap, value, (int)StorageProps.Wrap);
+				this.SetFlag(InternalFlags.Wrap, value, StorageProps.Wrap);
 			}
 		}
 		#endregion // Wrap

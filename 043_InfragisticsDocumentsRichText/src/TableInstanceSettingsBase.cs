@@ -75,7 +75,7 @@ namespace Infragistics.Documents.RichText
 			set 
 			{
 				// Null means no area usage has been specified at this level.
-				this.SetField(ref _areaUsageFlags, value, (int)StorageProps.AreaUsageFlags);
+				this.SetField(ref _areaUsageFlags, value, StorageProps.AreaUsageFlags);
 			}
 		} 
 		#endregion // AreaUsageFlags
@@ -97,7 +97,7 @@ namespace Infragistics.Documents.RichText
 			get { return _tableLayout; }
 			set 
 			{
-				this.SetField(ref _tableLayout, value, (int)StorageProps.TableLayout);
+				this.SetField(ref _tableLayout, value, StorageProps.TableLayout);
 			}
 		} 
 		#endregion // TableLayout

@@ -98,7 +98,7 @@ namespace Infragistics.Documents.RichText
 			get { return _borders; }
 			set 
 			{
-				this.SetField(ref _borders, value, (int)StorageProps.Borders);
+				this.SetField(ref _borders, value, StorageProps.Borders);
 			}
 		} 
 		#endregion // Borders
@@ -113,7 +113,7 @@ namespace Infragistics.Documents.RichText
 			get { return _cellMargins; }
 			set 
 			{
-				this.SetField(ref _cellMargins, value, (int)StorageProps.CellMargins);
+				this.SetField(ref _cellMargins, value, StorageProps.CellMargins);
 			}
 		} 
 		#endregion // CellMargins
@@ -128,7 +128,7 @@ namespace Infragistics.Documents.RichText
 			get { return _shading; }
 			set 
 			{
-				this.SetField(ref _shading, value, (int)StorageProps.Shading);
+				this.SetField(ref _shading, value, StorageProps.Shading);
 			}
 		} 
 		#endregion // Shading
@@ -143,7 +143,7 @@ namespace Infragistics.Documents.RichText
 			get { return _tableIndent; }
 			set 
 			{
-				this.SetField(ref _tableIndent, value, (int)StorageProps.TableIndent);
+				this.SetField(ref _tableIndent, value, StorageProps.TableIndent);
 			}
 		} 
 		#endregion // TableIndent

@@ -108,7 +108,7 @@ namespace Infragistics.Documents.RichText
 			get { return this.GetFlag(InternalFlags.AllowSplit); }
 			set
 			{
-				this.SetFlag(InternalFlags.AllowSplit, value, (int)StorageProps.AllowSplit);
+				this.SetFlag(InternalFlags.AllowSplit, value, StorageProps.AllowSplit);
 			}
 		}
 		#endregion // AllowSplit

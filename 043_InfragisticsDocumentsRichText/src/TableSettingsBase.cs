@@ -106,7 +106,7 @@ namespace Infragistics.Documents.RichText
 			get { return _alignment; }
 			set 
 			{
-				this.SetField(ref _alignment, value, (int)StorageProps.Alignment);
+				this.SetField(ref _alignment, value, StorageProps.Alignment);
 			}
 		} 
 		#endregion // Alignment
@@ -121,7 +121,7 @@ namespace Infragistics.Documents.RichText
 			get { return _cellSpacing; }
 			set 
 			{
-				this.SetField(ref _cellSpacing, value, (int)StorageProps.CellSpacing);
+				this.SetField(ref _cellSpacing, value, StorageProps.CellSpacing);
 			}
 		} 
 		#endregion // CellSpacing
