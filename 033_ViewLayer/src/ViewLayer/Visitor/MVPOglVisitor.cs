@@ -406,7 +406,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_supp_block_Dictionary[check_supp] as Block;
+                    Block b0 = m_supp_block_Dictionary[check_supp];
 
                     foreach (Entity ent in b0.Entities)
                     {
@@ -790,7 +790,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_arch_block_Dictionary[check_arch] as Block;
+                    Block b0 = m_arch_block_Dictionary[check_arch];
 
                     foreach (Entity ent in b0.Entities)
                     {
@@ -974,7 +974,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_linearelem_block_Dictionary[check_lin_el] as Block;
+                    Block b0 = m_linearelem_block_Dictionary[check_lin_el];
 
                     foreach (Entity ent in b0.Entities)
                     {
@@ -1998,7 +1998,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_slab_block_Dictionary[check_slab] as Block;
+                    Block b0 = m_slab_block_Dictionary[check_slab];
 
                     foreach (Entity ent in b0.Entities)
                     {
