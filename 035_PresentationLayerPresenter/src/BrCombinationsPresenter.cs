@@ -87,12 +87,12 @@ namespace PresentationLayer.Presenter {
             ds.tblCombinationType.Rows.Add(new object[]{t1});
             _addCombins(m_elem.CombinationsSLS,t1);
 
-            string t2 = (string)m_RM.GetResourceString("NAME_COMB_ULS");
+            string t2 = m_RM.GetResourceString("NAME_COMB_ULS");
             ds.tblCombinationType.Rows.Add(new object[]{t2});
             _addCombins(m_elem.CombinationsULS, t2);
 
             if (RunQuake){
-                string t3 = (string)m_RM.GetResourceString("NAME_COMB_ULA");
+                string t3 = m_RM.GetResourceString("NAME_COMB_ULA");
                 ds.tblCombinationType.Rows.Add(new object[]{t3});
                 _addCombins(m_elem.CombinationsULA, t3);
             }

@@ -76,12 +76,12 @@ namespace PresentationLayer.Presenter
         /// <summary>
         /// Representa el elemento de la capa de datos asociado al presentador.. 
         /// </summary>
-        public object Source   {   get { return m_elem as Tie; }      }
+        public object Source   {   get { return m_elem; }      }
         /// <summary>
         /// Representa el responsable de manejar peticiones de operaciones
         /// del modelo de este presentador.
         /// </summary>
-        public IRequestManager RequestManager { get { return m_Man as IXtraRequestManager; } }
+        public IRequestManager RequestManager { get { return m_Man; } }
         /// <summary>
         /// Representa la vista asociada a este presentador.
         /// </summary>

@@ -367,7 +367,7 @@ namespace PresentationLayer.Presenter.Composition
             _generateData(m_data_set, m_data_util);
 
             BridgeType type = m_data_util is BPRail_Composition_Data ? BridgeType.Rail : m_data_util is BPRoad_Composition_Data ? BridgeType.Road : BridgeType.Foot;
-            Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util as CommonComposition_Data);
+            Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util);
             IBuildingPreviewModel tempVar = new BuildingPreviewModelFacade(modelLocal);
 
             IBuildingPreviewVco view = m_operator.Request_BuildingPreview_DataVco();
@@ -387,7 +387,7 @@ namespace PresentationLayer.Presenter.Composition
             _generateData(m_data_set, m_data_util);
 
             BridgeType type = m_data_util is BPRail_Composition_Data ? BridgeType.Rail : m_data_util is BPRoad_Composition_Data ? BridgeType.Road : BridgeType.Foot;
-            Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util as CommonComposition_Data);
+            Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util);
             IBuildingPreviewModel tempVar = new BuildingPreviewModelFacade(modelLocal);
 
             IHangerPrestressVco view = m_operator.Request_HangerPrestress_DataVco();

@@ -504,7 +504,7 @@ namespace PresentationLayer.Presenter.Composition
         private void m_view_Disposed(object sender, EventArgs e)
         {
             //Transfer model to base object
-            if (m_view.ExitOnOk)  theSource.LoadData = (BP_Common_LoadData)BowStringApp.Struct.BP_Common_LoadData.DeepCopy(m_data_util);
+            if (m_view.ExitOnOk)  theSource.LoadData = BowStringApp.Struct.BP_Common_LoadData.DeepCopy(m_data_util);
 
 
             // This is raised after the write-back, so subscribers already see the updated

@@ -582,11 +582,11 @@ namespace PresentationLayer.Presenter.Results
             DERIVATIVE_PHYSICAL_UNITS
                 d_y_unit = DERIVATIVE_PHYSICAL_UNITS.UNDEFINED;
             for (int i = 0; i < ar_nodes.Length; i++)
-                ar_nodes[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)ar_result_nodes[i]);
+                ar_nodes[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ar_result_nodes[i]);
             if (ar_supports != null)
             {
                 for (int i = 0; i < ar_supports.Length; i++)
-                    ar_supports[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)ar_result_supports[i]);
+                    ar_supports[i] = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ar_result_supports[i]);
             }
             // Depends on m_res, so the quantity must be set before this runs; NONE is returned for
             // any quantity not listed.

@@ -522,7 +522,7 @@ namespace PresentationLayer.Presenter.Workspace
         {
             // The view sends the report type as the sender instead of in the event args; any other
             // sender type throws here.
-            TP_Common.Enums.AppTypes.ReportType rt = (TP_Common.Enums.AppTypes.ReportType)((object)sender);
+            TP_Common.Enums.AppTypes.ReportType rt = (TP_Common.Enums.AppTypes.ReportType)sender;
             if (!superman.VersionCheck())
                 return;
             RequestPrintingsOptions(rt);
