@@ -363,7 +363,7 @@ namespace AnalysisManagementKernel
             int cnt = 1;
             foreach (EigenModeData emd in rr_list)
             {
-                Instant_EigenResult _eigRes = new Instant_EigenResult(cnt++, (int)(emd.index) + 1, emd.EigenValue, emd.T, emd.Mx, emd.My, emd.Mz, "");
+                Instant_EigenResult _eigRes = new Instant_EigenResult(cnt++, emd.index + 1, emd.EigenValue, emd.T, emd.Mx, emd.My, emd.Mz, "");
                 res_list.Add(_eigRes);
             }
             return res_list;

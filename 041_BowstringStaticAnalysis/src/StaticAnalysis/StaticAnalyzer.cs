@@ -357,8 +357,8 @@ namespace BowstringStaticAnalysis.StaticAnalysis
 					// Fixed binary layout of the R12 job file: two Int32 values at byte offset 8.
 					// The second is min(2n, n+8), for example 20 for 10 modes and 48 for 40 modes.
 					fs.Seek(8, SeekOrigin.Begin);
-					int mrnam1 = (int)nModes;
-					int lflfix = (int)Math.Min(nModes * 2, nModes + 8);
+					int mrnam1 = nModes;
+					int lflfix = Math.Min(nModes * 2, nModes + 8);
 					w.Write(mrnam1);
 					w.Write(lflfix);					
 				}
@@ -1604,14 +1604,14 @@ namespace BowstringStaticAnalysis.StaticAnalysis
 	
 			var Cc = new List<Static_Analysis.Combination>();
 			double MaxW = 0.0;
-			for (int i = 0; i < (int)Combinations.Count; i++)
+			for (int i = 0; i < Combinations.Count; i++)
 			{
 				if (Combinations[i].w1 == -1.0)
 				{
 					Cc.Add(Combinations[i]);
 					continue;
 				}
-				if (Combinations[i].w1 != MaxW || i == (int)Combinations.Count - 1)
+				if (Combinations[i].w1 != MaxW || i == Combinations.Count - 1)
 				{
 					MaxW = Combinations[i].w1;
 					Cc.Add(Combinations[i]);
