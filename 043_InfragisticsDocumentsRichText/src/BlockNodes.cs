@@ -678,14 +678,14 @@ namespace Infragistics.Documents.RichText
         #region ApplyParagraphMarkSettings
         internal void ApplyParagraphMarkSettings(ApplySettingsHelper applySettingsHelper)
         {
-            this.MarkSettings = (CharacterSettings)applySettingsHelper.ApplyToSettingsHelper(this.MarkSettings, true);
+            this.MarkSettings = applySettingsHelper.ApplyToSettingsHelper(this.MarkSettings, true);
         }
         #endregion //ApplyParagraphMarkSettings
 
         #region ApplySettings
         internal void ApplySettings(ApplySettingsHelper applySettingsHelper)
         {
-            this.Settings = (ParagraphSettings)applySettingsHelper.ApplyToSettingsHelper(this.Settings, true);
+            this.Settings = applySettingsHelper.ApplyToSettingsHelper(this.Settings, true);
         }
         #endregion //ApplySettings
 

@@ -690,7 +690,7 @@ namespace Infragistics.Documents.RichText
 
 			foreach ( var pi in this.GetNonDefaultProps( this._propsInfo._SettingsPropIds, nonDefaultPropOverride ) )
 			{
-				var rto = (RichTextObjectBase)pi.GetValue<RichTextObjectBase>( this._source, this._propsInfo._defaultStorage );
+				var rto = pi.GetValue<RichTextObjectBase>( this._source, this._propsInfo._defaultStorage );
 				// The override property is copied as a value rather than walked into. A null
 				// nested object contributes nothing.
 				if ( rto == null || nonDefaultPropOverride == pi )

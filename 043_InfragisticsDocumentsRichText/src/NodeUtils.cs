@@ -378,7 +378,7 @@ namespace Infragistics.Documents.RichText
             }
 
 			DocumentRootNode root = insertionPointParagraph != null ? insertionPointParagraph.RootNode : null;
-			ParagraphNode newParagraph = insertionPointParagraph != null ? (ParagraphNode)insertionPointParagraph.Clone(false, false, true, root) : new ParagraphNode();
+			ParagraphNode newParagraph = insertionPointParagraph != null ? insertionPointParagraph.Clone(false, false, true, root) : new ParagraphNode();
 			CharacterSettings paraCharSettings = null;
 			ParagraphIndentationSettings paraIndentSettings = null;
 
@@ -495,7 +495,7 @@ namespace Infragistics.Documents.RichText
 					TableCellNode cell = CreateCellWithParagraph(() => 
 					{
 						ParagraphNode p = newParagraph;
-						newParagraph = (ParagraphNode)newParagraph.Clone(false, false, true, root);
+						newParagraph = newParagraph.Clone(false, false, true, root);
 						return p;
 					});
 

@@ -435,7 +435,7 @@ namespace Infragistics.Documents.RichText
         #region ApplySettings
         internal void ApplySettings(ApplySettingsHelper applySettingsHelper)
         {
-            this.Settings = (CharacterSettings)applySettingsHelper.ApplyToSettingsHelper(this.Settings, true);
+            this.Settings = applySettingsHelper.ApplyToSettingsHelper(this.Settings, true);
         }
         #endregion //ApplySettings
         

@@ -137,7 +137,7 @@ namespace Infragistics.Documents.RichText
                 if (_paragraph.MarkSettings != null ||
                     (_levelDefinition != null && _levelDefinition.NumberSettings != null))
                 {
-                    var characterSettings = (RichTextObjectBase.PropertyResolver<CharacterSettings>)Utilities.CreateResolver<CharacterSettings>();
+                    var characterSettings = Utilities.CreateResolver<CharacterSettings>();
                     // no opportunity to consult any attribution collection
 
                     // Can alternatively be stored in the level 

@@ -954,7 +954,7 @@ namespace Infragistics.Documents.RichText
                 switch (propInfo._copyMethod)
                 {
                     case StoragePropsInfo.CopyMethod.CopyClone:
-                        RichTextObjectBase complexPropertyValue = propInfo.GetValue<RichTextObjectBase>(source, _storage) as RichTextObjectBase;
+                        RichTextObjectBase complexPropertyValue = propInfo.GetValue<RichTextObjectBase>(source, _storage);
 
                         if (null == complexPropertyValue)
                             break;
@@ -971,7 +971,7 @@ namespace Infragistics.Documents.RichText
 
                         if (complexPropertyValue.PropsInfo._mergePropertiesWhenResolving)
                         {
-                            RichTextObjectBase descendent = propInfo.GetValue<RichTextObjectBase>(_target, _storage) as RichTextObjectBase;
+                            RichTextObjectBase descendent = propInfo.GetValue<RichTextObjectBase>(_target, _storage);
                             PropertyResolverBase descendentResolver = null;
 
                             // If the target has no value here yet, it gets a clone of the source's

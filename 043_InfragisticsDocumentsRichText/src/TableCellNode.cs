@@ -438,7 +438,7 @@ namespace Infragistics.Documents.RichText
                     #region Cell Level Border Calculation
                     // now calculate unresolved borders
                     {
-                        TableCellSettings tableCellSettings = target as TableCellSettings;
+                        TableCellSettings tableCellSettings = target;
                         TableBorderSettings bordersInfo = row.TableSettingsResolved.Borders;
                         if (bordersInfo != null && tableCellSettings != null)
                         {

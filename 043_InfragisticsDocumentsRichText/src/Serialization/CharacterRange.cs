@@ -21,7 +21,7 @@ namespace Infragistics.Documents.RichText.Serialization
 		{
 			// Start fills the high 16 bits and End the low 16, so distinct ranges never share a
 			// hash; 'A'-'Z' gives 0x0041005A.
-			return (int)(this.Start << 16 | this.End);
+			return this.Start << 16 | this.End;
 		}
 		public override string ToString()
 		{
