@@ -866,10 +866,10 @@ namespace ViewLayer.Visitor
 
             // add label
 
-            IPoint xx = elem.Line.GetMiddle();
-            double x_0 = xx.X;
-            double y_0 = xx.Y;
-            double z_0 = xx.Z;
+            IPoint middle = elem.Line.GetMiddle();
+            double x_0 = middle.X;
+            double y_0 = middle.Y;
+            double z_0 = middle.Z;
         }
 
         private void LinearElementRevised(BowStringApp.Struct.LinearElement elem)
@@ -1077,10 +1077,10 @@ namespace ViewLayer.Visitor
 
             // add label
 
-            IPoint xx = elem.Line.GetMiddle();
-            double x_0 = xx.X;
-            double y_0 = xx.Y;
-            double z_0 = xx.Z;
+            IPoint middle = elem.Line.GetMiddle();
+            double x_0 = middle.X;
+            double y_0 = middle.Y;
+            double z_0 = middle.Z;
             string ss = Resourcer.GetRESXDecodedName(elem.Section_ID, "");
             AddLabel(ss, x_0, y_0, z_0, elem.GetType());
 
@@ -1147,10 +1147,10 @@ namespace ViewLayer.Visitor
 
             // add label
 
-            IPoint xx = dim.Line.GetMiddle();
-            double x_0 = xx.X;
-            double y_0 = xx.Y;
-            double z_0 = xx.Z;
+            IPoint middle = dim.Line.GetMiddle();
+            double x_0 = middle.X;
+            double y_0 = middle.Y;
+            double z_0 = middle.Z;
 
             string ss = dim.Val;
             AddDimLabel(ss, x_0, y_0, z_0, dim.GetType());
