@@ -368,12 +368,12 @@ namespace PresentationLayer.Presenter.Composition
 
             BridgeType type = m_data_util is BPRail_Composition_Data ? BridgeType.Rail : m_data_util is BPRoad_Composition_Data ? BridgeType.Road : BridgeType.Foot;
             Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util);
-            IBuildingPreviewModel tempVar = new BuildingPreviewModelFacade(modelLocal);
+            IBuildingPreviewModel previewModel = new BuildingPreviewModelFacade(modelLocal);
 
             IBuildingPreviewVco view = m_operator.Request_BuildingPreview_DataVco();
 
             AM_BuildingPreview_Presenter presenter
-                = new AM_BuildingPreview_Presenter(view, tempVar, m_res, e.Option);
+                = new AM_BuildingPreview_Presenter(view, previewModel, m_res, e.Option);
             view.ShowDlg();
         }
 
@@ -388,7 +388,7 @@ namespace PresentationLayer.Presenter.Composition
 
             BridgeType type = m_data_util is BPRail_Composition_Data ? BridgeType.Rail : m_data_util is BPRoad_Composition_Data ? BridgeType.Road : BridgeType.Foot;
             Construction modelLocal = m_operator.RequestBuildingGeometry(type, m_data_util);
-            IBuildingPreviewModel tempVar = new BuildingPreviewModelFacade(modelLocal);
+            IBuildingPreviewModel previewModel = new BuildingPreviewModelFacade(modelLocal);
 
             IHangerPrestressVco view = m_operator.Request_HangerPrestress_DataVco();
 
@@ -397,7 +397,7 @@ namespace PresentationLayer.Presenter.Composition
             int hCount = modelLocal.ActiveBridge.Hangers.NumberOfChildren;
             List<double> current = m_data_util.LoadData.HangersPrestress.Select(v => _getOutFor(v)).ToList();
             AM_HangerPrestress_Presenter presenter
-                = new AM_HangerPrestress_Presenter(hCount, current, view, tempVar, m_res);
+                = new AM_HangerPrestress_Presenter(hCount, current, view, previewModel, m_res);
             view.ShowDlg();
 
             if (view.ExitOnOk)
@@ -2105,9 +2105,9 @@ namespace PresentationLayer.Presenter.Composition
             // odd count.
             if (data.Brace_data.Br_style == BP_BRACE_STYLE.K)
             {
-                int NNN = data.Brace_data.BrN;
-                if (NNN % 2 == 1) NNN--;
-                data.Brace_data.BrN = NNN;
+                int braceCount = data.Brace_data.BrN;
+                if (braceCount % 2 == 1) braceCount--;
+                data.Brace_data.BrN = braceCount;
             }
             data.Lds_data.Lds_type = (BP_LDS_TYPE)lds_row.layout_enum;
             // Hc is not read back for layouts 1 and 2, and Hs is not read back for layout 3. In
