@@ -367,11 +367,11 @@ namespace MVP_Ogl
             toggleDisplayAxes.Checked = true;
             this.contextMenu1.MenuItems.Add(0, toggleDisplayAxes);
 
-            MenuItem sww2 = new MenuItem(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE"));
-            this.contextMenu1.MenuItems.Add(sww2);
-            sww2.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PARALLEL"), new EventHandler(this.selectProjPar2));
-            sww2.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PERSPECTIVE"), new EventHandler(this.selectProjPer2));
-            sww2.MenuItems[0].Checked = true;
+            MenuItem projectionModeMenu = new MenuItem(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE"));
+            this.contextMenu1.MenuItems.Add(projectionModeMenu);
+            projectionModeMenu.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PARALLEL"), new EventHandler(this.selectProjPar2));
+            projectionModeMenu.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PERSPECTIVE"), new EventHandler(this.selectProjPer2));
+            projectionModeMenu.MenuItems[0].Checked = true;
             this.ProjectionMode = projectionType.Parallel;
 
         }
@@ -425,21 +425,21 @@ namespace MVP_Ogl
             
             //===
 
-            MenuItem sww = new MenuItem(m_RM.GetResourceString("DRAWAREA_NAME_RENDER_MODE"));
-            this.contextMenu1.MenuItems.Add(sww);
-            sww.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_RENDER_MODE_SHADED"), new EventHandler(this.selectRenderShaded));
-            sww.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_RENDER_MODE_EDGES"), new EventHandler(this.selectRenderEdges));            
-            sww.MenuItems[0].Checked = true;
+            MenuItem renderModeMenu = new MenuItem(m_RM.GetResourceString("DRAWAREA_NAME_RENDER_MODE"));
+            this.contextMenu1.MenuItems.Add(renderModeMenu);
+            renderModeMenu.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_RENDER_MODE_SHADED"), new EventHandler(this.selectRenderShaded));
+            renderModeMenu.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_RENDER_MODE_EDGES"), new EventHandler(this.selectRenderEdges));            
+            renderModeMenu.MenuItems[0].Checked = true;
             this.ShadingMode = shadingType.Gouraud;
 
             //===
 
 
-            MenuItem sww2 = new MenuItem(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE"));
-            this.contextMenu1.MenuItems.Add(sww2);
-            sww2.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PARALLEL"), new EventHandler(this.selectProjPar));
-            sww2.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PERSPECTIVE"), new EventHandler(this.selectProjPer));
-            sww2.MenuItems[1].Checked = true;
+            MenuItem projectionModeMenu = new MenuItem(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE"));
+            this.contextMenu1.MenuItems.Add(projectionModeMenu);
+            projectionModeMenu.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PARALLEL"), new EventHandler(this.selectProjPar));
+            projectionModeMenu.MenuItems.Add(m_RM.GetResourceString("DRAWAREA_NAME_PROJECTION_MODE_PERSPECTIVE"), new EventHandler(this.selectProjPer));
+            projectionModeMenu.MenuItems[1].Checked = true;
             this.ProjectionMode = projectionType.Perspective;
           
             //===
@@ -1134,12 +1134,12 @@ namespace MVP_Ogl
             //restore stored color                
             foreach (Block block in this.Blocks)
             {
-                foreach (Entity eee in block.Entities)
+                foreach (Entity entity in block.Entities)
                 {
                     // Only entities captured by the last backup are restored. Entities added since
                     // keep their current color.
-                    if (this.m_prvColor_dictionary != null && m_prvColor_dictionary.ContainsKey(eee))
-                        eee.Color = m_prvColor_dictionary[eee];
+                    if (this.m_prvColor_dictionary != null && m_prvColor_dictionary.ContainsKey(entity))
+                        entity.Color = m_prvColor_dictionary[entity];
                 }
             }
 
@@ -1164,11 +1164,11 @@ namespace MVP_Ogl
 
             foreach (Block block in this.Blocks)
             {
-                foreach (Entity eee in block.Entities)
+                foreach (Entity entity in block.Entities)
                 {
                     // Add throws if an entity appears in more than one block, because the
                     // dictionary keys on the entity object.
-                    m_prvColor_dictionary.Add(eee, eee.Color);
+                    m_prvColor_dictionary.Add(entity, entity.Color);
                 }
 
             }
@@ -1193,9 +1193,9 @@ namespace MVP_Ogl
             {
                 foreach (Block block in this.Blocks)
                 {
-                    foreach (Entity eee in block.Entities)
+                    foreach (Entity entity in block.Entities)
 
-                        eee.Color = Color.FromArgb(50, Color.DarkCyan);
+                        entity.Color = Color.FromArgb(50, Color.DarkCyan);
                 }
 
 
