@@ -666,15 +666,15 @@ namespace BowstringStaticAnalysis.Static_Analysis
             ArrayList resList = resReader.GetResults(ResReader.ResultsType.REACTIONS);
             foreach (int i in nodes)
             {
-                foreach (ResReader.ReactionsResults rrr in resList)
+                foreach (ResReader.ReactionsResults reaction in resList)
                 {     
-                    if (i == rrr.NodeIndex)
+                    if (i == reaction.NodeIndex)
                     {
-                        ResReader.ReactionsResults newrrr = new ResReader.ReactionsResults()
+                        ResReader.ReactionsResults newReaction = new ResReader.ReactionsResults()
                         { 
-                            Fx = rrr.Fx, Fy = -rrr.Fz, Fz = rrr.Fy
+                            Fx = reaction.Fx, Fy = -reaction.Fz, Fz = reaction.Fy
                         };
-                        Results.Add(newrrr);
+                        Results.Add(newReaction);
                     }
                 }
             }
