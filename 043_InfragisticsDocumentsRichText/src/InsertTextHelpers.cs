@@ -1036,7 +1036,7 @@ namespace Infragistics.Documents.RichText
 
 		internal void SetValue( RichTextObjectBase target, bool withPropertyNotifications = true )
 		{
-			var xx = target;
+			var current = target;
 			var pp = this._props;
 			var po = this._propOwners;
 			for ( int i = 0; i < pp.Length; i++ )
@@ -1045,18 +1045,18 @@ namespace Infragistics.Documents.RichText
 				var o = po[i];
 				if ( i == pp.Length - 1 )
 				{
-					o.SetValue( xx, b, this._value, withPropertyNotifications );
+					o.SetValue( current, b, this._value, withPropertyNotifications );
 				}
 				else
 				{
-					var x = o.GetValue<RichTextObjectBase>( xx, b );
+					var x = o.GetValue<RichTextObjectBase>( current, b );
 					if ( x == null )
 					{
 						// Setting to null will cause the targeted property value to instantiate.
-						o.SetValue( xx, b, x, withPropertyNotifications );
+						o.SetValue( current, b, x, withPropertyNotifications );
 					}
 
-					xx = x;
+					current = x;
 				}
 			}
 		}

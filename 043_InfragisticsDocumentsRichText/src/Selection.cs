@@ -1974,7 +1974,7 @@ namespace Infragistics.Documents.RichText
                                                 case SelectionDirection.Left:
                                                     {
                                                         bool isDiagonalSelect = rowColRange.Value.MinCol < selectionStartHitTestInfo.TableCellLayoutNode.Column;
-                                                        int stuff = rowColRange.Value.MinCol;
+                                                        int minCol = rowColRange.Value.MinCol;
 
                                                         if (isDiagonalSelect)
                                                             colStartEnd = new NormalizedStartEnd(Math.Max(0, rowColRange.Value.MinCol - 1), rowColRange.Value.MaxCol);
@@ -1983,7 +1983,7 @@ namespace Infragistics.Documents.RichText
 
                                                         // Moving left out of column 0 wraps up one row,
                                                         // clamped at row 0.
-                                                        int startRow = stuff < 1 ? Math.Max(0, rowColRange.Value.MinRow - 1) : rowColRange.Value.MinRow;
+                                                        int startRow = minCol < 1 ? Math.Max(0, rowColRange.Value.MinRow - 1) : rowColRange.Value.MinRow;
 
                                                         rowStartEnd = new NormalizedStartEnd(startRow, rowColRange.Value.MaxRow);
                                                         break;
