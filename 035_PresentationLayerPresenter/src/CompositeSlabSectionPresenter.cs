@@ -73,8 +73,7 @@ namespace PresentationLayer.Presenter
         {
             get
             {
-                CompositeSlabSectionType temp = m_sect as CompositeSlabSectionType;
-                return temp;
+                return m_sect as CompositeSlabSectionType;
             }
         }
 

@@ -54,8 +54,7 @@ namespace PresentationLayer.Presenter
         {
             get
             {
-                PlateSectionType source = m_sect as PlateSectionType;
-                return source;
+                return m_sect as PlateSectionType;
             }
         }
 

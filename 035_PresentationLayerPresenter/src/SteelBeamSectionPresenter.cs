@@ -332,8 +332,7 @@ namespace PresentationLayer.Presenter
             get
             {
                 // This returns null when the current section is not a BeamSectionTypeBase.
-                BeamSectionTypeBase source = m_sect as BeamSectionTypeBase;
-                return source;
+                return m_sect as BeamSectionTypeBase;
             }
         }
 

@@ -64,8 +64,7 @@ namespace MVP_Ogl
 
         internal object CreateAnchorPoint(Point3D p3d)
         {
-            Joint jnt = new Joint(p3d, control.GetDrawJointRadius(), 2, m_Color);
-            return jnt;
+            return new Joint(p3d, control.GetDrawJointRadius(), 2, m_Color);
         }
 
         internal override void HandleEscapePress()

@@ -267,20 +267,17 @@ namespace ConvoyLib
         }
         public List<string> GetAbnormalNames()
         {
-            var abnormals = convoy_ds.tblConvoy.Where(r => r.type =="Abnormal").Select(r => r.name).ToList();
-            return abnormals;
+            return convoy_ds.tblConvoy.Where(r => r.type =="Abnormal").Select(r => r.name).ToList();
         }
 
         public List<string> GetTramNames()
         {
-            var abnormals = convoy_ds.tblConvoy.Where(r => r.type == "Tramway").Select(r => r.name).ToList();
-            return abnormals;
+            return convoy_ds.tblConvoy.Where(r => r.type == "Tramway").Select(r => r.name).ToList();
         }
 
         public List<string> GetSVNames()
         {
-            var abnormals = convoy_ds.tblConvoy.Where(r => r.type == "ServiceVehicle").Select(r => r.name).ToList();
-            return abnormals;
+            return convoy_ds.tblConvoy.Where(r => r.type == "ServiceVehicle").Select(r => r.name).ToList();
         }
 
         /// <summary>

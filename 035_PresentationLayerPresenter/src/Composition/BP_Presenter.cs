@@ -707,8 +707,7 @@ namespace PresentationLayer.Presenter.Composition
 
 		private BPRail_LoadData _gatherLoadData(BPRail_Composition_Data data, BP_DataSet.tbl_Railway_BridgeRow brow)
 		{
-			BPRail_LoadData aData = data.Load_data;
-			return aData;
+			return data.Load_data;
 		}
 
 		private BP_DataSet.tbl_Railway_BridgeRow _gatherGeneralandFatigueData(BP_DataSet ds, BPRail_Composition_Data data)

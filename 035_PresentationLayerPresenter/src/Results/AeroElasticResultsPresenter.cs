@@ -116,8 +116,7 @@ namespace PresentationLayer.Presenter.Results
 
         private bool _intialize()
         {
-            bool bResult = System.IO.File.Exists(DirectoriesManager.Instance.AERO_FName);
-            return bResult;
+            return System.IO.File.Exists(DirectoriesManager.Instance.AERO_FName);
         }
 
         public void OnUnitsChanged(object anObj, EventArgs args)

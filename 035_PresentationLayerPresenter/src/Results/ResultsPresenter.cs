@@ -282,8 +282,7 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         private bool hasResults(ModelComponent mc)
         {
-            bool hasSomeRes = m_dictionary.ContainsKey(mc.Name);
-            return hasSomeRes;
+            return m_dictionary.ContainsKey(mc.Name);
             
         }
 

@@ -460,8 +460,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
                     s += Convert.ToString(name[i]);
             }
             s = s.Substring(1);
-            int ind = Convert.ToInt32(s);
-            return ind;
+            return Convert.ToInt32(s);
         }
     }  
 }

@@ -163,8 +163,7 @@ namespace BowstringStaticAnalysis.Static_Analysis
 
         public TOPReader.Node GetNode(string name)
         {
-            TOPReader.Node node = topReader.GetNode(name);
-            return node;
+            return topReader.GetNode(name);
         }
 
         /// <summary>
@@ -188,8 +187,7 @@ namespace BowstringStaticAnalysis.Static_Analysis
             sn = topReader.MatchNode(sx, sy, sz);
             en = topReader.MatchNode(ex, ey, ez);
 
-            TOPReader.Beam b = topReader.FindBeamByNodes(sn, en);
-            return b;
+            return topReader.FindBeamByNodes(sn, en);
         }
 
         /// <summary>

@@ -57,8 +57,7 @@ namespace BowstringStaticAnalysis.Static_Analysis
         {
             // Searches by IntNum, not by list position, so it still works if the numbering has
             // gaps. Returns null when no node has that number.
-            Node n = FindNode(this.Nodes, num);
-            return n;
+            return FindNode(this.Nodes, num);
         }
         public Node GetNode(string name)
         {

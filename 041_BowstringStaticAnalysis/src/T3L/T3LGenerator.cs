@@ -562,8 +562,7 @@ namespace BowstringStaticAnalysis.T3L
         protected virtual BinaryWriter InitializeWriter(string path)
         {
             FileStream fs = new FileStream(path, FileMode.Create);
-            BinaryWriter bw = new BinaryWriter(fs);
-            return bw;
+            return new BinaryWriter(fs);
         }
 
         /// <summary>

@@ -304,8 +304,7 @@ namespace ViewLayer.Visitor
         {
             double x = 0, y = 0;
             m_MVP.GetModelBounds(ref x, ref y);
-            double max = Math.Max(x, y);
-            return max;
+            return Math.Max(x, y);
         }
 
         /// <summary>
