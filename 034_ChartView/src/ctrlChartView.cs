@@ -41,7 +41,7 @@ namespace ChartView
 			if(m_chart != null)
 			{
 				int i,j;
-				CalveVia.Point2D.Point2D[] dummy;
+				CalveVia.Point2D.Point2D[] barPoints;
 
 				//set chart extents in preparation for the new data.
 				SetChartExtents(PLOT_TYPE.ABSOLUTE_VALUE);
@@ -68,26 +68,26 @@ namespace ChartView
 
 				// Each reaction takes three points: base on the axis, tip at its value, then a
 				// hole that breaks the line before the next reaction.
-				dummy= new CalveVia.Point2D.Point2D[points.Length*3];
+				barPoints= new CalveVia.Point2D.Point2D[points.Length*3];
 				j=0;
 				for(i=0;i<points.Length;i++)
 				{
 					//create vertical lines along the beam with the following points
-					dummy[j].X = points[i].X;
-					dummy[j].Y = 0;
+					barPoints[j].X = points[i].X;
+					barPoints[j].Y = 0;
 					j++;
-					dummy[j].X = points[i].X;
-					dummy[j].Y = points[i].Y;
+					barPoints[j].X = points[i].X;
+					barPoints[j].Y = points[i].Y;
 					j++;
 					// Hole values are not drawn, so the series shows separate vertical bars
 					// instead of one connected line.
-					dummy[j].X = Convert.ToSingle(m_chart.ChartGroups.Group0.ChartData.Hole);
-					dummy[j].Y = Convert.ToSingle(m_chart.ChartGroups.Group0.ChartData.Hole);
+					barPoints[j].X = Convert.ToSingle(m_chart.ChartGroups.Group0.ChartData.Hole);
+					barPoints[j].Y = Convert.ToSingle(m_chart.ChartGroups.Group0.ChartData.Hole);
 					j++;
 				}
 
 				//copy new data in the chart series
-				mySeries.PointData.CopyDataIn(dummy);
+				mySeries.PointData.CopyDataIn(barPoints);
 			}
 		}
 
