@@ -31,13 +31,13 @@ namespace PresentationLayer.Presenter.Composition
 
         protected override void M_view_Request_CombCoeffData(object sender, EventArgs e)
         {
-            AM_Foot_CombCoeffs_DataVco ccc = m_operator.RequireFoot_CombCoeff_DataVco();
+            AM_Foot_CombCoeffs_DataVco viewcc = m_operator.RequireFoot_CombCoeff_DataVco();
 
             // The presenter instance is not kept; it is created for its wiring to the dialog
             // before ShowDlg is called.
-            AM_Foot_CombCoeff_Presenter ccp = new AM_Foot_CombCoeff_Presenter(m_data_util.LoadData as BPFoot_LoadData, m_data_util, ccc, m_res);
+            AM_Foot_CombCoeff_Presenter ccp = new AM_Foot_CombCoeff_Presenter(m_data_util.LoadData as BPFoot_LoadData, m_data_util, viewcc, m_res);
 
-            ccc.ShowDlg();            
+            viewcc.ShowDlg();            
         }
 
         protected override void _attachViewLists(CommonComposition_Data data)
