@@ -163,8 +163,7 @@ namespace BowstringStaticAnalysis.Static_Analysis
 
         public TOPReader.Node GetNode(string name)
         {
-            TOPReader.Node node = topReader.GetNode(name);
-            return node;
+            return topReader.GetNode(name);
         }
 
         /// <summary>
@@ -188,8 +187,7 @@ namespace BowstringStaticAnalysis.Static_Analysis
             sn = topReader.MatchNode(sx, sy, sz);
             en = topReader.MatchNode(ex, ey, ez);
 
-            TOPReader.Beam b = topReader.FindBeamByNodes(sn, en);
-            return b;
+            return topReader.FindBeamByNodes(sn, en);
         }
 
         /// <summary>
@@ -666,15 +664,15 @@ namespace BowstringStaticAnalysis.Static_Analysis
             ArrayList resList = resReader.GetResults(ResReader.ResultsType.REACTIONS);
             foreach (int i in nodes)
             {
-                foreach (ResReader.ReactionsResults rrr in resList)
+                foreach (ResReader.ReactionsResults reaction in resList)
                 {     
-                    if (i == rrr.NodeIndex)
+                    if (i == reaction.NodeIndex)
                     {
-                        ResReader.ReactionsResults newrrr = new ResReader.ReactionsResults()
+                        ResReader.ReactionsResults newReaction = new ResReader.ReactionsResults()
                         { 
-                            Fx = rrr.Fx, Fy = -rrr.Fz, Fz = rrr.Fy
+                            Fx = reaction.Fx, Fy = -reaction.Fz, Fz = reaction.Fy
                         };
-                        Results.Add(newrrr);
+                        Results.Add(newReaction);
                     }
                 }
             }

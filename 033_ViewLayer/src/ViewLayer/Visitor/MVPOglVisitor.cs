@@ -304,8 +304,7 @@ namespace ViewLayer.Visitor
         {
             double x = 0, y = 0;
             m_MVP.GetModelBounds(ref x, ref y);
-            double max = Math.Max(x, y);
-            return max;
+            return Math.Max(x, y);
         }
 
         /// <summary>
@@ -406,7 +405,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_supp_block_Dictionary[check_supp] as Block;
+                    Block b0 = m_supp_block_Dictionary[check_supp];
 
                     foreach (Entity ent in b0.Entities)
                     {
@@ -790,7 +789,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_arch_block_Dictionary[check_arch] as Block;
+                    Block b0 = m_arch_block_Dictionary[check_arch];
 
                     foreach (Entity ent in b0.Entities)
                     {
@@ -866,10 +865,10 @@ namespace ViewLayer.Visitor
 
             // add label
 
-            IPoint xx = elem.Line.GetMiddle();
-            double x_0 = xx.X;
-            double y_0 = xx.Y;
-            double z_0 = xx.Z;
+            IPoint middle = elem.Line.GetMiddle();
+            double x_0 = middle.X;
+            double y_0 = middle.Y;
+            double z_0 = middle.Z;
         }
 
         private void LinearElementRevised(BowStringApp.Struct.LinearElement elem)
@@ -974,7 +973,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_linearelem_block_Dictionary[check_lin_el] as Block;
+                    Block b0 = m_linearelem_block_Dictionary[check_lin_el];
 
                     foreach (Entity ent in b0.Entities)
                     {
@@ -1077,10 +1076,10 @@ namespace ViewLayer.Visitor
 
             // add label
 
-            IPoint xx = elem.Line.GetMiddle();
-            double x_0 = xx.X;
-            double y_0 = xx.Y;
-            double z_0 = xx.Z;
+            IPoint middle = elem.Line.GetMiddle();
+            double x_0 = middle.X;
+            double y_0 = middle.Y;
+            double z_0 = middle.Z;
             string ss = Resourcer.GetRESXDecodedName(elem.Section_ID, "");
             AddLabel(ss, x_0, y_0, z_0, elem.GetType());
 
@@ -1147,10 +1146,10 @@ namespace ViewLayer.Visitor
 
             // add label
 
-            IPoint xx = dim.Line.GetMiddle();
-            double x_0 = xx.X;
-            double y_0 = xx.Y;
-            double z_0 = xx.Z;
+            IPoint middle = dim.Line.GetMiddle();
+            double x_0 = middle.X;
+            double y_0 = middle.Y;
+            double z_0 = middle.Z;
 
             string ss = dim.Val;
             AddDimLabel(ss, x_0, y_0, z_0, dim.GetType());
@@ -1998,7 +1997,7 @@ namespace ViewLayer.Visitor
                 }
                 else
                 {
-                    Block b0 = m_slab_block_Dictionary[check_slab] as Block;
+                    Block b0 = m_slab_block_Dictionary[check_slab];
 
                     foreach (Entity ent in b0.Entities)
                     {
