@@ -1,4 +1,4 @@
-// ProcessGroupBreak of ParagraphLayoutNode.SettingsRefreshHelper (ParagraphLayoutNode.5.cs), written from
+// ProcessGroupBreak of ParagraphLayoutNode.SettingsRefreshHelper (ParagraphLayoutNode.LayoutHelperClasses.cs), written from
 // its calls there: it closes the group being built, which holds the _previousContentItemsProcessed items
 // that follow, in the paragraph's old groups, the position (_previousStartAtGroupIndex,
 // _previousStartAtGroupContentIndex). An old group that the new one matches exactly (same items, font and
