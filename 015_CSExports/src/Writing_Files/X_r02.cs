@@ -212,7 +212,7 @@ namespace CS_Exports.Writing_Files
         private void A_AssignConnections(BEAM_REC BeamPtr)
         {
             short j;
-            float[] dummy = new float[6];
+            float[] diagonal = new float[6];
 
             for (j = 0; j < 36; j++)
                 ir02.CA[j] = ir02.CB[j] = -1.0f;
@@ -228,23 +228,23 @@ namespace CS_Exports.Writing_Files
                     { // Use input value
                         if (Math.Abs(BeamPtr.Cptr1.Ela[j]) > 0.001)
                         {
-                            dummy[j] = BeamPtr.Cptr1.Ela[j];
-                            if (j > 3) dummy[j] *= 0.000001f;
+                            diagonal[j] = BeamPtr.Cptr1.Ela[j];
+                            if (j > 3) diagonal[j] *= 0.000001f;
                         }
                         else
-                            dummy[j] = 0.0f;
+                            diagonal[j] = 0.0f;
                     }
                     else
                     { // Use fixity provided
-                        dummy[j] = -1.0f;
+                        diagonal[j] = -1.0f;
                     }
                 }
-                ir02.CA[0] = dummy[0];
-                ir02.CA[7] = dummy[1];
-                ir02.CA[14] = dummy[2];
-                ir02.CA[21] = dummy[3];
-                ir02.CA[28] = dummy[4];
-                ir02.CA[35] = dummy[5];
+                ir02.CA[0] = diagonal[0];
+                ir02.CA[7] = diagonal[1];
+                ir02.CA[14] = diagonal[2];
+                ir02.CA[21] = diagonal[3];
+                ir02.CA[28] = diagonal[4];
+                ir02.CA[35] = diagonal[5];
             }
 
             if (BeamPtr.Cptr2 != null) // End connection
@@ -255,23 +255,23 @@ namespace CS_Exports.Writing_Files
                     { // Use input value
                         if (Math.Abs(BeamPtr.Cptr2.Ela[j]) > 0.001)
                         {
-                            dummy[j] = BeamPtr.Cptr2.Ela[j];
-                            if (j > 3) dummy[j] *= 0.000001f;
+                            diagonal[j] = BeamPtr.Cptr2.Ela[j];
+                            if (j > 3) diagonal[j] *= 0.000001f;
                         }
                         else
-                            dummy[j] = 0.0f;
+                            diagonal[j] = 0.0f;
                     }
                     else
                     { // Use fixity provided
-                        dummy[j] = -1.0f;
+                        diagonal[j] = -1.0f;
                     }
                 }
-                ir02.CB[0] = dummy[0];
-                ir02.CB[7] = dummy[1];
-                ir02.CB[14] = dummy[2];
-                ir02.CB[21] = dummy[3];
-                ir02.CB[28] = dummy[4];
-                ir02.CB[35] = dummy[5];
+                ir02.CB[0] = diagonal[0];
+                ir02.CB[7] = diagonal[1];
+                ir02.CB[14] = diagonal[2];
+                ir02.CB[21] = diagonal[3];
+                ir02.CB[28] = diagonal[4];
+                ir02.CB[35] = diagonal[5];
             }
         }
 

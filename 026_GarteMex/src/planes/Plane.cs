@@ -185,17 +185,17 @@ namespace GarteMex.planes
         /// </summary>
         public bool ContainsPoint(object point)
         {
-            IPoint[,] aaa = this.Points;
-            int i0 = aaa.GetUpperBound(0);
-            int i1 = aaa.GetUpperBound(1);
-            for (int i = aaa.GetLowerBound(0); i <= i0; i++)
+            IPoint[,] gridPoints = this.Points;
+            int i0 = gridPoints.GetUpperBound(0);
+            int i1 = gridPoints.GetUpperBound(1);
+            for (int i = gridPoints.GetLowerBound(0); i <= i0; i++)
             {
-                for (int j = aaa.GetLowerBound(1); j <= i1; j++)
+                for (int j = gridPoints.GetLowerBound(1); j <= i1; j++)
                 {
                     // Both the stored points and the argument are cast to GridPoint, which throws
                     // if either is another IPoint type.
-                    GridPoint bbb = (GridPoint)aaa[i, j];
-                    if ((Point)(GridPoint)point == (Point)bbb) return true;
+                    GridPoint gridPoint = (GridPoint)gridPoints[i, j];
+                    if ((Point)(GridPoint)point == (Point)gridPoint) return true;
                 }
             }
             return false;

@@ -174,19 +174,19 @@ namespace TP_Models.Sections
         {
             try
             {
-                double dummy = 0;
+                double area = 0;
                 if (Sections != null && Sections.Count > 0)
                 {
                     Section sect = Sections.FirstOrDefault(i => i.Id == SectionId);
                     if (sect == null) return 0;
 
                     // Throws if neither key is present; the catch turns that into 0.
-                    if (sect.Data.ContainsKey("Ax")) dummy = sect.Data["Ax"];
-                    else dummy = sect.Data["A"];
+                    if (sect.Data.ContainsKey("Ax")) area = sect.Data["Ax"];
+                    else area = sect.Data["A"];
                     // Times 100 then over 1,000,000, e.g. 53.8 becomes 0.00538.
-                    dummy *= 100;
-                    dummy /= 1000000;
-                    return dummy;
+                    area *= 100;
+                    area /= 1000000;
+                    return area;
                 }
                 return 0;
             }
