@@ -1046,7 +1046,7 @@ namespace CyteRen
             // The status is reset before loading, so a failed open leaves the UI uninitialised.
             this.UpdateUIVariables(AppTypes.JobStatus.None);
             PelraNex.DocumentBase doc;
-            string msg = ((BowStringApplication)this.theApp).OpenDocument(FileName, out doc);
+            string msg = this.theApp.OpenDocument(FileName, out doc);
             // A non-null message means the open failed; the current document is kept and only a
             // warning is posted.
             if (msg != null)

@@ -695,11 +695,11 @@ namespace MemberDesignAnalysis
 
                                     // Zero load cases and a null case array are passed, along with
                                     // no units, no run flag and no callback.
-                                    if (DoMemberDesign((Int32)cnt,
+                                    if (DoMemberDesign(cnt,
                                         pMembers,
                                         pMembers,
-                                        (Int32)0,
-                                        (IntPtr) IntPtr.Zero,
+                                        0,
+                                        IntPtr.Zero,
                                         iLang,
                                         ops,
                                         null,

@@ -699,7 +699,7 @@ namespace CS_Exports.Source_Files
 			BL.Type = 2;
 			double[] P = GetBeamLoadValues(anal_d);
 			double[] L = GetBeamLoadLengths(anal_d);
-			short System = (short)anal_d.System; // 1: Local, 2: Global
+			short System = anal_d.System; // 1: Local, 2: Global
 			short Dir = (short)GetBeamLoadDirectionToAnasis(anal_d, isForce);
 			BL.Defin = 1;
 			BL.Dir = Dir;
@@ -719,7 +719,7 @@ namespace CS_Exports.Source_Files
 			BL.LodCas = (short)lcId;
 			BL.Type = 1;
 			BL.Defin = 1; // 0: 2pts find P, 1: P1
-			BL.System = (short)anal_c.System; // 1: Local, 2: Global
+			BL.System = anal_c.System; // 1: Local, 2: Global
 			BL.L1 = (float)anal_c.X;
 			BL.Dir = (short)GetConcentratedLoadDirectionToAnasis(anal_c, isForce);
 			BL.P1 = GetLoadForceToAnasis(anal_c.Direction, (float)anal_c.Intensity);
@@ -1081,7 +1081,7 @@ namespace CS_Exports.Source_Files
 					// Each cross beam's equal share is spread as a uniform mass per length over
 					// the full beam, e.g. a share of 12 on a beam of length 4 gives 3 per unit
 					// length.
-					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, (int)2, beam));
+					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, 2, beam));
 				}
 			}
 			if(distributedLoadLength * psi2 > 0.0)
@@ -1091,7 +1091,7 @@ namespace CS_Exports.Source_Files
 				foreach(BEAM_REC beam in n_list)
 				{
 					double len = beam.Len;
-					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, (int)2, beam));
+					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, 2, beam));
 				}
 			}
 		}

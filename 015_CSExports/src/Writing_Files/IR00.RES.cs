@@ -49,7 +49,7 @@ namespace CS_Exports.Writing_Files
                 // dof and no spring) goes to neither.
                 foreach (NODE_REC node in Vign.NodeRoot.Where(n => n.Sptr != null))
                 {
-                    int valueToAdd = (int)node.IntNum;
+                    int valueToAdd = node.IntNum;
                     switch (node.Sptr.SupType)
                     {
                         case 2:

@@ -52,7 +52,7 @@ namespace CS_Exports.Writing_Files
                     // them again.
                     for (short i = 1; i <= 12; i++)
                     {
-                        switch ((short)i)
+                        switch (i)
                         {
                             case 1:
                             case 2:

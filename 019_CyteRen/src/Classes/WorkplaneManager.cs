@@ -219,13 +219,13 @@ namespace CyteRen.Classes
                 throw new Exception("Invalid visitor object");
             else iVisitor = visitor as IProjectionInfoContainer;
 
-            (iVisitor as IProjectionInfoContainer).ShowTemporarySupports = m_requestManager.ShowTempSupports;
-            (iVisitor as IProjectionInfoContainer).ShowLocalAxes = m_requestManager.ShowLocalAxis;
-            (iVisitor as IProjectionInfoContainer).ShowGridLines = m_requestManager.ShowGridLines;
-            (iVisitor as IProjectionInfoContainer).ShowStuds = m_requestManager.ShowStuds;
-            (iVisitor as IProjectionInfoContainer).SetVisibility(gridName, plane, z);
+            iVisitor.ShowTemporarySupports = m_requestManager.ShowTempSupports;
+            iVisitor.ShowLocalAxes = m_requestManager.ShowLocalAxis;
+            iVisitor.ShowGridLines = m_requestManager.ShowGridLines;
+            iVisitor.ShowStuds = m_requestManager.ShowStuds;
+            iVisitor.SetVisibility(gridName, plane, z);
 
-            (iVisitor as IProjectionInfoContainer).SectionList = (TheApp.Document as BowStringDocument).Construction.Sections;
+            iVisitor.SectionList = (TheApp.Document as BowStringDocument).Construction.Sections;
 
 
             // Becomes true only when some perspective view other than mvp got the selection plane;

@@ -62,8 +62,8 @@ namespace GarteMex.planes
         {
             double x1t = 0, x2t = 0;
             int cante = 0, cantm = 0;
-            if (linesN != null) cante = (int)linesN.Length;
-            if (linesM != null) cantm = (int)linesM.Length;
+            if (linesN != null) cante = linesN.Length;
+            if (linesM != null) cantm = linesM.Length;
             // Trionimo gets the coefficients 1, (cante - cantm - 1) and -cante. The larger root
             // becomes M, and N = cante - cantm + M. For example, 4 LinesN and 3 LinesM give x² - 4
             // = 0, so M = 2 and N = 3. If Trionimo returns false, M and N keep their previous

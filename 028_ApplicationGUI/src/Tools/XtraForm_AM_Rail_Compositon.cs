@@ -1013,7 +1013,7 @@ namespace ApplicationGUI.Tools
                 // then taken only when no item is selected.
                 if (comboBoxEdit_brace_arrangement.SelectedIndex == comboBoxEdit_brace_arrangement.Properties.Items.IndexOf("free_bracing"))
                     return m_data.getBrace_Nsys() + 1;
-                if (((AM_DataSet)m_data).getBrace_Nsys() == 8)
+                if (m_data.getBrace_Nsys() == 8)
                     return 8;
                 else
                     return 2;
@@ -1350,7 +1350,7 @@ namespace ApplicationGUI.Tools
         int AMRail_DataForm.getPhiLayout
         {
             get {
-                return (int)comboBoxEdit_train_dyn_auto_type.SelectedIndex;
+                return comboBoxEdit_train_dyn_auto_type.SelectedIndex;
             }
         }
 

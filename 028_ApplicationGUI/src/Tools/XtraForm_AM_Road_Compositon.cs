@@ -841,7 +841,7 @@ namespace ApplicationGUI.Tools
             // Hanger
 
             m_data.check_hanger_ar1 = checkEdit_hanger_ar1.Checked;
-            m_data.HangerType[0] = comboBoxEdit_hanger_arrangement.Text as string;
+            m_data.HangerType[0] = comboBoxEdit_hanger_arrangement.Text;
             m_data.HangerANH[0] = spinEdit_hanger_anh.Value;
             m_data.HangerAST[0] = spinEdit_hanger_afs.Value;
             // The (int) cast truncates toward zero, so a spin value of 3.7 becomes 3.
@@ -876,7 +876,7 @@ namespace ApplicationGUI.Tools
             m_data.AmAldsHfL[0] = (int)spinEdit_lds_hfL.Value;
             // This reads the same comboBoxEdit_lm3 text that is stored again into AM_lm3LMType in
             // the fatigue block.
-            m_data.AmFatigueTraffic[0] = comboBoxEdit_lm3.Text as string;
+            m_data.AmFatigueTraffic[0] = comboBoxEdit_lm3.Text;
             m_data.AmAldsEytr[0] = spinEdit_lds_ytr.Value;
             m_data.AM_hc[0] = (int)spinEdit_lds_hc.Value;
             m_data.AM_hi[0] = (int)spinEdit_lds_hi.Value;
@@ -919,7 +919,7 @@ namespace ApplicationGUI.Tools
             #region Extra loads
 
             // ABNORMAL
-            m_data.AM_AbnormalClass[0] = comboBoxEdit_abn.Text as string;
+            m_data.AM_AbnormalClass[0] = comboBoxEdit_abn.Text;
             m_data.AM_AbnormalExists[0] = checkEdit_abn_exists.Checked;
             m_data.AM_AbnormalWeight[0] = spinEdit_abn_weight.Value;
             m_data.AM_AbnormalWidth[0] = spinEdit_abn_width.Value;
@@ -935,7 +935,7 @@ namespace ApplicationGUI.Tools
             m_data.AM_TrafficV2[0] = spinEdit_tram_v2.Value;
             m_data.AM_TrafficAxEspace[0] = (int)spinEdit_tram_eaxv.Value;
             m_data.AM_TrafficWidthV[0] = spinEdit_tram_wv.Value;
-            m_data.AM_TrafficMValue[0] = comboBoxEdit_tram_type.Text as string;
+            m_data.AM_TrafficMValue[0] = comboBoxEdit_tram_type.Text;
             m_data.AM_TrafficWidthL[0] = spinEdit_tram_wl.Value;
             m_data.AM_TrafficTandemNumber[0] = (int)spinEdit_tram_tn.Value;
             m_data.AM_TrafficWidthRemain[0] = spinEdit_tram_wr.Value;
@@ -946,7 +946,7 @@ namespace ApplicationGUI.Tools
 
             //FATIGUE DES VOITURES
             //Fatigue
-            m_data.AM_lm3LMType[0] = comboBoxEdit_lm3.Text as string;
+            m_data.AM_lm3LMType[0] = comboBoxEdit_lm3.Text;
             // Dividing by 1 leaves the value unchanged.
             m_data.AMFatigueWidth1[0] = (spinEdit_live_LH_dist.Value / 1);
             m_data.AMFatigueWidth2[0] = (spinEdit_live_LH_w.Value / 1);
@@ -954,7 +954,7 @@ namespace ApplicationGUI.Tools
             m_data.AMFatigueWidth4[0] = (spinEdit_live_RH_w.Value / 1);
             m_data.AMFatigueDistribW[0] = (spinEdit_live_distr.Value / 1);
             m_data.AMFatigueCombCoef[0] = (spinEdit_live_combcoeff.Value / 1);
-            m_data.AMFatigueTraffic[0] = comboBoxEdit_fat.Text as string;
+            m_data.AMFatigueTraffic[0] = comboBoxEdit_fat.Text;
             m_data.AMFatigueUTLSWeight[0] = (spinEdit_fat_weight.Value / 1);
             // The integer cast happens before the division by 1, so the result is a whole number.
             m_data.AMFatigueUTLSNumber[0] = (int)spinEdit_fat_ntruck.Value / 1;
@@ -1003,18 +1003,18 @@ namespace ApplicationGUI.Tools
 
             #region Rebar
 
-            m_data.AMMatReinfLim[0] = comboBoxEditReinf.Text as string;
+            m_data.AMMatReinfLim[0] = comboBoxEditReinf.Text;
 
             #endregion
             #region Materials
 
             // Fy
-            m_data.TieSecMaterialFy = comboBoxEdit_mat_tie_s.Text as string == "" ? 0 : double.Parse(comboBoxEdit_mat_tie_s.Text as string);
-            m_data.ArchSecMaterialFy = comboBoxEdit_mat_arch_s.Text as string == "" ? 0 : double.Parse(comboBoxEdit_mat_arch_s.Text as string);
-            m_data.BraceSecMaterialFy = comboBoxEdit_mat_brace.Text as string == "" ? 0 : double.Parse(comboBoxEdit_mat_brace.Text as string);
-            m_data.HangerSecMaterialFy = comboBoxEdit_mat_hanger.Text as string == "" ? 0 : double.Parse(comboBoxEdit_mat_hanger.Text as string);
-            m_data.CBSecMaterialFy = comboBoxEdit_mat_cb.Text as string == "" ? 0 : double.Parse(comboBoxEdit_mat_cb.Text as string);
-            m_data.ECBSecMaterialFy = comboBoxEdit_mat_ecb.Text as string == "" ? 0 : double.Parse(comboBoxEdit_mat_ecb.Text as string);
+            m_data.TieSecMaterialFy = comboBoxEdit_mat_tie_s.Text == "" ? 0 : double.Parse(comboBoxEdit_mat_tie_s.Text);
+            m_data.ArchSecMaterialFy = comboBoxEdit_mat_arch_s.Text == "" ? 0 : double.Parse(comboBoxEdit_mat_arch_s.Text);
+            m_data.BraceSecMaterialFy = comboBoxEdit_mat_brace.Text == "" ? 0 : double.Parse(comboBoxEdit_mat_brace.Text);
+            m_data.HangerSecMaterialFy = comboBoxEdit_mat_hanger.Text == "" ? 0 : double.Parse(comboBoxEdit_mat_hanger.Text);
+            m_data.CBSecMaterialFy = comboBoxEdit_mat_cb.Text == "" ? 0 : double.Parse(comboBoxEdit_mat_cb.Text);
+            m_data.ECBSecMaterialFy = comboBoxEdit_mat_ecb.Text == "" ? 0 : double.Parse(comboBoxEdit_mat_ecb.Text);
 
 
             #endregion
