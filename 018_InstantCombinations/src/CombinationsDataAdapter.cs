@@ -32,8 +32,7 @@ namespace InstantCombinations
             // The name is the type plus the one-based row position, zero-padded to three digits:
             // row 4 of type "ULS" gives "ULS005". Names follow row order, so reordering rows
             // renames combinations.
-            string combname = string.Format("{0}{1:D3}", GetCombType(c), c + 1);
-            return combname; 
+            return string.Format("{0}{1:D3}", GetCombType(c), c + 1);
         }
         public double GetQ(int c)
         {

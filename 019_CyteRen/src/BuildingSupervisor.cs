@@ -735,39 +735,33 @@ namespace CyteRen
 
         public PassiveView.Composition.IBuildingPreviewVco Request_BuildingPreview_DataVco()
         {
-            PassiveView.Composition.IBuildingPreviewVco model_view = ViewFactory.Genarate_BuildingPreview_DataVco();
-            return model_view;
+            return ViewFactory.Genarate_BuildingPreview_DataVco();
         }
 
         public PassiveView.Composition.IHangerPrestressVco Request_HangerPrestress_DataVco()
         {
-            PassiveView.Composition.IHangerPrestressVco model_view = ViewFactory.Genarate_HangerPrestress_DataVco();
-            return model_view;
+            return ViewFactory.Genarate_HangerPrestress_DataVco();
         }
         
         
         public PassiveView.Composition.AM_Foot_CombCoeffs_DataVco RequireFoot_CombCoeff_DataVco()
         {
-            PassiveView.Composition.AM_Foot_CombCoeffs_DataVco model_view = ViewFactory.GenarateAM_Foot_CombCoeffs_DataVco();
-            return model_view;
+            return ViewFactory.GenarateAM_Foot_CombCoeffs_DataVco();
         }
 
         public PassiveView.Composition.AM_Rail_CombCoeffs_DataVco RequireRail_CombCoeff_DataVco()
         {
-            PassiveView.Composition.AM_Rail_CombCoeffs_DataVco model_view = ViewFactory.GenarateAM_Rail_CombCoeffs_DataVco();
-            return model_view;
+            return ViewFactory.GenarateAM_Rail_CombCoeffs_DataVco();
         }
         
         public PassiveView.Composition.AM_Road_CombCoeffs_DataVco RequireRoad_CombCoeff_DataVco()
         {
-            PassiveView.Composition.AM_Road_CombCoeffs_DataVco model_view = ViewFactory.GenarateAM_Road_CombCoeffs_DataVco();
-            return model_view;
+            return ViewFactory.GenarateAM_Road_CombCoeffs_DataVco();
         }
 
         public PassiveView.Composition.AM_Road_Fat_DataVco RequireRoad_Fat_DataVco()
         {
-            PassiveView.Composition.AM_Road_Fat_DataVco model_view = ViewFactory.GenarateAM_Road_Fat_DataVco();
-            return model_view;
+            return ViewFactory.GenarateAM_Road_Fat_DataVco();
         }
 
         //
@@ -2130,8 +2124,7 @@ namespace CyteRen
         
         private bool _treatVersion()
         {
-            bool ok = SupervisorOperations.Version(this.Informer, false);
-            return ok;
+            return SupervisorOperations.Version(this.Informer, false);
         }
 
 

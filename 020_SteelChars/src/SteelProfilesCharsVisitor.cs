@@ -132,109 +132,88 @@ namespace SteelChars
         }
         List<double> SteelProfileBoxWelded(SteelProfileBoxWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileTableWelded(SteelProfileTableWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileIBarRolled(SteelProfileIBarRolled prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileIBarWelded(SteelProfileIBarWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileI2BarRolled(SteelProfileI2BarRolled prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileI2BarWelded(SteelProfileI2BarWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileRHS(SteelProfileRHS prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileRHSWelded(SteelProfileRHSWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileL2(SteelProfileL2 prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileL2Welded(SteelProfileL2Welded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileCHS(SteelProfileCHS prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileCHSWelded(SteelProfileCHSWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileRod(SteelProfileRod prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileRodWelded(SteelProfileRodWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileBar(SteelProfileBar prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileBarWelded(SteelProfileBarWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileIRolled(SteelProfileIRolled prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileHRolled(SteelProfileHRolled prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileI2Rolled(SteelProfileI2Rolled prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileH2Rolled(SteelProfileH2Rolled prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         
         List<double> SteelProfileIWelded(SteelProfileIWelded prof)
         {
-            List<double> m = new List<double>();
-            return m;
+            return new List<double>();
         }
         List<double> SteelProfileHWelded(SteelProfileHWelded prof)
         {

@@ -1095,8 +1095,7 @@ namespace Tool_CombinationGeneration
         private static List<T_LoadEntry> _getGList(List<T_LoadingCase> loads)
         {
             LOADENTRY_CATEGORY cat = LOADENTRY_CATEGORY.G;
-            var res = loads.Where(l => l.Ltype == T_LOAD_TYPE.G).Select(l => new T_LoadEntry(l.Name, T_LOADCOMB_TYPE.NORMAL, 1.0, cat, T_LOAD_TYPE.G)).ToList();
-            return res;
+            return loads.Where(l => l.Ltype == T_LOAD_TYPE.G).Select(l => new T_LoadEntry(l.Name, T_LOADCOMB_TYPE.NORMAL, 1.0, cat, T_LOAD_TYPE.G)).ToList();
         }
 
 

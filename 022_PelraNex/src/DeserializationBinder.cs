@@ -10,8 +10,7 @@ namespace PelraNex
     {
         public override Type BindToType(string assemblyName, string typeName)
         {
-            Type type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
-            return type;
+            return Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
         }
 
         public DeserializationBinder()

@@ -273,8 +273,7 @@ namespace PelraNex
                 }
                 else
                 {                  
-                    string autosaveFile = m_WorkingFilePath + m_WorkingFileName+ ".bkup";
-                    return autosaveFile;
+                    return m_WorkingFilePath + m_WorkingFileName+ ".bkup";
                 }
             }
         }
@@ -304,8 +303,7 @@ namespace PelraNex
         {
             get
             {
-                string fullpath = T3LDir + @"\" + T3L_FileName + ".t3l";
-                return fullpath;
+                return T3LDir + @"\" + T3L_FileName + ".t3l";
             }
         }
 
@@ -314,8 +312,7 @@ namespace PelraNex
             get
             {
                 int index = m_WorkingFileName.LastIndexOf('.');
-                string name = m_WorkingFileName.Substring(0, index);
-                return name;
+                return m_WorkingFileName.Substring(0, index);
             }
         }
 
@@ -813,8 +810,7 @@ namespace PelraNex
 
         public string GetStandAloneMemeberDesignDirName_All()
         {
-            string res = "ALL";
-            return res;
+            return "ALL";
         }
 
         public string GetStandAloneMemeberDesign_OutputFileName(string p)

@@ -106,8 +106,7 @@ namespace CS_Exports.DRun
         {
             // Record length in bytes: a count word and a factor word, then one (time, value) float
             // pair per point, 4 bytes each. With 10 points it is (2 + 2*10) * 4 = 88.
-            int res = (2 + 2 * GetMaxNHP(histo, load, _nodes1)) * 4;
-            return res;
+            return (2 + 2 * GetMaxNHP(histo, load, _nodes1)) * 4;
         }
 
         private static int GetMaxNHP(Dictionary<string, double> histo, Rail_DynLoad load, List<DNode> _nodes1)

@@ -63,8 +63,7 @@ namespace CS_Exports.Source_Files
             // The cast truncates toward zero, so a tolerance of 0.7 becomes 0.
             DiaphTolerance = (int)fDiaphTol;
 
-            byte one = 1;
-            X_declar.bMassX = X_declar.bMassY = X_declar.bMassZ = one;
+            X_declar.bMassX = X_declar.bMassY = X_declar.bMassZ = 1;
         }
 
         /// <summary>

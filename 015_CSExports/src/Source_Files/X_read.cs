@@ -186,8 +186,7 @@ namespace CS_Exports.Source_Files
 
 		private List<string> GetBEFs()
 		{
-			var befs = new List<string>();
-			return befs;
+			return new List<string>();
 		}
 
 		private int AEsCount
@@ -203,8 +202,7 @@ namespace CS_Exports.Source_Files
 
 		private List<AE> GetAEs()
 		{
-			var aes = new List<AE>();
-			return aes;
+			return new List<AE>();
 		}
 
 		public void T_ReadNodes(NodeCollection nodeCollection)
@@ -669,8 +667,7 @@ namespace CS_Exports.Source_Files
 			// Only the case named "G" gets self weight; every other case gets an empty list.
 			if (lc == "G")
 			{
-				var fnc_result = Vign.BeamRoot.Where(beam => beam.calculateSelfWeight).Select(beam => beam.IntNum.ToString()).ToList();
-				return fnc_result;
+				return Vign.BeamRoot.Where(beam => beam.calculateSelfWeight).Select(beam => beam.IntNum.ToString()).ToList();
 			}
 			return new List<string>();
 		}

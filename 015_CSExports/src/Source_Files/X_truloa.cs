@@ -140,8 +140,7 @@ namespace CS_Exports.Source_Files
             var element = Vign.StructEccArr.SingleOrDefault(e => e.pBeam.Equals(num));
             if (element != null)
             {
-                var index = Vign.StructEccArr.IndexOf(element);
-                return index;
+                return Vign.StructEccArr.IndexOf(element);
             }
             return -1;
         }

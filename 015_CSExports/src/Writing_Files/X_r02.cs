@@ -165,8 +165,7 @@ namespace CS_Exports.Writing_Files
         
         private STRUCT_ECC_REC GetStructEccByBeamNum(int num)
         {
-            STRUCT_ECC_REC ecc = Vign.StructEccArr.SingleOrDefault(e => e.pBeam.Equals(num));
-            return ecc;
+            return Vign.StructEccArr.SingleOrDefault(e => e.pBeam.Equals(num));
         }
 
         private int GetAccEccByNodeNum(int num)

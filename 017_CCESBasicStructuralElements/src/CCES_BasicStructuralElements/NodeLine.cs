@@ -133,8 +133,7 @@ namespace CCES_BasicStructuralElements
             // Sorting is by straight distance from the start point, for example the points at
             // distances 0, 2.5 and 5 come out in that order whatever the list order was.
             ans = ans.OrderBy(point => point.distancePoint(sNode)).ToList();
-           var retans = ans as IList<IPoint>;
-            return retans;
+            return ans as IList<IPoint>;
 
         }
 
@@ -480,8 +479,7 @@ namespace CCES_BasicStructuralElements
         {
             // The copy gets new end nodes with the same coordinates but no constraints or parents,
             // and the interior nodes are not copied.
-            var ret = NodeLine.Create(new Node( this.sNode), new Node(this.eNode));
-            return ret;
+            return NodeLine.Create(new Node( this.sNode), new Node(this.eNode));
         }
     }
 }

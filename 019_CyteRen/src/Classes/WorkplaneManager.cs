@@ -55,8 +55,7 @@ namespace CyteRen.Classes
             if (!(component is GarteMex.Grid))
             if ( component is ModelComponent ) // Renders only model components
             {
-                var z = component is ILoadFamily;
-                if(!(z))
+                if(!(component is ILoadFamily))
                     UpdateModelWorkPlanes(false);
                 else
                     NotifyModifiedWorkplanes();
@@ -73,12 +72,10 @@ namespace CyteRen.Classes
             if (!(component is GarteMex.Grid))
             if (component is ModelComponent)
             {
-                var z = component is ILoadFamily;
-                if (!(z))
+                if (!(component is ILoadFamily))
                 {
                     UpdateModelWorkPlanes(false);
-                    var assd = m_active_mvp;
-                    if (assd != null)
+                    if (m_active_mvp != null)
                         m_active_mvp.Invalidate();
                     if (OnRemovedSomething != null)
                         OnRemovedSomething(this, new EventArgs());

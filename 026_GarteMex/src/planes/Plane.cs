@@ -227,8 +227,7 @@ namespace GarteMex.planes
             Vector3F vv2 = new Vector3F((float)plane[0, 0].X, (float)plane[0, 0].Y, (float)plane[0, 0].Z);
             Vector3F vv3 = new Vector3F((float)plane[1, 0].X, (float)plane[1, 0].Y, (float)plane[1, 0].Z);
             Vector3F vv1 = new Vector3F((float)plane[0, 1].X, (float)plane[0, 1].Y, (float)plane[0, 1].Z);
-            Plane3 p3Plane = new Plane3(vv2, vv3, vv1);
-            return p3Plane;
+            return new Plane3(vv2, vv3, vv1);
         }
         public Line[] GetBoundArea()
         {

@@ -916,8 +916,7 @@ namespace ApplicationGUI.Tools
         {
             get
             {
-                double afs = Convert.ToDouble(spinEdit_hanger_ah1.Value * spinEdit_hanger_afs.Value);
-                return afs;
+                return Convert.ToDouble(spinEdit_hanger_ah1.Value * spinEdit_hanger_afs.Value);
             }
         }
 

@@ -100,8 +100,7 @@ namespace CyteRen.Classes.CalculationHandler
 
         static RUN_CHECK_STATE PerformConstructionChecks(RunValidityChecker checker)
         {
-            RUN_CHECK_STATE rcs = checker.PerformFullChecks(); 
-            return rcs;
+            return checker.PerformFullChecks();
         }
 
         /// <summary>
