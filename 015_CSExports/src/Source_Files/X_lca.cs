@@ -164,7 +164,7 @@ namespace CS_Exports.Source_Files
             char[] tmp;
             for (k = 0; k < Vign.D.NLoCases; k++)
             {
-                tmp = Tools.StringToCharArray(Vign.D.LcaArr[k].Name, 32);
+                tmp = Tools.StringToCharArray(Vign.D.LcaArr[k].Name, STRLEN);
 
                 for (int j = Vign.D.LcaArr[k].Name.Length; j < tmp.Length; j++)
                 {

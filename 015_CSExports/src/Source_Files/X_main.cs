@@ -394,7 +394,7 @@ namespace CS_Exports.Source_Files
             // earlier removals keep that range packed.
             pLD.IntNum = ++Vign.NBLoads;
             pLD.LodCas = (short)lc;
-            pLD.Type = (short)2;
+            pLD.Type = X_input.DISTRIBUTED;
             pLD.System = (short)1;
             pLD.Dir = (short)dir;
             pLD.Defin = (short)2;

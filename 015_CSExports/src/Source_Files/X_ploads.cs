@@ -56,7 +56,7 @@ namespace CS_Exports.Source_Files
             // LodCas is given the 0-based index i here, and NDist on the next lines is indexed the
             // same way.
             pLD.LodCas = LCase;
-            pLD.Type = 2;
+            pLD.Type = X_input.DISTRIBUTED;
             pLD.System = 2;
             pLD.Dir = 2;
             pLD.Defin = 2;

@@ -124,11 +124,11 @@ namespace CS_Exports.Source_Files
 			// Only beam loads of type 2 (distributed), 1 (concentrated) and 4 (temperature) are
 			// counted; other types are excluded.
 			Vign.NBLoads =
-				Vign.BLoadRoot.Where(load => load.Type.Equals((short)2))
+				Vign.BLoadRoot.Where(load => load.Type.Equals(X_input.DISTRIBUTED))
 					.Count() +
-				Vign.BLoadRoot.Where(load => load.Type.Equals((short)1))
+				Vign.BLoadRoot.Where(load => load.Type.Equals(X_input.CONCENTRATED))
 					.Count() +
-				Vign.BLoadRoot.Where(load => load.Type.Equals((short)4))
+				Vign.BLoadRoot.Where(load => load.Type.Equals(X_input.TEMPERATURE))
 					.Count();
 			Vign.NNLoads = Vign.NLoadRoot.Count;
 			Vign.D.NDynLoads = 0;
@@ -642,10 +642,10 @@ namespace CS_Exports.Source_Files
 				LCA_REC lca_rec = Vign.LocArr[locIndex];
 				// Load records store the case number as list index + 1, so the lookup offsets by
 				// one.
-				lca_rec.NDist = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals((short)2) && l.LodCas.Equals(locIndex + 1)).Count();
-				lca_rec.NConc = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals((short)1) && l.LodCas.Equals(locIndex + 1)).Count();
+				lca_rec.NDist = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals(X_input.DISTRIBUTED) && l.LodCas.Equals(locIndex + 1)).Count();
+				lca_rec.NConc = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals(X_input.CONCENTRATED) && l.LodCas.Equals(locIndex + 1)).Count();
 				lca_rec.NSelf = (ushort)GetSelfWeightBeamsCount(lc);
-				lca_rec.NTemp = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals((short)4) && l.LodCas.Equals(locIndex + 1)).Count();
+				lca_rec.NTemp = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals(X_input.TEMPERATURE) && l.LodCas.Equals(locIndex + 1)).Count();
 				lca_rec.NJoin = (ushort)Vign.NLoadRoot.Where(l => l.LodCas.Equals(locIndex + 1)).Count();
 				lca_rec.NDisp = 0;
 				
@@ -693,7 +693,7 @@ namespace CS_Exports.Source_Files
 			BL.Bptr = Vign.BeamRoot.Single(beam => beam.IntNum.Equals(int.Parse(anal_d.Beam)));
 			BL.Appl = 0; //0: local line coords, 1: global plane coords, 2: global line coords
 			BL.LodCas = (short)lcId;
-			BL.Type = 2;
+			BL.Type = X_input.DISTRIBUTED;
 			double[] P = GetBeamLoadValues(anal_d);
 			double[] L = GetBeamLoadLengths(anal_d);
 			short System = anal_d.System; // 1: Local, 2: Global
@@ -714,7 +714,7 @@ namespace CS_Exports.Source_Files
 			BL.Bptr = Vign.BeamRoot.Single(beam => beam.IntNum.Equals(int.Parse(anal_c.Beam)));
 			BL.Appl = 0; //0: local line coords, 1: global plane coords, 2: global line coords
 			BL.LodCas = (short)lcId;
-			BL.Type = 1;
+			BL.Type = X_input.CONCENTRATED;
 			BL.Defin = 1; // 0: 2pts find P, 1: P1
 			BL.System = anal_c.System; // 1: Local, 2: Global
 			BL.L1 = (float)anal_c.X;
@@ -732,7 +732,7 @@ namespace CS_Exports.Source_Files
 			BEAML_REC BL = new BEAML_REC();
 			BL.Bptr = Vign.BeamRoot.Single(beam => beam.IntNum.Equals(int.Parse(anal_t.Beam)));
 			BL.LodCas = (short)lcId;
-			BL.Type = 4;
+			BL.Type = X_input.TEMPERATURE;
 			BL.P1 = (float)anal_t.IntensityS;
 			BL.P2 = (float)anal_t.IntensityE;
 			Vign.BLoadRoot.Add(BL);

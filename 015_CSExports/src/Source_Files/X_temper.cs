@@ -24,7 +24,7 @@ namespace CS_Exports.Source_Files
             for (int i = Vign.NBLoads - 1; i >= 0; i--)
             {
                 var LBPtr = Vign.BLoadRoot[i];
-                if (LBPtr.Type == 4)
+                if (LBPtr.Type == X_input.TEMPERATURE)
                 {
                     TemperatureConcentrated(LBPtr);
                     // The new concentrated loads must be added before the source load is removed,

@@ -77,7 +77,7 @@ namespace CS_Exports.Writing_Files
                 }
 
                 // Temperature
-                if (load.Type == 4)
+                if (load.Type == X_input.TEMPERATURE)
                 {
                     continue;
                 }
@@ -155,7 +155,7 @@ namespace CS_Exports.Writing_Files
             if (LoadPtr.System == 2 || LoadPtr.System == 3)
             {
                 ToLocal(p1, Dir, ref vp1[_Dx+1], ref vp1[_Dy+1], ref vp1[_Dz+1]);
-                if (LoadPtr.Type == 2) // p1 and p2 for trapezoidal
+                if (LoadPtr.Type == X_input.DISTRIBUTED) // p1 and p2 for trapezoidal
                 {
                     ToLocal(p2, Dir, ref vp2[_Dx+1], ref vp2[_Dy+1], ref vp2[_Dz+1]);
                 }
@@ -199,7 +199,7 @@ namespace CS_Exports.Writing_Files
         /// </summary>
         private void AccumulateEquivalent(BEAML_REC LoadPtr)
         {
-            if (LoadPtr.Type == 2)
+            if (LoadPtr.Type == X_input.DISTRIBUTED)
             {
                 if (LoadPtr.System == 2 || LoadPtr.System == 3)
                 {
@@ -343,7 +343,7 @@ namespace CS_Exports.Writing_Files
                     continue;
                 }
                 // Displacement loads carry no force and are skipped.
-                if (load.Type == 6)
+                if (load.Type == X_input.DISPLACEMENT)
                 {
                     continue;
                 }
