@@ -63,8 +63,7 @@ namespace CS_Exports.Source_Files
             // The cast truncates toward zero, so a tolerance of 0.7 becomes 0.
             DiaphTolerance = (int)fDiaphTol;
 
-            byte one = 1;
-            X_declar.bMassX = X_declar.bMassY = X_declar.bMassZ = one;
+            X_declar.bMassX = X_declar.bMassY = X_declar.bMassZ = 1;
         }
 
         /// <summary>
@@ -395,7 +394,7 @@ namespace CS_Exports.Source_Files
             // earlier removals keep that range packed.
             pLD.IntNum = ++Vign.NBLoads;
             pLD.LodCas = (short)lc;
-            pLD.Type = (short)2;
+            pLD.Type = X_input.DISTRIBUTED;
             pLD.System = (short)1;
             pLD.Dir = (short)dir;
             pLD.Defin = (short)2;

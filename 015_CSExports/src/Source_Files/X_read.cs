@@ -124,11 +124,11 @@ namespace CS_Exports.Source_Files
 			// Only beam loads of type 2 (distributed), 1 (concentrated) and 4 (temperature) are
 			// counted; other types are excluded.
 			Vign.NBLoads =
-				Vign.BLoadRoot.Where(load => load.Type.Equals((short)2))
+				Vign.BLoadRoot.Where(load => load.Type.Equals(X_input.DISTRIBUTED))
 					.Count() +
-				Vign.BLoadRoot.Where(load => load.Type.Equals((short)1))
+				Vign.BLoadRoot.Where(load => load.Type.Equals(X_input.CONCENTRATED))
 					.Count() +
-				Vign.BLoadRoot.Where(load => load.Type.Equals((short)4))
+				Vign.BLoadRoot.Where(load => load.Type.Equals(X_input.TEMPERATURE))
 					.Count();
 			Vign.NNLoads = Vign.NLoadRoot.Count;
 			Vign.D.NDynLoads = 0;
@@ -186,8 +186,7 @@ namespace CS_Exports.Source_Files
 
 		private List<string> GetBEFs()
 		{
-			var befs = new List<string>();
-			return befs;
+			return new List<string>();
 		}
 
 		private int AEsCount
@@ -203,8 +202,7 @@ namespace CS_Exports.Source_Files
 
 		private List<AE> GetAEs()
 		{
-			var aes = new List<AE>();
-			return aes;
+			return new List<AE>();
 		}
 
 		public void T_ReadNodes(NodeCollection nodeCollection)
@@ -644,10 +642,10 @@ namespace CS_Exports.Source_Files
 				LCA_REC lca_rec = Vign.LocArr[locIndex];
 				// Load records store the case number as list index + 1, so the lookup offsets by
 				// one.
-				lca_rec.NDist = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals((short)2) && l.LodCas.Equals(locIndex + 1)).Count();
-				lca_rec.NConc = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals((short)1) && l.LodCas.Equals(locIndex + 1)).Count();
+				lca_rec.NDist = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals(X_input.DISTRIBUTED) && l.LodCas.Equals(locIndex + 1)).Count();
+				lca_rec.NConc = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals(X_input.CONCENTRATED) && l.LodCas.Equals(locIndex + 1)).Count();
 				lca_rec.NSelf = (ushort)GetSelfWeightBeamsCount(lc);
-				lca_rec.NTemp = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals((short)4) && l.LodCas.Equals(locIndex + 1)).Count();
+				lca_rec.NTemp = (ushort)Vign.BLoadRoot.Where(l => l.Type.Equals(X_input.TEMPERATURE) && l.LodCas.Equals(locIndex + 1)).Count();
 				lca_rec.NJoin = (ushort)Vign.NLoadRoot.Where(l => l.LodCas.Equals(locIndex + 1)).Count();
 				lca_rec.NDisp = 0;
 				
@@ -669,8 +667,7 @@ namespace CS_Exports.Source_Files
 			// Only the case named "G" gets self weight; every other case gets an empty list.
 			if (lc == "G")
 			{
-				var fnc_result = Vign.BeamRoot.Where(beam => beam.calculateSelfWeight).Select(beam => beam.IntNum.ToString()).ToList();
-				return fnc_result;
+				return Vign.BeamRoot.Where(beam => beam.calculateSelfWeight).Select(beam => beam.IntNum.ToString()).ToList();
 			}
 			return new List<string>();
 		}
@@ -696,10 +693,10 @@ namespace CS_Exports.Source_Files
 			BL.Bptr = Vign.BeamRoot.Single(beam => beam.IntNum.Equals(int.Parse(anal_d.Beam)));
 			BL.Appl = 0; //0: local line coords, 1: global plane coords, 2: global line coords
 			BL.LodCas = (short)lcId;
-			BL.Type = 2;
+			BL.Type = X_input.DISTRIBUTED;
 			double[] P = GetBeamLoadValues(anal_d);
 			double[] L = GetBeamLoadLengths(anal_d);
-			short System = (short)anal_d.System; // 1: Local, 2: Global
+			short System = anal_d.System; // 1: Local, 2: Global
 			short Dir = (short)GetBeamLoadDirectionToAnasis(anal_d, isForce);
 			BL.Defin = 1;
 			BL.Dir = Dir;
@@ -717,9 +714,9 @@ namespace CS_Exports.Source_Files
 			BL.Bptr = Vign.BeamRoot.Single(beam => beam.IntNum.Equals(int.Parse(anal_c.Beam)));
 			BL.Appl = 0; //0: local line coords, 1: global plane coords, 2: global line coords
 			BL.LodCas = (short)lcId;
-			BL.Type = 1;
+			BL.Type = X_input.CONCENTRATED;
 			BL.Defin = 1; // 0: 2pts find P, 1: P1
-			BL.System = (short)anal_c.System; // 1: Local, 2: Global
+			BL.System = anal_c.System; // 1: Local, 2: Global
 			BL.L1 = (float)anal_c.X;
 			BL.Dir = (short)GetConcentratedLoadDirectionToAnasis(anal_c, isForce);
 			BL.P1 = GetLoadForceToAnasis(anal_c.Direction, (float)anal_c.Intensity);
@@ -735,7 +732,7 @@ namespace CS_Exports.Source_Files
 			BEAML_REC BL = new BEAML_REC();
 			BL.Bptr = Vign.BeamRoot.Single(beam => beam.IntNum.Equals(int.Parse(anal_t.Beam)));
 			BL.LodCas = (short)lcId;
-			BL.Type = 4;
+			BL.Type = X_input.TEMPERATURE;
 			BL.P1 = (float)anal_t.IntensityS;
 			BL.P2 = (float)anal_t.IntensityE;
 			Vign.BLoadRoot.Add(BL);
@@ -1081,7 +1078,7 @@ namespace CS_Exports.Source_Files
 					// Each cross beam's equal share is spread as a uniform mass per length over
 					// the full beam, e.g. a share of 12 on a beam of length 4 gives 3 per unit
 					// length.
-					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, (int)2, beam));
+					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, 2, beam));
 				}
 			}
 			if(distributedLoadLength * psi2 > 0.0)
@@ -1091,7 +1088,7 @@ namespace CS_Exports.Source_Files
 				foreach(BEAM_REC beam in n_list)
 				{
 					double len = beam.Len;
-					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, (int)2, beam));
+					Vign.D.Dp.MBeamRoot.Add(new MBEAM_REC((float)(loadValue / len), (float)(0), (float)len, 2, beam));
 				}
 			}
 		}

@@ -55,8 +55,7 @@ namespace CyteRen.Classes
             if (!(component is GarteMex.Grid))
             if ( component is ModelComponent ) // Renders only model components
             {
-                var z = component is ILoadFamily;
-                if(!(z))
+                if(!(component is ILoadFamily))
                     UpdateModelWorkPlanes(false);
                 else
                     NotifyModifiedWorkplanes();
@@ -73,12 +72,10 @@ namespace CyteRen.Classes
             if (!(component is GarteMex.Grid))
             if (component is ModelComponent)
             {
-                var z = component is ILoadFamily;
-                if (!(z))
+                if (!(component is ILoadFamily))
                 {
                     UpdateModelWorkPlanes(false);
-                    var assd = m_active_mvp;
-                    if (assd != null)
+                    if (m_active_mvp != null)
                         m_active_mvp.Invalidate();
                     if (OnRemovedSomething != null)
                         OnRemovedSomething(this, new EventArgs());
@@ -219,13 +216,13 @@ namespace CyteRen.Classes
                 throw new Exception("Invalid visitor object");
             else iVisitor = visitor as IProjectionInfoContainer;
 
-            (iVisitor as IProjectionInfoContainer).ShowTemporarySupports = m_requestManager.ShowTempSupports;
-            (iVisitor as IProjectionInfoContainer).ShowLocalAxes = m_requestManager.ShowLocalAxis;
-            (iVisitor as IProjectionInfoContainer).ShowGridLines = m_requestManager.ShowGridLines;
-            (iVisitor as IProjectionInfoContainer).ShowStuds = m_requestManager.ShowStuds;
-            (iVisitor as IProjectionInfoContainer).SetVisibility(gridName, plane, z);
+            iVisitor.ShowTemporarySupports = m_requestManager.ShowTempSupports;
+            iVisitor.ShowLocalAxes = m_requestManager.ShowLocalAxis;
+            iVisitor.ShowGridLines = m_requestManager.ShowGridLines;
+            iVisitor.ShowStuds = m_requestManager.ShowStuds;
+            iVisitor.SetVisibility(gridName, plane, z);
 
-            (iVisitor as IProjectionInfoContainer).SectionList = (TheApp.Document as BowStringDocument).Construction.Sections;
+            iVisitor.SectionList = (TheApp.Document as BowStringDocument).Construction.Sections;
 
 
             // Becomes true only when some perspective view other than mvp got the selection plane;

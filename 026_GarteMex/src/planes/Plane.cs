@@ -62,8 +62,8 @@ namespace GarteMex.planes
         {
             double x1t = 0, x2t = 0;
             int cante = 0, cantm = 0;
-            if (linesN != null) cante = (int)linesN.Length;
-            if (linesM != null) cantm = (int)linesM.Length;
+            if (linesN != null) cante = linesN.Length;
+            if (linesM != null) cantm = linesM.Length;
             // Trionimo gets the coefficients 1, (cante - cantm - 1) and -cante. The larger root
             // becomes M, and N = cante - cantm + M. For example, 4 LinesN and 3 LinesM give x² - 4
             // = 0, so M = 2 and N = 3. If Trionimo returns false, M and N keep their previous
@@ -185,17 +185,17 @@ namespace GarteMex.planes
         /// </summary>
         public bool ContainsPoint(object point)
         {
-            IPoint[,] aaa = this.Points;
-            int i0 = aaa.GetUpperBound(0);
-            int i1 = aaa.GetUpperBound(1);
-            for (int i = aaa.GetLowerBound(0); i <= i0; i++)
+            IPoint[,] gridPoints = this.Points;
+            int i0 = gridPoints.GetUpperBound(0);
+            int i1 = gridPoints.GetUpperBound(1);
+            for (int i = gridPoints.GetLowerBound(0); i <= i0; i++)
             {
-                for (int j = aaa.GetLowerBound(1); j <= i1; j++)
+                for (int j = gridPoints.GetLowerBound(1); j <= i1; j++)
                 {
                     // Both the stored points and the argument are cast to GridPoint, which throws
                     // if either is another IPoint type.
-                    GridPoint bbb = (GridPoint)aaa[i, j];
-                    if ((Point)(GridPoint)point == (Point)bbb) return true;
+                    GridPoint gridPoint = (GridPoint)gridPoints[i, j];
+                    if ((Point)(GridPoint)point == (Point)gridPoint) return true;
                 }
             }
             return false;
@@ -227,8 +227,7 @@ namespace GarteMex.planes
             Vector3F vv2 = new Vector3F((float)plane[0, 0].X, (float)plane[0, 0].Y, (float)plane[0, 0].Z);
             Vector3F vv3 = new Vector3F((float)plane[1, 0].X, (float)plane[1, 0].Y, (float)plane[1, 0].Z);
             Vector3F vv1 = new Vector3F((float)plane[0, 1].X, (float)plane[0, 1].Y, (float)plane[0, 1].Z);
-            Plane3 p3Plane = new Plane3(vv2, vv3, vv1);
-            return p3Plane;
+            return new Plane3(vv2, vv3, vv1);
         }
         public Line[] GetBoundArea()
         {
