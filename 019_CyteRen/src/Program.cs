@@ -57,7 +57,7 @@ namespace CyteRen
 
                 // The presenter is not referenced again here; it is expected to stay alive through
                 // the view it wires itself to.
-                IWorkSpacePresenter cpresenter = new WorkSpacePresenter(view, sp as IOperator, sp.ResourcesAccess);
+                IWorkSpacePresenter cpresenter = new WorkSpacePresenter(view, sp, sp.ResourcesAccess);
 
                 // Blocks until the workspace form closes.
                 Application.Run(view as Form);
