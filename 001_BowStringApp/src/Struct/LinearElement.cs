@@ -186,7 +186,7 @@ namespace BowStringApp.Struct
 					(this as ISnapContainer).SnapPoint=(Vector)v;
 				}
 				// Assigned after the rotation, because deltaA needs the previous angle.
-				m_rotationAngle.Value=(double)value;
+				m_rotationAngle.Value=value;
 				this.CONeedsUpdate=true;
 				
 			}
@@ -381,7 +381,7 @@ namespace BowStringApp.Struct
 			{
 				// A null entry throws when its Line is read. The first overlapping element is
 				// returned.
-				LinearElement element= arElements [i] as LinearElement;
+				LinearElement element= arElements [i];
 				if( Line.Overlaps( element.Line ) )
 					return (PelraNex.ModelComponent)element;
 			}

@@ -370,7 +370,7 @@ namespace BowStringApp.Struct
 			int i,j=arElements.Length;
 			for(i=0;i<j;i++)
 			{
-				SurfaceElement element= (SurfaceElement)arElements [i];
+				SurfaceElement element= arElements [i];
 				if( this.Area.Overlaps(element.Area) )
 					return (PelraNex.ModelComponent)element;
 			}
@@ -382,7 +382,7 @@ namespace BowStringApp.Struct
 			int i,j=arElements.Length;
 			for(i=0;i<j;i++)
 			{
-				SurfaceElement element= (SurfaceElement)arElements [i];
+				SurfaceElement element= arElements [i];
 				if( Area.BadIntersects( element.Area ) )
 					return (PelraNex.ModelComponent)element;
 			}

@@ -151,9 +151,9 @@ namespace BowStringApp.Struct.Loadings
 			CreateFieldsWithUndo();
 			if (String.Compare(brfileversion, "1.0") >= 0)
             {
-                m_Height1.Value = (double)info.GetDouble("m_Height1");
-                m_Height2.Value = (double)info.GetDouble("m_Height2");
-                m_Length.Value = (double)info.GetDouble("m_Length");
+                m_Height1.Value = info.GetDouble("m_Height1");
+                m_Height2.Value = info.GetDouble("m_Height2");
+                m_Length.Value = info.GetDouble("m_Length");
                 m_position.Value = (Vector)info.GetValue("m_Position", typeof(Vector));
                 m_direction = (DIRECTION)info.GetValue("m_direction", typeof(DIRECTION));
                 m_description = info.GetString("m_description");

@@ -103,8 +103,8 @@ namespace BowStringApp.Struct.Loadings
 			CreateFieldsWithUndo();
 			if (String.Compare(brlversion, "1.0") >= 0)
             {
-                m_Eps.Value = (double)info.GetDouble("m_Eps");
-                m_Length.Value = (double)info.GetDouble("m_Length");
+                m_Eps.Value = info.GetDouble("m_Eps");
+                m_Length.Value = info.GetDouble("m_Length");
                 m_position.Value = (Vector)info.GetValue("m_Position", typeof(Vector));
                 m_elem = info.GetString("m_elem");
 			}

@@ -105,8 +105,8 @@ namespace BowStringApp.Struct.Loadings
 			CreateFieldsWithUndo();
 			if (String.Compare(brtlfileversion, "1.0") >= 0)
             {
-                m_Temperature.Value = (double)info.GetDouble("m_Temperature");
-                m_Length.Value = (double)info.GetDouble("m_Length");
+                m_Temperature.Value = info.GetDouble("m_Temperature");
+                m_Length.Value = info.GetDouble("m_Length");
                 m_position.Value = (Vector)info.GetValue("m_Position", typeof(Vector));
                 m_elem = info.GetString("m_elem");
 			}

@@ -80,20 +80,20 @@ namespace BowStringApp.Struct.Loadings
         {
             // Ordinal string comparison, so any saved version above "1.1" is refused rather than
             // read with unknown fields.
-            if (string.Compare((String)info.GetString("LoadingCaseVersion"), "1.1") > 0)
+            if (string.Compare(info.GetString("LoadingCaseVersion"), "1.1") > 0)
             {
                 throw (new Exception("Invalid file version! - " + this.GetType().Name));
             }
             
                 m_LoadType = new PelraNex.FieldWithUndo(this);
                 m_LoadType.Value = (BasicEnums.LOAD_TYPE)info.GetValue("m_LoadType", typeof(BasicEnums.LOAD_TYPE));
-                automatic = (bool)info.GetBoolean("automatic");
+                automatic = info.GetBoolean("automatic");
                 // The kind is first derived from the stored load type; files at version "1.1" or
                 // later then override it with the saved kind.
                 _setupKind();
                 // Older files carry no "m_kind" entry, so reading it for them would fail; they
                 // keep the derived kind.
-                if(string.Compare((String)info.GetString("LoadingCaseVersion"), "1.1") >= 0)
+                if(string.Compare(info.GetString("LoadingCaseVersion"), "1.1") >= 0)
                     m_kind = ((LOAD_KIND_M)info.GetValue("m_kind",typeof(LOAD_KIND_M)));
             
         }
