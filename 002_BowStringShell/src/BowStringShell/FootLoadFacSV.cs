@@ -124,7 +124,7 @@ namespace BowStringShell
 					double xbf = pos1 - minyl;
 					string lds_raw = BuildingApp.Structure.AM.LoadFactory._NextLoadName;
 					// The force acts along the beam axis and the sign sets its direction.
-					BrConcentratedForce bdl = new BrConcentratedForce(lds_raw, cb.NameRESX, new Vector(xbf, 0, 0), -(double)(qt * (dd)), DIRECTION.X, construction.Mediator, "");
+					BrConcentratedForce bdl = new BrConcentratedForce(lds_raw, cb.NameRESX, new Vector(xbf, 0, 0), -(qt * (dd)), DIRECTION.X, construction.Mediator, "");
 					lc.Concentrated.Add(bdl);
 				}
 			}

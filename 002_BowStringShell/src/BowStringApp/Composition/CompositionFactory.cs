@@ -835,7 +835,7 @@ namespace BowStringApp.Composition {
         id01 = name.Invoke(typeof(Hanger));
         n1 = _makeNodeFromPal(HA, BB, XHFS[i - 1], YHFS[i - 1], ZHFS[i - 1]);
         n2 = _makeNodeFromPal(HA, BB, XHFE[i - 1], YHFE[i - 1], ZHFE[i - 1]);
-        Hanger hgi = new Hanger((BasicEnums.BEAM_TYPE)BasicEnums.BEAM_TYPE.BEAM,
+        Hanger hgi = new Hanger(BasicEnums.BEAM_TYPE.BEAM,
           hSec.ID, mat_sus_st_id, n1, n2, id01, 0, constr.Mediator);
         bridge.Hangers.Add(hgi);
 
@@ -853,7 +853,7 @@ namespace BowStringApp.Composition {
         n1 = _makeNodeFromPal(HA, BB, XHBS[i - 1], YHBS[i - 1], ZHBS[i - 1]);
         n2 = _makeNodeFromPal(HA, BB, XHBE[i - 1], YHBE[i - 1], ZHBE[i - 1]);
 
-        Hanger hgo = new Hanger((BasicEnums.BEAM_TYPE)BasicEnums.BEAM_TYPE.BEAM,
+        Hanger hgo = new Hanger(BasicEnums.BEAM_TYPE.BEAM,
           hSec.ID, mat_sus_st_id, n1, n2, id01, 0, constr.Mediator);
         bridge.Hangers.Add(hgo);
 
@@ -895,7 +895,7 @@ namespace BowStringApp.Composition {
         n2 = _makeNodeFromPal(HA, BB, xs2, ys2, zs2);
 
         id01 = name.Invoke(typeof(CrossBeam));
-        cj = new CrossBeam((BasicEnums.BEAM_TYPE)BasicEnums.BEAM_TYPE.BEAM, cSec.ID, mat_cb_st_id, n1, n2, id01, 0, constr.Mediator);
+        cj = new CrossBeam(BasicEnums.BEAM_TYPE.BEAM, cSec.ID, mat_cb_st_id, n1, n2, id01, 0, constr.Mediator);
         bridge.CrossBeams.Add(cj);
 
         for (int j = 1; j <= NPCB[i - 1]; j++) {
@@ -1656,7 +1656,7 @@ namespace BowStringApp.Composition {
         id01 = name.Invoke(typeof(Hanger));
         n1 = _makeNodeFromPal(HA, BB, XHFS[i - 1], YHFS[i - 1], ZHFS[i - 1]);
         n2 = _makeNodeFromPal(HA, BB, XHFE[i - 1], YHFE[i - 1], ZHFE[i - 1]);
-        Hanger hgi = new Hanger((BasicEnums.BEAM_TYPE)BasicEnums.BEAM_TYPE.BEAM,
+        Hanger hgi = new Hanger(BasicEnums.BEAM_TYPE.BEAM,
           hSec.ID, mat_sus_st_id, n1, n2, id01, 0, constr.Mediator);
         bridge.Hangers.Add(hgi);
 
@@ -1671,7 +1671,7 @@ namespace BowStringApp.Composition {
         n1 = _makeNodeFromPal(HA, BB, XHBS[i - 1], YHBS[i - 1], ZHBS[i - 1]);
         n2 = _makeNodeFromPal(HA, BB, XHBE[i - 1], YHBE[i - 1], ZHBE[i - 1]);
 
-        Hanger hgo = new Hanger((BasicEnums.BEAM_TYPE)BasicEnums.BEAM_TYPE.BEAM,
+        Hanger hgo = new Hanger(BasicEnums.BEAM_TYPE.BEAM,
           hSec.ID, mat_sus_st_id, n1, n2, id01, 0, constr.Mediator);
         bridge.Hangers.Add(hgo);
 
@@ -1714,7 +1714,7 @@ namespace BowStringApp.Composition {
         n2 = _makeNodeFromPal(HA, BB, xs2, ys2, zs2);
 
         id01 = name.Invoke(typeof(CrossBeam));
-        cj = new CrossBeam((BasicEnums.BEAM_TYPE)BasicEnums.BEAM_TYPE.BEAM, cSec.ID, mat_cb_st_id, n1, n2, id01, 0, constr.Mediator);
+        cj = new CrossBeam(BasicEnums.BEAM_TYPE.BEAM, cSec.ID, mat_cb_st_id, n1, n2, id01, 0, constr.Mediator);
         bridge.CrossBeams.Add(cj);
 
         for (int j = 1; j <= NPCB[i - 1]; j++)

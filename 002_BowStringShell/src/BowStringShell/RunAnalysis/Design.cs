@@ -2492,16 +2492,16 @@ namespace BowStringShell.RunAnalysis
                 SteelProfileCHS sp = (SteelProfileCHS)profile;
                 // Hollow circular sections are described by outer and inner radius. For example, D
                 // 323.9 and T 10 give 161.95 and 151.95.
-                param[0] = (float)((double)sp.D / 2);
-                param[1] = (float)((double)sp.D / 2 - sp.T);
+                param[0] = (float)(sp.D / 2);
+                param[1] = (float)(sp.D / 2 - sp.T);
             }
             else if (profile is SteelProfileCHSWelded)
             {
                 imat = 13;
                 SteelProfileCHSWelded sp = (SteelProfileCHSWelded)profile;
 
-                param[0] = (float)((double)sp.D / 2);
-                param[1] = (float)((double)sp.D / 2 - sp.T);
+                param[0] = (float)(sp.D / 2);
+                param[1] = (float)(sp.D / 2 - sp.T);
             }
             else if (profile is SteelProfileRod)
             {
@@ -2758,8 +2758,8 @@ namespace BowStringShell.RunAnalysis
             ref List<bool> elements_composite_or_filler,
             ref List<string> sections, ref List<int> IS, ref List<int> IELEM, ref List<int> ITSEC, ref List<float> FYS, ref List<float> FUS, float ast, ref List<float> asts, ref List<int> IMAT, ref List<int> IADRG, ref List<float[]> GEOM, ref List<int> JBEAM, ref List<float> RDSC, ref List<float> RDTC, ref List<float> SPACE, ref List<int> JSE, int compPosition = 0)
         {
-            var line = ((Beam)comp).Line;
-            IList<IPoint> points = ((Beam)comp).Line.GetNodes();
+            var line = comp.Line;
+            IList<IPoint> points = comp.Line.GetNodes();
             CommonComposition_Data composition = bridge.Composition_data as CommonComposition_Data;
             bool isComposite = comp is CrossBeam && !(comp is EndCrossBeam);
             bool isFiller = isComposite && composition.Cb_data.Cb_kind == BP_CB_KIND.Filler;
@@ -2800,12 +2800,12 @@ namespace BowStringShell.RunAnalysis
 
             bool net = false;
             int rsec = 0;
-            foreach (var region in ((Beam)comp).SectionRegions.GetChildren().Select(h => h as SectionRegion))
+            foreach (var region in comp.SectionRegions.GetChildren().Select(h => h as SectionRegion))
             {
                 ++rsec;
                 // The first and third regions of a tie or arch with several regions get the
                 // alternative fatigue data set.
-                if ((rsec == 1 || rsec == 3) && (comp is Tie || comp is Arch) && ((Beam)comp).SectionRegions.NumberOfChildren > 1)
+                if ((rsec == 1 || rsec == 3) && (comp is Tie || comp is Arch) && comp.SectionRegions.NumberOfChildren > 1)
                 {
                     net = true;
                 }
@@ -2839,9 +2839,9 @@ namespace BowStringShell.RunAnalysis
                         TOPReader.Beam beam = resultsReader.GetBeam(s2[i].X, s2[i].Y, s2[i].Z,
                             s2[i + 1].X, s2[i + 1].Y, s2[i + 1].Z);
 
-                        double line_length = ((Beam)comp).Line.Length();
-                        double dis1 = ((Point)((Beam)comp).Line[0]).distancePoint(s2[i]);
-                        double dis2 = ((Point)((Beam)comp).Line[0]).distancePoint(s2[i + 1]);
+                        double line_length = comp.Line.Length();
+                        double dis1 = ((Point)comp.Line[0]).distancePoint(s2[i]);
+                        double dis2 = ((Point)comp.Line[0]).distancePoint(s2[i + 1]);
 
                         SteelProfileTVARWelded spp = sp.GetProfileInterpol(line_length, dis1) as SteelProfileTVARWelded;
                         SteelProfileTVARWelded spp2 = sp.GetProfileInterpol(line_length, dis2) as SteelProfileTVARWelded;
@@ -2851,7 +2851,7 @@ namespace BowStringShell.RunAnalysis
                         double fy = 0, fu = 0;
                         int imat = 0;
                         int itsec = GetProfileNumType(composition, comp, net, braceSecNum, spp, ref GEOM);
-                        GetProfileVariables(construction, spp, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                        GetProfileVariables(construction, spp, comp.Material_ID, ref fy, ref fu, ref imat);
 
                         elements.Add(comp.NameRESX);
                         elements_composite_or_filler.Add(false);
@@ -2873,7 +2873,7 @@ namespace BowStringShell.RunAnalysis
                         SPACE.Add(spaceValue);
 
                         itsec = GetProfileNumType(composition, comp, net, braceSecNum, spp2, ref GEOM);
-                        GetProfileVariables(construction, spp2, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                        GetProfileVariables(construction, spp2, comp.Material_ID, ref fy, ref fu, ref imat);
 
                         elements.Add(comp.NameRESX);
                         elements_composite_or_filler.Add(false);
@@ -2903,10 +2903,10 @@ namespace BowStringShell.RunAnalysis
 
                     for (int i = 0; i < s2.Count() - 2; i++)
                     {
-                        double line_length = ((Beam)comp).Line.Length();
-                        double dis1 = ((Point)((Beam)comp).Line[0]).distancePoint(s2[i]);
-                        double dis2 = ((Point)((Beam)comp).Line[0]).distancePoint(s2[i + 1]);
-                        double dis3 = ((Point)((Beam)comp).Line[0]).distancePoint(s2[i + 2]);
+                        double line_length = comp.Line.Length();
+                        double dis1 = ((Point)comp.Line[0]).distancePoint(s2[i]);
+                        double dis2 = ((Point)comp.Line[0]).distancePoint(s2[i + 1]);
+                        double dis3 = ((Point)comp.Line[0]).distancePoint(s2[i + 2]);
 
                         //srodek i-tego przedzialu X
                         double midOfX = dis1 + (dis2 - dis1) / 2;
@@ -2928,9 +2928,9 @@ namespace BowStringShell.RunAnalysis
                         TOPReader.Beam beam = resultsReader.GetBeam(s2[i].X, s2[i].Y, s2[i].Z,
                             s2[i + 1].X, s2[i + 1].Y, s2[i + 1].Z);
 
-                        double line_length = ((Beam)comp).Line.Length();
-                        double dis1 = ((Point)((Beam)comp).Line[0]).distancePoint(s2[i]);
-                        double dis2 = ((Point)((Beam)comp).Line[0]).distancePoint(s2[i + 1]);
+                        double line_length = comp.Line.Length();
+                        double dis1 = ((Point)comp.Line[0]).distancePoint(s2[i]);
+                        double dis2 = ((Point)comp.Line[0]).distancePoint(s2[i + 1]);
 
                         SteelProfileCross spp = sp.GetProfileInterpol(line_length, dis1) as SteelProfileCross;
                         SteelProfileCross spp2 = sp.GetProfileInterpol(line_length, dis2) as SteelProfileCross;
@@ -2988,18 +2988,18 @@ namespace BowStringShell.RunAnalysis
                         {
                             SteelProfileBar sb = new SteelProfileBar(string.Empty, string.Empty, spp.T1, spp.B1);
                             itsec = GetProfileNumType(composition, comp, net, braceSecNum, sb, ref GEOM);
-                            GetProfileVariables(construction, sb, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                            GetProfileVariables(construction, sb, comp.Material_ID, ref fy, ref fu, ref imat);
                         }
                         else if (spp.T1 == 0)
                         {
                             SteelProfileBar sb = new SteelProfileBar(string.Empty, string.Empty, spp.B2, spp.T2);
                             itsec = GetProfileNumType(composition, comp, net, braceSecNum, sb, ref GEOM);
-                            GetProfileVariables(construction, sb, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                            GetProfileVariables(construction, sb, comp.Material_ID, ref fy, ref fu, ref imat);
                         }
                         else
                         {
                             itsec = GetProfileNumType(composition, comp, net, braceSecNum, spp, ref GEOM);
-                            GetProfileVariables(construction, spp, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                            GetProfileVariables(construction, spp, comp.Material_ID, ref fy, ref fu, ref imat);
                         }
 
                         elements.Add(comp.NameRESX);
@@ -3023,18 +3023,18 @@ namespace BowStringShell.RunAnalysis
                         {
                             SteelProfileBar sb = new SteelProfileBar(string.Empty, string.Empty, spp2.T1, spp2.B1);
                             itsec = GetProfileNumType(composition, comp, net, braceSecNum, sb, ref GEOM);
-                            GetProfileVariables(construction, sb, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                            GetProfileVariables(construction, sb, comp.Material_ID, ref fy, ref fu, ref imat);
                         }
                         else if (spp2.T1 == 0)
                         {
                             SteelProfileBar sb = new SteelProfileBar(string.Empty, string.Empty, spp2.B2, spp2.T2);
                             itsec = GetProfileNumType(composition, comp, net, braceSecNum, sb, ref GEOM);
-                            GetProfileVariables(construction, sb, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                            GetProfileVariables(construction, sb, comp.Material_ID, ref fy, ref fu, ref imat);
                         }
                         else
                         {
                             itsec = GetProfileNumType(composition, comp, net, braceSecNum, spp2, ref GEOM);
-                            GetProfileVariables(construction, spp2, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                            GetProfileVariables(construction, spp2, comp.Material_ID, ref fy, ref fu, ref imat);
                         }
 
                         elements.Add(comp.NameRESX);
@@ -3063,7 +3063,7 @@ namespace BowStringShell.RunAnalysis
                     int itsec = GetProfileNumType(composition, comp, net, braceSecNum, sp, ref GEOM, isBoth, isFiller, bwStep, hcmean, stud_h, stud_d);
                     double fy = 0, fu = 0;
                     int imat = 0;
-                    GetProfileVariables(construction, sp, ((Beam)comp).Material_ID, ref fy, ref fu, ref imat);
+                    GetProfileVariables(construction, sp, comp.Material_ID, ref fy, ref fu, ref imat);
 
                     elements.Add(comp.NameRESX);
                     // Section types 21 to 24 are the composite and filler cases. The flag drives

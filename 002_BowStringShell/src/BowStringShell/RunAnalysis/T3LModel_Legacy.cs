@@ -62,7 +62,7 @@ namespace BowStringShell.RunAnalysis
 
         private  void ResetMeshedData()
         {
-            (m_construction.ActiveBridge as AM_Bridge).Accept(new ClearMeshedDataVisitor());
+            m_construction.ActiveBridge.Accept(new ClearMeshedDataVisitor());
         }
 
 		private string m_Engineer ="";
@@ -226,7 +226,7 @@ namespace BowStringShell.RunAnalysis
             // The section is assumed to be a steel profile container; the start profile alone sets
             // the properties of every segment.
             BowStringApp.Struct.Section.ISteelProfileContainer mysection = m_construction.Informer.GetSection(element.Section_ID) as BowStringApp.Struct.Section.ISteelProfileContainer;
-            BowStringApp.Struct.Section.SteelProfile sp = (mysection as ISteelProfileContainer).ProfileStart;
+            BowStringApp.Struct.Section.SteelProfile sp = mysection.ProfileStart;
 
             string str_sec_catalog = "";
             if (sp is SteelProfileRolled) str_sec_catalog = (sp as SteelProfileRolled).Catalog;
@@ -485,7 +485,7 @@ namespace BowStringShell.RunAnalysis
 				foreach (Hanger hanger in m_bridge.Hangers.GetChildren().Select(h => h as Hanger))
 				{
 					BowStringApp.Struct.Section.ISteelProfileContainer mysection = m_construction.Informer.GetSection(hanger.Section_ID) as BowStringApp.Struct.Section.ISteelProfileContainer;
-					BowStringApp.Struct.Section.SteelProfile sp = (mysection as ISteelProfileContainer).ProfileStart;
+					BowStringApp.Struct.Section.SteelProfile sp = mysection.ProfileStart;
 
 					if (sp is SteelProfileCross)
 					{
@@ -623,7 +623,7 @@ namespace BowStringShell.RunAnalysis
 		{
 			for (int i = 0; i < m_beamsList.Count; i++)
 			{
-				LinearElement element = m_beamsList[i] as LinearElement;
+				LinearElement element = m_beamsList[i];
 				UpdateNodeReferences(element.Line);
 			}
 		}
