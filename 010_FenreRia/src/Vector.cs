@@ -114,7 +114,7 @@ namespace FenreRia
 
         public double Length()
         {
-            double length = (double)System.Math.Sqrt(m_Xyz[0] * m_Xyz[0] + m_Xyz[1] * m_Xyz[1] + m_Xyz[2] * m_Xyz[2]);
+            double length = System.Math.Sqrt(m_Xyz[0] * m_Xyz[0] + m_Xyz[1] * m_Xyz[1] + m_Xyz[2] * m_Xyz[2]);
             return length;
         }
 

@@ -1117,7 +1117,7 @@ namespace DalsaRo
             ILine dLine = (bLine as Line).MovedToXY();
             Line cLine = (Line)(aLine as Line).MovedToXY();
 
-            int iResult = intersect2D_Segments((Line)dLine, (Line)cLine, ref iPoint1, ref iPoint2);
+            int iResult = intersect2D_Segments((Line)dLine, cLine, ref iPoint1, ref iPoint2);
 
             if (iResult == 2)
             {

@@ -11,13 +11,13 @@ namespace CalveVia
     public static double KG2N
     {
       // Standard gravity in m/s², used to convert kilograms to newtons.
-      get { return (double)(9.81); }
+      get { return 9.81; }
     }
 
     public static double G2N
     {
       // The same gravity scaled by 1/1000, for grams.
-      get { return (double)(9.81 / 1000.0); }
+      get { return 9.81 / 1000.0; }
     }
 
     /// <summary>

@@ -68,7 +68,7 @@ namespace CalveVia
                 if (typeOfConversion != DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
                 {
                     dValConv = (double)objects[i];
-                    dVal = (double)VELVORIX_UNITS.U_I2E(typeOfConversion, dValConv);
+                    dVal = VELVORIX_UNITS.U_I2E(typeOfConversion, dValConv);
                     // The caller's array is overwritten in place with the converted values.
                     objects[i] = dVal;
                 }
@@ -160,7 +160,7 @@ namespace CalveVia
                     {
                         // Non-double values, including DBNull, are read as 0.0 before conversion.
                         if (newRow.ItemArray[i].GetType() == (typeof(Double)))
-                            dVal = (double)Convert.ToDouble(newRow.ItemArray[i]);
+                            dVal = Convert.ToDouble(newRow.ItemArray[i]);
                         else dVal = 0.0;
 
                         dValConv = VELVORIX_UNITS.U_E2I(typeOfConversion, dVal);

@@ -394,7 +394,7 @@ namespace CalveVia.Configuration
 		{
 			get
 			{
-				return (bool) sett.AllowEC4Load;
+				return sett.AllowEC4Load;
 			}
 			set
 			{
@@ -407,7 +407,7 @@ namespace CalveVia.Configuration
 		{
 			get
 			{
-				return (bool) sett.AddSupportsToShearWalls;
+				return sett.AddSupportsToShearWalls;
 			}
 			set
 			{
@@ -479,7 +479,7 @@ namespace CalveVia.Configuration
 		{
 			get
 			{
-				return (bool) sett.ShowEulerMenu;
+				return sett.ShowEulerMenu;
 			}
 		}
 
@@ -487,7 +487,7 @@ namespace CalveVia.Configuration
 		{
 			get
 			{
-				return (bool) sett.ShowT3L_HangersAsOneBeam;
+				return sett.ShowT3L_HangersAsOneBeam;
 			}
 		}
 
@@ -495,7 +495,7 @@ namespace CalveVia.Configuration
 		{
 			get
 			{
-				return (int) sett.EulerComb;
+				return sett.EulerComb;
 			}
 		}
 
