@@ -234,10 +234,7 @@ namespace FenreRia
 
         public static int E_Feq(double a1, double a2)
         {
-            double temp_a1 = (double)(a1);
-            double temp_a2 = (double)(a2);
-
-            double abs_Diff = System.Math.Abs(temp_a1 - temp_a2);
+            double abs_Diff = System.Math.Abs(a1 - a2);
             // The tolerance is a float literal, so the limit is the float nearest 0.0001, not
             // exactly that value.
             if (abs_Diff <= 0.0001f)

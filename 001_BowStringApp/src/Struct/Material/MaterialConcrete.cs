@@ -185,8 +185,7 @@ namespace BowStringApp.Struct.Material
         {
             get
             {
-                double tr = 0;
-                return tr;
+                return 0;
             }
         }
 
