@@ -195,11 +195,11 @@ namespace InstantMemberDesign
             /// Size 9 matches MB_NAME_LEN so the inline name keeps the record layout.
             /// </summary>
             [StructLayout(LayoutKind.Sequential, Size = 9)]
-            unsafe public struct f
+            unsafe public struct NameBuffer
             {
                 public byte FixedElementField;
             }
-	        public f name;//TEXT MB_NAME_LEN
+	        public NameBuffer name;//TEXT MB_NAME_LEN
 	        public float	N;
 	        public float	Fy;
 	        public float	Fz;

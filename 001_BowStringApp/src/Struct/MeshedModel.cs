@@ -124,19 +124,19 @@ namespace BowStringApp.Struct
                 
                 // The old node is kept so members that referenced it can be repointed to the new
                 // one.
-                Node bla = this[i];
+                Node oldNode = this[i];
                 base[i] = value;
 
                 // Members are only repointed when the old slot held a node at a different position
                 // than the new one.
-                if ((Point)bla != (Point)null && (Point)bla != (Point)this[i])
+                if ((Point)oldNode != (Point)null && (Point)oldNode != (Point)this[i])
                 {
 
                     foreach (Line li in _members)
                     {
-                        if (li.SNode == bla)
+                        if (li.SNode == oldNode)
                             li.SNode = this[i];
-                        if (li.ENode == bla)
+                        if (li.ENode == oldNode)
                             li.ENode = this[i];
                     }
                 }
