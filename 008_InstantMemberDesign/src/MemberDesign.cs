@@ -194,7 +194,7 @@ namespace InstantMemberDesign
             /// <summary>
             /// Size 9 matches MB_NAME_LEN so the inline name keeps the record layout.
             /// </summary>
-            [StructLayout(LayoutKind.Sequential, Size = 9)]
+            [StructLayout(LayoutKind.Sequential, Size = MB_NAME_LEN)]
             unsafe public struct NameBuffer
             {
                 public byte FixedElementField;
