@@ -263,8 +263,8 @@ namespace PresentationLayer.Presenter.Workspace
 
         private void FillTree()
         {
-            // Waits while a fill is already running, so two fills do not edit the table at the
-            // same time.
+            // Waits while a fill is queued or running, and raises the flag before queueing this
+            // one, so two fills do not edit the table at the same time.
             while (filling)
             {
                 System.Threading.Thread.Sleep(100);
@@ -280,10 +280,6 @@ namespace PresentationLayer.Presenter.Workspace
             //delete all certain rows with root elements as parents
             for (int RootId = 0; RootId <= MaxCategoryId; RootId++)
                 DeleteChildRows(RootId.ToString());
-
-            // Marks the table as busy, so a second FillTree waits in its loop until this fill
-            // clears the flag.
-            filling = true;
 
             // With no active bridge, the view still gets the table with only the root rows.
             // IsTreeSet is raised so a caller waiting in NotifyAdded does not wait forever.
