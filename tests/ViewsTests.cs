@@ -218,6 +218,9 @@ namespace BowstringPRO.Tests
         [Fact]
         public void StructureTreeRefilledTwiceAtOnceListsEachElementOnce()
         {
+            // The fills report each element to the message board; boards of windows closed by
+            // other tests stop hearing them.
+            MessageBroadcaster.OnMessageBroadcasted = null;
             var view = new StructureTree();
             var presenter = new PresentationLayer.Presenter.Workspace.StructuralListPresenter(view, null, Con.Informer, Res);
             presenter.OnUnitsChanged(null, EventArgs.Empty);
