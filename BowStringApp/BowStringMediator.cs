@@ -171,9 +171,9 @@ namespace BowStringApp
 
         private bool _ContainsVisitor(ModelComponent component, string interfaceName)
         {
-            // The check is on HashCONeedsUpdate, but the keys scanned come from
-            // VisitorContextObjects; both must be non-null for a match.
-            if (component.HashCONeedsUpdate != null)
+            // The keys scanned come from VisitorContextObjects, which must be non-null for a
+            // match.
+            if (component.VisitorContextObjects != null)
             {
                 foreach (object vkey in component.VisitorContextObjects.Keys)
                 {
