@@ -376,13 +376,15 @@ namespace BowStringApp
                     case "CartesianGrid":
                         if (ActiveBridgeCollection != null) ActiveBridgeCollection.Grids.Remove(toDelete);
                         break;
-                    // Bridge removal matches "AM_RailBridge" and "AM_RoadBridge", which are
-                    // different names from those matched when adding bridges; a bridge whose class
+                    // Bridge removal matches the names used when adding bridges as well as
+                    // "AM_RailBridge" and "AM_RoadBridge"; a bridge whose class
                     // name is not listed here is not removed from the collection, though the
                     // mediator is still told.
+                    case "BPoutre_Bridge":
                     case "AM_RailBridge":
                         if (ActiveBridgeCollection != null) ActiveBridgeCollection.Bridges.Remove(toDelete);
                         break;
+                    case "BPoutreRoad_Bridge":
                     case "AM_RoadBridge":
                         if (ActiveBridgeCollection != null) ActiveBridgeCollection.Bridges.Remove(toDelete);
                         break;
