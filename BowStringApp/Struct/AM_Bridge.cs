@@ -398,6 +398,7 @@ namespace BowStringApp.Struct
             {
                 //Weryfikacja rozstawu poprzecznic s_w
                 double s_max = 0;
+                double s_min = double.MaxValue;
                 // Only inner beams from index 2 onward are measured, because indices 0 and 1 are
                 // the ends. The loop reads b_idx + 1, so its upper bound of count − 2 keeps that
                 // read on the last index.
@@ -408,6 +409,7 @@ namespace BowStringApp.Struct
 
                     double d = Math.Abs(c1.Line.SNode.X - c2.Line.SNode.X);
                     s_max = Math.Max(s_max, d);
+                    s_min = Math.Min(s_min, d);
                 }
 
                 if (s_max > s_w_max)
@@ -417,7 +419,7 @@ namespace BowStringApp.Struct
                 }
 
                 //Weryfikacja rozstawu poprzecznic s_f
-                double s_f = s_max - b;
+                double s_f = s_min - b;
                 if (s_f < 150)
                 {
                     str = "sf (mm) >= 150  --> sf = " + Math.Round(s_f, 2).ToString();
