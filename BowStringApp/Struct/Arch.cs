@@ -86,8 +86,8 @@ namespace BowStringApp.Struct
             // setter leaves Line out of step with the arch.
             set
             {
-                // m_x0 and m_z0 are derived only in the constructor. Changing X1, X2, R or Z later
-                // keeps the old centre.
+                // m_x0 and m_z0 are derived in the constructor, and R and Z update m_z0. Changing
+                // X1 or X2 later keeps the old centre.
                 m_x1 = value;
                 _regenLine();
                     
@@ -141,6 +141,7 @@ namespace BowStringApp.Struct
             set
             {
                 m_radius = value;
+                m_z0 = m_z - System.Math.Sqrt(m_radius * m_radius - (m_x2 - m_x1) * (m_x2 - m_x1) / 4);
                 _regenLine();
 
                 CONeedsUpdate = true;
@@ -172,6 +173,7 @@ namespace BowStringApp.Struct
             }
             set
             {
+                m_z0 += value - m_z;
                 m_z = value;
                 _regenLine();
 
