@@ -510,9 +510,9 @@ namespace BowStringApp.Struct
                 if (phi > 1.67) phi = 1.67;
             }
             else {
-                // Example with La = 10000 mm: phi ≈ 0.73 + 3.26/2.962 ≈ 1.83. Spans shorter than
-                // about 4.5 m reach the cap of 2.
-                phi = 0.73 + 3.26 / (System.Math.Sqrt(res) - 0.2);
+                // Example with La = 10000 mm: phi ≈ 0.73 + 2.16/2.962 ≈ 1.46. Spans shorter than
+                // about 3.6 m reach the cap of 2.
+                phi = 0.73 + 2.16 / (System.Math.Sqrt(res) - 0.2);
                 if (phi < 1) phi = 1;
                 if (phi > 2) phi = 2;
             }
