@@ -149,7 +149,7 @@ namespace BowStringApp.Struct
                         // For a tram in the middle, d1 and d2 are the free strips left and right
                         // of it. Only the wider strip is reported.
                         double d1 = Load_data.Tram_voie_pos - Load_data.Tram_voie_w / 2 - Load_data.Tram_ped_w1 - ll;
-                        double d2 = Bb - lr - (ll + Load_data.Tram_voie_pos + Load_data.Tram_voie_w / 2 + Load_data.Tram_ped_w2);
+                        double d2 = Bb - lr - (Load_data.Tram_voie_pos + Load_data.Tram_voie_w / 2 + Load_data.Tram_ped_w2);
                         res = Math.Max(d1, d2);
                     }
                 }
@@ -239,7 +239,7 @@ namespace BowStringApp.Struct
                 double lr = Math.Max(dfr, drr);
 
                 double d1 = Load_data.Tram_voie_pos - Load_data.Tram_voie_w / 2 - Load_data.Tram_ped_w1 - ll;
-                double d2 = Bb - lr - (ll + Load_data.Tram_voie_pos + Load_data.Tram_voie_w / 2 + Load_data.Tram_ped_w2);
+                double d2 = Bb - lr - (Load_data.Tram_voie_pos + Load_data.Tram_voie_w / 2 + Load_data.Tram_ped_w2);
                 double dMax = Math.Max(d1, d2);
                 double dMin = Math.Min(d1, d2);
                 double res1 = 0.0;
@@ -252,12 +252,12 @@ namespace BowStringApp.Struct
                 {
                     _normallanesWidthsRem(dMax, ref res1, ref remain1, ref lanNo1);
                     _normallanesWidthsRem(dMin, ref res2, ref remain2, ref lanNo2);
-                    // Three lanes in the wider strip: the narrow strip adds only to the remainder.
-                    if (lanNo1 == 3)
+                    // Three or more lanes in the wider strip: the narrow strip adds only to the remainder.
+                    if (lanNo1 >= 3)
                     {
                         res = res1;
                         remain = remain1 + dMin;
-                        lanNum = 3;
+                        lanNum = lanNo1;
                     }
                     else if (lanNo1 == 2)
                     {
@@ -265,7 +265,7 @@ namespace BowStringApp.Struct
                         {
                             // Two 3000 lanes plus one full lane in the narrow strip gives three
                             // lanes. One lane width is taken back out of that strip's width.
-                            if (res2 == 3000)
+                            if (res2 == 3000 && dMin >= 3000)
                             {
                                 res = 3000;
                                 remain = remain1 + dMin - 3000;
@@ -310,7 +310,7 @@ namespace BowStringApp.Struct
                     {
                         // The wider strip has one lane. If the narrow strip also yields a 3000
                         // lane, the total is two.
-                        if (res2 == 3000)
+                        if (res2 == 3000 && dMin >= 3000)
                         {
                             res = 3000;
                             remain = remain1 + dMin - 3000;
