@@ -289,7 +289,10 @@ namespace BowStringApp.Struct
             List<string> matList = GetMatList(sec);
             // A material whose name is in the allowed list is kept unchanged.
             if (matList.Contains(mat.Name))
+            {
+                _checkUpdateFatigue(sec, prT);
                 return;
+            }
             // No debería pasar pero... genera un material del perfil indicado y el primero disponible de la lista
             if (matList.Count == 0) return;
             SectionsDBAccess sa = new SectionsDBAccess(DirectoriesManager.Instance.DirSectionProfiles, DirectoriesManager.Instance.DirAMDB);
@@ -317,8 +320,8 @@ namespace BowStringApp.Struct
                 mat.Designation = g;
                 mat.AM_Quality = q;
             }
-            // Fatigue data is refreshed only when the material was replaced, not when it was kept
-            // or the list was empty.
+            // Fatigue data is refreshed when the material was replaced or kept, not when the list
+            // was empty.
             _checkUpdateFatigue(sec, prT);
         }
 
