@@ -142,9 +142,10 @@ namespace BowStringApp.Struct
             new Area(inSlab._area), inSlab.Name, inSlab.Mediator)
         {
             CopyData(inSlab, this);
-            // The field is assigned directly, so the run line is not rebuilt and no change is
-            // raised for the copied direction.
+            // The field is assigned directly, so no change is raised for the copied direction;
+            // the run line is rebuilt from it.
             this.direction = new Vector(inSlab.Direction);
+            makeRunLine();
             // Each support is cloned, so the copy never shares support objects with the source.
             CopyTemporarySupports(inSlab);
         }
