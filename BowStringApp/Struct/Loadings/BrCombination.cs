@@ -159,12 +159,13 @@ namespace BowStringApp.Struct.Loadings
         }
 
         /// <summary>
-        /// The copy starts with an empty entry list. The source's load entries are not carried
-        /// over.
+        /// The copy starts with its own entry list, holding the source's load entries.
         /// </summary>
         public BrCombination(BrCombination l)
             : this(l.Name, l.CombType, l.Ftj, l.Mediator)
         {
+            if (l.m_loadEntries != null)
+                this.m_loadEntries.AddRange(l.m_loadEntries);
         }
 
         #region Serialization 
