@@ -257,16 +257,16 @@ namespace BowStringApp.Struct.Material
         }
 
         /// <summary>
-        /// Calls Equals on c1 directly, so a null left operand throws a NullReferenceException.
+        /// Compares through object.Equals, so null operands are handled without calling Equals on them.
         /// </summary>
         public static bool operator ==(MaterialConcrete c1, MaterialConcrete c2)
         {
-            return (c1.Equals(c2));
+            return (object.Equals(c1, c2));
         }
 
         public static bool operator !=(MaterialConcrete c1, MaterialConcrete c2)
         {
-            return (!c1.Equals(c2));
+            return (!object.Equals(c1, c2));
         }
 
         /// <summary>
