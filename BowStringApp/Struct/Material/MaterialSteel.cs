@@ -113,13 +113,14 @@ namespace BowStringApp.Struct.Material
             m_AM_Quality = amqual;
         }
         /// <summary>
-        /// Copy constructor: G is recomputed from E and N instead of copied, so a G set by hand or
-        /// loaded from the database may differ in the copy.
+        /// Copy constructor: G is copied from the source, so a G set by hand or loaded from the
+        /// database is kept in the copy.
         /// </summary>
         public MaterialSteel(MaterialSteel data)
             : this(data.ID, data.Is_AM, data.AM_Grade, data.AM_Curve, data.AM_Quality, data.AM_iStandard,
             data.Designation, data.E, data.N, data.aT, data.ro, data.CommandHandler, data.Factory)
         {
+            m_g.Value = data.G;
         }
         /// <summary>
         /// calculate modulus of elasticity in shear
@@ -259,12 +260,14 @@ namespace BowStringApp.Struct.Material
 
         public static bool operator ==(MaterialSteel c1, MaterialSteel c2)
         {
+            if (ReferenceEquals(c1, null))
+                return ReferenceEquals(c2, null);
             return (c1.Equals(c2));
         }
 
         public static bool operator !=(MaterialSteel c1, MaterialSteel c2)
         {
-            return (!c1.Equals(c2));
+            return !(c1 == c2);
         }
 
         /// <summary>
@@ -303,12 +306,17 @@ namespace BowStringApp.Struct.Material
         #endregion
 
         /// <summary>
-        /// Designation is set first because its setter reloads the database coefficients; the AM
-        /// fields are copied afterwards and take no part in that reload.
+        /// Designation is set first because its setter reloads the database coefficients; the
+        /// source coefficients and the AM fields are copied afterwards.
         /// </summary>
         public void CopyFrom(MaterialSteel mat1)
         {
             Designation = mat1.Designation;
+            E = mat1.E;
+            N = mat1.N;
+            aT = mat1.aT;
+            ro = mat1.ro;
+            G = mat1.G;
             m_is_AM = mat1.m_is_AM;
             m_AM_Curve = mat1.AM_Curve;
             m_AM_Grade = mat1.AM_Grade;
