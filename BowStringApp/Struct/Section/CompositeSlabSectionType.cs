@@ -544,9 +544,9 @@ namespace BowStringApp.Struct.Section
 				ConcreteConstructionMethod = BasicEnums.CONSTRUCTION_METHOD.ON_IRON_SHEET;
 			}
 			//12/11/2014 le shault pour les grandes portées est de 15-10 cm, i.e hpredalle
-			if (string.Compare(strVersion, "1.2") > 0)
+			if (string.Compare(strVersion, "1.2") >= 0)
 			{
-				m_hpredalle.Value = info.GetDouble("m_hf");
+				m_hpredalle.Value = info.GetDouble("m_hpredalle");
 			}
 			else
 			{
@@ -568,12 +568,14 @@ namespace BowStringApp.Struct.Section
 		#region Operators
 		public static bool operator== (CompositeSlabSectionType c1, CompositeSlabSectionType c2)
 		{
-			// c1 must be non-null, because Equals is called on it directly.
+			// A null c1 is equal only to a null c2; otherwise Equals is called on c1.
+			if (ReferenceEquals(c1, null))
+				return ReferenceEquals(c2, null);
 			return c1.Equals((object) c2);
 		}
 		public static bool operator!= (CompositeSlabSectionType c1, CompositeSlabSectionType c2)
 		{
-			return !(c1.Equals((object) c2));
+			return !(c1 == c2);
 		}
 		#endregion Operators
 		//***********************************************************************
