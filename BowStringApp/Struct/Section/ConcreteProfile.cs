@@ -273,17 +273,17 @@ namespace BowStringApp.Struct.Section
 
         #region functions
         /// <summary>
-        /// The null checks inside Equals cannot help here. With c1 null, c1.Equals throws before it
-        /// is reached.
+        /// The null checks inside Equals cannot help here. With c1 null, object.Equals settles the
+        /// result before c1.Equals is reached.
         /// </summary>
         public static bool operator ==(ConcreteProfileORTH c1, ConcreteProfileORTH c2)
         {
-            return c1.Equals(c2);
+            return object.Equals(c1, c2);
         }
 
         public static bool operator !=(ConcreteProfileORTH c1, ConcreteProfileORTH c2)
         {
-            return !c1.Equals(c2);
+            return !object.Equals(c1, c2);
         }
 
         public override bool Equals(object obj)
@@ -537,12 +537,12 @@ namespace BowStringApp.Struct.Section
         #region functions
         public static bool operator ==(ConcreteProfileTAU c1, ConcreteProfileTAU c2)
         {
-            return c1.Equals(c2);
+            return object.Equals(c1, c2);
         }
 
         public static bool operator !=(ConcreteProfileTAU c1, ConcreteProfileTAU c2)
         {
-            return !c1.Equals(c2);
+            return !object.Equals(c1, c2);
         }
 
         public override bool Equals(object obj)
