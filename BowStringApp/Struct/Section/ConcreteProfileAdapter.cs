@@ -97,8 +97,8 @@ namespace BowStringApp.Struct.Section
 
 			// Some help values
 			double B11 = Math.Min(B1, B2);
-			// Both values are the same minimum, so N1 always equals 0.15.
-			double B21 = Math.Min(B1, B2);
+			// B11 is the thinner and B21 the thicker part, so N1 is at most 0.15.
+			double B21 = Math.Max(B1, B2);
 			double H1=H-B1;
 
 			// Shear factor
@@ -197,9 +197,9 @@ namespace BowStringApp.Struct.Section
 
             Iz = Math.PI * D * D * D * D / 64;
             Iy = Iz;
-            // Polar inertia is taken as twice the bending inertia halved, which equals Iz*0.5
+            // Polar inertia is taken as twice the bending inertia, which equals Iz*2
             // here.
-            Ix = 0.5 * Iz;
+            Ix = 2 * Iz;
         }
 
         #endregion
