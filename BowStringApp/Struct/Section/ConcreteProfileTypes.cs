@@ -80,7 +80,9 @@ namespace BowStringApp.Struct.Section
         /// </summary>
         public static bool operator==(ConcreteBeamSectionTypeBase c1, ConcreteBeamSectionTypeBase c2)
         {
-            // Calls Equals on c1 directly, so a null left operand throws.
+            // A null left operand equals only a null right operand.
+            if (object.ReferenceEquals(c1, null))
+                return object.ReferenceEquals(c2, null);
             return c1.Equals(c2);
         }
 
@@ -89,7 +91,7 @@ namespace BowStringApp.Struct.Section
         /// </summary>
         public static bool operator!=(ConcreteBeamSectionTypeBase c1, ConcreteBeamSectionTypeBase c2)
         {
-            return !c1.Equals(c2);
+            return !(c1 == c2);
         }
 
         /// <summary>
