@@ -134,7 +134,7 @@ namespace BowStringApp.Struct.Section
             float r = (float)concreteProfileCIRC.Radius;
             float z0 = 0;
             if (m_centralized)
-                z0 = r / 2;
+                z0 = 0;// der kreis liegt bereits mittig im koordinatenursprung
 
             // Twenty segments of 0.1π each. Convert.ToInt32(20.0) gives np = 20.
             double Step = 0.1 * Math.PI;
