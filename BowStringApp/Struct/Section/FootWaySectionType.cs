@@ -46,16 +46,18 @@ namespace BowStringApp.Struct.Section
 
         #region functions
         /// <summary>
-        /// Throws if c1 is null.
+        /// Two null references compare equal.
         /// </summary>
         public static bool operator ==(FootWaySectionType c1, FootWaySectionType c2)
         {
+            if (ReferenceEquals(c1, null))
+                return ReferenceEquals(c2, null);
             return c1.Equals(c2);
         }
 
         public static bool operator !=(FootWaySectionType c1, FootWaySectionType c2)
         {
-            return !c1.Equals(c2);
+            return !(c1 == c2);
         }
 
         public override bool Equals(object obj)
