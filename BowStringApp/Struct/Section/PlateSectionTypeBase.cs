@@ -86,12 +86,14 @@ namespace BowStringApp.Struct.Section
         #region functions
         public static bool operator ==(PlateSectionTypeBase c1, PlateSectionTypeBase c2)
         {
+            if (ReferenceEquals(c1, null))
+                return ReferenceEquals(c2, null);
             return c1.Equals(c2);
         }
 
         public static bool operator !=(PlateSectionTypeBase c1, PlateSectionTypeBase c2)
         {
-            return !c1.Equals(c2);
+            return !(c1 == c2);
         }
 
         /// <summary>
