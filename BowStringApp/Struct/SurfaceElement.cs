@@ -150,8 +150,8 @@ namespace BowStringApp.Struct
 			{
 				if(edges==null)
 					edges=new System.Collections.ObjectModel.Collection<NodeLine>();
-				// Edges are built lazily from the polygon only while the cache is empty. Changing
-				// the polygon later does not rebuild a non-empty edge list.
+				// Edges are built lazily from the polygon only while the cache is empty. Replacing
+				// the polygon through its setter clears the cache so the edges are rebuilt.
 				if(edges.Count==0 && this.Polygon.Count!=0)
 					DefineEdges();
 				return edges;
@@ -170,6 +170,7 @@ namespace BowStringApp.Struct
 			set
 			{
 				_area.Polygon= value;
+				edges=null;
 				this.CONeedsUpdate=true;
 			}
 
