@@ -35,11 +35,12 @@ namespace BowStringApp.Struct
             set { position = value; this.Mediator.HandleChange(this);this.CONeedsUpdate=true; }
         }
         /// <summary>
-        /// Copies position into a new Vector, but the constraint comes fresh from the other
-        /// constructor, so the copy starts with default fixities and stiffnesses.
+        /// Copies position into a new Vector, and copies the fixities and stiffnesses into the
+        /// fresh constraint created by the other constructor.
         /// </summary>
         public TemporarySupport(TemporarySupport inSupp): this(inSupp.Name,new Vector(inSupp.Position),inSupp.Mediator)
         {
+            this.SetConstraint(inSupp.SupportConstraint);
                        
         }
 
