@@ -775,11 +775,11 @@ namespace BowStringApp.Composition {
         sw.WriteLine("AACS " + AACS.ToString(ci));
         sw.WriteLine("IBR " + IBR.ToString(ci));
         sw.WriteLine("NBR " + NBR.ToString(ci));
-        // ABR lines written: NBR for codes up to 3, half of NBR for the others. For example, NBR =
+        // ABR lines written, at most six: NBR for codes up to 3, half of NBR for the others. For example, NBR =
         // 6 with IBR = 5 writes three lines.
         int ll = NBR / 2;
         if (IBR <= 3) ll = NBR;
-        for (int i = 1; i <= ll; i++) {
+        for (int i = 1; i <= ll && i <= ABR.Length; i++) {
           sw.WriteLine("ABR " + ABR[i - 1].ToString(ci));
         }
         sw.WriteLine("GBR " + GBR.ToString(ci));
