@@ -125,7 +125,7 @@ namespace BowStringShell.Classes.LoadG
             {
                 var c = bridge.Composition_data as BPRail_Composition_Data;
                 _SetCoeffs(c.Load_data);
-                euler_list = Tool_CombinGenRail.GenerateEuler(lcs, c.Load_data.Train_speed_a_lm71_sls );
+                euler_list = Tool_CombinGenRail.GenerateEuler(lcs, c.Load_data.Train_speed_a_lm71_uls );
             }
             else if (bridge is AM_FootBridge)
             {
