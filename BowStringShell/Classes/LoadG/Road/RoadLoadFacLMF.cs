@@ -75,10 +75,8 @@ namespace BowStringShell.Classes.LoadG.Road
         internal static void _addLMF_Shear(AM_RoadBridge bridge, BowStringApp.Construction construction, Resourcer res, string namelc, LOAD_TYPE lt, Boolean opposite)
         {
             BPRoad_Composition_Data comp = bridge.CompositionData;
-            // The left case is skipped for parallel traffic and the right case for opposite
-            // traffic, so each traffic mode yields only one of the two.
+            // The left case is skipped for parallel traffic; opposite traffic yields both.
             if (!opposite && comp.Load_data.Lfm_traffic_dir == BP_LOAD_TRAFFIC_DIR.PARALLEL) return;
-            if (opposite && comp.Load_data.Lfm_traffic_dir == BP_LOAD_TRAFFIC_DIR.OPPOSITE) return;
 
             // The manual lane position is clamped to [1000, Bb - 1000] from its edge. With Bb =
             // 10000 and a request of 500, the offset becomes 1000, so wval = -5000 + 1000 = -4000.
