@@ -30,8 +30,8 @@ namespace BowStringShell.Classes.Tools
             string fileName = DirectoriesManager.Instance.FAT_CRT_NORMAL_FName;
             DataSetChecksResults.tblDesignCheckDataTable tblDesignCheck = null;
             DataSetChecksResults dsChecks = new DataSetChecksResults();
-            // A missing or unnamed fatigue file yields an empty dictionary, so every later lookup
-            // by hanger name will fail.
+            // A missing or unnamed fatigue file yields an empty dictionary, so later lookups
+            // by hanger name find no entry.
             if (fileName != "" && File.Exists(fileName))
             {
                 dsChecks.ReadXml(fileName);
@@ -105,17 +105,19 @@ namespace BowStringShell.Classes.Tools
                     rm.RequestSelection(currHanger.Name);
 
                     AeroData aeroData;
+                    double fatValue;
+                    if (!fatigue_checks_value.TryGetValue(currHanger.NameRESX, out fatValue)) fatValue = 0.0;
                     //Ejecutamos el método adecuado según el perfil seleccionado.
                     if (isRod)
                     {
                         //Si el perfil es barilla, ejecutamos el método correspondiente.
-                        aeroData = _runElemRod(currHanger, mat, prof, m_Rm, bridge, isS355, composition, fatigue_checks_value[currHanger.NameRESX]);
+                        aeroData = _runElemRod(currHanger, mat, prof, m_Rm, bridge, isS355, composition, fatValue);
                         elemsData.Add(aeroData);
                     }
                     else
                     {
                         //Si el perfil es platina, ejecutamos el método correspondiente.
-                        aeroData = _runElemBar(currHanger, mat, prof, m_Rm, bridge, isS355, composition, fatigue_checks_value[currHanger.NameRESX]);
+                        aeroData = _runElemBar(currHanger, mat, prof, m_Rm, bridge, isS355, composition, fatValue);
                         elemsData.Add(aeroData);
                     }
                 }
