@@ -19,6 +19,8 @@ namespace BowStringShell.Classes.Tools
         internal static double _GetPhi(AM_RailBridge bridge,LinearElement elem)
         {
             BPRail_Composition_Data _com = bridge.CompositionData;
+            if (elem is Brace)
+                return 1; // нет динамики для раскосов
             if (_com.Load_data.Train_dyn_auto == false)
                 return _com.Load_data.Train_dyn_phi; // данные пользователя
             double _L = 0;
