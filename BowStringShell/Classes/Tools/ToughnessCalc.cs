@@ -29,11 +29,11 @@ namespace BowStringShell.Classes.Tools
                 string gradeq = GradeQuality;
 
                 // If there is no exact key, the longest table key that is a prefix of the grade
-                // string is used. With no prefix match, First throws InvalidOperationException,
-                // which the catch below does not handle.
+                // string is used. With no prefix match, the grade string is kept and the lookup
+                // below throws KeyNotFoundException, which the catch below handles.
                 if (!MaterialRow.ContainsKey(gradeq))
                 {
-                    gradeq = (from key in (from key in MaterialRow.Keys where GradeQuality.StartsWith(key) select key) orderby key.Length descending select key).First();
+                    gradeq = (from key in (from key in MaterialRow.Keys where GradeQuality.StartsWith(key) select key) orderby key.Length descending select key).FirstOrDefault() ?? GradeQuality;
                 }
                 // Each row holds 27 values in three groups of 9, one per temperature column, for
                 // stress ratios 0.75, 0.5 and 0.25.
