@@ -233,7 +233,7 @@ namespace BowStringShell
 				double qp = _calculateQPZ(cd, circ, z);
 				
 				double rho = 1.25;
-				double p1 = vb0 / 1000;
+				double p1 = vb / 1000;
 				// cf0 is the exposure factor qp / q0; it stays 0 when q0 is near zero, so a zero
 				// base speed gives no load rather than a division by zero.
 				double q0 = 0.5 * rho * p1 * p1 / 1000000;
