@@ -85,7 +85,9 @@ namespace BowStringShell.RunAnalysis
 			});
 
 			// A quake data object that is not EC8 gives null here.
-			this.OutputQuakeDataEC8(quakeData as QuakeDataEC8);
+			QuakeDataEC8 quakeDataEC8 = quakeData as QuakeDataEC8;
+			if (quakeDataEC8 != null)
+				this.OutputQuakeDataEC8(quakeDataEC8);
 		}
 		private void OutputQuakeDataEC8(QuakeDataEC8 quakeDataEC8)
 		{
@@ -269,7 +271,7 @@ namespace BowStringShell.RunAnalysis
             int rowcount = element.Line.Count;
 			int[] beams = new int[2];//the application beam id's [first]-[last]
             beams[0] = beamId + 1;
-            beams[1] = beams[0] + rowcount - 1;
+            beams[1] = beams[0] + rowcount - 2;
 			// An element may be listed only once, because Hashtable.Add throws when a key is
 			// already present.
 			hash_beams_ids.Add(element, beams);
