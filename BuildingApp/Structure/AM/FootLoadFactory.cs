@@ -19,6 +19,7 @@ namespace BuildingApp.Structure.AM
 		{
 			Resourcer rs = construction.Mediator.ResourcesAccess;
 
+            bridge.LoadingCases.SelectedChild = null;
             _addSDL1(bridge,  construction,  rs);
             _addTROTToSDL1_Euler(bridge, construction, rs);
             _addSDL2(bridge, construction, rs);
@@ -44,6 +45,12 @@ namespace BuildingApp.Structure.AM
 		static void _addTROTToSDL1_Euler(AM_FootBridge bridge, Construction construction, Resourcer res)
 		{
             UserLinearLoadingCase lc = bridge.LoadingCases.SelectedChild as UserLinearLoadingCase;
+            if (lc == null)
+            {
+                lc = new UserLinearLoadingCase(Resourcer.GetRESXEncodedName("NAME_SDL1", 0), BasicEnums.LOAD_TYPE.SDL1, construction.Mediator);
+                lc.M_kind = LOAD_KIND_M.LongTerm;
+                bridge.LoadingCases.Add(lc);
+            }
             EndCrossBeam bd1 = construction.ActiveBridge.CrossBeams[0] as EndCrossBeam;
             EndCrossBeam bd2 = construction.ActiveBridge.CrossBeams[1] as EndCrossBeam;
             int ct = bridge.CrossBeams.NumberOfChildren;
