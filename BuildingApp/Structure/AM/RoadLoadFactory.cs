@@ -488,11 +488,11 @@ namespace BuildingApp.Structure.AM
       double Lb = comp.Lb;
 
       // Q is taken as 0.6 × k1 × 2 × Qtk plus 0.1 × qtk × Ltrans × w1 × Lb, floored at 180000 × k1
-      // and then at 900000. With k1 = 1 the 600000 result rises to 900000 when the UDL term is
+      // and capped at 900000. With k1 = 1 the result stays near 600000 when the UDL term is
       // small.
       double Q = 0.6 * k1 * 2 * Qtk + 0.1 * qtk * Ltrans * w1 * Lb;
       if (Q < 180000 * k1) Q = 180000 * k1;
-      if (Q < 900000) Q = 900000;
+      if (Q > 900000) Q = 900000;
       // Force per unit length. Each beam takes Qpr over half the spacing to each neighbour.
       double Qpr = Q / Lb;
 
@@ -691,9 +691,8 @@ namespace BuildingApp.Structure.AM
       double mindist = Math.Min(beam.Line.SNode.Y, beam.Line.ENode.Y);
       double maxdist = Math.Max(beam.Line.SNode.Y, beam.Line.ENode.Y);
 
-      // The strip ordinates are built from the beam's own lower end (mindist), not from -Bb/2 as
-      // the track load above uses.
-      l21 = mindist + dist - Ltram / 2 - Larr;
+      // The strip ordinates are built from -Bb/2, the same origin the track load above uses.
+      l21 = -Bb / 2 + dist - Ltram / 2 - Larr;
       l22 = l21 + Larr;
       l23 = l22 + Ltram;
       l24 = l23 + Lsecu;
