@@ -224,10 +224,10 @@ namespace ProfileMesher
             outer.Add(new PointF(-d2, d1)); ;
             outer.Add(new PointF(-d2 + t, d1));
             outer.Add(new PointF(-d2 + t, -d1 + t));
-            // The horizontal leg's far end sits at d2 + t, so its x reach is b/2 + t and not b/2.
-            // This is unlike the vertical leg, which starts at -d2.
-            outer.Add(new PointF(d2 + t, -d1 + t));
-            outer.Add(new PointF(d2 + t,  -d1)); 
+            // The horizontal leg's far end sits at d2, so its x reach is b/2.
+            // This mirrors the vertical leg, which starts at -d2.
+            outer.Add(new PointF(d2, -d1 + t));
+            outer.Add(new PointF(d2,  -d1)); 
             outer.Add(new PointF(-d2, -d1));
             outer.Add(new PointF(-d2, d1));
 
