@@ -237,10 +237,10 @@ namespace TP_Services.Sections
                 }
             }
 
-            // Unlike Fy, a thickness beyond every row falls back to the first row, not the last.
+            // Thicker than every row uses the last row's Fu.
             if (iRow < 0)
             {
-                iRow = 0;
+                iRow = material.Grades.Count - 1;
 
             }
             return material.Grades[iRow].Fu;
