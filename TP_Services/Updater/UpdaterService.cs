@@ -189,7 +189,11 @@ namespace TP_Services.Updater
             {
                 Console.WriteLine("UpdateDB " + ex.Message);
                 result = false;
-                if (File.Exists(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName))) File.Delete(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName));
+                if (File.Exists(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName)))
+                {
+                    if (!File.Exists(Path.Combine(_filesSvc.GetDbPath(), dbName))) File.Move(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName), Path.Combine(_filesSvc.GetDbPath(), dbName));
+                    else File.Delete(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName));
+                }
             }
             return result;
         }
@@ -240,7 +244,11 @@ namespace TP_Services.Updater
             {
                 Console.WriteLine("UpdateDB " + ex.Message);
                 result = false;
-                if (File.Exists(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName))) File.Delete(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName));
+                if (File.Exists(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName)))
+                {
+                    if (!File.Exists(Path.Combine(_filesSvc.GetDbPath(), dbName))) File.Move(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName), Path.Combine(_filesSvc.GetDbPath(), dbName));
+                    else File.Delete(Path.Combine(_filesSvc.GetDbPath(), oldPrefix + dbName));
+                }
             }
             return result;
         }
