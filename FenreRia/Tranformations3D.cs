@@ -83,7 +83,7 @@ namespace FenreRia
             double[] tempX = { x1, x2, x2 };
             // The third point differs only in Y, so the normal stays horizontal and its X and Z
             // fix the heading.
-            double[] tempY = { y1, y2, y1+y2+100 };
+            double[] tempY = { y1, y2, y2+100 };
             double[] tempZ = { z1, z2, z2 };
 
             double[] temp = calcNormal(tempX, tempY, tempZ);
