@@ -50,12 +50,22 @@ namespace FenreRia
         }
 
         /// <summary>
-        /// Hashing uses object identity while Equals compares rounded components, so two equal
-        /// vectors can give different hash codes.
+        /// Hashing uses the same rounded components that Equals compares, so two equal
+        /// vectors give the same hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Adding 0.0 turns a rounded -0 into +0 so both hash alike.
+            double x = System.Math.Round(X, Geometry._Decimals_Len_Tolerance) + 0.0;
+            double y = System.Math.Round(Y, Geometry._Decimals_Len_Tolerance) + 0.0;
+            double z = System.Math.Round(Z, Geometry._Decimals_Len_Tolerance) + 0.0;
+            unchecked
+            {
+                int hash = x.GetHashCode();
+                hash = (hash * 397) ^ y.GetHashCode();
+                hash = (hash * 397) ^ z.GetHashCode();
+                return hash;
+            }
         }
 
         public double this[int index]            // access vector xyz by index
