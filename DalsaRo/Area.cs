@@ -932,9 +932,9 @@ namespace DalsaRo
 
 			// Если точка не лежит в плоскости контура - она не принадлежит и контуру на ней.
 			double dPlane = Plane.GetDistanceToPlane((Vector3F)point.V);
-			// Exact zero test: a point off the plane by any rounding error counts as outside.
-			// Rounding is only applied later, in plane coordinates.
-			if (dPlane != 0)
+			// The distance is rounded to Geometry._Decimals_Len_Hight_Tolerance decimals, the same
+			// precision used below in plane coordinates.
+			if (Math.Round(dPlane, Geometry._Decimals_Len_Hight_Tolerance) != 0)
 				return false;
 			
 			int count = this.Count;
