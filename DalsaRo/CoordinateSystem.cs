@@ -102,7 +102,7 @@ namespace DalsaRo
         }
 
         /// <summary>
-        /// point is not used, so this behaves the same as RotateToItsCenter.
+        /// Rotates the axes, and moves Center by the same rotation about point.
         /// </summary>
         public void RotateToPoint(FenreRia.Math.Vector3D angles, FenreRia.Math.Vector3D point)
         {
@@ -116,6 +116,9 @@ namespace DalsaRo
             v = new FenreRia.Math.Vector4F((float)Axis3.X, (float)Axis3.Y, (float)Axis3.Z, 1);
             resultingVector = rotationMatrix * v;
             Axis3 = new FenreRia.Math.Vector3D(resultingVector.X, resultingVector.Y, resultingVector.Z);
+            v = new FenreRia.Math.Vector4F((float)(Center.X - point.X), (float)(Center.Y - point.Y), (float)(Center.Z - point.Z), 1);
+            resultingVector = rotationMatrix * v;
+            Center = new FenreRia.Math.Vector3D(resultingVector.X + point.X, resultingVector.Y + point.Y, resultingVector.Z + point.Z);
         }
 
         /// <summary>
