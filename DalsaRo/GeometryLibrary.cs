@@ -136,9 +136,10 @@ namespace DalsaRo
             d2121 = P21.X * P21.X + P21.Y * P21.Y + P21.Z * P21.Z;
 
             denom = d2121 * d4343 - d4321 * d4321;
-            // Near-parallel lines have denom close to zero; 0.1 is absolute, so long nearly
-            // parallel segments can still pass.
-            if (Math.Abs(denom) < 0.1)
+            // Near-parallel lines have denom close to zero; the threshold is 0.1 to the fourth
+            // power, matching the units of denom, and is absolute, so long nearly parallel
+            // segments can still pass.
+            if (Math.Abs(denom) < 0.1 * 0.1 * 0.1 * 0.1)
                 return null;
             numer = d1343 * d4321 - d1321 * d4343;
 
@@ -175,9 +176,11 @@ namespace DalsaRo
 
             IPoint projectionPoint;
             FenreRia.Math.Vector3D u = point.V - line.SNode.V;
+            if (u.GetLength() == 0)
+                return (Point)point.V;
             FenreRia.Math.Vector3D v = line.Direction;
-            // Direction must be non-zero, and point must differ from SNode, or normalizing fails
-            // to give a unit vector.
+            // Direction must be non-zero, or normalizing fails to give a unit vector; a point at
+            // SNode is returned above as its own projection.
             v.Normalize();
             u.Normalize();
             double dot = FenreRia.Math.Vector3D.DotProduct(v, u);

@@ -278,7 +278,7 @@ namespace DalsaRo
             D = c * e - b * b;          
 
             //'compute the line parameters of the two closest points
-            if (Math.Abs(D) < 0.1)
+            if (Math.Abs(D) < 0.1 * 0.1 * 0.1 * 0.1)
                 return -1.0;
 
             
@@ -357,7 +357,7 @@ namespace DalsaRo
             
             u = new Point(L1_P0.X - L2_P0.X, L1_P0.Y - L2_P0.Y, L1_P0.Z - L2_P0.Z);
             v = new Point(L2_P1.X - L2_P0.X, L2_P1.Y - L2_P0.Y, L2_P1.Z - L2_P0.Z);
-            // The same 0.1 degenerate and parallel cut-offs as in ClosestDistanceToLine apply, but
+            // The same degenerate and parallel cut-offs as in ClosestDistanceToLine apply, but
             // here they yield null.
             if ((Math.Abs(v.X) < 0.1) && (Math.Abs(v.Y) < 0.1) && (Math.Abs(v.Z) < 0.1))
                 return null;
@@ -373,7 +373,7 @@ namespace DalsaRo
             D = c * e - b * b;          
 
             //'compute the line parameters of the two closest points
-            if (Math.Abs(D) < 0.1)
+            if (Math.Abs(D) < 0.1 * 0.1 * 0.1 * 0.1)
                 return null;
 
 
