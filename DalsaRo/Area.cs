@@ -904,8 +904,9 @@ namespace DalsaRo
 		/// <param name="y">точка 2</param>
 		public int Compare(IPoint x, IPoint y)
 		{
-			// Never returns 0, so equal distances compare as less. Sorting with this comparer does
-			// not keep equal points in their order.
+			// Equal distances compare as 0.
+			if (this[0].distancePoint(x) == this[0].distancePoint(y))
+				return 0;
 			if (this[0].distancePoint(x) > this[0].distancePoint(y))
 				return 1;
 			else

@@ -68,7 +68,7 @@ namespace DalsaRo
         public static ILine ZAXISLINE(IPoint p)
         {
             Point dummyPointStart = new Point(p);
-            Point dummyPointEnd = new Point(0.0, 0.0, 1.0);
+            Point dummyPointEnd = new Point(p.X, p.Y, p.Z + 1.0);
 
             return new Line(dummyPointStart, dummyPointEnd);
         }
@@ -799,11 +799,13 @@ namespace DalsaRo
         #region IComparer<IPoint> Members
 
         /// <summary>
-        /// Orders points by their distance from SNode. It never returns 0, even for equal distances
+        /// Orders points by their distance from SNode. It returns 0 for equal distances
         /// or for x and y being the same point.
         /// </summary>
         int IComparer<IPoint>.Compare(IPoint x, IPoint y)
         {
+            if (x.distancePoint(sNode) == y.distancePoint(sNode))
+                return 0;
             if (x.distancePoint(sNode) >= y.distancePoint(sNode))
                 return 1;
             else return -1;
@@ -817,6 +819,8 @@ namespace DalsaRo
         {
             if (x is IPoint && y is IPoint)
             {
+                if (((Point)x).distancePoint((Point)sNode) == ((Point)y).distancePoint((Point)sNode))
+                    return 0;
                 if (((Point)x).distancePoint((Point)sNode) >= ((Point)y).distancePoint((Point)sNode))
                     return 1;
                 else return -1;
@@ -1121,10 +1125,15 @@ namespace DalsaRo
 
             if (iResult == 2)
             {
-                // This assumes cLine starts where aLine starts. When MovedToXY has reversed the
-                // node order, the distances are measured from the other end.
+                // When MovedToXY has reversed the node order, cLine starts where aLine ends, so
+                // the distances are converted to be measured from aLine's start.
                 double dist1 = cLine.DistanceToStartNode(iPoint1);
                 double dist2 = cLine.DistanceToStartNode(iPoint2);
+                if (aLine.SNode.Z > aLine.ENode.Z)
+                {
+                    dist1 = ((Line)cLine).Length() - dist1;
+                    dist2 = ((Line)cLine).Length() - dist2;
+                }
                 IPoint p1 = (aLine as Line).GetPointToDistanceAbsolute(dist1);
                 IPoint p2 = (aLine as Line).GetPointToDistanceAbsolute(dist2);
 
