@@ -317,9 +317,8 @@ namespace CalveVia.Configuration
 		
 
 		/// <summary>
-		/// The section comes from ConfigurationManager.GetSection, while saving goes through the
-		/// separately opened config object. The setters therefore save that object and not the
-		/// section they modify.
+		/// The section comes from the separately opened config object, and saving goes through
+		/// that same object. The setters therefore save the section they modify.
 		/// </summary>
 		public GeneralSettingsAdapter()
 		{
@@ -330,7 +329,7 @@ namespace CalveVia.Configuration
 				config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
 										
 
-				sett = (GeneralSettings)ConfigurationManager.GetSection("GeneralInfo");
+				sett = (GeneralSettings)config.GetSection("GeneralInfo");
 				if (sett == null) sett = new GeneralSettings();
 
 				// Sets the session value from the file. A later ConvoyPasCoeff_UD assignment
