@@ -70,9 +70,10 @@ namespace CalveVia
     {
       m_InternalValue = 0.0;
       m_UnitDescriptionHeader = "";
-      // The constructor assigns the field directly, so UnitDescription stays null until UnitType
-      // is set.
+      // The constructor assigns the field directly and computes UnitDescription with the empty
+      // header.
       m_UnitType = unitType;
+      m_UnitDescription = VELVORIX_UNITS.GetUnitsLabel(unitType, m_UnitDescriptionHeader);
     }
   }
 }
