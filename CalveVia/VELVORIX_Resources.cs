@@ -161,8 +161,13 @@ namespace CalveVia
       {
         //example handled for iterator:  RESXWavesRESXDL#0#1.5*RESXWavesLoad
         string[] chopped = desc.Split('#');
-        // The main part may itself chain RESX names, and it is decoded as a single name.
+        // The main part may itself chain RESX names, and each of them is decoded in turn.
         string mainDescr = chopped[0];
+        string mainText = "";
+        foreach (string mainPart in mainDescr.Split(new string[] { "RESX" }, StringSplitOptions.RemoveEmptyEntries))
+        {
+          mainText += GetRESXDecodedName("RESX" + mainPart, culture);
+        }
 
         string iterstr = "";
         if (chopped.Length > 1)
@@ -226,7 +231,7 @@ namespace CalveVia
 
         // Without an iterator or functions, the result still has a trailing space after the main
         // name.
-        string decoded = String.Format("{0} {1}{2}", GetRESXDecodedName(mainDescr, culture), iterstr, funcs);
+        string decoded = String.Format("{0} {1}{2}", mainText, iterstr, funcs);
 
         return decoded;
       }
