@@ -410,9 +410,11 @@ namespace CS_Exports.DRun
                 for (int j = 1; j <= x; j++)
                     dato = br.ReadSingle();
                 dato2 = br.ReadSingle();
-                // Max starts at 0, so when every value is negative the result is 0 rather than the
-                // real maximum. Min is taken from the first node instead.
-                max = Math.Max(max, dato2);
+                // Max is taken from the first node, as min is below.
+                if (i == 1)
+                    max = dato2;
+                else
+                    max = Math.Max(max, dato2);
                 for (int j = 1; j <= y; j++)
                     dato = br.ReadSingle();
             }
