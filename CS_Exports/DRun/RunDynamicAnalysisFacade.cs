@@ -27,8 +27,8 @@ namespace CS_Exports.DRun
     {
         /// <summary>
         /// Runs the dynamic analysis twice, high masses first and then low, and only then
-        /// post-processes the exported files. The bool results of the two runs are discarded, so
-        /// this method always returns true.
+        /// post-processes the exported files. If either run fails, it stops there and returns
+        /// false.
         /// </summary>
         public static bool RunDynamicAnalysis(BowStringDocument doc, Resourcer m_Rm)
         {
@@ -36,8 +36,11 @@ namespace CS_Exports.DRun
             // The handler is added for the length of both runs and removed at the end. If a run
             // throws, the removal is skipped and the handler stays attached.
             StaticAnalyzer.OnProgress += new StaticAnalyzer.Progress(RunAnalysisFacade.StaticAnalyzer_OnProgress);
-            _RunDynamicAnalysis(doc, m_Rm, LC_MASS_TYPE.HIGH);
-            _RunDynamicAnalysis(doc, m_Rm, LC_MASS_TYPE.LOW);
+            if (!_RunDynamicAnalysis(doc, m_Rm, LC_MASS_TYPE.HIGH) || !_RunDynamicAnalysis(doc, m_Rm, LC_MASS_TYPE.LOW))
+            {
+                StaticAnalyzer.OnProgress -= new StaticAnalyzer.Progress(RunAnalysisFacade.StaticAnalyzer_OnProgress);
+                return false;
+            }
 
             RunDA_ExportFiles.PostProc();
 
