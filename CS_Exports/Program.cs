@@ -38,14 +38,14 @@ namespace CS_Exports
         }
 
         /// <summary>
-        /// Appends to the end of an existing file; FileMode.Open throws when the file is missing
-        /// and the empty catch then drops the write without notice.
+        /// Appends to the end of the file; FileMode.OpenOrCreate creates the file when it is
+        /// missing.
         /// </summary>
         public static void WriteObjectToFile(Object obj, string path)
         {
             try
             {
-                using (FileStream stream = File.Open(path, FileMode.Open))
+                using (FileStream stream = File.Open(path, FileMode.OpenOrCreate))
                 {
                     stream.Seek(0, SeekOrigin.End);
                     using (BinaryWriter bw = new BinaryWriter(stream))
@@ -143,7 +143,7 @@ namespace CS_Exports
         }
 
         /// <summary>
-        /// Unlike WriteObjectToFile this opens with OpenOrCreate, so it also works on a file that
+        /// Like WriteObjectToFile this opens with OpenOrCreate, so it also works on a file that
         /// does not exist yet.
         /// </summary>
         public static void WriteArrayToFile(Array arr, string path)
@@ -198,8 +198,8 @@ namespace CS_Exports
         }
 
         /// <summary>
-        /// A boxed value must match its exact type here; a boxed long or double falls through to
-        /// the float cast and throws, which the catch swallows.
+        /// A boxed value must match its exact type here; a boxed long or double falls through and
+        /// is converted to float.
         /// </summary>
         public static void WriteValueToFile(object obj, string path)
         {
@@ -242,7 +242,7 @@ namespace CS_Exports
                         }
                         else
                         {
-                            float item = (float)obj;
+                            float item = Convert.ToSingle(obj);
                             bw.Write(item);
                         }
                     }
