@@ -324,7 +324,8 @@ namespace CS_Exports
 
             // Cross-beam stresses come from the long-term results. They must be added before the
             // combinations read the loading case names.
-            _addStresses(doc.Construction as Construction, br, handler, char_lc, perm0_lc, perm1_lc, convoyTypes);
+            if (!_addStresses(doc.Construction as Construction, br, handler, char_lc, perm0_lc, perm1_lc, convoyTypes))
+                return false;
 
             bool useQuake = (doc.Construction as Construction).QuakeInfo.UseQuake;
             if (useQuake)
@@ -368,7 +369,8 @@ namespace CS_Exports
                     // The seismic pass reuses _addStresses with no characteristic, permanent or
                     // convoy cases and 24 in the middle count slot. With n1 at zero it reads the
                     // REM job file.
-                    _addStresses(doc.Construction as Construction, br, handler, 0, 24, 0, 0);
+                    if (!_addStresses(doc.Construction as Construction, br, handler, 0, 24, 0, 0))
+                        return false;
                 }
             }
 
@@ -481,9 +483,10 @@ namespace CS_Exports
 
         /// <summary>
         /// This computes cross-beam stresses through the native ARCSTR routine, called once per
-        /// cross beam. n1, n2 and n3 are loading case counts and nc is the convoy count.
+        /// cross beam. n1, n2 and n3 are loading case counts and nc is the convoy count. It returns
+        /// false when the routine fails for a cross beam.
         /// </summary>
-        private static void _addStresses(Construction con, AM_Bridge bridge, IInstantCalculationHandler handler, int n1, int n2, int n3, int nc)
+        private static bool _addStresses(Construction con, AM_Bridge bridge, IInstantCalculationHandler handler, int n1, int n2, int n3, int nc)
         {
             VIGN_REC vig = handler.ReadVign();
             int NUMN = handler.NodesCount;
@@ -511,7 +514,8 @@ namespace CS_Exports
             var last = System.IO.Directory.GetCurrentDirectory();
             // The working directory is switched to the basic directory before the native routine
             // runs, and it is restored after the loop. FILEN.txt is written there for the routine
-            // to pick up. If anything in between throws, the directory is not restored.
+            // to pick up. If anything other than the native call throws in between, the directory
+            // is not restored.
             System.IO.Directory.SetCurrentDirectory(curr);
             var path = curr + @"\FILEN.txt";
             using (var fs = File.Open(path, FileMode.Create))
@@ -614,16 +618,20 @@ namespace CS_Exports
                     // Every argument goes by reference with the Cdecl convention, so each value
                     // must sit in a local of the exact declared type (int or float). Literals and
                     // properties cannot be passed here. Any exception from the native call is
-                    // swallowed, so the loop moves on to the next cross beam.
+                    // reported, the working directory is restored and false is returned.
                     ARCSTR(ref NUMN, ref NUBE, ref IBSTART, ref IBEND, ref NUML1, ref NUML2, ref NUML3, ref NC, ref ISEC, ref BL,
                             ref TFL, ref H, ref TW, ref BU, ref TFU, ref ISEC2, ref ENE, ref E1, ref COEF, ref PMEQ1, ref PMEQ2, ref PMEQ3,
                             ref AS1, ref AS2, ref COEF2, ref fEST, ref fET, ref fEL);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBroadcaster.AddMessage(ex.Message, CalveVia.MESSAGE_TYPE.ERROR);
+                    System.IO.Directory.SetCurrentDirectory(last);
+                    return false;
                 }
             }
             System.IO.Directory.SetCurrentDirectory(last);
+            return true;
         }
 
         internal static float _getEcm(Construction con)
