@@ -406,8 +406,8 @@ namespace CS_Exports.Source_Files
             pLD.Pptr = null;
 
             Vign.BLoadRoot.Add(pLD);
-            // The case is indexed with lc, while T_RemoveBeamLoad uses LodCas - 1.
-            Vign.LocArr[lc].NDist++;
+            // The case is indexed with lc - 1, as T_RemoveBeamLoad uses LodCas - 1.
+            Vign.LocArr[lc - 1].NDist++;
             return Vign;
         }
 
