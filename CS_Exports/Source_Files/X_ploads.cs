@@ -53,9 +53,9 @@ namespace CS_Exports.Source_Files
 
             BEAML_REC pLD = new BEAML_REC();
             pLD.IntNum = ++Vign.NBLoads;
-            // LodCas is given the 0-based index i here, and NDist on the next lines is indexed the
-            // same way.
-            pLD.LodCas = LCase;
+            // LodCas is given the 1-based case number i + 1 here, while NDist on the next lines is
+            // indexed by the 0-based i.
+            pLD.LodCas = LCase + 1;
             pLD.Type = X_input.DISTRIBUTED;
             pLD.System = 2;
             pLD.Dir = 2;
