@@ -563,13 +563,14 @@ namespace CS_Exports.Source_Files
 			else
 			{
 				qdata.WriteXml(EC8xml, XmlWriteMode.WriteSchema);
+				return;
 			}
 
 			var qdt = new BowstringStaticAnalysis.Static_Analysis.Readers_Writers.QuakeData();
 			qdt.ec8 = new BowstringStaticAnalysis.Static_Analysis.Readers_Writers.QuakeData.EC8();
 			qdt.ec8.alpha = quakeData.Alpha;
-			// datAdapter exists only when the XML file was found; when the file is missing, an
-			// empty schema file is written and the adapter calls below run on null.
+			// When the XML file is missing, an empty schema file is written and nothing is filled
+			// in, since the empty data set has no factors for the adapter calls below.
 			qdt.ec8.beta = datAdapter.GetBeta();
 			qdt.ec8.cd = datAdapter.GetCD();
 			qdt.ec8.qf[0] = quakeData.Qx;
