@@ -200,9 +200,8 @@ namespace CS_Exports.Source_Files
             }
             for (j = 1; j <= 3; j++)
             {
-                // A component is skipped when P1 + P2 is near zero, which also drops one with
-                // equal and opposite end intensities.
-                if (System.Math.Abs(buffs[j].P1 + buffs[j].P2) > 1.0E-5) buffs[j].Act = 1;
+                // A component is skipped when both end intensities are near zero.
+                if (System.Math.Abs(buffs[j].P1) + System.Math.Abs(buffs[j].P2) > 1.0E-5) buffs[j].Act = 1;
             }
         }
 

@@ -236,7 +236,7 @@ namespace CS_Exports.Writing_Files
             else
             {
                 for (i = 1; i <= 3; i++) // For distributed loads
-                    if (Math.Abs(buffs[i].P1 + buffs[i].P2) > 0.00001)
+                    if (Math.Abs(buffs[i].P1) + Math.Abs(buffs[i].P2) > 0.00001)
                         buffs[i].Act = 1;
             }
         }
