@@ -43,7 +43,7 @@ namespace CS_Exports.Writing_Files
             CountAndMarkSupports();
             A_Initialise_IR00_REC();
             //2 - Set RSUP, SSUP as  NumN
-            if (NRigSup > 0)
+            if (NRigSup > 0 || NSprSup > 0)
             {
                 // SupType 2 and 4 go to the rigid list and 3 to the spring list; type 1 (no fixed
                 // dof and no spring) goes to neither.
