@@ -175,7 +175,8 @@ namespace CS_Exports.Source_Files
             // Euler runs.
             if (!IsConvoyRun && !IsSpectralRun && !isEuler)
             {
-                X_inc.A_CurvesInput(Vign);
+                if (!X_inc.A_CurvesInput(Vign))
+                    return false;
             }
 
             return true;

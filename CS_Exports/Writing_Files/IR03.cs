@@ -58,8 +58,9 @@ namespace CS_Exports.Writing_Files
     {
         /// <summary>
         /// Writes CasIdx first and then one CURV_REC per curved load, in ascending key order.
+        /// Returns false when the curved loads cannot be read back from the IR03 file.
         /// </summary>
-        public static void A_CurvesInput(VIGN_REC Vign)
+        public static bool A_CurvesInput(VIGN_REC Vign)
         {
             //Structure for accessing
             INT_REC[] BLoArr = new INT_REC[X_declar.TotalCurvLoads];
@@ -138,8 +139,9 @@ namespace CS_Exports.Writing_Files
                         br.Close();
                     }
                 }
-                catch (Exception) { }
+                catch (Exception) { return false; }
             }
+            return true;
         }
 
         /// <summary>
