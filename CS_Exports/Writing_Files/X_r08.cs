@@ -88,9 +88,9 @@ namespace CS_Exports.Writing_Files
                 ir08.VD[0] = BeamPtr.VarSectionData["b1"];
                 ir08.VD[1] = (BeamPtr.VarSectionData["b1"] + BeamPtr.VarSectionData["b1_"]) / 2.0f;
                 ir08.VD[2] = BeamPtr.VarSectionData["b1_"];
-                ir08.VD[3] = BeamPtr.VarSectionData["b2_"];
+                ir08.VD[3] = BeamPtr.VarSectionData["b2"];
                 ir08.VD[4] = (BeamPtr.VarSectionData["b2"] + BeamPtr.VarSectionData["b2_"]) / 2.0f;
-                ir08.VD[5] = BeamPtr.VarSectionData["b2"];
+                ir08.VD[5] = BeamPtr.VarSectionData["b2_"];
                 ir08.VD[6] = ir08.VD[7] = ir08.VD[8] = BeamPtr.VarSectionData["t1"];
                 ir08.VD[9] = ir08.VD[10] = ir08.VD[11] = BeamPtr.VarSectionData["t2"];
             }
