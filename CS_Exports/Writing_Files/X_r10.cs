@@ -58,10 +58,16 @@ namespace CS_Exports.Writing_Files
             using (System.IO.StreamWriter masses = new System.IO.StreamWriter(DirectoriesManager.Instance.AJFDir + "//testing//masses.txt"))
             {
                 masses.WriteLine(" Node; Factor;\tPM(tn); MX(tn*m2); MY(tn*m2); MZ(tn*m2)");
-                // Entries on the same node are merged into one record whose Mxyz is their sum, so
-                // each node appears once.
+                // Entries on the same node are merged into one record whose Mxyz and rotary inertias
+                // are their sums and whose Factor is the first entry's, so each node appears once.
                 List<MNODE_REC> condensatedList = Vign.D.Dp.MNodeRoot.GroupBy(x => x.Nptr.IntNum)
-                                                   .Select(g => new MNODE_REC(g.Sum(x => x.Mxyz), g.First().Nptr))
+                                                   .Select(g => new MNODE_REC(g.Sum(x => x.Mxyz), g.First().Nptr)
+                                                   {
+                                                       Factor = g.First().Factor,
+                                                       Mrx = g.Sum(x => x.Mrx),
+                                                       Mry = g.Sum(x => x.Mry),
+                                                       Mrz = g.Sum(x => x.Mrz)
+                                                   })
                                                    .ToList();
             masses.WriteLine("-----------------------------------------------------");
 
