@@ -233,13 +233,13 @@ namespace CS_Exports.Writing_Files
             if (Vign.D.NLoCases > 0) //Offset according to the # of initial conditions by LC, offset vector start
             {                    
                 // oldir is a 1-based running offset: case j starts after the count of earlier
-                // cases plus their initial conditions. It is read with the 0-based j, and entries
+                // cases plus their initial conditions. It is read at j + 1 for the 0-based j, and entries
                 // for cases without initial conditions are set to 0.
                 oldir = new int[Vign.D.NLoCases + 1];
                 oldir[1] = 1;
 
                 for (j = 2; j <= Vign.D.NLoCases; j++)
-                    oldir[j] = 1 + Vign.D.LcaArr[j - 1].Ninits;
+                    oldir[j] = 1 + Vign.D.LcaArr[j - 2].Ninits;
 
                 for (j = 2; j <= Vign.D.NLoCases; j++)
                     oldir[j] += oldir[j - 1];
@@ -247,7 +247,7 @@ namespace CS_Exports.Writing_Files
 
             for (j = 0; j < Vign.D.NLoCases; j++)
             {
-                if (Vign.D.LcaArr[j].Ninits == 0) oldir[j] = 0;
+                if (Vign.D.LcaArr[j].Ninits == 0) oldir[j + 1] = 0;
             }
 
             for (j = 0; j < Vign.D.NLoCases; j++) //Check if ground acceleration is enabled
@@ -267,7 +267,7 @@ namespace CS_Exports.Writing_Files
                 if (k > 0)
                     Ir16B.NC = Ir16B.NC + 1;
 
-                Ir16B.IADC = oldir[j];
+                Ir16B.IADC = oldir[j + 1];
                 Ir16B.IADI = j + 1;
                 Tools.WriteObjectToFile(Ir16B, X_declar.IR16Name);
             }
@@ -286,19 +286,19 @@ namespace CS_Exports.Writing_Files
                 {
                     IR16C_REC Ir16C = new IR16C_REC { IND = 0 };
 
-                    // AccLoad is summed over indexes 0-5 above but read at 1-6 here.
-                    Ir16C.LI1 = A_LoadType(Vign.D.LcaArr[j].AccLoad[1], (short)Vign.D.LcaArr[j].Cosinus[1]);
-                    Ir16C.IADR1 = DloIdx[Vign.D.LcaArr[j].AccLoad[1]];
-                    Ir16C.LI2 = A_LoadType(Vign.D.LcaArr[j].AccLoad[2], (short)Vign.D.LcaArr[j].Cosinus[2]);
-                    Ir16C.IADR2 = DloIdx[Vign.D.LcaArr[j].AccLoad[2]];
-                    Ir16C.LI3 = A_LoadType(Vign.D.LcaArr[j].AccLoad[3], (short)Vign.D.LcaArr[j].Cosinus[3]);
-                    Ir16C.IADR3 = DloIdx[Vign.D.LcaArr[j].AccLoad[3]];
-                    Ir16C.LI4 = A_LoadType(Vign.D.LcaArr[j].AccLoad[4], (short)Vign.D.LcaArr[j].Cosinus[4]);
-                    Ir16C.IADR4 = DloIdx[Vign.D.LcaArr[j].AccLoad[4]];
-                    Ir16C.LI5 = A_LoadType(Vign.D.LcaArr[j].AccLoad[5], (short)Vign.D.LcaArr[j].Cosinus[5]);
-                    Ir16C.IADR5 = DloIdx[Vign.D.LcaArr[j].AccLoad[5]];
-                    Ir16C.LI6 = A_LoadType(Vign.D.LcaArr[j].AccLoad[6], (short)Vign.D.LcaArr[j].Cosinus[6]);
-                    Ir16C.IADR6 = DloIdx[Vign.D.LcaArr[j].AccLoad[6]];
+                    // AccLoad is summed over indexes 0-5 above and read at 0-5 here.
+                    Ir16C.LI1 = A_LoadType(Vign.D.LcaArr[j].AccLoad[0], (short)Vign.D.LcaArr[j].Cosinus[0]);
+                    Ir16C.IADR1 = DloIdx[Vign.D.LcaArr[j].AccLoad[0]];
+                    Ir16C.LI2 = A_LoadType(Vign.D.LcaArr[j].AccLoad[1], (short)Vign.D.LcaArr[j].Cosinus[1]);
+                    Ir16C.IADR2 = DloIdx[Vign.D.LcaArr[j].AccLoad[1]];
+                    Ir16C.LI3 = A_LoadType(Vign.D.LcaArr[j].AccLoad[2], (short)Vign.D.LcaArr[j].Cosinus[2]);
+                    Ir16C.IADR3 = DloIdx[Vign.D.LcaArr[j].AccLoad[2]];
+                    Ir16C.LI4 = A_LoadType(Vign.D.LcaArr[j].AccLoad[3], (short)Vign.D.LcaArr[j].Cosinus[3]);
+                    Ir16C.IADR4 = DloIdx[Vign.D.LcaArr[j].AccLoad[3]];
+                    Ir16C.LI5 = A_LoadType(Vign.D.LcaArr[j].AccLoad[4], (short)Vign.D.LcaArr[j].Cosinus[4]);
+                    Ir16C.IADR5 = DloIdx[Vign.D.LcaArr[j].AccLoad[4]];
+                    Ir16C.LI6 = A_LoadType(Vign.D.LcaArr[j].AccLoad[5], (short)Vign.D.LcaArr[j].Cosinus[5]);
+                    Ir16C.IADR6 = DloIdx[Vign.D.LcaArr[j].AccLoad[5]];
 
                     Tools.WriteObjectToFile(Ir16C, X_declar.IR16Name);
                 }
