@@ -50,8 +50,8 @@ namespace CS_Exports.Writing_Files
                 {
                     buffer = new uint[18];
                     // The buffers are reallocated for each slave, so no neighbours from the
-                    // previous row leak into this one. The count stops at 17, but only 16 slots
-                    // remain after slot 1.
+                    // previous row leak into this one. The count stops at 16, matching the slots
+                    // that remain after slot 1.
                     nodebuf = new uint[17];
                     buffer[0] = (uint)pWall.Slave[j];
 
@@ -81,7 +81,7 @@ namespace CS_Exports.Writing_Files
             {
                 // Neighbours that belong to this same wall bar are excluded, so only outside
                 // connections are listed.
-                if (length == 17)
+                if (length == 16)
                     break;
 
                 pNd = null;
