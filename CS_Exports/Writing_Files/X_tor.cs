@@ -105,8 +105,9 @@ namespace CS_Exports.Writing_Files
             BLen = BeamPtr.Len;
 
             float[] ScaMto3 = new float[10];
-            // Uv is read by ToLocal and ToGlobal but is not filled here.
+            // Uv is read by ToLocal and ToGlobal and is filled here.
             X_calcul.BeamLocalSystem(BeamPtr, ref ScaMto3, Vign); 
+            Uv = ScaMto3;
         }
 
         private void FixLoadData(BEAML_REC LoadPtr)
@@ -128,24 +129,24 @@ namespace CS_Exports.Writing_Files
             {
                 switch (LoadPtr.Dir)
                 {
-                    // In system 3 each load is scaled by (sum of the two other squared
-                    // projections)/length. For example, dy=3, dz=4 and L=5 give p*25/5 = 5p.
+                    // In system 3 each load is scaled by (square root of the sum of the two other squared
+                    // projections)/length. For example, dy=3, dz=4 and L=5 give p*5/5 = p.
                     case (_Dx + 1):
                         {
-                            p1 = p1 * ((dy * dy) + (dz * dz)) / BLen; 
-                            p2 = p2 * ((dy * dy) + (dz * dz)) / BLen; 
+                            p1 = p1 * (float)Math.Sqrt((dy * dy) + (dz * dz)) / BLen; 
+                            p2 = p2 * (float)Math.Sqrt((dy * dy) + (dz * dz)) / BLen; 
                             break;
                         }
                     case (_Dy + 1):
                         {
-                            p1 = p1 * ((dx * dx) + (dz * dz)) / BLen;
-                            p2 = p2 * ((dx * dx) + (dz * dz)) / BLen;
+                            p1 = p1 * (float)Math.Sqrt((dx * dx) + (dz * dz)) / BLen;
+                            p2 = p2 * (float)Math.Sqrt((dx * dx) + (dz * dz)) / BLen;
                             break;
                         }
                     case (_Dz + 1):
                         {
-                            p1 = p1 * ((dx * dx) + (dy * dy)) / BLen;
-                            p2 = p2 * ((dx * dx) + (dy * dy)) / BLen;
+                            p1 = p1 * (float)Math.Sqrt((dx * dx) + (dy * dy)) / BLen;
+                            p2 = p2 * (float)Math.Sqrt((dx * dx) + (dy * dy)) / BLen;
                             break;
                         }
                 }
@@ -245,13 +246,13 @@ namespace CS_Exports.Writing_Files
                 iX = x1 + l1 * Uv[1];
                 iY = Y1 + l1 * Uv[2];
                 iZ = z1 + l1 * Uv[3];               
-                if (LoadPtr.System == 2)
+                if (LoadPtr.System == 2 || LoadPtr.System == 3)
                 {
                     for (int i = 0; i < FM.Length; i++)
                     {
                         FM[i] = 0;
                     }
-                    // In system 2, FM[Dir] takes p1 directly, without rotation.
+                    // In systems 2 and 3, FM[Dir] takes p1 directly, without rotation.
                     FM[Dir] = p1;
                     Accumulate();
                 }
@@ -273,7 +274,7 @@ namespace CS_Exports.Writing_Files
         /// <summary>
         /// Area is 0.5(p1+p2)(l2-l1). The centroid is set (l2-l1)(2p2+p1)/(3(p1+p2)) along the
         /// beam. For example, p1=0, p2=6 and l2-l1=3 give ip=9 at offset 2. The point is measured
-        /// from the start node, not from l1.
+        /// from the start node, at l1 plus that offset.
         /// </summary>
         private void IsodynamoFortio()
         {
@@ -286,7 +287,7 @@ namespace CS_Exports.Writing_Files
             else
             {
                 z = ((2 * p2 + p1) / (p1 + p2));
-                float b = delta * z / 3;
+                float b = l1 + delta * z / 3;
                 iX = x1 + (b * Uv[1]);
                 iY = Y1 + (b * Uv[2]);
                 iZ = z1 + (b * Uv[3]);
