@@ -207,21 +207,21 @@ namespace CCES_BasicStructuralElements
             // after "1.0" is read with this layout; older ones leave every field at its default.
             if (string.Compare(ver, "1.0") >= 0)
             {
-                // Flags are read before spring values on purpose: each spring setter only stores
-                // its value when the matching flag is already false, so reversing the order would
-                // drop springs on free degrees.
+                // Flags are read before spring values, and the spring values are stored in the
+                // fields directly, since each spring setter only stores its value when the
+                // matching flag is false and would drop pre-displacements.
                 Dx = info.GetBoolean("Dx");
                 Dy = info.GetBoolean("Dy");
                 Dz = info.GetBoolean("Dz");
                 Rx = info.GetBoolean("Rx");
                 Ry = info.GetBoolean("Ry");
                 Rz = info.GetBoolean("Rz");
-                Kdx = info.GetDouble("Kdx");
-                Kdy = info.GetDouble("Kdy");
-                Kdz = info.GetDouble("Kdz");
-                Krx = info.GetDouble("Krx");
-                Kry = info.GetDouble("Kry");
-                Krz = info.GetDouble("Krz");
+                kdx = info.GetDouble("Kdx");
+                kdy = info.GetDouble("Kdy");
+                kdz = info.GetDouble("Kdz");
+                krx = info.GetDouble("Krx");
+                kry = info.GetDouble("Kry");
+                krz = info.GetDouble("Krz");
             }
         }
 
