@@ -307,9 +307,19 @@ namespace CCES_BasicStructuralElements
             bool containsTheNode = this.Contains(point);
             if (containsTheNode)
             {
-                // Find compares vectors exactly, so a node matched only within tolerance may give
-                // null here and the parent merge throws.
-                Node nodeContained = this.Find(point);
+                // The node matched within the coordinate tolerance receives the parents.
+                Node nodeContained = null;
+                double comparisonTolerance = FenreRia.Geometry._Comparison_Len_Low_Tolerance;
+                foreach (Node nodeInList in this)
+                {
+                    if (System.Math.Abs(nodeInList.X - point.X) < comparisonTolerance
+                        && System.Math.Abs(nodeInList.Y - point.Y) < comparisonTolerance
+                        && System.Math.Abs(nodeInList.Z - point.Z) < comparisonTolerance)
+                    {
+                        nodeContained = nodeInList;
+                        break;
+                    }
+                }
                 foreach (string parent in point.Parents)
                     nodeContained.AddParent(parent);
                 return false;
