@@ -218,9 +218,12 @@ namespace CyteRen.Binding.Composition
                     MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR);
 
                 }
-                bp.IsSynchronized = true;
-                notify = true;
-                loads = true;
+                else
+                {
+                    bp.IsSynchronized = true;
+                    notify = true;
+                    loads = true;
+                }
             }
             else
             {
@@ -265,9 +268,12 @@ namespace CyteRen.Binding.Composition
                     MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR);
 
                 }
-                bp.IsSynchronized = true;
-                notify = true;
-                loads = true;
+                else
+                {
+                    bp.IsSynchronized = true;
+                    notify = true;
+                    loads = true;
+                }
 
             }
             else
@@ -365,9 +371,12 @@ namespace CyteRen.Binding.Composition
                     MessageBroadcaster.AddMessage(s, MESSAGE_TYPE.ERROR);
 
                 }
-                bp.IsSynchronized = true;
-                notify = true;
-                loads = true;
+                else
+                {
+                    bp.IsSynchronized = true;
+                    notify = true;
+                    loads = true;
+                }
             }
             else
             {
