@@ -62,8 +62,7 @@ namespace CyteRen.Binding
             ApplicationGUI.ISectionForm view = null;
             ISectionPresenter sec=null;
 
-            // A plate section gets no view here, so the view cast that follows throws a null
-            // reference.
+            // A plate section gets no view here, so it returns false without opening an editor.
             if (m_Section is PlateSectionTypeBase || m_Section is BeamSectionTypeBase)
             {
                 // it depends on the viewtype if the view is different
@@ -72,6 +71,9 @@ namespace CyteRen.Binding
                     view = ViewFactory.GenerateSection_SteelBeam();
                     sec = new PresentationLayer.Presenter.SteelBeamSectionPresenter(view as ISteelBeamSectionVco, m_Section as BeamSectionTypeBase, m_RM, true, m_mat, m_kind);
                 }
+
+                if (view == null)
+                    return false;
 
                 try
                 {
