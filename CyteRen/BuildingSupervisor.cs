@@ -1393,8 +1393,9 @@ namespace CyteRen
                         this.SaveNewDocument(f_name);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 { 
+                    MessageBroadcaster.AddMessage(ex.Message, MESSAGE_TYPE.WARNING);
                 }
             }
 
@@ -1610,6 +1611,7 @@ namespace CyteRen
             // flag is reset.
             if (string.IsNullOrEmpty(this.theApp.WorkingFileName))
             {
+                this.EnableModelViews(true);
                 if (this.OnThreadCompleted != null)
                     this.OnThreadCompleted(this, new EventArgs());
                 PelraNex.DirectoriesManager.Instance.IsEuler = false; 
@@ -1627,6 +1629,7 @@ namespace CyteRen
 
             if (string.IsNullOrEmpty(this.theApp.WorkingFileName))
             {
+                this.EnableModelViews(true);
                 if (this.OnThreadCompleted != null)
                     this.OnThreadCompleted(this, new EventArgs());
             }
@@ -1645,6 +1648,7 @@ namespace CyteRen
            
             if (string.IsNullOrEmpty(this.theApp.WorkingFileName))
             {
+                this.EnableModelViews(true);
                 if (this.OnThreadCompleted != null)
                     this.OnThreadCompleted(this, new EventArgs());
             }
