@@ -450,8 +450,7 @@ namespace CyteRen.Classes
         }
 
         /// <summary>
-        /// Both checks run for the same element, so a presenter implementing both interfaces steps
-        /// back twice.
+        /// A presenter implementing both interfaces is closed once, as a checks presenter.
         /// </summary>
         internal void CloseChecksPresenters_()
         {
@@ -463,7 +462,7 @@ namespace CyteRen.Classes
                     (presenter as IChecksResultsPresenter).NotifyClose();
                     i--;
                 }
-                if (presenter is IDesignResultsPresenter)
+                else if (presenter is IDesignResultsPresenter)
                 {
                     (presenter as IDesignResultsPresenter).NotifyClose();
                     i--;
@@ -510,7 +509,7 @@ namespace CyteRen.Classes
                         m_presenterList.RemoveAt(i);
                     i--;
                 }
-                if (presenter is IDesignResultsPresenter)
+                else if (presenter is IDesignResultsPresenter)
                 {
                     int size = m_presenterList.Count;
                     (presenter as IDesignResultsPresenter).NotifyClose();
