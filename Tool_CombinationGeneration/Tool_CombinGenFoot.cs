@@ -546,9 +546,9 @@ namespace Tool_CombinationGeneration
                 case T_LOAD_TYPE.SV2:
                     return yQ_SLS;//'1
                 case T_LOAD_TYPE.Trot:
-                    // The ULS γQ is used here, giving 1.35 × 0.4 = 0.54, while the other
+                    // The SLS γQ is used here, giving 1 × 0.4 = 0.4, while the other
                     // characteristic traffic loads use 1.
-                    return yQ_ULS * psi0_Q_Trot;//'1.35*0.4
+                    return yQ_SLS * psi0_Q_Trot;//'1*0.4
                 case T_LOAD_TYPE.Wy_Avec:
                 case T_LOAD_TYPE.Wz_Avec:
                 case T_LOAD_TYPE.Wy_Sans:
