@@ -873,7 +873,7 @@ namespace Tool_CombinationGeneration
 
         /// <summary>
         /// Runs after the factors are set and makes every braking and traction entry follow the
-        /// train. The first train entry found (LM71, SW0 or SW2, in list order) gives the
+        /// train. The first train entry found with a non-zero factor (LM71, SW0 or SW2, in list order) gives the
         /// coefficient that all braking and traction entries take, so they always carry the same
         /// factor as that train, including any alpha already applied to it. Example: ULS with
         /// alpha_lm71 = 1.33 gives LM71_V1 1.45 * 1.33 = 1.9285, and BRAKING_LM71SW0_V1 then also
@@ -886,13 +886,13 @@ namespace Tool_CombinationGeneration
             if (!combIsTrain)
                 return;
 
-            // Stays 0 only when a train entry exists but its own factor is zero, for example LM71
+            // Stays 0 only when every train entry has a zero factor, for example LM71
             // under SLS_QP where psi2_LM71 = 0. In that case braking, traction and nosing are all
             // dropped together with the train.
             double traincoeff = 0;
             foreach (T_LoadEntry le in comb.LoadEntries)
             {
-                if (_isTrainEntry(le))
+                if (_isTrainEntry(le) && le.Coeff != 0)
                 {
                     traincoeff = le.Coeff;
                     break;
