@@ -193,13 +193,14 @@ namespace PelraNex
             else if (string.Compare(versionName, "1.0") < 0)
             {
                 //Old version
+                m_Children = new ArrayList();
             }
             else
             {
                 //Current version
                 m_Children = (ArrayList)info.GetValue("m_Children", typeof(ArrayList));
                 // Only the current version restores the child list; for older versions m_Children
-                // stays null.
+                // starts empty.
                 if (m_Children.Count != 0)
                 {
                     r_ActiveChild = (ModelComponent)m_Children[0];
