@@ -23,7 +23,7 @@ namespace PelraNex.PropDescriptor
 		{			
 			get
 			{
-				return (base.Description);
+				return (GetLocalizedString(base.Description));
 			}
 		}
 
