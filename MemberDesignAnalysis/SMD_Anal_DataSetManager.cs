@@ -212,10 +212,9 @@ namespace MemberDesignAnalysis
         {
             int i;
 
-            // The member id is matched against the parentId column, so this resolves only when the
-            // given id is itself a parent id, and the row index from tblMember is then used to
-            // index tblParentMember.
-            i = GetMemberParentIndex(id);
+            // The callers pass a parent id, which is matched against the id column of
+            // tblParentMember.
+            i = GetItemIndex0(id, "id", m_dataSet.tblParentMember);
             return m_dataSet.tblParentMember[i].out_path;
         }
 
@@ -223,7 +222,7 @@ namespace MemberDesignAnalysis
         {
             int i;
 
-            i = GetMemberParentIndex(id);
+            i = GetItemIndex0(id, "id", m_dataSet.tblParentMember);
             return m_dataSet.tblParentMember[i].DetailedReportPath;
         }
 
@@ -231,7 +230,7 @@ namespace MemberDesignAnalysis
         {
             int i;
 
-            i = GetMemberParentIndex(id);
+            i = GetItemIndex0(id, "id", m_dataSet.tblParentMember);
             return m_dataSet.tblParentMember[i].DetailedReportLang;
         }
 
