@@ -564,12 +564,12 @@ namespace MemberDesignAnalysis
 
                                             // nodes constraints
                                             string node1_name = m_dsMan.GetNodeConstraint(m_dsMan.GetMemberStartNodeId(id));
-                                            string new_node1_name = (string)link_node_hash[node1_name];
+                                            string new_node1_name = (string)link_node_hash[n1];
                                             SetNodeConstraint(node1_name, new_node1_name, "xy_enum");
                                             SetNodeConstraint(node1_name, new_node1_name, "xz_enum");
                                             SetNodeConstraint(node1_name, new_node1_name, "ltb_enum");
                                             string node2_name = m_dsMan.GetNodeConstraint(m_dsMan.GetMemberEndNodeId(id));
-                                            string new_node2_name = (string)link_node_hash[node2_name];
+                                            string new_node2_name = (string)link_node_hash[n2];
                                             SetNodeConstraint(node2_name, new_node2_name, "xy_enum");
                                             SetNodeConstraint(node2_name, new_node2_name, "xz_enum");
                                             SetNodeConstraint(node2_name, new_node2_name, "ltb_enum");
@@ -667,9 +667,9 @@ namespace MemberDesignAnalysis
 
                                     // members
                                     int[] iMembers = new int[cnt];
-                                    // Every entry of the member array is set to 1. The same array
+                                    // Entry i of the member array holds the 1-based index i + 1. The same array
                                     // is passed as both the selected and the extra member list.
-                                    for (int i = 0; i < cnt; i++) iMembers[i] = 1;
+                                    for (int i = 0; i < cnt; i++) iMembers[i] = i + 1;
                                     
                                     pMembers = Marshal.AllocHGlobal(cnt * 4);
                                     Marshal.Copy(iMembers, 0, pMembers, cnt);
@@ -786,9 +786,9 @@ namespace MemberDesignAnalysis
                                                     String.Format("{0}_{1}.TXT", report_temp, lang);
 
                                                 // The engine's printout is expected to be named
-                                                // after the job path with the language suffix.
+                                                // after the job file name with the language suffix.
                                                 string temp_file = String.Format(@"{0}\{1}_{2}.TXT",
-                                                    mdec3_printout_dir, md_filename, lang);
+                                                    mdec3_printout_dir, Path.GetFileName(md_filename), lang);
 
                                                 // File.Move throws if the destination already exists
                                                 // or the printout is missing. The outer catch then
@@ -799,7 +799,7 @@ namespace MemberDesignAnalysis
                                         else
                                         {
                                             string temp_file = String.Format(@"{0}\{1}.TXT",
-                                                mdec3_printout_dir, md_filename);
+                                                mdec3_printout_dir, Path.GetFileName(md_filename));
 
                                             File.Move(temp_file, report_path);
                                         }
