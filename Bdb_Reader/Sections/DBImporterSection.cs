@@ -83,7 +83,7 @@ namespace Bdb_Reader.Sections
                 if (FileSetPositionAt(f, Header.AGB) == 0)
                 {
                     Catalogue.Read(f, Header.AGB, Header.nCs);
-                    for (int i = 0; i < Catalogue.nSeries; i++)
+                    for (int i = 0; i < Catalogue.nSeries && i < Catalogue.ASBi.Count; i++)
                     {
                         SeriesBlock serie = new SeriesBlock();
                         // A series whose offset cannot be reached is still added as an empty
@@ -187,7 +187,7 @@ namespace Bdb_Reader.Sections
                     // A negative SerieNumber means all series; otherwise only that one. For
                     // example, 3 gives the range 3..3.
                     int imin = Math.Max(0, SerieNumber);
-                    int imax = SerieNumber < 0 ? Math.Min(Catalogue.ASBi.Count, Series.Count) : SerieNumber + 1;
+                    int imax = SerieNumber < 0 ? Math.Min(Catalogue.ASBi.Count, Series.Count) : Math.Min(SerieNumber + 1, Math.Min(Catalogue.ASBi.Count, Series.Count));
                     for (int i = imin; i < imax; i++)
                     {
                         // Skips a series whose profiles are already loaded.
