@@ -26,6 +26,7 @@ namespace Bdb_Reader.Sections
         private bool m_LInit;
         private bool m_IInit;
         private bool m_RemoveSpaces;
+        private bool m_LRemoveSpaces;
 
         private DBImporterSection dbISec;
         private DBImporterSection dbLSec;
@@ -212,9 +213,9 @@ namespace Bdb_Reader.Sections
         public Dictionary<int, string> GetLCatalogues(bool removeSpaces) { return GetLCatalogues(removeSpaces, false); }
         public Dictionary<int, string> GetLCatalogues(bool removeSpaces, bool reset)
         {
-            if (m_RemoveSpaces != removeSpaces)
+            if (m_LRemoveSpaces != removeSpaces)
             {
-                m_RemoveSpaces = removeSpaces; 
+                m_LRemoveSpaces = removeSpaces; 
                 reset = true;
             }
             if (m_LCataloguesLoaded && !reset)
@@ -234,7 +235,7 @@ namespace Bdb_Reader.Sections
                     // Series whose names start with "US" are left out, so the keys here are
                     // counted only over the series kept.
                     if (dbLSec.Catalogue.SeriesNames[i].StartsWith("US")) continue;
-                    if (m_RemoveSpaces) dbLSec.Catalogue.SeriesNames[i] = dbLSec.Catalogue.SeriesNames[i].Replace(" ", string.Empty);
+                    if (m_LRemoveSpaces) dbLSec.Catalogue.SeriesNames[i] = dbLSec.Catalogue.SeriesNames[i].Replace(" ", string.Empty);
                     // Because skipped series shift the numbering, a key here can differ from the
                     // series index GetLCatalogueProfiles(int) uses; the name overload looks the
                     // index up in the full list instead.
