@@ -28,9 +28,9 @@ namespace Bdb_Reader.Steel
 
         private int CreateUniqueMaterialID(int catalogueId, int grade)
         {
-            // Example: catalogue 3 with 4 materials already gives id 34; once a catalogue has ten
-            // or more materials its ids can clash with the next catalogue's.
-            return catalogueId * 10 + grade;
+            // Pairs the catalogue id and material index into one id, so distinct pairs never share an id.
+            int sum = catalogueId + grade;
+            return sum * (sum + 1) / 2 + grade;
         }
         private bool SplitGradeValuesAt(Material material, double thick_min , double fy, double fu)
         {
