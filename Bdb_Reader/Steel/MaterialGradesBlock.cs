@@ -67,7 +67,7 @@ namespace Bdb_Reader.Steel
 
         public override long Read(System.IO.FileStream f)
         {
-            return Read(f, 0);
+            return Read(f, f.Position + 1);
         }
 
         public override long Read(System.IO.FileStream f, long offset)
