@@ -284,8 +284,12 @@ namespace GarteMex
 			double startY = m_start.Y;
 			double startZ = m_start.Z;
 
-			// Points are updated in place without rotation, so a rotated grid loses its rotation
-			// here.
+			//Rotation angles around the axes
+			FenreRia.Math.Vector3D rotationM = new FenreRia.Math.Vector3D(m_angles.X, m_angles.Y, m_angles.Z);
+
+			Point center = new Point(m_start.X, m_start.Y, m_start.Z);
+
+			// Points are updated in place and rotated about the start point by the stored angles.
 			GridPoint[, ,] pointMatrix = (GridPoint[,,])grid.GridPoints;
 
 			for (int o = 0; o <= Lines3; o++)
@@ -297,6 +301,7 @@ namespace GarteMex
 						pointMatrix[i, j, o].X = startX;
 						pointMatrix[i, j, o].Y = startY;
 						pointMatrix[i, j, o].Z = startZ;
+						pointMatrix[i, j, o].RotateToPoint(center, rotationM);
 
 						if (i < Lines1)
 							startX = startX + Distance1[i];
