@@ -347,7 +347,7 @@ namespace GarteMex
         #region For Each Plane
 
         /// <summary>
-        /// Stops at LinesX - 2, just as GetPlanes1 does; a number at or above LinesX - 1 yields
+        /// Stops at LinesX - 2; a number at or above LinesX - 1 yields
         /// nothing.
         /// </summary>
         public IEnumerable<Plane> GetXPlanesGreaterThan(int number)
@@ -359,14 +359,14 @@ namespace GarteMex
         }
 
         /// <summary>
-        /// Enumerates only LinesX - 1 X-planes, one fewer than the point count, whereas Y and Z
-        /// enumerate every index. Example: LinesX = 4 yields indices 0..2.
+        /// Enumerates all LinesX X-planes, one per point index, as Y and Z
+        /// do. Example: LinesX = 4 yields indices 0..3.
         /// </summary>
         public IEnumerable<Plane> GetPlanes1
         {
             get
             {
-                for (int i = 0; i < this.LinesX - 1; i++)
+                for (int i = 0; i < this.LinesX; i++)
                 {
                     yield return this.getPlane1(i);
                 }
