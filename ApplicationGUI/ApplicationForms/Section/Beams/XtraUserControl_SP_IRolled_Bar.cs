@@ -121,9 +121,10 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams
             {
                 // Raise the flag so that setting the text from code does not fire Catalog_Changed
                 // back to the caller; only user picks should raise it.
+                bool wasInBatch = m_inbatchMode;
                 m_inbatchMode = true;
                 comboBoxCatalog.Text = value;
-                m_inbatchMode = false;
+                m_inbatchMode = wasInBatch;
             }
         }
         #endregion
@@ -163,9 +164,10 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams
             {
                 // Same guard as Catalog, so a programmatic name change does not raise
                 // SName_Changed.
+                bool wasInBatch = m_inbatchMode;
                 m_inbatchMode = true;
                 comboBoxEditName.Text = value;
-                m_inbatchMode = false;
+                m_inbatchMode = wasInBatch;
             }
         }
 
@@ -197,9 +199,10 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams
             {
                 // Suppresses L_Changed while the value is pushed in from code. The cast to decimal
                 // throws OverflowException for NaN, infinity or values outside the decimal range.
+                bool wasInBatch = m_inbatchMode;
                 m_inbatchMode = true;
                 calcEdit_l.Value = (decimal)value;
-                m_inbatchMode = false;
+                m_inbatchMode = wasInBatch;
             }
         }
 
@@ -213,9 +216,10 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams
             }
             set
             {
+                bool wasInBatch = m_inbatchMode;
                 m_inbatchMode = true;
                 calcEdit_t.Value = (decimal)value;
-                m_inbatchMode = false;
+                m_inbatchMode = wasInBatch;
             }
         }
 
