@@ -77,9 +77,10 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams {
             set {
                 // Setting Text raises SelectedIndexChanged synchronously; the flag makes the
                 // handler skip it, so only user picks raise Catalog_Changed back to the presenter.
+                bool wasInBatch = m_inbatchMode;
                 m_inbatchMode = true;
                 comboBoxCatalog.Text = value;
-                m_inbatchMode = false;
+                m_inbatchMode = wasInBatch;
             }
         }
 
@@ -108,9 +109,10 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams {
         public string SName {
             get { return comboBoxEditName.Text; }
             set {
+                bool wasInBatch = m_inbatchMode;
                 m_inbatchMode = true;
                 comboBoxEditName.Text = value;
-                m_inbatchMode = false;
+                m_inbatchMode = wasInBatch;
             }
         }
 
@@ -126,11 +128,12 @@ namespace ApplicationGUI.ApplicationForms.Section.Beams {
             // stores decimal.
             get { return (double)calcEdit_d.Value; }
             set {
+                bool wasInBatch = m_inbatchMode;
                 m_inbatchMode = true;
                 // Casting a NaN or infinite double to decimal throws OverflowException, so callers
                 // must pass a finite value.
                 calcEdit_d.Value = (decimal)value;
-                m_inbatchMode = false;
+                m_inbatchMode = wasInBatch;
             }
         }
 
