@@ -192,7 +192,9 @@ namespace ApplicationGUI.ApplicationForms.Structural.Supports
         {
             set
             {
+                m_silent = true;
                 checkEdit_Dz.Checked = value;
+                m_silent = false;
             }
         }
         public bool Rx
@@ -225,7 +227,9 @@ namespace ApplicationGUI.ApplicationForms.Structural.Supports
         {
             set
             {
+                m_silent = true;
                 checkEdit_Rz.Checked = value;
+                m_silent = false;
             }
         }
         public event EventHandler Dx_Changed;
@@ -271,7 +275,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Supports
         #region ISupportVco≥…‘±
         /// <summary>
         /// This is an explicit ISupportVco implementation. It is reached only through an
-        /// ISupportVco reference and, unlike the public Dz property, it sets the flag.
+        /// ISupportVco reference and, like the public Dz property, it sets the flag.
         /// </summary>
         bool ISupportVco.Dz
         {
@@ -288,7 +292,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Supports
         }
         /// <summary>
         /// This is an explicit ISupportVco implementation. It is reached only through an
-        /// ISupportVco reference and, unlike the public Rz property, it sets the flag.
+        /// ISupportVco reference and, like the public Rz property, it sets the flag.
         /// </summary>
         bool ISupportVco.Rz
         {
