@@ -104,8 +104,11 @@ namespace ApplicationGUI.Composition
         /// </summary>
         static void InitOpenForm()
         {
-            _XtraFormDeserializationInfo = new WorkSpace.XtraFormDeserializationInfo();
-            _XtraFormDeserializationInfo.ShowDialog();
+            WorkSpace.XtraFormDeserializationInfo form = new WorkSpace.XtraFormDeserializationInfo();
+            // The window handle is created before the dialog is published, so Invoke can reach it.
+            IntPtr handle = form.Handle;
+            _XtraFormDeserializationInfo = form;
+            form.ShowDialog();
         }
 
         private delegate void CloseFormDelegate();
