@@ -25,7 +25,7 @@ namespace ApplicationGUI.Results
 		private DevExpress.XtraEditors.LabelControl labelControl1;
 		private DevExpress.XtraEditors.LabelControl labelControl2;
 		private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditLoad;
-		private static XtraFormDeserializationInfo _XtraFormDeserializationInfo=null;
+		private static volatile XtraFormDeserializationInfo _XtraFormDeserializationInfo=null;
 		private bool m_silent = false;
 
 		/// <summary>
@@ -104,8 +104,11 @@ namespace ApplicationGUI.Results
 		{
 			// The field is static, so every instance of this form shares one dialog and the last
 			// thread to start replaces it.
-			_XtraFormDeserializationInfo = new XtraFormDeserializationInfo();
-			_XtraFormDeserializationInfo.ShowDialog();
+			XtraFormDeserializationInfo form = new XtraFormDeserializationInfo();
+			// The window handle is created before the dialog is published, so Invoke can reach it.
+			IntPtr handle = form.Handle;
+			_XtraFormDeserializationInfo = form;
+			form.ShowDialog();
 		}
 
 		private delegate void CloseFormDelegate();
