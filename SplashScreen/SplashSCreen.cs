@@ -216,14 +216,20 @@ namespace SplashScreen
             // A click skips both the minimum duration and the loaded check.
             if (userInitiated || CanCloseSplash())
             {
-                frm.TopMost = true;
-                frm.BringToFront();
-                // A negative increment switches timer1_Tick to its fade-out branch. At 0.015 per
-                // 30 ms tick, a fade from full opacity takes about 67 ticks (about 2 s).
-                frm.m_dblOpacityIncrement = -frm.m_dblOpacityDecrement;
-                // Subscribers run on the calling thread, which for a click is the splash thread.
-                if (OnClosedSplash != null)
-                    OnClosedSplash(null, new EventArgs());
+                invkDel mySt = delegate
+                {
+                    if (ms_bFadingOut) return;
+                    ms_bFadingOut = true;
+                    frm.TopMost = true;
+                    frm.BringToFront();
+                    // A negative increment switches timer1_Tick to its fade-out branch. At 0.015 per
+                    // 30 ms tick, a fade from full opacity takes about 67 ticks (about 2 s).
+                    frm.m_dblOpacityIncrement = -frm.m_dblOpacityDecrement;
+                    // Subscribers run on the splash thread.
+                    if (OnClosedSplash != null)
+                        OnClosedSplash(null, new EventArgs());
+                };
+                if (frm.InvokeRequired) frm.Invoke(new invkDel(mySt)); else mySt();
             }
         }
 
@@ -451,7 +457,7 @@ namespace SplashScreen
         /// </summary>
         public static void MakeTopMost()
         {
-            if (ms_frmSplash != null)
+            if (ms_frmSplash != null && !ms_frmSplash.IsDisposed)
                 ms_frmSplash.Invoke(new MakeTopMostDelegate(_makeTopmost));
         }
 
