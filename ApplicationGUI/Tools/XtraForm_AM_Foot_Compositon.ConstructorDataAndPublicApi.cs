@@ -229,14 +229,25 @@ namespace ApplicationGUI.Tools
             {
                 string name = sfd.FileName;
 
+                AM_DataSet previous = m_data;
                 try
                 {
-                    // Any exception from reading or displaying the file is discarded without a
-                    // message. The controls may then hold a mix of old and newly loaded values.
+                    // Any exception from reading or displaying the file is reported, and the
+                    // previous dataset and its values are shown again.
                     _LoadData(name);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    m_data = previous;
+                    try
+                    {
+                        if (previous.tblAMBridge.Rows.Count > 0) _displayData();
+                    }
+                    finally
+                    {
+                        m_silent = false;
+                    }
+                    ShowMessageError(ex.Message);
                 }
             }
         }
@@ -252,7 +263,7 @@ namespace ApplicationGUI.Tools
 
             // The file must contain a tblAMBridge row and the geometry, hanger, drainage,
             // crossbeam, brace, loads and foot-loads rows its ids point to. Otherwise _displayData
-            // fails, and the click handler swallows that exception.
+            // fails, and the click handler reports that exception.
             m_data.ReadXml(FileName);       // Read data from xml
 
             _displayData();// Update display
