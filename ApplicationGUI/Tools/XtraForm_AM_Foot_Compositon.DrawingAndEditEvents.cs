@@ -213,6 +213,14 @@ namespace ApplicationGUI.Tools
 
                     // The labels are rebuilt as child controls on every paint. Clearing first
                     // stops them piling up on each repaint.
+                    for (int c = panel.Controls.Count - 1; c >= 0; c--)
+                    {
+                        Control old = panel.Controls[c];
+                        Font oldFont = old.Font;
+                        old.Dispose();
+                        if (!ReferenceEquals(oldFont, panel.Font) && !ReferenceEquals(oldFont, Control.DefaultFont))
+                            oldFont.Dispose();
+                    }
                     panel.Controls.Clear();
                     Pen p0 = new Pen(Color.Black);
                                               
