@@ -264,14 +264,18 @@ namespace ApplicationGUI.Tools
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
             {
                 string FileName = openFileDialog.FileName;
-                // A failed load is ignored without a message, and the form keeps whatever state
-                // _LoadData reached before the failure.
+                // A failed load is reported, and the form goes back to the dataset it held before.
+                var previous = m_data;
                 try
                 {
                     _LoadData(FileName);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    m_data = previous;
+                    _setBindings();
+                    m_silent = false;
+                    MessageBox.Show(this, ex.Message);
                 }
             }
         }
@@ -279,8 +283,7 @@ namespace ApplicationGUI.Tools
         {
             // m_silent stays true while the new dataset is bound and filled, so that handlers that
             // check it can ignore the changes made while loading. If ReadXml or _displayData
-            // throws, the flag is not reset here, and the caller swallows the exception, so
-            // m_silent stays true afterwards.
+            // throws, the flag is not reset here; the caller resets it.
             m_silent = true;
             // The dataset is replaced, not cleared, and the bindings are set again before ReadXml,
             // so the controls are tied to the new instance before it is filled.
