@@ -716,6 +716,11 @@ namespace ApplicationGUI.Tools
         private void comboBoxEdit_brace_arrangement_SelectedIndexChanged(object sender, EventArgs e)
         {
             int idxArr = comboBoxEdit_brace_arrangement.SelectedIndex;
+            if (idxArr == -1)
+            {
+                handleChange();
+                return;
+            }
             string sarr = comboBoxEdit_brace_arrangement.Properties.Items[idxArr].ToString();
             BP_BRACE_TYPE iarr = (BP_BRACE_TYPE)braceTypeToEnum[sarr];
             if (iarr == BP_BRACE_TYPE.FIXEDORTHO)
@@ -764,6 +769,11 @@ namespace ApplicationGUI.Tools
         private void comboBoxEdit_crossbeam_arrangement_SelectedIndexChanged(object sender, EventArgs e)
         {
             int idxArr = comboBoxEdit_crossbeam_arrangement.SelectedIndex;
+            if (idxArr == -1)
+            {
+                handleChange();
+                return;
+            }
             string sarr = comboBoxEdit_crossbeam_arrangement.Properties.Items[idxArr].ToString();
             BP_CB_TYPE iarr = (BP_CB_TYPE)cbTypeToEnum[sarr];
             if (iarr == BP_CB_TYPE.NONE || iarr == BP_CB_TYPE.NONORM || iarr == BP_CB_TYPE.FULL)
