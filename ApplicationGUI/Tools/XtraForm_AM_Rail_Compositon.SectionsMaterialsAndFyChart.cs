@@ -754,6 +754,8 @@ namespace ApplicationGUI.Tools
             icalled = false;
         }
 
+        private readonly List<Font> m_chartFonts = new List<Font>();
+
         private string GradeName
         {
             get;
@@ -774,6 +776,7 @@ namespace ApplicationGUI.Tools
         {
             Label label = new Label();
             label.Font = new Font(label.Font.FontFamily, 10, FontStyle.Italic);
+            m_chartFonts.Add(label.Font);
             SizeF textSize = g.MeasureString(text, label.Font);
             label.Height = (int)Math.Ceiling(textSize.Height);
             label.Width = (int)Math.Ceiling(textSize.Width*1.1);
@@ -792,7 +795,10 @@ namespace ApplicationGUI.Tools
         {
             Label label = new Label();
             if (setf)
+            {
                 label.Font = new Font(label.Font.FontFamily, 6, FontStyle.Regular);
+                m_chartFonts.Add(label.Font);
+            }
             SizeF textSize = g.MeasureString(text, label.Font);
             label.Height = (int)Math.Ceiling(textSize.Height);
             label.Width = (int)Math.Ceiling(textSize.Width + 2);
@@ -896,9 +902,14 @@ namespace ApplicationGUI.Tools
                     double yMin = 0.10 * graphSize.Height;
                     double yMax = 0.85 * graphSize.Height;
 
-                    // Clearing also disposes nothing; the old labels are simply dropped from the
-                    // group before new ones are added.
+                    // The old labels are dropped from the group and disposed, together with the
+                    // fonts made for them, before new ones are added.
+                    Control[] oldLabels = new Control[graphView.Controls.Count];
+                    graphView.Controls.CopyTo(oldLabels, 0);
                     graphView.Controls.Clear();
+                    foreach (Control oldLabel in oldLabels) oldLabel.Dispose();
+                    foreach (Font oldFont in m_chartFonts) oldFont.Dispose();
+                    m_chartFonts.Clear();
                     Pen grayPen = new Pen(Color.Black);
                     graphView.Controls.Add(CreateChartLabel(GradeName, graphSize.Width, graphics, graphView));
                     graphics.SmoothingMode = SmoothingMode.AntiAlias;
