@@ -321,23 +321,27 @@ namespace ApplicationGUI.Tools {
 
             if (saveFileDialog1.ShowDialog(this) == DialogResult.OK) {
                 string FileName = saveFileDialog1.FileName;
-                // Any error from opening or parsing the file is caught and dropped, with no
-                // message shown.
+                // Any error from opening or parsing the file is caught and shown to the user in a
+                // message box, and the form goes back to the data set it held before.
+                var previous = m_data;
                 try {
                     _LoadData(FileName);
-                } catch (Exception) {
+                } catch (Exception ex) {
+                    m_data = previous;
+                    _setBindings();
+                    m_silent = false;
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
 
         private void _LoadData(string FileName) {
             // m_silent stays true while the new data set is bound and filled. An exception from
-            // the reader skips the reset below, and the caller swallows it, so the flag is left
-            // true after a failed load.
+            // the reader skips the reset below; the caller resets it.
             m_silent = true;
             // A fresh data set is built and bound before reading, so tables from an earlier file
-            // do not merge into this one. If reading then fails, the form is left bound to this
-            // partly filled set.
+            // do not merge into this one. If reading then fails, the caller binds the previous
+            // set again.
             m_data = new AM_DataSet();
             _setBindings();
             XmlReaderSettings settings = new XmlReaderSettings();
