@@ -329,7 +329,11 @@ namespace ApplicationGUI.Tools {
 
           // Painting adds child labels, so the labels from the previous paint are cleared first.
           // Without this, every repaint would stack a new set of labels.
+          var oldLabels = g.Controls.Cast<Control>().ToList();
+          var oldFonts = oldLabels.Select(c => c.Font).Where(f => f != g.Font).Distinct().ToList();
           g.Controls.Clear();
+          foreach (var c in oldLabels) c.Dispose();
+          foreach (var f in oldFonts) f.Dispose();
           var pen = new Pen(Color.Black);
           g.Controls.Add(CreateChartLabel(GradeName, size.Width, graphics, g));
           graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
