@@ -137,7 +137,7 @@ namespace ApplicationGUI.Tools
             this.spinEdit_sdl1_surf_dens.Properties.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType) resources.GetObject("spinEdit_sdl1_surf_dens.Properties.Mask.MaskType");
             this.spinEdit_sdl1_surf_dens.Properties.Mask.SaveLiteral = (bool) resources.GetObject("spinEdit_sdl1_surf_dens.Properties.Mask.SaveLiteral");
             this.spinEdit_sdl1_surf_dens.Properties.Mask.ShowPlaceHolders = (bool) resources.GetObject("spinEdit_sdl1_surf_dens.Properties.Mask.ShowPlaceHolders");
-            this.spinEdit_sdl1_surf_dens.Click += new EventHandler(this.spinEdit_sdl1_surf_dens_EditValueChanged);
+            this.spinEdit_sdl1_surf_dens.Leave += new EventHandler(this.spinEdit_sdl1_surf_dens_EditValueChanged);
             resources.ApplyResources(this.spinEdit_sdl1_foot_dens, "spinEdit_sdl1_foot_dens");
             this.spinEdit_sdl1_foot_dens.Name = "spinEdit_sdl1_foot_dens";
             this.spinEdit_sdl1_foot_dens.Properties.AutoHeight = (bool) resources.GetObject("spinEdit_sdl1_foot_dens.Properties.AutoHeight");
@@ -147,7 +147,7 @@ namespace ApplicationGUI.Tools
             this.spinEdit_sdl1_foot_dens.Properties.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType) resources.GetObject("spinEdit_sdl1_foot_dens.Properties.Mask.MaskType");
             this.spinEdit_sdl1_foot_dens.Properties.Mask.SaveLiteral = (bool) resources.GetObject("spinEdit_sdl1_foot_dens.Properties.Mask.SaveLiteral");
             this.spinEdit_sdl1_foot_dens.Properties.Mask.ShowPlaceHolders = (bool) resources.GetObject("spinEdit_sdl1_foot_dens.Properties.Mask.ShowPlaceHolders");
-            this.spinEdit_sdl1_foot_dens.Click += new EventHandler(this.spinEdit_sdl1_foot_dens_EditValueChanged);
+            this.spinEdit_sdl1_foot_dens.Leave += new EventHandler(this.spinEdit_sdl1_foot_dens_EditValueChanged);
             resources.ApplyResources(this.labelControl53, "labelControl53");
             this.labelControl53.Name = "labelControl53";
             resources.ApplyResources(this.labelControl58, "labelControl58");
@@ -161,7 +161,7 @@ namespace ApplicationGUI.Tools
             this.spinEdit_sdl1_water_dens.Properties.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType) resources.GetObject("spinEdit_sdl1_water_dens.Properties.Mask.MaskType");
             this.spinEdit_sdl1_water_dens.Properties.Mask.SaveLiteral = (bool) resources.GetObject("spinEdit_sdl1_water_dens.Properties.Mask.SaveLiteral");
             this.spinEdit_sdl1_water_dens.Properties.Mask.ShowPlaceHolders = (bool) resources.GetObject("spinEdit_sdl1_water_dens.Properties.Mask.ShowPlaceHolders");
-            this.spinEdit_sdl1_water_dens.Click += new EventHandler(this.spinEdit_sdl1_water_dens_EditValueChanged);
+            this.spinEdit_sdl1_water_dens.Leave += new EventHandler(this.spinEdit_sdl1_water_dens_EditValueChanged);
             this.groupControl24.Controls.Add(this.spinEdit_tram_dyn_phi);
             this.groupControl24.Controls.Add(this.labelControl_tram_dyn_phi);
             this.groupControl24.Controls.Add(this.spinEdit_tram_h);
