@@ -22,6 +22,7 @@ namespace DevExpress.XtraTreeList.Nodes
             Text = this.data.Length > 0 ? Convert.ToString(this.data[0]) : "";
         }
         public int Id { get; }
+        public TreeListNode ParentNode { get { return Parent as TreeListNode; } }
         object[] data;
         public object this[int columnIndex]
         {

@@ -267,7 +267,7 @@ namespace ApplicationGUI.WorkSpace.StructuralPlane
             if (node != null)
             {
                 m_silent = true;
-                treeListElements.Nodes.Remove(node);
+                (node.ParentNode != null ? node.ParentNode.Nodes : treeListElements.Nodes).Remove(node);
                 m_silent = false;
             }
         }
