@@ -38,6 +38,9 @@ namespace TP_Models.Sections
         protected Section(SerializationInfo info, StreamingContext context) : base(info, context)
         {
             var SectionFileVS = info.GetString("SectionVersion");
+            Data = new Dictionary<string, double>();
+            SData = new List<int>();
+            DData = new List<int>();
 
             if (string.Compare(SectionFileVS, m_Version) > 0)
             {
@@ -55,7 +58,7 @@ namespace TP_Models.Sections
                 Fy = info.GetDouble("Fy");
                 Fu = info.GetDouble("Fu");
                 // Data, SData and DData are not serialized, so after loading they keep the empty
-                // collections from the field initialisers.
+                // collections created at the start of this constructor.
                 Selected = false;
             }
         }
