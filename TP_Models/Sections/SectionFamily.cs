@@ -79,6 +79,9 @@ namespace TP_Models.Sections
             // path; the initialiser also sets "1.0".
             m_Version = "1.0";
 
+            Sections = new List<Section>();
+            SelectedSections = new HashSet<int>();
+
             var SecFamilyFileVS = info.GetString("SecFamilyVersion");
 
             if (string.Compare(SecFamilyFileVS, m_Version) > 0)
