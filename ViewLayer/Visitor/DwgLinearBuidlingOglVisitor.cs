@@ -6,8 +6,8 @@ using static CalveVia.ConfigurationAdapter;
 namespace ViewLayer.Visitor
 {
     /// <summary>
-    /// Visitor that draws a bridge's linear members as plain line segments into one block named
-    /// "block", referenced once in the target view.
+    /// Visitor that draws each bridge's linear members as plain line segments into its own uniquely
+    /// named block, referenced once in the target view.
     /// </summary>
     public class DwgLinearBuidlingOglVisitor : VisitorBase
     {
@@ -106,9 +106,10 @@ namespace ViewLayer.Visitor
         }
         private void Bridge(AM_Bridge building)
         {
-            // Every bridge reuses the block name "block", so visiting two bridges adds two blocks
-            // with the same name to the view.
-            m_block = new devDept.Eyeshot.Block("block");
+            // Every bridge gets its own block name, so visiting several bridges adds distinct blocks
+            // to the view.
+            string blockName = "block_" + Guid.NewGuid().ToString("N");
+            m_block = new devDept.Eyeshot.Block(blockName);
             // Children must be visited before the block is registered, so it is complete when the
             // reference is added.
             Composite(building);
@@ -116,7 +117,7 @@ namespace ViewLayer.Visitor
             devDept.Eyeshot.Geometry.Transformation t = new devDept.Eyeshot.Geometry.Transformation();
             // Identity transformation: block coordinates are used as model coordinates.
             t.Reset();
-            devDept.Eyeshot.Standard.BlockReference br = new devDept.Eyeshot.Standard.BlockReference(t, "block");
+            devDept.Eyeshot.Standard.BlockReference br = new devDept.Eyeshot.Standard.BlockReference(t, blockName);
             m_MVP.Entities.Add(br);
         }
         private void Composite(Composite host)

@@ -6,8 +6,8 @@ using static CalveVia.ConfigurationAdapter;
 namespace ViewLayer.Visitor
 {
     /// <summary>
-    /// Draws arches as arcs, other linear members as line segments and supports as points, all into
-    /// one block named "block".
+    /// Draws arches as arcs, other linear members as line segments and supports as points, each
+    /// bridge into its own uniquely named block.
     /// </summary>
     public class LinearBuidlingOglVisitor : VisitorBase
     {
@@ -196,12 +196,13 @@ namespace ViewLayer.Visitor
         }
         private void Bridge(AM_Bridge building)
         {
-            m_block = new devDept.Eyeshot.Block("block");
+            string blockName = "block_" + Guid.NewGuid().ToString("N");
+            m_block = new devDept.Eyeshot.Block(blockName);
             Composite(building);
             this.m_MVP.Blocks.Add(m_block);
             devDept.Eyeshot.Geometry.Transformation t = new devDept.Eyeshot.Geometry.Transformation();
             t.Reset();
-            devDept.Eyeshot.Standard.BlockReference br = new devDept.Eyeshot.Standard.BlockReference(t, "block");
+            devDept.Eyeshot.Standard.BlockReference br = new devDept.Eyeshot.Standard.BlockReference(t, blockName);
             m_MVP.Entities.Add(br);
         }
         private void Composite(Composite host)
