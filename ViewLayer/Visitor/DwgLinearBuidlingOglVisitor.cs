@@ -51,6 +51,7 @@ namespace ViewLayer.Visitor
                 case "CrossBeam":
                 case "EndCrossBeam":
                 case "CompositeCrossBeam":
+                case "CompositeEndCrossBeam":
                 case "Tie":
                 case "Brace":
                 case "Hanger":

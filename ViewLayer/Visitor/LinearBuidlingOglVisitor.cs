@@ -45,6 +45,7 @@ namespace ViewLayer.Visitor
                 case "CrossBeam":
                 case "EndCrossBeam":
                 case "CompositeCrossBeam":
+                case "CompositeEndCrossBeam":
                 case "Tie":
                 case "Brace":
                 case "Hanger":
