@@ -116,6 +116,7 @@ namespace InfragisticsReports {
             // If there are no tblEigen records, the table has only its header row. Each record
             // needs Mode, T, Mx, My and Mz.
             XmlNodeList nlist = doc.SelectNodes("/MsBuild:ReportsData/MsBuild:tblEigen", nsmgr);
+            tableRowProperties.IsHeaderRow = false;
             foreach (XmlNode node in nlist) {
                 m_Doc.StartTableRow(tableRowProperties);
 
@@ -338,7 +339,7 @@ namespace InfragisticsReports {
             tableProperties.BorderProperties.Style = tableBorderProperties.Style;
 
             // Header-row marking is applied again after the reset. The same row properties are
-            // also passed to every data row below.
+            // also passed to every data row below, with the marking cleared first.
             tableRowProperties.Reset();
             tableRowProperties.IsHeaderRow = true;
 
@@ -414,6 +415,7 @@ namespace InfragisticsReports {
             // contain all nine child elements. A missing one makes SelectSingleNode return null,
             // and reading InnerText then throws.
             XmlNodeList nlist = doc.SelectNodes("/MsBuild:ReportsData/MsBuild:tblCheckResultTough", nsmgr);
+            tableRowProperties.IsHeaderRow = false;
             foreach (XmlNode node in nlist) {
                 string sElement         = node.SelectSingleNode("MsBuild:Element", nsmgr).InnerText;
                 string sMaxT            = ParseAndFormatNumeric(node.SelectSingleNode("MsBuild:MaxT", nsmgr).InnerText);
