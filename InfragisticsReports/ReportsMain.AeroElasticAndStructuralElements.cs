@@ -132,6 +132,7 @@ namespace InfragisticsReports
             foreach (XmlNode check in checkNodes)
             {
                 m_Doc.StartTableRow(rowPr);
+                SetNormalFont();
 
                 m_Doc.StartTableCell(cellPr);
                 m_Doc.StartParagraph();
@@ -142,9 +143,8 @@ namespace InfragisticsReports
 
                 m_Doc.StartTableCell(cellPr);
                 m_Doc.StartParagraph();
-                // The common columns are written while the font left over from SetNormalFont or
-                // the previous row is still active. The last check cell of a row may have set bold
-                // red, so the element name in the next row can inherit that style.
+                // The common columns are written with the normal font, which is set again at the
+                // start of each row so no check styling from the previous row carries over.
                 cellText = check.SelectSingleNode("MsBuild:fn_str", nsmgr).InnerText;
                 m_Doc.AddTextRun(cellText, font);
                 m_Doc.EndParagraph();
