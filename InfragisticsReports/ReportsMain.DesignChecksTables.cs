@@ -601,13 +601,13 @@ namespace InfragisticsReports
                             m_Doc.StartTableCell(cellPropBold);
                             m_Doc.StartParagraph();
                             m_Doc.AddTextRun("[", font);
-                            // Area, volume and inertia units are split at 'm' so the trailing
-                            // power is written as superscript. For example, "cm4" gives "cm"
-                            // followed by a superscript "4". A unit with another 'm' before the
-                            // power would split wrongly.
+                            // Area, volume and inertia units are split at the last 'm' so the
+                            // trailing power is written as superscript. For example, "cm4" gives
+                            // "cm" followed by a superscript "4", and "mm2" gives "mm" followed by
+                            // a superscript "2".
                             if (a.Unit.Contains("m2") || a.Unit.Contains("m3") || a.Unit.Contains("m4"))
                             {
-                                string[] parts = a.Unit.Split('m');
+                                string[] parts = { a.Unit.Substring(0, a.Unit.LastIndexOf('m')), a.Unit.Substring(a.Unit.LastIndexOf('m') + 1) };
                                 m_Doc.AddTextRun(parts[0] + "m", font);
                                 m_Doc = AddSuperscriptText(m_Doc, parts[1]);
                             }
