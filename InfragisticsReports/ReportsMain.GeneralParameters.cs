@@ -50,10 +50,10 @@ namespace InfragisticsReports {
 			tableCellStyle.BackColor = System.Windows.Media.Color.FromRgb(191, 191, 191);
 			tableCellStyle.TextDirection = TableCellTextDirection.HorizontalTopToBottom;
 
-			m_Doc.StartTable(4, tableStyle);
+			m_Doc.StartTable(5, tableStyle);
 			m_Doc.StartTableRow(tableRowStyle);
 			// The first header cell spans two columns, the parameter name and its symbol, which is
-			// why the four-column table holds five cells in each data row.
+			// why the five-column table holds five cells in each data row.
 			tableCellStyle.ColumnSpan = 2;
 			m_Doc.StartTableCell(tableCellStyle);
 			m_Doc.StartParagraph();
@@ -62,7 +62,7 @@ namespace InfragisticsReports {
 			m_Doc.EndTableCell();
 
 			// ColumnSpan must go back to 1 before the remaining header cells, or each of them
-			// would also span two columns and the row would overflow the four columns.
+			// would also span two columns and the row would overflow the five columns.
 			tableCellStyle.ColumnSpan = 1;
 			m_Doc.StartTableCell(tableCellStyle);
 			m_Doc.StartParagraph();
