@@ -78,7 +78,7 @@ namespace InfragisticsReports
             cellProperty.TextDirection = TableCellTextDirection.BottomToTopLeftToRight;
 
             // Begin table
-            m_Doc.StartTable(4, tableProperty);
+            m_Doc.StartTable(5, tableProperty);
 
             // Add column header
             m_Doc.StartTableRow(rowProperty);
@@ -454,7 +454,7 @@ namespace InfragisticsReports
             cellProperty.TextDirection = TableCellTextDirection.BottomToTopLeftToRight;
 
             // Begin table
-            m_Doc.StartTable(4, tableProperty);
+            m_Doc.StartTable(5, tableProperty);
 
             // Add column header
             m_Doc.StartTableRow(rowProperty);
