@@ -211,7 +211,7 @@ namespace InfragisticsReports
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
             // The gamma table reuses the same table settings. The cell fill turns grey again for
             // its heading rows.
-            m_Doc.StartTable(4, tableSpecs);
+            m_Doc.StartTable(5, tableSpecs);
             //Loads combination coefficients
             m_Doc.StartTableRow(tableRowSpecs);
             tableCellProps.ColumnSpan = 2;
@@ -261,8 +261,8 @@ namespace InfragisticsReports
             m_Doc.AddTextRun("SLS", font);
             m_Doc.EndParagraph();
             m_Doc.EndTableCell();
-            // This closes the visual merge under the Unit heading. It is the fourth column of the
-            // 4-column table.
+            // This closes the visual merge under the Unit heading. It is the fifth column of the
+            // 5-column table.
             tableCellProps.BorderProperties.Sides = TableBorderSides.Left | TableBorderSides.Bottom | TableBorderSides.Right;
             m_Doc.AddTableCell("", tableCellProps);
             m_Doc.EndTableRow();
@@ -326,7 +326,7 @@ namespace InfragisticsReports
             m_Doc.EndParagraph();
             m_Doc.EndTableCell();
             // No ULS value exists for the temperature factor. A dash fills the cell so the row
-            // still has four cells, and only the SLS value is read from the data.
+            // still has five cells, and only the SLS value is read from the data.
             m_Doc = AddTableCell(m_Doc, "-", tableCellProps, null);
             value = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblLoadsCombinationCoefficientsRail/MsBuild:yT_SLS", nsmgr).InnerText;
             m_Doc = AddTableCell(m_Doc, ParseAndFormatNumeric(value), tableCellProps, null);
@@ -339,7 +339,7 @@ namespace InfragisticsReports
             m_Doc.AddEmptyParagraph();
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
-            m_Doc.StartTable(4, tableSpecs);
+            m_Doc.StartTable(5, tableSpecs);
             //Loads combination coefficients psi
             m_Doc.StartTableRow(tableRowSpecs);
             // The psi table uses the same open-bottom heading pattern as the gamma table. Here the
