@@ -92,9 +92,8 @@ namespace CalveVia
                             UArr[i]._interface = GetShort(value_arr[3]);                              // Interface 1	:= 	kN
                             for (int j = 0; j < UArr[i].cc; ++j)                                      // conv:	kN	0.0001	1 1 N	10	3
                             {
-                                // Conversions are stored starting at index 0 here, but GetConvIdx
-                                // searches from index 1, so a name found by SetCurrUnit is one
-                                // slot past where the reader placed it.
+                                // Conversions are stored starting at index 0 here, where
+                                // GetConvIdx searches too.
                                 UArr[i].conv[j].name = value_arr[4 + j * 2];
                                 UArr[i].conv[j].factor = GetDouble(value_arr[4 + j * 2 + 1]);
                             }
@@ -158,9 +157,9 @@ namespace CalveVia
             // The index of uidx in PhQuArr comes from its enum ordinal. Before U_ReadUnitsFile
             // succeeds, PhQuArr is null and this line throws.
             PQVAL_REC unit = PhQuArr[(int)uidx];
-            // A quantity with no components returns 1, not the passed value.
+            // A quantity with no components returns the passed value.
             if (unit.Pq == 0)
-                return factor;
+                return factor * value;
 
             for (short ii = 1; ii <= unit.Pq; ++ii)
             {
@@ -194,7 +193,7 @@ namespace CalveVia
 
             PQVAL_REC unit = PhQuArr[(int)uidx];
             if (unit.Pq == 0)
-                return factor;
+                return factor * value;
 
             for (short ii = 1; ii <= unit.Pq; ++ii)
             {
@@ -235,7 +234,7 @@ namespace CalveVia
         /// </summary>
         private static short GetConvIdx(ELEMENTARY_PHYSICAL_UNITS iUnit, String szConvName)
         {
-            for (int i = 1; i <= UArr[(int)iUnit].cc; ++i)
+            for (int i = 0; i < UArr[(int)iUnit].cc; ++i)
                 if (szConvName.CompareTo(UArr[(int)iUnit].conv[i].name) == 0)
                     return (short)i;
             // An unknown name gives index 0, which then becomes the current conversion.

@@ -254,8 +254,8 @@ namespace InfragisticsReports
                         UArr[i].cc = GetShort(scres[1]);
                         UArr[i].operation = GetShort(scres[2]);
                         UArr[i]._interface = GetShort(scres[3]);
-                        // Conversions are stored from index 0, while GetConvIdx searches indices 1
-                        // to cc, so the two index the conv array differently.
+                        // Conversions are stored from index 0, and GetConvIdx searches indices 0
+                        // to cc-1, so the two index the conv array the same way.
                         for (int j = 0; j < UArr[i].cc; j++)
                         {
                             UArr[i].conv[j].name = scres[4 + j * 2];
@@ -332,9 +332,9 @@ namespace InfragisticsReports
             // Retreive the physical quantity value by index
             PQVAL_REC pqValRec = PhQuArr[(short)uidx];
             // If the physical quantity does not contain physical units
-            // (like index) only, simply return 1.
+            // (like index) only, simply return the value.
             if (pqValRec.Pq == 0)
-                return du;
+                return du * value;
 
             // Loop through all the physical units
             // that constitute the desired quantity
@@ -380,9 +380,9 @@ namespace InfragisticsReports
             // Retreive the physical quantity value by index
             PQVAL_REC pqValRec = PhQuArr[(short)uidx];
             // If the physical quantity does not contain physical units
-            // (like index) only, simply return 1.
+            // (like index) only, simply return the value.
             if (pqValRec.Pq == 0)
-                return du;
+                return du * value;
 
             // Loop through all the physical units
             // that constitute the desired quantity
@@ -450,7 +450,7 @@ namespace InfragisticsReports
         private static short GetConvIdx(ELEMENTARY_PHYSICAL_UNITS iUnit,string szConvName)
         {   
             short i;
-            for (i=1; i <= UArr[(short)iUnit].cc; i++)
+            for (i=0; i < UArr[(short)iUnit].cc; i++)
                 if(szConvName.CompareTo(UArr[(short)iUnit].conv[i].name) == 0)
                     return i;
             return 0;
