@@ -997,6 +997,10 @@ namespace ViewLayer.Visitor
                         // The template's eccentricity is removed together with its start node, and
                         // the element's own eccentricity is added back at the end. This keeps
                         // offset members aligned.
+                        if (ent.EntityData != null)
+                            if ((ent.EntityData).ToString() == "Stud")
+                                continue;
+
                         ent.Move(-check_lin_el.Line.SNode.X - check_lin_el.Ecce.X,
                                  -check_lin_el.Line.SNode.Y - check_lin_el.Ecce.Y,
                                  -check_lin_el.Line.SNode.Z - check_lin_el.Ecce.Z);
@@ -1054,10 +1058,10 @@ namespace ViewLayer.Visitor
                 }
             }
 
-            // The stud template sits at index regions + 3 + 1 and stays hidden in the element
+            // The stud template sits at index regions + 3 and stays hidden in the element
             // block. Studs are drawn through their own block in addStuds instead.
             if (elem is CompositeCrossBeam)
-                (block.Entities[elem.SectionRegions.NumberOfChildren + 3 + 1] as Entity).Visible = false;
+                (block.Entities[elem.SectionRegions.NumberOfChildren + 3] as Entity).Visible = false;
 
             m_MVP.Blocks.Add(BlockCopyVisible(block));
 
@@ -1088,7 +1092,7 @@ namespace ViewLayer.Visitor
 
                 // The hidden stud template is cloned here, so the studs block does not share an
                 // entity with the element block.
-                Entity base_entity = block.Entities[elem.SectionRegions.NumberOfChildren + 3 + 1] as Entity;
+                Entity base_entity = block.Entities[elem.SectionRegions.NumberOfChildren + 3] as Entity;
 
                 addStuds(elem as CompositeCrossBeam, base_entity.Clone() as Entity);
             }
@@ -1753,9 +1757,9 @@ namespace ViewLayer.Visitor
                         secondWeb.MoveZ(tvar.Tw / 2);
                         secondWeb.Extrude(-tvar.Tw);
                         secondWeb.RotateX(-90);
+                        secondWeb.MoveZ(tvar.H / 2 - tvar.Tf);
                         secondWeb.RotateX(elem.RotationAngle);
                         secondWeb.MoveX(sectionRegion.RegionPosition.X);
-                        secondWeb.MoveZ(tvar.H / 2 - tvar.Tf);
                         secondWeb.Color = color;
                         secondWeb.FlipNormal();
 
