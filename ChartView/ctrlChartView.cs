@@ -24,6 +24,7 @@ namespace ChartView
 				throw new Exception("Invalid chart control");
 
 			m_chart = (C1.Win.C1Chart.C1Chart)chart;
+			m_chart.MouseDown += new System.Windows.Forms.MouseEventHandler(this.c1Chart1_MouseDown);
 		}
 		/// <summary>
 		/// Leaves the chart unset, so every drawing method does nothing until ChartViewer is
