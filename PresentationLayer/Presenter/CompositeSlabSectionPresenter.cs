@@ -159,6 +159,7 @@ namespace PresentationLayer.Presenter
 
             myView.Thickness = thickness.ExternalValue;
             myView.FloorCoverThickness = Hf.ExternalValue;
+            myView.PredalleThickness = Hpredalle.ExternalValue;
 
             myView.Sheet_H = H.ExternalValue;
             myView.Sheet_tw = tw.ExternalValue;

@@ -18,7 +18,7 @@ namespace PassiveView.ApplicationManagement.Section
         double As3_pos { get; set; }
         BasicEnums.CONSTRUCTION_METHOD ConstructionMethod { get; set; }
         double FloorCoverThickness { get; set; }
-        double PredalleThickness { get; }
+        double PredalleThickness { get; set; }
         double Sheet_A { get; set; }
         double Sheet_bwc { get; set; }
         double Sheet_bwe { get; set; }
