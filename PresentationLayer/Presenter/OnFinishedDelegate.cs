@@ -38,11 +38,19 @@ namespace PresentationLayer.Presenter
         private void FinishedCallback(IAsyncResult ar)
         {
             runDelegate del = (runDelegate)ar.AsyncState;
-            // EndInvoke rethrows any exception from the callback here, before OnFinished is
-            // raised.
-            del.EndInvoke(ar);
-            // Throws if no handler is attached, since OnFinished is called without a null check.
-            OnFinished(new EventArgs());
+            // EndInvoke rethrows any exception from the callback here; it is caught so that
+            // OnFinished is still raised.
+            try
+            {
+                del.EndInvoke(ar);
+            }
+            catch (Exception)
+            {
+            }
+            // Raised only when a handler is attached.
+            OnFinishedDelegate handler = OnFinished;
+            if (handler != null)
+                handler(new EventArgs());
         }
 
         /// <summary>
