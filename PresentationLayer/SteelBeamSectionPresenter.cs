@@ -251,13 +251,13 @@ namespace PresentationLayer
             #region rodwelded methods
 
             /// <summary>
-            /// The single field shows the profile's D as stored, with unit conversion only.
+            /// The single field shows the radius, half of the profile's D, in display units.
             /// </summary>
             private void ShowData(SteelProfileRodWelded profile, IProfile_S_RodWelded_Vco vco)
             {
 
                 m_sp_rodwelded = profile;
-                rodwelded_r1.InternalValue = profile.D;
+                rodwelded_r1.InternalValue = profile.D / 2;
                 vco.R1 = rodwelded_r1.ExternalValue;
                 DrawProfile(profile);
             }
@@ -267,8 +267,8 @@ namespace PresentationLayer
                 IProfile_S_RodWelded_Vco vco = myView.ActiveView as IProfile_S_RodWelded_Vco;
                 rodwelded_r1.ExternalValue = vco.R1;
                 SteelProfileRodWelded profile = mySource.ProfileStart as SteelProfileRodWelded;
-                // The entered value is stored unchanged as D, so the field and D stay one to one.
-                profile.D = rodwelded_r1.InternalValue;
+                // The entered value is a radius, so D is stored as twice that value.
+                profile.D = rodwelded_r1.InternalValue * 2;
                 ShowData(profile, vco);
             }
             #endregion
