@@ -692,10 +692,10 @@ namespace PresentationLayer.Presenter.Results
 
                         // Keys are "Element (n)", where n counts rows of the same element in
                         // consecutive runs from 1. For example, three ARCH rows give "ARCH (1)",
-                        // "ARCH (2)" and "ARCH (3)". The row's id must exist in hmCriterion, or
-                        // the indexer throws. This loop runs outside the try, so that exception is
-                        // not caught here.
-                        hmIrc.Add(String.Format("{0} ({1})", r.Element, i), hmCriterion[r.id]);
+                        // "ARCH (2)" and "ARCH (3)". A row whose id is missing from hmCriterion
+                        // gets "-".
+                        string crit;
+                        hmIrc.Add(String.Format("{0} ({1})", r.Element, i), hmCriterion.TryGetValue(r.id, out crit) ? crit : "-");
 
                         i++;
 
