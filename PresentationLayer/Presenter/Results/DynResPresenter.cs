@@ -57,13 +57,21 @@ namespace PresentationLayer.Presenter.Results
             DataSetDynLC dsDL = new DataSetDynLC();
             DataSetDynLC dsAL = new DataSetDynLC();
             DataSetDynLC dsRL = new DataSetDynLC();
-            // Only the base names are checked, but the files read are the base names plus a "_"
-            // mass-type suffix, so a missing suffixed file still makes ReadXml throw.
+            // The base names are checked, and so are the files read: the base names plus a "_"
+            // mass-type suffix.
             if (!File.Exists(DirectoriesManager.Instance.DYNDISP_FName))
                 return;
             if (!File.Exists(DirectoriesManager.Instance.DYNACCE_FName))
                 return;
             if (!File.Exists(DirectoriesManager.Instance.DYNROT_FName))
+                return;
+            string light = "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LOW.ToString();
+            string heavy = "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.HIGH.ToString();
+            if (!File.Exists(DirectoriesManager.Instance.DYNDISP_FName + light) || !File.Exists(DirectoriesManager.Instance.DYNDISP_FName + heavy))
+                return;
+            if (!File.Exists(DirectoriesManager.Instance.DYNACCE_FName + light) || !File.Exists(DirectoriesManager.Instance.DYNACCE_FName + heavy))
+                return;
+            if (!File.Exists(DirectoriesManager.Instance.DYNROT_FName + light) || !File.Exists(DirectoriesManager.Instance.DYNROT_FName + heavy))
                 return;
 
             this.ReadXmlWithInvariantCulture(dsD, DirectoriesManager.Instance.DYNDISP_FName + "_" + CS_Exports.RunAnalysis.LC_MASS_TYPE.LOW.ToString());
