@@ -200,8 +200,8 @@ namespace PresentationLayer.Presenter.Results
                         {
                             // Shows up to three positions per element, labelled left, centre and
                             // right. When the count is not 3, the loop breaks after the first row.
-                            // A count of 0 throws on Ok[0], which the catch below handles.
-                            for (int j = 0; j < 3; j++)
+                            // A count of 0 adds no row.
+                            for (int j = 0; j < 3 && j < cnt; j++)
                             {
                                 var OK = Obj.Ok[j];
                                 string msg = pass;
@@ -252,12 +252,7 @@ namespace PresentationLayer.Presenter.Results
                         }
                         catch (Exception)
                         {
-                            t = new DataSetChecksResults.tblToughnessDisplayDataTable();
-                            radius = 0;
-                            h = 0;
-                            ecf1 = 0;
-                            ecf2 = 0;
-                            dt = 0;
+                            // Skip the rest of this element; rows and values already read are kept.
                         }
                     }
                 }
