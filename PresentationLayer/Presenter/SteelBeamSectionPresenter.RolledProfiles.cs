@@ -224,7 +224,7 @@ namespace PresentationLayer.Presenter
             vco.SNameList = sectionnames;
 
             // Units
-            rodrolled_r1.InternalValue = profile.D;
+            rodrolled_r1.InternalValue = profile.D / 2;
             vco.R1 = rodrolled_r1.ExternalValue;
 
             // Values
