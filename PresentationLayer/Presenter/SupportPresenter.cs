@@ -302,14 +302,16 @@ namespace PresentationLayer.Presenter
        }
 
        /// <summary>
-       /// m_is_closed is set on any removal, even when the removed component is not this support.
+       /// m_is_closed is set only when the removed component is this support.
        /// </summary>
        public void NotifyRemoved(object component)
        {
            //Check if main element has been removed
            if (component == m_elem)
+           {
                (m_view as IStructuralVco).Close();
-           m_is_closed = true;
+               m_is_closed = true;
+           }
         }
 
        public void NotifyModified(object obj)
