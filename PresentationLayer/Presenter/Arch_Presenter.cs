@@ -161,10 +161,11 @@ namespace PresentationLayer.Presenter{
         }
         void m_view_RequestedRowAddition(object obj,EventArgs args){
             i_am_responsible = true;
-            // The new region is named after the current count plus one, starts at 0 with length 0,
-            // and uses the first arch section and first steel material. Nothing is added when
-            // there is no arch section.
+            // The new region is named after the current count plus one, or further on if that name
+            // is already taken, starts at 0 with length 0, and uses the first arch section and
+            // first steel material. Nothing is added when there is no arch section.
             int i = m_elem.SectionRegions.NumberOfChildren;
+            while (m_elem.SectionRegions.FindChild("reg" + (i + 1)) != null) i++;
             System.Collections.Generic.IList<string> arch_sections= new List<string>(m_sectionInfoProvider.GetArchSections());
             System.Collections.Generic.IList<string> materials = new List<string>(m_materialInfoProvider.GetMaterialsSteel());
             if (arch_sections.Count > 0){

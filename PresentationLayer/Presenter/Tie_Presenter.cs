@@ -262,8 +262,10 @@ namespace PresentationLayer.Presenter
         private void m_view_RequestedRowAddition(object obj,EventArgs args)
         {
             i_am_responsible = true;
-            // Read before adding, so the new region is named one past the current count.
+            // Read before adding, so the new region is named one past the current count, or
+            // further on if that name is already taken.
             int secregs_cnt = m_elem.SectionRegions.NumberOfChildren;
+            while (m_elem.SectionRegions.FindChild("reg" + (secregs_cnt + 1).ToString()) != null) secregs_cnt++;
             List<string> secList = (List<string>)m_sectionInfoProvider.GetArchSections();
             List<string> matList = (List<string>)m_materialInfoProvider.GetMaterialsSteel();
             // Adds a zero-length region at position 0 using the first available arch section and
