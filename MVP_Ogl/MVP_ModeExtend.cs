@@ -127,6 +127,7 @@ namespace MVP_Ogl
             {
                 control.RaiseDrawLineEvent(m_MoveOrigin, m_moveTo);
                 control.RaiseExtendElemRequested(m_MoveOrigin, m_moveTo, selected_elemnt);
+                m_canCreate = false;
                 control.NotifySelected(selected_elemnt, true);
             }            
             // The preview entities are removed from the scene but the fields keep their old
