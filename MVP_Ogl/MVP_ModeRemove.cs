@@ -93,6 +93,8 @@ namespace MVP_Ogl
                 Entity e_rem = control.Entities[entityIndex] as Entity;
                 e_rem.Selected = false;
                 control.RaiseRemoveEvent(e_rem);
+                entityIndex = -1;
+                prev_entityIndex = -1;
             }
         }
 
