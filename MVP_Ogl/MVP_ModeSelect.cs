@@ -59,6 +59,8 @@ namespace MVP_Ogl
 
             Point pt = control.PointToClient(Cursor.Position);
            entityIndex = control.GetEntityUnderMouseCursor(pt);
+            if (entityIndex != -1 && !GetCanSelectEntity(control.Entities[entityIndex] as Entity))
+                entityIndex = -1;
             if (entityIndex!=-1)
             {
                 Entity ent = control.Entities[entityIndex] as Entity;
