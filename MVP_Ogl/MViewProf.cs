@@ -1252,7 +1252,7 @@ namespace MVP_Ogl
 
         Mesh CreateSnap()
         {
-            int lado = 0;
+            double lado = 0;
             double ddxt = Math.Abs(globalMax.X - globalMin.X);
             double ddyt = Math.Abs(globalMax.Y - globalMin.Y);
 
@@ -1269,9 +1269,8 @@ namespace MVP_Ogl
 
             double fmax = Math.Max(fx, fy);
 
-            // The box side is the same quantity as the joint radius, truncated to an int. A model
-            // smaller than about 50 units at normal zoom gets a zero-sized box.
-            lado = (int)(mdd * fmax * 2);
+            // The box side is the same quantity as the joint radius.
+            lado = mdd * fmax * 2;
 
 
 
@@ -1283,7 +1282,7 @@ namespace MVP_Ogl
             MVPM_tooltip.MakeBox(lado, lado, lado);
 
             // The box is shifted by half its side so it is centred on the origin before being
-            // moved to the snap point. The integer division drops the half when the side is odd.
+            // moved to the snap point.
             MVPM_tooltip.Move(-lado / 2, -lado / 2, -lado / 2);
 
             return MVPM_tooltip;
