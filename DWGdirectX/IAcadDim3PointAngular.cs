@@ -1210,12 +1210,16 @@ namespace DWGdirectX
 
 
         /// <summary>
-        /// DimensionLinetype has only a setter, so the value cannot be read back through this
-        /// interface. Adding a getter would also add a vtable slot and shift every member after it.
+        /// DimensionLinetype has a getter and a setter, so the value can be read back through this
+        /// interface. Removing the getter would also remove a vtable slot and shift every member after it.
         /// </summary>
         [DispId(80)]
         string DimensionLinetype
         {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
+            DispId(80)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall),
             DispId(80)]
             set;
