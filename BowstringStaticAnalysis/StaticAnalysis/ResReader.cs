@@ -224,7 +224,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
                         d.Dx = record.f6[0]; d.Dy = record.f6[1]; d.Dz = record.f6[2];
                         d.Rx = record.f6[3]; d.Ry = record.f6[4]; d.Rz = record.f6[5];
                         // The node number in the name is 1-based. A number above Nodes throws, and
-                        // the catch then leaves the rest of the list at default values.
+                        // the catch then passes the error on to the caller.
                         DisplacementsResultsArray[index - 1] = d;
                     }
                     break;
@@ -233,6 +233,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
             }
             catch(Exception e)
             {
+                throw;
             }
         }
 
@@ -311,6 +312,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
             }
             catch
             {
+                throw;
             }
         }
 
@@ -348,6 +350,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
             }
             catch(Exception e)
             {
+                throw;
             }
         }
 
@@ -387,6 +390,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
             }
             catch(Exception e)
             {
+                throw;
             }
         }
 
@@ -443,6 +447,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
