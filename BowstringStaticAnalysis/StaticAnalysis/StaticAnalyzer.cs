@@ -407,8 +407,8 @@ namespace BowstringStaticAnalysis.StaticAnalysis
 		/// <returns></returns>
 		public static int RunAnalysisPack(AM[] APack, Progress OnProgress, int nModes)
 		{
-			int maxnuml = nModes;
-			return RunAnalysisPack(APack, OnProgress, 0, maxnuml);
+			int maxnuml = ComputeMAXNUML(false);
+			return RunAnalysisPack(APack, OnProgress, maxnuml, nModes);
 		}
 
 		/// <summary>
