@@ -94,6 +94,7 @@ namespace BowstringStaticAnalysis.Static_Analysis.Readers_Writers
                         break;
                         case 2046: /// 2 bytes less
                         bJobEAK = reader.ReadByte() == 1 ? true : false;
+                        bDiaph = reader.ReadByte() == 1 ? true : false;
                         break;
                     default:
                         break;
