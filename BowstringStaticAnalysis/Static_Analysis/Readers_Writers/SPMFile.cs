@@ -19,7 +19,8 @@ namespace BowstringStaticAnalysis.Static_Analysis.Readers_Writers
         private void WriteHeader(QuakeData qd, Int32 nEccen, Int32 reclen)
         {
             // Both code blocks are placed at offset reclen, the first record after the header;
-            // when both are valid, WriteEC8 runs later and its records are what remains there.
+            // when both are valid, WriteEC8 runs later and its records are what remains there, so
+            // the header then gives only the EC8 offset.
             Int32 offset = reclen;
             // Header record: reclen, three zeros, EAK2003 offset, EC8 offset, a zero, nEccen, then
             // zeros up to reclen.
@@ -29,7 +30,7 @@ namespace BowstringStaticAnalysis.Static_Analysis.Readers_Writers
             w.Write(0);
             w.Write(0);
             w.Write(0);
-            if (qd.eak2003 != null && qd.eak2003.OK())
+            if (qd.eak2003 != null && qd.eak2003.OK() && !(qd.ec8 != null && qd.ec8.OK()))
                 w.Write(offset);
             else
                 w.Write(0);
@@ -272,8 +273,8 @@ namespace BowstringStaticAnalysis.Static_Analysis.Readers_Writers
                 r.BaseStream.Seek(pos2, SeekOrigin.Begin);
                 qd.ec8 = new QuakeData.EC8();
                 qd.ec8.qf[0] = r.ReadSingle();
-                qd.ec8.qf[1] = r.ReadSingle();
                 qd.ec8.qf[2] = r.ReadSingle();
+                qd.ec8.qf[1] = r.ReadSingle();
             }
             else reclen = -2;
 
