@@ -1059,9 +1059,9 @@ namespace BowstringStaticAnalysis.Static_Analysis
             {
                 FVIReader.EIGENVALUE eigenval = fviReader.GetEigenValue(i);
                 EigenModeData emd = new EigenModeData(eigenval);
-                // With all set, every mode is returned. Otherwise only modes that passed in at
-                // least one direction are returned.
-                if (all || (fviReader.HasPassedX(i) || fviReader.HasPassedY(i) || fviReader.HasPassedZ(i)))
+                // With all set, or for Euler files, every mode is returned. Otherwise only modes
+                // that passed in at least one direction are returned.
+                if (all || (m_fvityp == FVI_TYP.EULER) || (fviReader.HasPassedX(i) || fviReader.HasPassedY(i) || fviReader.HasPassedZ(i)))
                 {
                     ret.Add(new EigenModeData(eigenval.index, eigenval.EigenValue, eigenval.Period, eigenval.Mx, eigenval.Mz, eigenval.My));
                 }
