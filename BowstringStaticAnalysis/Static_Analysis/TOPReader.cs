@@ -135,11 +135,12 @@ namespace BowstringStaticAnalysis.Static_Analysis
 
         public void ReadFile()
         {
+            BinaryReader reader = null;
             try
             {
-                // Any read error is swallowed, leaving the lists partly filled. The reader is not
-                // closed on that path.
-                BinaryReader reader = new BinaryReader(new FileStream(TOPfile, FileMode.Open, FileAccess.Read));
+                // A read error closes the reader and is passed on to the caller, leaving the lists
+                // partly filled.
+                reader = new BinaryReader(new FileStream(TOPfile, FileMode.Open, FileAccess.Read));
                 ReadHeader(reader); // reading header of TOP file
                 ReadNodes(reader); // reading node start coordinates
                 // ReadBeams resolves node numbers through Nodes, so ReadNodes must run first.
@@ -154,7 +155,11 @@ namespace BowstringStaticAnalysis.Static_Analysis
                 ReadPhysBeams(reader); // to get super-vector information
                 reader.Close();
             }
-            catch { }
+            catch
+            {
+                if (reader != null) reader.Close();
+                throw;
+            }
         }
         /// <summary>
         /// Reads TOP file header to fill dimensions structure Dim
