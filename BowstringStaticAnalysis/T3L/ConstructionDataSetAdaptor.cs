@@ -239,11 +239,11 @@ namespace BowstringStaticAnalysis.T3L
         }
 
         /// <summary>
-        /// GetNodeIndex gives 0 for an unknown id, which here reads the first node.
+        /// GetNodeIndex gives 0 for an unknown id, so the row index becomes -1 and the indexer throws.
         /// </summary>
         public Node GetNode(string id)
         {
-            return GetNode(GetNodeIndex(id));
+            return GetNode(GetNodeIndex(id) - 1);
         }
 
         public int GetSectionIndex(string id)
