@@ -1070,14 +1070,16 @@ namespace BowstringStaticAnalysis.T3L
         }
         protected virtual void WriteREC32B(BinaryWriter writer, REC32B rec32B)
         {
-            writer.Write(rec32B.C);
+            foreach (char c in rec32B.C)
+                writer.Write((byte)c);
             for (int i = 0; i < Consts.REC32B_I; i++)
                 writer.Write(rec32B.I[i]);
 
         }
         protected virtual void WriteREC96A(BinaryWriter writer, REC96A rec96A)
         {
-            writer.Write(rec96A.C);
+            foreach (char c in rec96A.C)
+                writer.Write((byte)c);
             writer.Write(rec96A.L);
             for (int i = 0; i < Consts.REC96A_I; i++)
                 writer.Write(rec96A.I[i]);
@@ -1226,9 +1228,9 @@ namespace BowstringStaticAnalysis.T3L
                     case "Sn":
                         {
                             double[] vals = m_adaptor.GetNodalLoadValues(i);
-                            // Only the vertical component (vals[1]) is used. A downward load is
-                            // negative, so AddNodeMass drops it.
-                            double g2 = vals[1] * g;
+                            // Only the vertical component (vals[1]) is used. Its magnitude is
+                            // taken, so a downward load also gives mass.
+                            double g2 = Math.Abs(vals[1] * g);
                             double psi = (lc == "Q" ? 0.30 /*for shopping centers*/ : 1.0);
                             AddNodeMass(NodeMasses, m_adaptor.GetNodeIndex(m_adaptor.GetNodalLoadNode(i)),
                              psi,
