@@ -161,7 +161,7 @@ namespace Infragistics.Documents.RichText
                         CreateProp<bool?>(StrikeThrough, "StrikeThrough", i => i.GetFlag(InternalFlags.StrikeThrough), (i, v) => i.SetFlag(InternalFlags.StrikeThrough, v), false),
                         CreateProp<bool?>(SuppressProofing, "SuppressProofing", i => i.GetFlag(InternalFlags.SuppressProofing), (i, v) => i.SetFlag(InternalFlags.SuppressProofing, v), false),
                         CreateProp<ColorInfo>(UnderlineColor, "UnderlineColor", i => i._underlineColor, (i, v) => i.SetField(ref i._underlineColor, v)),
-                        CreateProp<UnderlineType?>(UnderlineType, "UnderlineType", i => i._underlineType, (i, v) => i.SetField(ref i._underlineType, v), (UnderlineType?)Infragistics.Documents.RichText.UnderlineType.Dotted),
+                        CreateProp<UnderlineType?>(UnderlineType, "UnderlineType", i => i._underlineType, (i, v) => i.SetField(ref i._underlineType, v), (UnderlineType?)Infragistics.Documents.RichText.UnderlineType.None),
                         CreateProp<bool?>(UseComplexScriptFormatting, "UseComplexScriptFormatting", i => i.GetFlag(InternalFlags.UseComplexScriptFormatting), (i, v) => i.SetFlag(InternalFlags.UseComplexScriptFormatting, v), default(bool?)),
                         CreateProp<RunVerticalAlignment?>(VerticalAlignment, "VerticalAlignment", i => i._verticalAlignment, (i, v) => i.SetField(ref i._verticalAlignment, v), (RunVerticalAlignment?)RunVerticalAlignment.Baseline),
                         CreateProp<Extent?>(VerticalOffset, "VerticalOffset", i => i._verticaltextOffset, (i, v) => i.SetField(ref i._verticaltextOffset, v), (Extent?)new Extent(0, ExtentUnitType.Point)),
@@ -773,10 +773,13 @@ namespace Infragistics.Documents.RichText
             if ( settings1.GetFontFlags( characterType ) != settings2.GetFontFlags( characterType ) )
                 return false;
 
-            // The plain font size is compared even for complex-script text; the complex-script
-            // size is not compared here, although GetFontEquivalentHashCode hashes it through
-            // GetFontSize.
+            // The plain font size is compared even for complex-script text; the size for the
+            // character type is compared as well, matching what GetFontEquivalentHashCode hashes
+            // through GetFontSize.
             if (settings1._fontSize != settings2._fontSize)
+                return false;
+
+            if (settings1.GetFontSize(characterType) != settings2.GetFontSize(characterType))
                 return false;
 
             if (settings1._fontKerning != settings2._fontKerning)
