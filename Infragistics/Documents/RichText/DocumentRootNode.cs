@@ -163,13 +163,13 @@ namespace Infragistics.Documents.RichText
             if (settingsDefaultParagraphSettings || settingsDefaultCharacterSettings)
                 this._styleListeners.NotifyAll(this, "Reset", null);
 
-            // When both flags are set only the paragraph path runs, which refreshes paragraphs
-            // with runSettingsDirty false.
+            // When both flags are set both paths run, so paragraphs are refreshed again
+            // with runSettingsDirty true.
             if (settingsDefaultParagraphSettings)
             {
                 this.DirtyDefaultParagraphSettings();
             }
-            else if (settingsDefaultCharacterSettings)
+            if (settingsDefaultCharacterSettings)
             {
                 this.DirtyDefaultRunSettings();
             }
