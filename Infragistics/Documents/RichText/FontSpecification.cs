@@ -71,7 +71,7 @@ namespace Infragistics.Documents.RichText
 				0d
 				// total is 26 characters on 25 spaces
 				+ metricsProvider.GetTextWidth("A B C D E F G H I J K L M N O P Q R S T U V W X Y Z", this)
-				- 13 * _widthOfSpace.LogicalPixels
+				- 25 * _widthOfSpace.LogicalPixels
 				// divide by 26 to get avg width
 				) / 26d,
 				ExtentUnitType.LogicalPixels);
