@@ -163,7 +163,7 @@ namespace Infragistics.Documents.RichText
 				}
 
 				// store in based on property before we exapnd pass 80%, which is always the case with smallcaps
-				if (fontSize != smallCapSize)
+				if (AdjustFontSize(fontSize, SmallCapsFactor) != smallCapSize)
 					basedOnFont = GetCachedFont(document, metricsProvider, charSettings, characterType, map, fontName, smallCapSize, null);
 
 				fontSize = AdjustFontSize(fontSize, SmallCapsFactor);
