@@ -141,6 +141,9 @@ namespace Infragistics.Documents.RichText
 			{
 				LayoutNodeCollection children = this.ChildNodes;
 
+				if ( null == children )
+					return false;
+
 				int childCount = children.Count;
 
 				for ( int i = 0; i < childCount; i++ )
@@ -392,9 +395,9 @@ namespace Infragistics.Documents.RichText
 						{
 							LayoutNodeCollection runChildren = runNode.ChildNodes;
 
-							// Run children are assumed non-null here, unlike the checks in the
+							// A run without a child collection contributes no leaves, as in the
 							// leaf lookups.
-							int removedChildCount = runChildren.Count;
+							int removedChildCount = ( null != runChildren ) ? runChildren.Count : 0;
 
 							for ( int j = 0; j < removedChildCount; j++ )
 							{
