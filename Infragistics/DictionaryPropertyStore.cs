@@ -61,9 +61,10 @@ namespace Infragistics
         public virtual void SetValue(TItem item, TValue newValue)
         {
             TValue oldValue;
-            this._values.TryGetValue(item, out oldValue);
+            if (!this._values.TryGetValue(item, out oldValue) && this._hasDefaultValue)
+                oldValue = this._defaultValue;
 
-            // An item with no entry compares as default(TValue).
+            // An item with no entry compares as the explicit default, if any, else default(TValue).
             bool changed = !this._equalityComparer.Equals(oldValue, newValue);
 
             // A value equal to the default is stored as no entry, so HasValue reports false for
