@@ -81,6 +81,7 @@ namespace Infragistics.Documents.RichText
                 Extent viewPortLeft = new Extent(viewport.Left, ExtentUnitType.DevicePixels);
                 Extent? viewPortRight = double.IsPositiveInfinity(viewport.Right) ? null : (Extent?)new Extent(viewport.Right, ExtentUnitType.DevicePixels);
                 Extent? viewPortBottom = double.IsPositiveInfinity(viewport.Bottom) ? null : (Extent?)new Extent(viewport.Bottom, ExtentUnitType.DevicePixels);
+                this.ValidateBlockInfo();
                 int floatingBlockStartIndex = 0;
                 int floatingBlockCount = _floatingBlocks.Count;
 
