@@ -381,7 +381,7 @@ namespace Infragistics.Documents.RichText
                         break;
                 }
 
-                if (_root != null)
+                if (_root == null)
                     return null;
             }
 
