@@ -189,7 +189,7 @@ namespace Infragistics.Documents.RichText
                     break;
                 case ExtentRule.Auto:
                     if (this._lineFactor != null)
-                        return new Extent(font.Height.LogicalPixels * this._lineFactor.Value, ExtentUnitType.RelativeToApplicationFont);
+                        return new Extent(font.Height.LogicalPixels * this._lineFactor.Value, ExtentUnitType.LogicalPixels);
                     break;
             }
 
