@@ -608,6 +608,13 @@ namespace Infragistics.Documents.RichText
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2225:OperatorOverloadsHaveNamedAlternates", MessageId = "System.Array.ToArray<>()")]
         public void InsertRange(int index, IEnumerable<NodeBase> items)
         {
+            this.VerifyIsMutable();
+
+            items = items.ToArray();
+
+            foreach (var item in items)
+                this.ValidateItem(item);
+
             // Optimize multi-item inserts.
             //
             NodeList arList = this.ListAsNodeList;
