@@ -986,7 +986,7 @@ namespace Infragistics.Documents.RichText
 		#region GetNextFontSize
 		/// <summary>
 		/// Moves a font size one step up or down. With an explicit delta the result is clamped
-		/// between the first bound (12pt) and the last (1640pt). Otherwise the step comes from the
+		/// between 1pt and the last bound (1640pt). Otherwise the step comes from the
 		/// first band whose bound the size has not reached. For example, 30pt growing falls in the
 		/// 36pt band and becomes 38pt, then is clamped to 36pt.
 		/// </summary>
@@ -998,7 +998,7 @@ namespace Infragistics.Documents.RichText
 			if (extentDelta != null)
 			{
 				resSize = currentSize.Points + extentDelta.Value.Points * (grow ? 1 : -1);
-				resSize = Math.Max(sizes[1], Math.Min(sizes[sizes.Length - 1], resSize));
+				resSize = Math.Max(sizes[0], Math.Min(sizes[sizes.Length - 1], resSize));
 			}
 			else
 			{
@@ -1576,7 +1576,7 @@ namespace Infragistics.Documents.RichText
 								paragraphNode == null ||
 								!selection.Value.Contains(paragraphNode.GetChildNodesDocumentSpan()))
 							{
-								currentLineIndentation = Utilities.Max(currentIndentation, currentIndentation - twipsToIndent);
+								currentLineIndentation = Utilities.Max(currentIndentation, currentLineIndentation - twipsToIndent);
 							}
 						}
 					}
