@@ -836,7 +836,7 @@ namespace Infragistics.Documents.RichText
 
                 // Insert the remainder if it exists
                 if (remainderGroup != null)
-                    _pnode._groups.Insert(insertAtGroupIndex, remainderGroup);
+                    _pnode._groups.Insert(insertAtGroupIndex + newTempGroups.Count, remainderGroup);
 
                 Int32 newGroupCount = newTempGroups.Count;
                 leafNode._totalContentItems = 0;
