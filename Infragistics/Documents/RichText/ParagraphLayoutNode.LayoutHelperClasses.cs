@@ -993,6 +993,7 @@ namespace Infragistics.Documents.RichText
 							// becomes the current word.
 							minMaxWidth_Accumulator._minValue = Extent.Max( currentWordsWidth, minMaxWidth_Accumulator._minValue );
 							currentWordsWidth = item._width;
+							lineContentWidth += item._width;
 							continue;
 						}
 
@@ -1284,6 +1285,7 @@ namespace Infragistics.Documents.RichText
 
 						this._previousRunFont = this._currentRunFont;
 						this._previousRunCharSettings = this._currentRunCharSettings;
+						requiresNewGroup = false;
 					}
 
 
