@@ -85,9 +85,9 @@ namespace Infragistics.Documents.RichText
 					// The previous paragraph's bottom spacing is subtracted from this top spacing
 					// so the gap between them is the larger of the two rather than their sum. For
 					// example, 12pt before this paragraph and 10pt after the previous one leaves a
-					// 2pt top margin; if the previous bottom is larger, the result is negative and
+					// 2pt top margin; if the previous bottom is larger, the top margin is zero and
 					// the margin below takes up the whole gap.
-					topSpacing -= previousBottom;
+					topSpacing = Extent.Max(topSpacing - previousBottom, Extent.Zero);
 				}
 
 				top = Extent.RoundToIntegralDevicePixelExtent(topSpacing, 0);
@@ -590,9 +590,9 @@ namespace Infragistics.Documents.RichText
                         tab.InitialzeLeaderText(content.OverallWidth, content.Group._font, this._metricsProvider);
                 }
 
-                // When a group has been floated away, the group index can equal the array length,
+                // When a group has been floated away, the group index can equal the group count,
                 // so the next line is started only when the index is in range.
-                if (false == isLastLineInParagraph && this._linePassGroupIndex < this._pnode._groups.Array.Length)
+                if (false == isLastLineInParagraph && this._linePassGroupIndex < this._pnode._groups.Count)
                 {
                     // It may be the case that a group was floated and therefore removed from its original
                     // location and added to the new floating paragraph. In that case, we are going to
@@ -929,12 +929,13 @@ namespace Infragistics.Documents.RichText
 
 							this.AppendContentToLine(contentData, totalContentWidthWithoutTrailingSpaces);
 
-							// The time check comes after the append and before the index moves on,
+							// The time check comes after the append and after the index moves on,
 							// so a resumed pass starts at the next item.
+							this._linePassGroupContentIndex++;
+
 							if (timeKeeper.IsTimedOut)
 								return false;
 
-							this._linePassGroupContentIndex++;
 							minContentIndexForNewLine = 0;
 						}
                     }
