@@ -468,9 +468,9 @@ namespace Infragistics.Documents.RichText
 					else
 					{
 						// A sealed instance cannot take a new field, so the shared singleton
-						// collection is cached here instead; this assignment goes straight to the
-						// field and raises no change notification.
-						_tabStops = RichTextSingleton<TabStopCollection>.Instance;
+						// collection is returned instead without being stored in the field, and
+						// no change notification is raised.
+						return RichTextSingleton<TabStopCollection>.Instance;
 					}
                 }
 
