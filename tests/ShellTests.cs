@@ -68,6 +68,29 @@ namespace BowstringPRO.Tests
                     Assert.Contains(e.LoadNameRESX, cases);
         }
 
+        // A tram in the middle of a 12 m deck with 1.5 m footways, its 3 m track centred 4 m from
+        // the left edge: 1 m is left on its left and 5 m on its right, which holds one 3 m lane;
+        // the 1 m strip is too narrow for one and goes to the remainder.
+        [Fact]
+        public void MiddleTramLeavesTheRightStripItsWidthAndANarrowStripNoLane()
+        {
+            AM_RoadBridge bridge;
+            NewBridge(out bridge);
+            var comp = (BPRoad_Composition_Data)bridge.Composition_data;
+            comp.Bb = 12000;
+            comp.Load_data.Footway_left_width = comp.Load_data.Footway_right_width = 1500;
+            comp.Load_data.Footway_left_overhang = comp.Load_data.Footway_right_overhang = 0;
+            comp.Load_data.Tram_exists = true;
+            comp.Load_data.Tram_ped = BP_TRAM_PED_TYPE.BOTH;
+            comp.Load_data.Tram_ped_w1 = comp.Load_data.Tram_ped_w2 = 0;
+            comp.Load_data.Tram_voie_w = 3000;
+            comp.Load_data.Tram_voie_pos = 4000;
+
+            Assert.Equal(5000, comp.CarriageWayWidth, 6);
+            Assert.Equal(1, comp.LaneNo);
+            Assert.Equal(3000, comp.Remain, 6);
+        }
+
         [Fact]
         public void AnUnsynchronizedBridgeStopsTheRun()
         {
