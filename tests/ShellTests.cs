@@ -91,6 +91,14 @@ namespace BowstringPRO.Tests
             Assert.Equal(3000, comp.Remain, 6);
         }
 
+        // The rail dynamic factor for standard track maintenance over a 10 m determinant length:
+        // 0.73 + 2.16 / (sqrt(10) - 0.2), about 1.46.
+        [Fact]
+        public void RailDynamicFactorForStandardMaintenanceOverTenMetres()
+        {
+            Assert.Equal(0.73 + 2.16 / (Math.Sqrt(10) - 0.2), BPRail_LoadData.CalculaticAutomaticPhi(10000, BP_LOAD_TRACK_MAINTAINANCE.STANDARD), 9);
+        }
+
         [Fact]
         public void AnUnsynchronizedBridgeStopsTheRun()
         {
