@@ -18,6 +18,16 @@ namespace BowstringPRO.Tests
             Assert.Equal(0.2 * 0.4 * 0.4 * 0.4 / 12, System.Math.Max(r.MInerX, r.MInerY), 8);
         }
 
+        // A solid circle twists with its polar moment, twice its bending inertia: pi*D^4/32.
+        [Fact]
+        public void CircularConcreteProfileTwistsWithItsPolarMoment()
+        {
+            var adapter = new BowStringApp.Struct.Section.ConcreteProfileAdapter(new BowStringApp.Struct.Section.ConcreteProfileCIRC("C60", 60));
+            double d = 120;
+            Assert.Equal(System.Math.PI * d * d * d * d / 64, adapter.GetProfileAttribute(BowStringApp.Struct.Section.ProfileAttribute.Iz), 3);
+            Assert.Equal(System.Math.PI * d * d * d * d / 32, adapter.GetProfileAttribute(BowStringApp.Struct.Section.ProfileAttribute.Ix), 3);
+        }
+
         [Fact]
         public void PolygonWithUnequalCoordinateArraysIsRefused()
         {
