@@ -50,6 +50,24 @@ namespace BowstringPRO.Tests
                 File.Delete(file);
             }
         }
+        // A composite slab section on precast planks keeps its plank thickness through a save
+        // and an open (section version 1.2).
+        [Fact]
+        public void CompositeSlabSectionKeepsItsPlankThicknessWhenSavedAndOpened()
+        {
+            var section = new BowStringApp.Struct.Section.CompositeSlabSectionType("SLAB1", 250);
+            section.ConcreteConstructionMethod = BasicEnums.CONSTRUCTION_METHOD.ON_PREFABLAB;
+            section.hpredalle = 60;
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            using (var stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, section);
+                stream.Position = 0;
+                var back = (BowStringApp.Struct.Section.CompositeSlabSectionType)formatter.Deserialize(stream);
+                Assert.Equal(60.0, back.hpredalle);
+            }
+        }
+
         [Fact]
         public void SteelYieldStrengthFallsWithThicknessFromTheShippedDatabase()
         {
