@@ -64,6 +64,20 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // A copied combination holds the load terms of the one it was copied from.
+        [Fact]
+        public void CopiedCombinationKeepsItsLoadTermsAndFactors()
+        {
+            var comb = new BrCombination("ULS 1", COMB_TYPE.ULS, 1.0, Con.Mediator);
+            comb.LoadEntries.Add(new LoadEntry("NAME_STEEL_SELF", LOADCOMB_TYPE.NORMAL, 1.35));
+            comb.LoadEntries.Add(new LoadEntry("NAME_LM11", LOADCOMB_TYPE.NORMAL, 1.5));
+
+            var copy = (BrCombination)comb.Clone();
+
+            Assert.Equal(new[] { 1.35, 1.5 }, copy.LoadEntries.Select(e => e.Coeff));
+            Assert.Equal(new[] { "NAME_STEEL_SELF", "NAME_LM11" }, copy.LoadEntries.Select(e => e.LoadNameRESX));
+        }
+
         // A steel member's self weight is its area (mm²) by the steel's density (g/mm³)
         // in newtons per mm: the default road bridge's IPE300 tie carries 0.414 N/mm.
         [Fact]
