@@ -89,6 +89,17 @@ namespace BowstringPRO.Tests
             Assert.Equal(-0.414, load.Height1, 3);
         }
 
+        // EN 1991-2 4.4.1: lane 1's braking force, 0.6 k1 2 Qtk + 0.1 qtk 9 kN/m² w1 L, is limited
+        // to 900 kN; the default road bridge's lies below the limit and is spread over its span.
+        [Fact]
+        public void TheDefaultRoadBridgesBrakingForceStaysBelowItsLimit()
+        {
+            var bridge = RoadBridge();
+            var ba = bridge.LoadingCases.GetChildren().OfType<LinearLoadingCase>().Single(c => Resourcer.GetRESXDecodedName(c.Name, "") == "NAME_BRAKING_ACCELERATION1");
+            double total = ba.Concentrated.GetChildren().Cast<BrConcentratedForce>().Sum(f => -f.Intensity);
+            Assert.InRange(total, 180000 * bridge.CompositionData.Load_data.Lm1_ts_aq_1, 899000);
+        }
+
         // The Loads view names the type of every generated case; the generators' load types
         // are the ones its name table holds.
         [Fact]
