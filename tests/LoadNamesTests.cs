@@ -100,6 +100,21 @@ namespace BowstringPRO.Tests
             Assert.InRange(total, 180000 * bridge.CompositionData.Load_data.Lm1_ts_aq_1, 899000);
         }
 
+        // The wind on a tie is qp(z) cf dref, qp growing with the square of vb = cdir cseason vb0:
+        // a directional factor of 0.9 gives 0.81 of the load at 1.
+        [Fact]
+        public void TheWindOnATieGrowsWithTheSquareOfTheDirectionalFactor()
+        {
+            var bridge = RoadBridge();
+            Func<double> tieWind = () => Con.ActiveBridge.LoadingCases.GetChildren().OfType<LinearLoadingCase>()
+                .Single(c => Resourcer.GetRESXDecodedName(c.Name, "") == "NAME_WIND_Y_NOCIRC").Distributed.GetChildren().Cast<BrDistributedLoad>()
+                .First(l => l.Elem == ((Beam)bridge.Ties[0]).NameRESX).Height1;
+            double full = tieWind();
+            bridge.CompositionData.LoadData.W_cdir = 0.9;
+            BuildingApp.Structure.AM.LoadFactory.Generate(app);
+            Assert.Equal(0.81, tieWind() / full, 6);
+        }
+
         // The Loads view names the type of every generated case; the generators' load types
         // are the ones its name table holds.
         [Fact]
