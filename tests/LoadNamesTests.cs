@@ -115,6 +115,21 @@ namespace BowstringPRO.Tests
             Assert.Equal(0.81, tieWind() / full, 6);
         }
 
+        // A footbridge with no finishes (all three SDL1 densities 0) has no SDL1 case of its own:
+        // the Euler loads put the pedestrian load in an SDL1 case made for it.
+        [Fact]
+        public void EulerLoadsOfAFootbridgeWithNoFinishesHoldThePedestrianLoad()
+        {
+            var foot = BowStringShell.BowStringFactory.Create_A_Foot_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, foot));
+            var ld = foot.CompositionData.Load_data;
+            ld.Sdl1_waterproofing_density = ld.Sdl1_foot_density = ld.Sdl1_surfacing_density = 0;
+            BuildingApp.Structure.AM.LoadFactory.GenerateEuler(Con);
+
+            var sdl1 = foot.LoadingCases.GetChildren().OfType<LinearLoadingCase>().Single(c => Resourcer.GetRESXDecodedName(c.Name, "") == "NAME_SDL1");
+            Assert.Equal(foot.CrossBeams.NumberOfChildren, sdl1.Distributed.NumberOfChildren);
+        }
+
         // The Loads view names the type of every generated case; the generators' load types
         // are the ones its name table holds.
         [Fact]
