@@ -130,6 +130,22 @@ namespace BowstringPRO.Tests
             Assert.Equal(foot.CrossBeams.NumberOfChildren, sdl1.Distributed.NumberOfChildren);
         }
 
+        // The Euler combinations of a rail bridge are ULS ones: LM71 takes the ULS alpha.
+        [Fact]
+        public void EulerCombinationsOfARailBridgeTakeTheUlsAlphaOfLm71()
+        {
+            var rail = BowStringShell.BowStringFactory.Create_A_Rail_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, rail));
+            Func<double> lm71 = () =>
+            {
+                BuildingApp.Structure.AM.LoadFactory.GenerateEuler(Con);
+                return rail.CombinationsULS.GetChildren().Cast<BrCombination>().SelectMany(c => c.LoadEntries).First(e => e.LoadName.StartsWith("NAME_LM71")).Coeff;
+            };
+            double one = lm71();
+            rail.CompositionData.Load_data.Train_speed_a_lm71_uls = 1.33;
+            Assert.Equal(1.33 * one, lm71(), 6);
+        }
+
         // The Loads view names the type of every generated case; the generators' load types
         // are the ones its name table holds.
         [Fact]
