@@ -108,6 +108,22 @@ namespace BowstringPRO.Tests
             Assert.True((s == p1 && e == p2) || (s == p2 && e == p1), s + " / " + e);
         }
 
+        // A descending line is flattened with its nodes swapped, so the overlap is measured back
+        // from its own start.
+        [Fact]
+        public void CollinearDescendingLineSharesItsCommonPart()
+        {
+            ILine a = new Line(new Point(8, 6, 10), new Point(0, 0, 0));
+            ILine b = new Line(new Point(2, 1.5, 2.5), new Point(4, 3, 5));
+            ILine common = Line.GetCommonSegment(a, b);
+            Assert.NotNull(common);
+            var s = (Point)common.SNode;
+            var e = (Point)common.ENode;
+            var p1 = new Point(2, 1.5, 2.5);
+            var p2 = new Point(4, 3, 5);
+            Assert.True((s == p1 && e == p2) || (s == p2 && e == p1), s + " / " + e);
+        }
+
         [Fact]
         public void SlopedEdgedWallIsMeasuredInItsOwnPlane()
         {
