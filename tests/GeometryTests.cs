@@ -125,6 +125,16 @@ namespace BowstringPRO.Tests
         }
 
         [Fact]
+        public void ShortCrossingMembersMeetWhereTheyCross()
+        {
+            var a = new Line(new Point(0, 0, 0), new Point(0.3, 0, 0));
+            var b = new Line(new Point(0.15, -0.15, 0), new Point(0.15, 0.15, 0));
+            IPoint p = a.IntersectsLine(b, FenreRia.Geometry.Type_of_Intersection.On_Both);
+            Assert.NotNull(p);
+            AssertPoint(0.15, 0, 0, p);
+        }
+
+        [Fact]
         public void SlopedEdgedWallIsMeasuredInItsOwnPlane()
         {
             var wall = new Area();
