@@ -63,6 +63,13 @@ namespace BowstringPRO.Tests
             Assert.Equal("IDS_DONE", new Resourcer(RESOURCE_TYPE.ANALYSIS).GetResourceString("IDS_DONE"));
         }
 
+        // A main part that chains two RESX names shows both names.
+        [Fact]
+        public void ChainedResourceNamesAreDecodedOneByOne()
+        {
+            Assert.Equal("NAME_SDL1NAME_LM4", Resourcer.GetRESXDecodedDescription("RESXNAME_SDL1RESXNAME_LM4#0", "en").Trim());
+        }
+
         [Fact]
         public void EveryResourceTypeFindsItsTable()
         {
