@@ -223,5 +223,23 @@ namespace BowstringPRO.Tests
                 Assert.All(loads, l => Assert.Equal(lc.Temperature.GetChildren().Cast<BrTemperatureLoad>().Single(t => t.Elem == l.Bptr.ElementName).TemperatureValue, l.P1, 3));
             }
         }
+
+        // A footbridge's characteristic service combination takes the pedestrian load (Trot)
+        // accompanying SV1 at its service factor 1 x psi0 = 0.4.
+        [Fact]
+        public void CharacteristicServiceCombinationsTakeTheFootbridgeTrotAt04()
+        {
+            var loads = new[] {
+                new Tool_CombinationGeneration.T_LoadingCase("G", Tool_CombinationGeneration.T_LOAD_TYPE.G, false),
+                new Tool_CombinationGeneration.T_LoadingCase("SV1", Tool_CombinationGeneration.T_LOAD_TYPE.SV1, false),
+                new Tool_CombinationGeneration.T_LoadingCase("TROT", Tool_CombinationGeneration.T_LOAD_TYPE.Trot, false) }.ToList();
+
+            var cara = Tool_CombinationGeneration.Tool_CombinGenFoot.GenerateFoot_SLS(loads)
+                .Where(c => c.Type == Tool_CombinationGeneration.T_COMB_TYPE.SLS_CARA).ToList();
+
+            var trot = cara.SelectMany(c => c.LoadEntries).Where(e => e.LoadType == Tool_CombinationGeneration.T_LOAD_TYPE.Trot).ToList();
+            Assert.NotEmpty(trot);
+            Assert.All(trot, e => Assert.Equal(0.4, e.Coeff, 6));
+        }
     }
 }
