@@ -92,5 +92,21 @@ namespace BowstringPRO.Tests
                 File.Delete(file);
             }
         }
+
+        // A restrained degree with a value is a pre-displacement; saving and opening keeps it.
+        [Fact]
+        public void ConstraintKeepsItsPreDisplacementThroughSaveAndOpen()
+        {
+            var c = new CCES_BasicStructuralElements.Constraint(false, false, true, false, false, false, 0, 0, 12.5, 0, 0, 0);
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            using (var stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, c);
+                stream.Position = 0;
+                var back = (CCES_BasicStructuralElements.Constraint)formatter.Deserialize(stream);
+                Assert.True(back.Dz);
+                Assert.Equal(12.5, back.Kdz);
+            }
+        }
     }
 }
