@@ -385,6 +385,26 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // A rolled rod of the catalogue (RD21.3, d = 21.3 mm) opened in the section manager:
+        // its R1 field shows the radius.
+        [Fact]
+        public void RolledRodShowsHalfItsDiameterAsItsRadius()
+        {
+            var section = new HangerSectionType("dummy", false, SteelProfileAdapter.Instance.GetProfile("RD21.3", "ROD"), null);
+            var view = ViewFactory.GenerateSection_SteelBeam();
+            new SteelBeamSectionPresenter((PassiveView.ApplicationManagement.Section.ISteelBeamSectionVco)view, section, Res, false, "S355", BP_CB_KIND.Steel);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                Assert.Equal(10.65, (double)Find<NumericUpDown>(form, "calcEdit_r1").Value, 6);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // For rod hangers the wizard's hanger prestress opens, with one value per hanger of
         // the bridge the wizard builds.
         [Fact]
