@@ -405,6 +405,29 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // A welded rod typed in the section manager: the radius typed in R1 gives a rod of twice
+        // that diameter.
+        [Fact]
+        public void RadiusTypedForAWeldedRodGivesTwiceItsDiameter()
+        {
+            var section = new HangerSectionType("dummy", false, new SteelProfileRodWelded("rod", 24), null);
+            var view = ViewFactory.GenerateSection_SteelBeam();
+            new SteelBeamSectionPresenter((PassiveView.ApplicationManagement.Section.ISteelBeamSectionVco)view, section, Res, false, "S355", BP_CB_KIND.Steel);
+            var form = (Form)view;
+            form.Show();
+            try
+            {
+                var r1 = Find<NumericUpDown>(form, "calcEdit_r1");
+                Assert.Equal(12, (double)r1.Value, 6);
+                r1.Value = 20;
+                Assert.Equal(40, Assert.IsType<SteelProfileRodWelded>(section.ProfileStart).D, 6);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // For rod hangers the wizard's hanger prestress opens, with one value per hanger of
         // the bridge the wizard builds.
         [Fact]
