@@ -89,6 +89,27 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // A composite cross beam (no temporary supports) drawn in the model view: it gets its
+        // selectable reference like any other member.
+        [Fact]
+        public void ModelViewDrawsACompositeCrossBeam()
+        {
+            BowStringDocument doc = NewBridge();
+            Construction c = (Construction)doc.Construction;
+            c.AddSectionType(new CompositeCrossBeamSectionType("C", false, new SteelProfileCHSWelded("CHS", 0.3, 0.01), null));
+            CompositeCrossBeam beam = new CompositeCrossBeam(BasicEnums.BEAM_TYPE.BS_MAIN_BEAM, "C", "S355", "S235",
+                new CCES_BasicStructuralElements.Node(10, -5, 0), new CCES_BasicStructuralElements.Node(10, 5, 0), "CB1", 0, c.Mediator);
+            c.ActiveBridge.CrossBeams.Add(beam);
+
+            using (MViewProf view = new MViewProf())
+            {
+                Draw(view, doc, Orchestrator.VisitorFactory.GenerateDrawVisitor(view, doc.Construction.Sections));
+                List<object> refs = view.MVP_IdTable.Keys.Cast<object>().Where(k => view.MVP_IdTable[k] == beam).ToList();
+                Assert.Single(refs);
+                Assert.Contains(refs[0], view.Entities.Cast<object>());
+            }
+        }
+
         [Fact]
         public void WireFrameDxfHoldsOneLinePerMemberSegment()
         {
