@@ -136,6 +136,37 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Two bridges in the collection: the wire-frame DXF holds the lines of both.
+        [Fact]
+        public void WireFrameDxfOfTwoBridgesHoldsTheLinesOfEach()
+        {
+            BowStringDocument doc = NewBridge();
+            Construction c = (Construction)doc.Construction;
+            AM_FootBridge second = new AM_FootBridge("B2", c.Mediator);
+            c.ActiveBridgeCollection.Bridges.Add(second);
+            second.Ties.Add(new Tie(BasicEnums.BEAM_TYPE.BS_MAIN_BEAM, "T", "S355",
+                new CCES_BasicStructuralElements.Node(0, 20, 0), new CCES_BasicStructuralElements.Node(40, 20, 0), "T2", 0, c.Mediator));
+            List<LinearElement> members = new List<LinearElement>();
+            Members(c.ActiveBridgeCollection, members);
+            int segments = members.Sum(m => m.Line.Count - 1);
+
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxf");
+            MViewProf view = new MViewProf();
+            try
+            {
+                Draw(view, doc, Orchestrator.VisitorFactory.GenerateDwgLinearBuildingVisitor(view));
+                Assert.True(view.WriteAutodesk(file, "wireframe"));
+
+                string[] dxf = File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
+                Assert.Equal(segments, dxf.Count(l => l == "LINE"));
+            }
+            finally
+            {
+                view.Dispose();
+                File.Delete(file);
+            }
+        }
+
         // Euler run of a road bridge through the solver stand-ins (mode k moves every node by 1
         // along axis k); mode 1 drawn at scale 2 gives the undisplaced model and, as "Output", the
         // same beams with both ends moved 2 along X.
