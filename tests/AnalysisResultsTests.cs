@@ -170,6 +170,20 @@ namespace BowstringPRO.Tests
             Assert.Equal(98.91, Convert.ToDouble(visitor.Ds.tblSteelSecChars.Select("name = 'W (Kg/m)'")[0]["attribute"]), 2);
         }
 
+        // A RES file cut short after its header: reading the forces of its case fails aloud
+        // rather than giving an empty list as the case's forces.
+        [Fact]
+        public void ForcesOfACaseMissingFromATruncatedResFileAreNotReadAsNone()
+        {
+            string res = Path.Combine(dir, "JOB.RES");
+            using (var w = new BinaryWriter(File.Create(res)))
+            {
+                w.Write(1); w.Write(new byte[48]);
+            }
+            var resReader = new ResReader(res, null, null, null, null, null, null, 2, 1, 1);
+            Assert.ThrowsAny<IOException>(() => resReader.ReadResults(ResReader.ResultsType.FORCES, 1));
+        }
+
         // A 32-byte mode-shape record: 8-char node name and six floats.
         private static void ModeShapeRecord(BinaryWriter w, string name, float dx, float dy)
         {
