@@ -184,6 +184,26 @@ namespace BowstringPRO.Tests
             Assert.ThrowsAny<IOException>(() => resReader.ReadResults(ResReader.ResultsType.FORCES, 1));
         }
 
+        // A job file of signature 2046 holds two flags (EAK, diaphragms) before its load case
+        // records: type, usage, mass factor and 8 reserved bytes.
+        [Fact]
+        public void JobOfSignature2046ReadsItsLoadCasesAfterItsTwoFlags()
+        {
+            string job = Path.Combine(dir, "JOB.JOB");
+            using (var w = new BinaryWriter(File.Create(job)))
+            {
+                w.Write(new byte[2 * 20 + 250]);
+                w.Write((short)2046);
+                w.Write((byte)1); w.Write((byte)1);
+                w.Write((byte)17); w.Write((byte)2); w.Write(0.5f); w.Write(new byte[8]);
+            }
+            var reader = new JOBReader(job, 1);
+            reader.ReadFile();
+            Assert.True(reader.bDiaph);
+            Assert.Equal(17, reader.LdCases[0].nType);
+            Assert.Equal(0.5f, reader.LdCases[0].fMassFactor);
+        }
+
         // A 32-byte mode-shape record: 8-char node name and six floats.
         private static void ModeShapeRecord(BinaryWriter w, string name, float dx, float dy)
         {
