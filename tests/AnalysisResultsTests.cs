@@ -204,6 +204,26 @@ namespace BowstringPRO.Tests
             Assert.Equal(0.5f, reader.LdCases[0].fMassFactor);
         }
 
+        // The SPM file hands the spectral run one EC8 behaviour factor an axis (X, vertical, Z);
+        // read back, each axis keeps its own.
+        [Fact]
+        public void Ec8BehaviourFactorsReadBackFromTheSpmFileOnTheirOwnAxes()
+        {
+            string fvi = Path.Combine(dir, "JOB.FVI");
+            using (var w = new BinaryWriter(File.Create(fvi)))
+            {
+                w.Write(0); foreach (float t in new float[] { 100, 100, 100, 1, 1, 1 }) w.Write(t); w.Write(0);
+            }
+            var ec8 = new QuakeData.EC8 { g1 = 1, alpha = 0.16, Sx = 1, Sv = 1, Sz = 1, qf = new double[] { 1.5, 1.0, 3.0 } };
+            for (int j = 0; j < 3; j++) { ec8.Tb[j] = 0.15; ec8.Tc[j] = 0.5; ec8.Td[j] = 2.0; ec8.bo[j] = 2.5; }
+            string spm = Path.Combine(dir, "JOB.SPM");
+            new SPMFile(spm).WriteFile(new QuakeData { ec8 = ec8 }, new FVIReader(fvi, 2), 0);
+
+            var read = new QuakeData();
+            Assert.True(new SPMFile(spm).ReadFile(ref read));
+            Assert.Equal(new[] { 1.5, 1.0, 3.0 }, read.ec8.qf);
+        }
+
         // A 32-byte mode-shape record: 8-char node name and six floats.
         private static void ModeShapeRecord(BinaryWriter w, string name, float dx, float dy)
         {
