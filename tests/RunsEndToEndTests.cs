@@ -74,6 +74,21 @@ namespace BowstringPRO.Tests
             Assert.NotEmpty(new ResultsReader(Res, FVI_TYP.DHIGH).GetEigenModesList());
         }
 
+        // The rail run's spectral stages are told, in the REM file, their largest case count:
+        // the stand-in's three modes pass in all three directions, 3 cases a direction and
+        // one more for each direction used.
+        [Fact]
+        public void RailSpectralRunWritesItsCaseCountIntoTheRemFile()
+        {
+            RailRun();
+
+            using (var r = new BinaryReader(File.OpenRead(DirectoriesManager.Instance.GetJobFilePath("REM"))))
+            {
+                r.BaseStream.Seek(40, SeekOrigin.Begin);
+                Assert.Equal(12, r.ReadInt32());
+            }
+        }
+
         // After the rail Full Run, Dyn Data > Run runs each train passage for both masses
         // and writes the dynamic summaries that Results > Dyn Res opens, a row a passage.
         [Fact]
