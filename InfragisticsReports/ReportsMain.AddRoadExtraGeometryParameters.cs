@@ -49,8 +49,8 @@ namespace InfragisticsReports
             tableProperties.BorderProperties.Color = tableBorderProperties.Color;
             tableProperties.BorderProperties.Style = tableBorderProperties.Style;
 
-            // This one row style marks every row as a header row, body rows included, because all
-            // rows are started with rowProperties.
+            // This one row style is used for every row. Its header-row marking is cleared after
+            // each table's header row and set again before the next table's header.
             TableRowProperties rowProperties = m_Doc.CreateTableRowProperties();
             rowProperties.IsHeaderRow = true;
 
@@ -146,6 +146,7 @@ namespace InfragisticsReports
                 // cells therefore get horizontal text on the white fill that is set next.
                 style4.Reset();
                 style4.BackColor = Color.FromRgb(255, 255, 255);
+                rowProperties.IsHeaderRow = false;
                 SetNormalFont();
 
                 // The w with subscript l row is written for BOTH and RIGHT. The w with subscript r
@@ -322,6 +323,7 @@ namespace InfragisticsReports
             // This header and the footway header therefore show grey cells with the default text
             // direction, unlike the tram header.
             style4.BackColor = Color.FromRgb(191, 191, 191);
+            rowProperties.IsHeaderRow = true;
             m_Doc.StartTable(4, tableProperties);
             m_Doc.StartTableRow(rowProperties);
 
@@ -354,6 +356,7 @@ namespace InfragisticsReports
 
             style4.Reset();
             style4.BackColor = Color.FromRgb(255, 255, 255);
+            rowProperties.IsHeaderRow = false;
             SetNormalFont();
 
             m_Doc.StartTableRow(rowProperties);
@@ -439,6 +442,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             style4.BackColor = Color.FromRgb(191, 191, 191);
+            rowProperties.IsHeaderRow = true;
             m_Doc.StartTable(4, tableProperties);
             m_Doc.StartTableRow(rowProperties);
 
@@ -469,6 +473,7 @@ namespace InfragisticsReports
 
             style4.Reset();
             style4.BackColor = Color.FromRgb(255, 255, 255);
+            rowProperties.IsHeaderRow = false;
             SetNormalFont();
 
             m_Doc.StartTableRow(rowProperties);

@@ -127,6 +127,7 @@ namespace InfragisticsReports
             // get only a white background.
             cellPr.Reset();
             cellPr.BackColor = Color.FromRgb(255, 255, 255);
+            rowPr.IsHeaderRow = false;
             SetNormalFont();
 
             foreach (XmlNode check in checkNodes)
@@ -344,6 +345,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             cellPr.Reset();
             cellPr.BackColor = Color.FromRgb(255, 255, 255);
+            rowPr.IsHeaderRow = false;
             SetNormalFont();
 
             m_Doc.StartTableRow(rowPr);
@@ -396,6 +398,7 @@ namespace InfragisticsReports
             // section geometric information
             SetNormalBoldFont();
             cellPr.BackColor = Color.FromRgb(191, 191, 191);
+            rowPr.IsHeaderRow = true;
 
             m_Doc.StartTable(3, tablePr);
             m_Doc.StartTableRow(rowPr);
@@ -417,6 +420,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             cellPr.Reset();
             cellPr.BackColor = Color.FromRgb(255, 255, 255);
+            rowPr.IsHeaderRow = false;
 
             // Single-value rows end with an empty cell that keeps only its right border, so the
             // three-column grid stays intact.

@@ -318,6 +318,7 @@ namespace InfragisticsReports
             // body style is applied.
             cellStyle10.Reset();
             cellStyle10.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            tableRowStyle10.IsHeaderRow = false;
             SetNormalFont();
 
             List<Section> sections = ReadSectionsFromFile(doc, nsmgr);

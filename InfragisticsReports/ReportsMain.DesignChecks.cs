@@ -149,6 +149,7 @@ namespace InfragisticsReports
             // the same properties object is used for both.
             cellHeaderP.Reset();
             cellHeaderP.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowHeaderP.IsHeaderRow = false;
 
             // One row pair is written per tblDesignChecksSummary node, in document order. If there
             // are no nodes, only the header row is written.
@@ -185,8 +186,8 @@ namespace InfragisticsReports
 
                 SetNormalFont();
 
-                // Data rows reuse the header-row properties, so each of them is also marked as a
-                // header row.
+                // Data rows reuse the header-row properties, with the header marking cleared
+                // after the header row.
                 m_Doc.StartTableRow(rowHeaderP);
                 m_Doc.StartTableCell(cellHeaderP);
                 m_Doc.StartParagraph();
@@ -312,6 +313,7 @@ namespace InfragisticsReports
                 cellHeaderP = m_Doc.CreateTableCellProperties();
                 cellHeaderP.BackColor = System.Windows.Media.Color.FromRgb(191, 191, 191);
                 cellHeaderP.TextDirection = TableCellTextDirection.TextInTopToBottomRotatedRight;
+                rowHeaderP.IsHeaderRow = true;
 
                 m_Doc.StartTable(iColumnCount, tp);
                 m_Doc.StartTableRow(rowHeaderP);
@@ -364,6 +366,7 @@ namespace InfragisticsReports
 
                 cellHeaderP.Reset();
                 cellHeaderP.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+                rowHeaderP.IsHeaderRow = false;
 
                 // One row is written per tblDesignChecksSummaryComp node. Unlike the element
                 // table, there is no second row of check names.
@@ -559,6 +562,7 @@ namespace InfragisticsReports
 
             cellHeaderP.Reset();
             cellHeaderP.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowHeaderP.IsHeaderRow = false;
 
             // The normal font is set once for all data rows, because no cell in this method
             // changes bold or colour.
@@ -677,6 +681,7 @@ namespace InfragisticsReports
                 cellHeaderP = m_Doc.CreateTableCellProperties();
                 cellHeaderP.BackColor = System.Windows.Media.Color.FromRgb(191, 191, 191);
                 cellHeaderP.TextDirection = TableCellTextDirection.TextInTopToBottomRotatedRight;
+                rowHeaderP.IsHeaderRow = true;
 
                 m_Doc.StartTable(iColumnCount, tp);
                 m_Doc.StartTableRow(rowHeaderP);
@@ -729,6 +734,7 @@ namespace InfragisticsReports
 
                 cellHeaderP.Reset();
                 cellHeaderP.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+                rowHeaderP.IsHeaderRow = false;
 
                 SetNormalFont();
 

@@ -173,6 +173,7 @@ namespace InfragisticsReports
             // Reset cell background color and font weight
             cellPropBold.Reset();
             cellPropBold.BackColor = Color.FromRgb(255, 255, 255);
+            rowPropBold.IsHeaderRow = false;
 
             SetNormalFont();
             // The report language node is read once and used to decode element and load names in
@@ -181,8 +182,8 @@ namespace InfragisticsReports
             var language = doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblBridge/MsBuild:language", nsmgr);
             foreach (var r in items)
             {
-                // Data rows reuse the header row properties, so they are also marked as header
-                // rows.
+                // Data rows reuse the header row properties, with the header marking cleared
+                // after the header row.
                 m_Doc.StartTableRow(rowPropBold);
                 if (!stgtstrength)
                 {
@@ -558,6 +559,7 @@ namespace InfragisticsReports
                         // Reset cell background color and font weight
                         cellPropBold.Reset();
                         cellPropBold.BackColor = Color.FromRgb(255, 255, 255);
+                        rowPropBold.IsHeaderRow = false;
 
                         SetNormalFont();
                         // Loop attributes list

@@ -35,8 +35,8 @@ namespace InfragisticsReports
             tableProps.BorderProperties.Style = propsB.Style;
 
             TableRowProperties rowProps = m_Doc.CreateTableRowProperties();
-            // Every row in this table, data rows included, is built with this header-row flag,
-            // because the same rowProps is passed to each StartTableRow.
+            // The same rowProps is passed to each StartTableRow; its header-row flag is cleared
+            // after the header row, so only that row is marked as a header row.
             rowProps.IsHeaderRow = true;
 
             TableCellProperties cellProps1 = m_Doc.CreateTableCellProperties();
@@ -64,6 +64,7 @@ namespace InfragisticsReports
                 // cellProps1 object is reused for every data row in this table.
                 cellProps1.Reset();
                 cellProps1.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 // The label and value cells after this point use the normal weight; only the CRELR
                 // value switches back to bold.
@@ -262,6 +263,7 @@ namespace InfragisticsReports
                 // the grey background and the rotated text of the header.
                 cellProps.Reset();
                 cellProps.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 SetNormalFont();
                 foreach (var res in results)
@@ -376,6 +378,7 @@ namespace InfragisticsReports
 
                 cellProps.Reset();
                 cellProps.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 SetNormalFont();
                 foreach (var res in results)
@@ -477,6 +480,7 @@ namespace InfragisticsReports
 
                 cellProps.Reset();
                 cellProps.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 SetNormalFont();
                 foreach (var res in results)

@@ -85,6 +85,7 @@ namespace InfragisticsReports
             // rows use the same properties.
             cellProps.Reset();
             cellProps.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             // Data rows
             SetNormalFont();
@@ -301,6 +302,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             cellProps.Reset();
             cellProps.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             // Data rows
             SetNormalFont();
@@ -537,6 +539,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             cellProps.Reset();
             cellProps.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             // Data rows
             SetNormalFont();
@@ -658,6 +661,7 @@ namespace InfragisticsReports
                 m_Doc.EndTableRow();
                 cellProps.Reset();
                 cellProps.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 // Data rows
                 SetNormalFont();

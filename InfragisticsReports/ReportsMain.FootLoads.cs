@@ -53,8 +53,8 @@ namespace InfragisticsReports
             p.BorderProperties.Style = borderProps.Style;
 
             TableRowProperties rowProps = m_Doc.CreateTableRowProperties();
-            // Every row in the chapter, data rows included, is written with rowProps, so every row
-            // is marked as a header row.
+            // Every row in the chapter is written with rowProps. The header-row flag is cleared
+            // after each table's header rows and set again before the next table's header.
             rowProps.IsHeaderRow = true;
 
             // Header cells are filled with light gray (191,191,191). The data rows change this to
@@ -97,6 +97,7 @@ namespace InfragisticsReports
             // would inherit the gray background and a leftover span.
             tableCell.Reset();
             tableCell.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             //ym0
             SetNormalFont();
@@ -247,6 +248,7 @@ namespace InfragisticsReports
             // tableCell.BackColor turns the fill back on after the earlier Reset.
             gray = Color.FromRgb(191, 191, 191);
             tableCell.BackColor = gray;
+            rowProps.IsHeaderRow = true;
             // Combination table: a two-row header where the first and last columns look merged
             // vertically. The effect comes from drawing only some border sides, not from a real
             // row span.
@@ -317,6 +319,7 @@ namespace InfragisticsReports
             // default borders again.
             tableCell.Reset();
             tableCell.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             //yG
             SetNormalFont();
@@ -403,6 +406,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
             gray = Color.FromRgb(191, 191, 191);
             tableCell.BackColor = gray;
+            rowProps.IsHeaderRow = true;
             // ψ table: the header gives one column to the description, spans "Value" across three
             // ψ columns, then adds "Unit". Data rows therefore have 1+3+1 = 5 cells, with no
             // separate symbol cell.
@@ -474,6 +478,7 @@ namespace InfragisticsReports
 
             tableCell.Reset();
             tableCell.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             //psi_sv
             SetNormalFont();
@@ -549,6 +554,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
             gray = Color.FromRgb(191, 191, 191);
             tableCell.BackColor = gray;
+            rowProps.IsHeaderRow = true;
             // Wind uses the same four-column Parameters/Value/Unit layout as the safety-factor
             // table, so its header code is a copy of that one.
             m_Doc.StartTable(4, p);
@@ -578,6 +584,7 @@ namespace InfragisticsReports
 
             tableCell.Reset();
             tableCell.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             //vb0
             SetNormalFont();
@@ -730,6 +737,7 @@ namespace InfragisticsReports
                 SetNormalBoldFont();
                 gray = Color.FromRgb(191, 191, 191);
                 tableCell.BackColor = gray;
+                rowProps.IsHeaderRow = true;
                 m_Doc.StartTable(4, p);
                 m_Doc.StartTableRow(rowProps);
                 {
@@ -757,6 +765,7 @@ namespace InfragisticsReports
 
                 tableCell.Reset();
                 tableCell.BackColor = Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 //str_importance
                 SetNormalFont();
@@ -857,6 +866,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
             gray = Color.FromRgb(191, 191, 191);
             tableCell.BackColor = gray;
+            rowProps.IsHeaderRow = true;
             m_Doc.StartTable(4, p);
             m_Doc.StartTableRow(rowProps);
             {
@@ -884,6 +894,7 @@ namespace InfragisticsReports
 
             tableCell.Reset();
             tableCell.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             //tmind
             SetNormalFont();
@@ -956,6 +967,7 @@ namespace InfragisticsReports
                 SetNormalBoldFont();
                 gray = Color.FromRgb(191, 191, 191);
                 tableCell.BackColor = gray;
+                rowProps.IsHeaderRow = true;
             
                 // The prestress table has three columns and no symbol column, so none of its cells
                 // use ColumnSpan.
@@ -986,6 +998,7 @@ namespace InfragisticsReports
 
                 tableCell.Reset();
                 tableCell.BackColor = Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 SetNormalFont();
 
@@ -1039,6 +1052,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
             gray = Color.FromRgb(191, 191, 191);
             tableCell.BackColor = gray;
+            rowProps.IsHeaderRow = true;
 
             // Six columns: load type, left distance and force, right distance and force, height.
             // The header uses three rows, with partial borders that imitate vertical merges.
@@ -1157,6 +1171,7 @@ namespace InfragisticsReports
             // 1, which every data cell below depends on.
             tableCell.Reset();
             tableCell.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
 
             m_Doc.StartTableRow(rowProps);
             // In every dead-load row the label is bold and the numbers are normal. The font is
@@ -1316,6 +1331,7 @@ namespace InfragisticsReports
                 SetNormalBoldFont();
                 gray = Color.FromRgb(191, 191, 191);
                 tableCell.BackColor = gray;
+                rowProps.IsHeaderRow = true;
                 m_Doc.StartTable(4, p);
                 m_Doc.StartTableRow(rowProps);
                 {
@@ -1343,6 +1359,7 @@ namespace InfragisticsReports
 
                 tableCell.Reset();
                 tableCell.BackColor = Color.FromRgb(255, 255, 255);
+                rowProps.IsHeaderRow = false;
 
                 SetNormalFont();
                 m_Doc.StartTableRow(rowProps);

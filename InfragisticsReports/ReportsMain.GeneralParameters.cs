@@ -42,8 +42,8 @@ namespace InfragisticsReports {
 			tableStyle.BorderProperties.Style = borderStyle.Style;
 
 			TableRowProperties tableRowStyle = m_Doc.CreateTableRowProperties();
-			// The same row style is used for every row, so every row, not only the first, carries
-			// the header-row flag.
+			// The same row style is used for every row; the header-row flag is cleared after the
+			// first row, so only that row carries it.
 			tableRowStyle.IsHeaderRow = true;
 
 			TableCellProperties tableCellStyle = m_Doc.CreateTableCellProperties();
@@ -84,6 +84,7 @@ namespace InfragisticsReports {
 			// Update table cell Style - reset
 			tableCellStyle.Reset();
 			tableCellStyle.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+			tableRowStyle.IsHeaderRow = false;
 
 			//-------------------------------Table Rows for General Parameters------------------------
 			string value_LB = ParseAndFormatNumeric(doc.SelectSingleNode("/MsBuild:ReportsData/MsBuild:tblGeometry/MsBuild:Lb", nsmgr).InnerText);

@@ -66,8 +66,8 @@ namespace InfragisticsReports
 
             // Create row property
             TableRowProperties rowProperty = m_Doc.CreateTableRowProperties();
-            // This row properties object is also passed to every data row below, so those rows
-            // carry the same header-row flag.
+            // This row properties object is also passed to every data row below, with the
+            // header-row flag cleared after the header row.
             rowProperty.IsHeaderRow = true;
 
             // Create cell property
@@ -120,6 +120,7 @@ namespace InfragisticsReports
             // Back color of cell
             cellProperty.Reset();
             cellProperty.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProperty.IsHeaderRow = false;
 
             // AddTextRun uses this.font. The font must be switched before the data rows, or they
             // would be written in the bold header font.
@@ -491,6 +492,7 @@ namespace InfragisticsReports
             // Back color of cell
             cellProperty.Reset();
             cellProperty.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProperty.IsHeaderRow = false;
 
             SetNormalFont();
 

@@ -147,10 +147,11 @@ namespace InfragisticsReports
 			m_Doc.EndTableRow();
 
 			// The grey cell properties are reset and reused for the data rows so that only the
-			// header row is shaded; the header row properties stay shared, so each data row is
-			// also marked as a header row.
+			// header row is shaded; the header row properties stay shared, with the header-row
+			// marking cleared for the data rows.
 			tdProperties.Reset();
 			tdProperties.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+			trProperties.IsHeaderRow = false;
 
 			SetNormalFont();
 

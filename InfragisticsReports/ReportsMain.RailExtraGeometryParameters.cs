@@ -148,6 +148,7 @@ namespace InfragisticsReports {
             // the colour and span again, so they keep the default text direction.
             cellProps.Reset();
             cellProps.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
             // From here on, all data rows in this table use the normal font.
             SetNormalFont();
 
@@ -299,6 +300,7 @@ namespace InfragisticsReports {
             // cellProps was reset at 120 and set to white, so the grey fill has to be set again
             // before this header. The same applies at 363 and 459.
             cellProps.BackColor = Color.FromRgb(191, 191, 191);
+            rowProps.IsHeaderRow = true;
             m_Doc.StartTable(4, tabProps);
             m_Doc.StartTableRow(rowProps);
             cellProps.ColumnSpan = 2;
@@ -321,6 +323,7 @@ namespace InfragisticsReports {
             m_Doc.EndTableRow();
             cellProps.Reset();
             cellProps.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
             SetNormalFont();
             m_Doc.StartTableRow(rowProps);
             m_Doc = this.AddTableCell(m_Doc, rm.GetString("ExtraGeomRailwayTracks_dl"), cellProps);
@@ -423,6 +426,7 @@ namespace InfragisticsReports {
 
             SetNormalBoldFont();
             cellProps.BackColor = Color.FromRgb(191, 191, 191);
+            rowProps.IsHeaderRow = true;
             m_Doc.StartTable(4, tabProps);
             m_Doc.StartTableRow(rowProps);
             cellProps.ColumnSpan = 2;
@@ -445,6 +449,7 @@ namespace InfragisticsReports {
             m_Doc.EndTableRow();
             cellProps.Reset();
             cellProps.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
             SetNormalFont();
 
             m_Doc.StartTableRow(rowProps);
@@ -524,6 +529,7 @@ namespace InfragisticsReports {
             m_Doc = this.AddParagraph(m_Doc, rm.GetString("ExtraGeomMaterialDensities"), 1, null);
             SetNormalBoldFont();
             cellProps.BackColor = Color.FromRgb(191, 191, 191);
+            rowProps.IsHeaderRow = true;
             m_Doc.StartTable(4, tabProps);
             m_Doc.StartTableRow(rowProps);
             cellProps.ColumnSpan = 2;
@@ -546,6 +552,7 @@ namespace InfragisticsReports {
             m_Doc.EndTableRow();
             cellProps.Reset();
             cellProps.BackColor = Color.FromRgb(255, 255, 255);
+            rowProps.IsHeaderRow = false;
             SetNormalFont();
 
             m_Doc.StartTableRow(rowProps);

@@ -52,8 +52,8 @@ namespace InfragisticsReports
             tableSpecs.BorderProperties.Color = tableBorderProps.Color;
             tableSpecs.BorderProperties.Style = tableBorderProps.Style;
             TableRowProperties tableRowSpecs = m_Doc.CreateTableRowProperties();
-            // The same row settings serve heading and body rows alike, so every row in these
-            // tables is marked as a header row.
+            // The same row settings serve heading and body rows alike. The header-row marking is
+            // cleared after each table's heading and set again before the next heading.
             tableRowSpecs.IsHeaderRow = true;
             TableCellProperties tableCellProps = m_Doc.CreateTableCellProperties();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
@@ -88,6 +88,7 @@ namespace InfragisticsReports
             // removed it.
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             // From here on, cells use the normal font. Heading text above was written while the
             // bold font was active.
             SetNormalFont();
@@ -209,6 +210,7 @@ namespace InfragisticsReports
             m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsCombinationCoefficients"), 1, null);
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             // The gamma table reuses the same table settings. The cell fill turns grey again for
             // its heading rows.
             m_Doc.StartTable(5, tableSpecs);
@@ -270,6 +272,7 @@ namespace InfragisticsReports
             // full borders again.
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //Value of yG
             m_Doc.StartTableRow(tableRowSpecs);
@@ -339,6 +342,7 @@ namespace InfragisticsReports
             m_Doc.AddEmptyParagraph();
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             m_Doc.StartTable(5, tableSpecs);
             //Loads combination coefficients psi
             m_Doc.StartTableRow(tableRowSpecs);
@@ -399,6 +403,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //psi LM71 – rail1
             m_Doc.StartTableRow(tableRowSpecs);
@@ -564,6 +569,7 @@ namespace InfragisticsReports
             m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsWind"), 1, null);
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             m_Doc.StartTable(4, tableSpecs);
             //Wind data
             m_Doc.StartTableRow(tableRowSpecs);
@@ -588,6 +594,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //Wind data without traffic
             m_Doc.StartTableRow(tableRowSpecs);
@@ -705,6 +712,7 @@ namespace InfragisticsReports
                 m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsEarthquakeAnalysis"), 1, null);
                 SetNormalBoldFont();
                 tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+                tableRowSpecs.IsHeaderRow = true;
                 m_Doc.StartTable(4, tableSpecs);
                 //Earhquake data
                 m_Doc.StartTableRow(tableRowSpecs);
@@ -729,6 +737,7 @@ namespace InfragisticsReports
                 m_Doc.EndTableRow();
                 tableCellProps.Reset();
                 tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+                tableRowSpecs.IsHeaderRow = false;
                 SetNormalFont();
                 //Quake data 
                 m_Doc.StartTableRow(tableRowSpecs);
@@ -815,6 +824,7 @@ namespace InfragisticsReports
                 m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsHangerPrestress"), 1, null);
                 SetNormalBoldFont();
                 tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+                tableRowSpecs.IsHeaderRow = true;
                 // This table has three columns and no separate symbol column. The heading cells
                 // therefore keep a span of 1, unlike the four-column tables.
                 m_Doc.StartTable(3, tableSpecs);
@@ -839,6 +849,7 @@ namespace InfragisticsReports
                 m_Doc.EndTableRow();
                 tableCellProps.Reset();
                 tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+                tableRowSpecs.IsHeaderRow = false;
                 SetNormalFont();
                 //Hanger prestress data 
                 XmlNodeList hangerNodeList = doc.SelectNodes("/MsBuild:ReportsData/MsBuild:tblLoadsHangersPrestress", nsmgr);
@@ -876,6 +887,7 @@ namespace InfragisticsReports
             m_Doc = AddFigureCaption(m_Doc, rm.GetString("FigLoadsSDL2"));
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             // The SDL2 table has six columns: the type, then distance and force for the left side,
             // distance and force for the right side, and height.
             m_Doc.StartTable(6, tableSpecs);
@@ -969,6 +981,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             //Noise barrier
             m_Doc.StartTableRow(tableRowSpecs);
             // Row labels in the SDL2 table are bold while their values are normal. The font has to
@@ -1086,6 +1099,7 @@ namespace InfragisticsReports
             m_Doc = AddFigureCaption(m_Doc, rm.GetString("FigLoadsMaintenanceWalkways"));
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             m_Doc.StartTable(4, tableSpecs);
             //Walkways data
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1110,6 +1124,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //Live load on footways
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1140,6 +1155,7 @@ namespace InfragisticsReports
             m_Doc = AddParagraph(m_Doc, rm.GetString("LoadsTemperature"), 1, null);
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             m_Doc.StartTable(4, tableSpecs);
             //Temperature data
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1164,6 +1180,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //Temp min d
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1237,6 +1254,7 @@ namespace InfragisticsReports
             {
                 SetNormalBoldFont();
                 tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+                tableRowSpecs.IsHeaderRow = true;
                 m_Doc.StartTable(4, tableSpecs);
                 //Dynamic factor data
                 m_Doc.StartTableRow(tableRowSpecs);
@@ -1261,6 +1279,7 @@ namespace InfragisticsReports
                 m_Doc.EndTableRow();
                 tableCellProps.Reset();
                 tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+                tableRowSpecs.IsHeaderRow = false;
                 SetNormalFont();
                 //phi
                 m_Doc.StartTableRow(tableRowSpecs);
@@ -1292,6 +1311,7 @@ namespace InfragisticsReports
             //a_x trains
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             m_Doc.StartTable(4, tableSpecs);
             //Speed coefficients data
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1316,6 +1336,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //a_x and ULS
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1377,6 +1398,7 @@ namespace InfragisticsReports
             //Fatigue table
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             m_Doc.StartTable(4, tableSpecs);
             //Fatigue data
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1401,6 +1423,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //Traffic Volume
             m_Doc.StartTableRow(tableRowSpecs);
@@ -1456,6 +1479,7 @@ namespace InfragisticsReports
             //Table dyn factor masss
             SetNormalBoldFont();
             tableCellProps.BackColor = Color.FromRgb(191, 191, 191);
+            tableRowSpecs.IsHeaderRow = true;
             m_Doc.StartTable(4, tableSpecs);
             // The open-top heading pattern is set before the first row. The Parameters and Unit
             // heading cells merge visually with the blank cells in the sub-heading row.
@@ -1499,6 +1523,7 @@ namespace InfragisticsReports
             m_Doc.EndTableRow();
             tableCellProps.Reset();
             tableCellProps.BackColor = Color.FromRgb(255, 255, 255);
+            tableRowSpecs.IsHeaderRow = false;
             SetNormalFont();
             //Dyn factor SelfWeight
             m_Doc.StartTableRow(tableRowSpecs);

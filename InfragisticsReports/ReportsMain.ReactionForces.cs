@@ -154,8 +154,8 @@ namespace InfragisticsReports
             tableProperties.BorderProperties.Color = curBorderProperties.Color;
             tableProperties.BorderProperties.Style = curBorderProperties.Style;
 
-            // These row properties are not reset again later in this method, so the row settings
-            // made here are passed to every row of the SLS, ULS, ULA and self-weight tables.
+            // These row properties serve every row of the SLS, ULS, ULA and self-weight tables;
+            // the header-row marking is cleared after each header and set again before the next.
             trProperties.Reset();
             trProperties.IsHeaderRow = true;
             tcProperties.Reset();
@@ -205,6 +205,7 @@ namespace InfragisticsReports
             // set for the header. Without it the body cells would inherit rotated text.
             tcProperties.Reset();
             tcProperties.BackColor = Color.FromRgb(255, 255, 255);
+            trProperties.IsHeaderRow = false;
             SetNormalFont();
 
             // One query serves the SLS, ULS and ULA tables. Each table loops over every record and
@@ -286,6 +287,7 @@ namespace InfragisticsReports
             // The ULS table repeats the SLS layout: same header, same five columns and same
             // four-row block per record. Only the type filter and the title differ.
             tcProperties.BackColor = Color.FromRgb(191, 191, 191);
+            trProperties.IsHeaderRow = true;
             m_Doc.StartTable(5, tableProperties);
             m_Doc.StartTableRow(trProperties);
             m_Doc = AddTableCell(m_Doc, rm.GetString("ReactionForces_LoadCase"), tcProperties, paragraphCenter);
@@ -322,6 +324,7 @@ namespace InfragisticsReports
             // direction.
             tcProperties.Reset();
             tcProperties.BackColor = Color.FromRgb(255, 255, 255);
+            trProperties.IsHeaderRow = false;
             SetNormalFont();
 
             foreach (XmlNode envelopeData in reactions)
@@ -379,6 +382,7 @@ namespace InfragisticsReports
             // The ULA table uses the same layout as the SLS and ULS tables, with records of type
             // "ULA".
             tcProperties.BackColor = Color.FromRgb(191, 191, 191);
+            trProperties.IsHeaderRow = true;
             m_Doc.StartTable(5, tableProperties);
             m_Doc.StartTableRow(trProperties);
             m_Doc = AddTableCell(m_Doc, rm.GetString("ReactionForces_LoadCase"), tcProperties, paragraphCenter);
@@ -411,6 +415,7 @@ namespace InfragisticsReports
 
             tcProperties.Reset();
             tcProperties.BackColor = Color.FromRgb(255, 255, 255);
+            trProperties.IsHeaderRow = false;
             SetNormalFont();
 
             foreach (XmlNode envelopeData in reactions)
@@ -471,6 +476,7 @@ namespace InfragisticsReports
 
                 // This table has the same layout and border rules as the envelope tables above.
                 tcProperties.BackColor = Color.FromRgb(191, 191, 191);
+                trProperties.IsHeaderRow = true;
                 m_Doc.StartTable(5, tableProperties);
                 m_Doc.StartTableRow(trProperties);
                 m_Doc = AddTableCell(m_Doc, rm.GetString("ReactionForces_LoadCase"), tcProperties, paragraphCenter);
@@ -503,6 +509,7 @@ namespace InfragisticsReports
 
                 tcProperties.Reset();
                 tcProperties.BackColor = Color.FromRgb(255, 255, 255);
+                trProperties.IsHeaderRow = false;
                 SetNormalFont();
 
                 // This runs the same query again and returns the same set of nodes used by the

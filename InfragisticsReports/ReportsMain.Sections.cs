@@ -210,8 +210,8 @@ namespace InfragisticsReports
             tableProperties1.BorderProperties.Style = borderProperties1.Style;
 
             Infragistics.Documents.Word.TableRowProperties rowProperties = m_Doc.CreateTableRowProperties();
-            // This row properties object is marked as a header row, and it is also passed to every
-            // data row below, so all rows of these tables carry that flag.
+            // This row properties object is marked as a header row and also passed to every data
+            // row below; the flag is cleared after each header and set again before the next.
             rowProperties.IsHeaderRow = true;
 
             Infragistics.Documents.Word.TableCellProperties cellProperties1 = m_Doc.CreateTableCellProperties();
@@ -258,6 +258,7 @@ namespace InfragisticsReports
 
             cellProperties1.Reset();
             cellProperties1.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProperties.IsHeaderRow = false;
             this.SetNormalFont();
 
             m_Doc.StartTableRow(rowProperties);
@@ -371,6 +372,7 @@ namespace InfragisticsReports
             // before this second header is built with the same object.
             cellProperties1.BackColor = System.Windows.Media.Color.FromRgb(191, 191, 191);
             cellProperties1.TextDirection = Infragistics.Documents.Word.TableCellTextDirection.TopToBottom;
+            rowProperties.IsHeaderRow = true;
 
             m_Doc.StartTable(4, tableProperties1);
             m_Doc.StartTableRow(rowProperties);
@@ -408,6 +410,7 @@ namespace InfragisticsReports
 
             cellProperties1.Reset();
             cellProperties1.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProperties.IsHeaderRow = false;
             this.SetNormalFont();
 
             m_Doc.StartTableRow(rowProperties);
@@ -490,6 +493,7 @@ namespace InfragisticsReports
 
             cellProperties1.BackColor = System.Windows.Media.Color.FromRgb(191, 191, 191);
             cellProperties1.TextDirection = Infragistics.Documents.Word.TableCellTextDirection.TopToBottom;
+            rowProperties.IsHeaderRow = true;
 
             m_Doc.StartTable(4, tableProperties1);
             m_Doc.StartTableRow(rowProperties);
@@ -522,6 +526,7 @@ namespace InfragisticsReports
 
             cellProperties1.Reset();
             cellProperties1.BackColor = System.Windows.Media.Color.FromRgb(255, 255, 255);
+            rowProperties.IsHeaderRow = false;
             this.SetNormalFont();
             // An empty list produces a summary table with only its header row. Rows appear in the
             // order of the list. Element and type labels come from resource keys built as SID_ and

@@ -1034,6 +1034,7 @@ namespace InfragisticsReports
             // nothing from the header carries over, and then given a white background.
             headerProp.Reset();
             headerProp.BackColor = Color.FromRgb(255, 255, 255);
+            hrp.IsHeaderRow = false;
 
             // XPath requires the "MsBuild" prefix to be registered in nsmgr. If there are no
             // matching elements, the table contains only the header row.

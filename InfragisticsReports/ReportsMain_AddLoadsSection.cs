@@ -103,6 +103,7 @@ namespace InfragisticsReports
             // inherit the last header span.
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -234,6 +235,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -308,6 +310,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -388,6 +391,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -464,6 +468,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -529,6 +534,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -561,6 +567,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -697,6 +704,7 @@ namespace InfragisticsReports
                 SetNormalBoldFont();
 
                 tcp.BackColor = Color.FromRgb(191, 191, 191);
+                table_row_header.IsHeaderRow = true;
 
                 // Start table
                 m_Doc.StartTable(4, table_prop);
@@ -729,6 +737,7 @@ namespace InfragisticsReports
 
                 tcp.Reset();
                 tcp.BackColor = Color.FromRgb(255, 255, 255);
+                table_row_header.IsHeaderRow = false;
 
                 SetNormalFont();
 
@@ -833,6 +842,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -865,6 +875,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -910,6 +921,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -942,6 +954,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -1009,6 +1022,7 @@ namespace InfragisticsReports
                 SetNormalBoldFont();
 
                 tcp.BackColor = Color.FromRgb(191, 191, 191);
+                table_row_header.IsHeaderRow = true;
 
                 // Start table
                 m_Doc.StartTable(3, table_prop);
@@ -1039,6 +1053,7 @@ namespace InfragisticsReports
 
                 tcp.Reset();
                 tcp.BackColor = Color.FromRgb(255, 255, 255);
+                table_row_header.IsHeaderRow = false;
 
                 SetNormalFont();
 
@@ -1089,6 +1104,7 @@ namespace InfragisticsReports
             //=============================================
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(6, table_prop);
@@ -1201,6 +1217,7 @@ namespace InfragisticsReports
             // The body rows start from defaults with a white fill, as in the other tables.
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             m_Doc.StartTableRow(table_row_header);
             // The font fields are read when a cell is written, so the bold or normal switch has to
@@ -1330,6 +1347,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -1362,6 +1380,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -1484,6 +1503,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -1516,6 +1536,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -1577,6 +1598,7 @@ namespace InfragisticsReports
                     SetNormalBoldFont();
 
                     tcp.BackColor = Color.FromRgb(191, 191, 191);
+                    table_row_header.IsHeaderRow = true;
 
                     // Start table
                     m_Doc.StartTable(4, table_prop);
@@ -1609,6 +1631,7 @@ namespace InfragisticsReports
 
                     tcp.Reset();
                     tcp.BackColor = Color.FromRgb(255, 255, 255);
+                    table_row_header.IsHeaderRow = false;
 
                     SetNormalFont();
 
@@ -1709,6 +1732,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -1741,6 +1765,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -1842,6 +1867,7 @@ namespace InfragisticsReports
             SetNormalBoldFont();
 
             tcp.BackColor = Color.FromRgb(191, 191, 191);
+            table_row_header.IsHeaderRow = true;
 
             // Start table
             m_Doc.StartTable(4, table_prop);
@@ -1874,6 +1900,7 @@ namespace InfragisticsReports
 
             tcp.Reset();
             tcp.BackColor = Color.FromRgb(255, 255, 255);
+            table_row_header.IsHeaderRow = false;
 
             SetNormalFont();
 
@@ -1952,6 +1979,7 @@ namespace InfragisticsReports
                 SetNormalBoldFont();
 
                 tcp.BackColor = Color.FromRgb(191, 191, 191);
+                table_row_header.IsHeaderRow = true;
 
                 // Start table
                 m_Doc.StartTable(4, table_prop);
@@ -1984,6 +2012,7 @@ namespace InfragisticsReports
 
                 tcp.Reset();
                 tcp.BackColor = Color.FromRgb(255, 255, 255);
+                table_row_header.IsHeaderRow = false;
 
                 SetNormalFont();
 
