@@ -132,9 +132,8 @@ namespace BowStringApp.Struct.Section
             outer = new List<Point2D>();
 
             float r = (float)concreteProfileCIRC.Radius;
+            // The circle already lies centred on the origin, so centred mode needs no shift.
             float z0 = 0;
-            if (m_centralized)
-                z0 = 0;// der kreis liegt bereits mittig im koordinatenursprung
 
             // Twenty segments of 0.1π each. Convert.ToInt32(20.0) gives np = 20.
             double Step = 0.1 * Math.PI;
