@@ -254,11 +254,12 @@ namespace Infragistics.Documents.RichText
         /// <returns></returns>
         internal bool Intersects(Range otherRange)
         {
-            // True when either endpoint of the other range lies within this one, bounds included.
-            // A range that fully encloses this one with both ends outside is not detected.
-            // Example: this [5,10] and other [0,20] gives false.
+            // True when either endpoint of the other range lies within this one, bounds included,
+            // or when the other range fully encloses this one.
+            // Example: this [5,10] and other [0,20] gives true.
             return (otherRange.Start >= Start && otherRange.Start <= End)
-                || (otherRange.End >= Start && !(otherRange.End > End));
+                || (otherRange.End >= Start && !(otherRange.End > End))
+                || (otherRange.Start <= Start && otherRange.End >= End);
         }
 
         /// <summary>
