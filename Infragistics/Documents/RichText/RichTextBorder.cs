@@ -170,8 +170,7 @@ namespace Infragistics.Documents.RichText {
 				switch (this._borderType)
 				{
 					case RichTextBorderType.None:
-						returnValue = this.SizeResolved;
-						break;
+						return returnValue;
 
 					case RichTextBorderType.Single:
 					case RichTextBorderType.Thick:
