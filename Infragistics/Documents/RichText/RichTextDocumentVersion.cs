@@ -62,12 +62,12 @@ namespace Infragistics.Documents.RichText
             RichTextDocumentChange startInclusive, RichTextDocumentChange endExclusive)
         {
             RichTextDocumentChange change = startInclusive;
-            while (change != null)
+            while (change != null && change != endExclusive)
             {
                 yield return change;
                 change = change.NextChange;
-                // The check comes after the first yield, so startInclusive is always returned even
-                // if it equals endExclusive.
+                // The end is also checked before the first yield, so nothing is returned when
+                // startInclusive equals endExclusive.
                 if (change == endExclusive)
                     break;
             }
@@ -77,7 +77,7 @@ namespace Infragistics.Documents.RichText
             DocumentOffsetChange startInclusive, DocumentOffsetChange endExclusive)
         {
             DocumentOffsetChange change = startInclusive;
-            while (change != null)
+            while (change != null && change != endExclusive)
             {
                 yield return change;
                 change = change.NextChange;
@@ -101,8 +101,7 @@ namespace Infragistics.Documents.RichText
             if (to.IsPredecessor(from))
                 return EnumerateChanges(to, from).Reverse();
 
-            // Equal versions still yield from._futureChanges once because the helper checks the
-            // end only after yielding.
+            // Equal versions yield nothing because the helper checks the end before yielding.
             return GetChangesHelper(from._futureChanges, to._futureChanges);
         }
 
