@@ -291,8 +291,7 @@ namespace Infragistics.Documents.RichText
 
         /// <summary>
         /// Copies the computed results and marks them applied so the clone never re-runs the hit
-        /// test. The hyperlink fields are not copied, so the clone's hyperlink properties return
-        /// null.
+        /// test. The hyperlink fields are copied as well.
         /// </summary>
         internal RichTextHitTestInfo Clone()
         {
@@ -307,6 +306,8 @@ namespace Infragistics.Documents.RichText
                 _tableLayoutNode = this._tableLayoutNode,
                 _tableNode = this._tableNode,
                 _paragraphLayoutNode = this._paragraphLayoutNode,
+                _hyperlinkLayoutNode = this._hyperlinkLayoutNode,
+                _hyperlinkNode = this._hyperlinkNode,
                 _hits = this._hits,
                 _updatesApplied = true,
                 _layoutPoint = this._layoutPoint,
@@ -417,6 +418,8 @@ namespace Infragistics.Documents.RichText
                 this.TableLayoutNode = this.TableCellLayoutNode.ParentTable;
             else if (this.TableRowLayoutNode != null)
                 this.TableLayoutNode = this.TableRowLayoutNode.ParentTable;
+            else
+                this.TableLayoutNode = null;
         }
 
         private void UpdateTableLayoutPropsFromParagraphLayoutNodeIfNecessary()
@@ -474,10 +477,8 @@ namespace Infragistics.Documents.RichText
                     this.UpdateTableNodePropsFromTableLayoutNodeProps();
 
                     this.HyperlinkLayoutNode = hit.LayoutNode as HyperlinkLayoutNode;
-                    // HyperlinkNode is assigned only when a hyperlink was hit, so a value from an
-                    // earlier hit can remain otherwise.
-                    if (this.HyperlinkLayoutNode != null)
-                        this.HyperlinkNode = this.HyperlinkLayoutNode.DocumentNode as HyperlinkNode;
+                    // HyperlinkNode is null when no hyperlink was hit.
+                    this.HyperlinkNode = this.HyperlinkLayoutNode != null ? this.HyperlinkLayoutNode.DocumentNode as HyperlinkNode : null;
 
                     this.HitTestArea = hit.Area;
                 }
