@@ -113,7 +113,7 @@ namespace Infragistics.Documents.RichText
 
             // FileMode.Open throws if the file does not exist. Disposal closes the stream even
             // when reading fails.
-            using (FileStream fileStream = new FileStream(filePath, FileMode.Open))
+            using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
                 rti = RichTextImage.CreateFrom(fileStream, format.Value);
                 fileStream.Close();
