@@ -510,7 +510,7 @@ namespace Infragistics.Documents.RichText
                     else if (displayText != null)
                         wordBoundaryOffset -= displayText.Length;
 
-                    if (index != contentIndex && content.TrailingSpaces > 0)
+                    if (i != contentIndex && content.TrailingSpaces > 0)
                         wordBoundaryOffset -= content.TrailingSpaces;
                 }
 
