@@ -51,6 +51,7 @@ namespace Infragistics.Documents.RichText
         FontSpecification _font;
         Dictionary<string, Extent> _textWidthCache;
         string _lastText;
+        FontSpecification _lastFont;
         Extent _lastWidth;
         IRichTextMetricsProvider _metricsProvider;
 
@@ -99,6 +100,7 @@ namespace Infragistics.Documents.RichText
                 if (font != null)
                 {
                     _lastText = text;
+                    _lastFont = font;
                     _lastWidth = new Extent(_metricsProvider.GetTextWidth(text, font));
                 }
                 return text;
@@ -160,9 +162,9 @@ namespace Infragistics.Documents.RichText
         }
         public Extent GetStringWidth(string text, FontSpecification font)
         {
-            // Only the last measured text is remembered; any other text is looked up again, which
-            // also sets _lastWidth.
-            if (!object.ReferenceEquals(text, _lastText))
+            // Only the last measured text and font are remembered; any other text or font is looked
+            // up again, which also sets _lastWidth.
+            if (!object.ReferenceEquals(text, _lastText) || font != _lastFont)
                 GetString(text, font);
             return _lastWidth;
         }
@@ -182,6 +184,7 @@ namespace Infragistics.Documents.RichText
             }
 
             _lastText = text;
+            _lastFont = font;
             if (!_textWidthCache.TryGetValue(text, out _lastWidth))
             {
                 _lastWidth = new Extent(_metricsProvider.GetTextWidth(_lastText, font));
