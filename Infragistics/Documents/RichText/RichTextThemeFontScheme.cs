@@ -38,8 +38,8 @@ namespace Infragistics.Documents.RichText
 				}
 
 				/// <summary>
-				/// The two font sets keep the default CopyValue method. The font set's
-				/// ScriptCodeMappings, by contrast, is registered with CopyClone.
+				/// The two font sets are registered with CopyClone, as is the font set's
+				/// ScriptCodeMappings.
 				/// </summary>
 				protected override void Initialize( IMap<int, StoragePropsInfo.PropInfo> map )
 				{
@@ -47,9 +47,9 @@ namespace Infragistics.Documents.RichText
 
 					StoragePropsInfo.PropInfo[] props = new StoragePropsInfo.PropInfo[] {
 						this.CreateProp<RichTextThemeFontSet>( StorageProps.MajorFonts, "MajorFonts",
-							i => i._majorFonts, ( i, v ) => i.SetField( ref i._majorFonts, v ) ),
+							i => i._majorFonts, ( i, v ) => i.SetField( ref i._majorFonts, v ), StoragePropsInfo.CopyMethod.CopyClone ),
 						this.CreateProp<RichTextThemeFontSet>( StorageProps.MinorFonts, "MinorFonts",
-							i => i._minorFonts, ( i, v ) => i.SetField( ref i._minorFonts, v ) ),
+							i => i._minorFonts, ( i, v ) => i.SetField( ref i._minorFonts, v ), StoragePropsInfo.CopyMethod.CopyClone ),
 						this.CreateProp<string>( StorageProps.Name, "Name",
 							i => i._name, ( i, v ) => i.SetField( ref i._name, v ) ),
 					};
