@@ -233,7 +233,7 @@ namespace Infragistics.Documents.RichText
         public override LeafLayoutNode GetRelativeVisibleLeafNode(bool next, LeafLayoutNode leafNode = null)
         {
             var children = this.ChildNodes;
-            if (children == null)
+            if (children == null || !this.IsVisible)
                 return null;
             
             var count = children.Count;
