@@ -27,7 +27,7 @@ namespace Infragistics.Documents.RichText
 
         internal static bool IsValidParagraphDescendant( NodeBase node )
         {
-            return node is RunNode || CanBeChildOfRun( node );
+            return node is RunNode || node is HyperlinkNode || CanBeChildOfRun( node );
         }
 
         internal static bool CanBeChildOfBody( NodeBase node )
