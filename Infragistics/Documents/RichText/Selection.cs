@@ -222,7 +222,6 @@ namespace Infragistics.Documents.RichText
         {
             CharacterSettings cs = this.ShouldDeferCharacterSettingChanges ? this.PendingCharacterSettings : new CharacterSettings();
 
-            cs.FontSettings = new FontSettings();
             cs.FontSize = new Extent(fontSizeInPoints, ExtentUnitType.Point);
 
             if (this.ShouldDeferCharacterSettingChanges == false)
