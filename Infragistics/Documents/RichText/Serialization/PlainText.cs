@@ -744,7 +744,7 @@ namespace Infragistics.Documents.RichText.Serialization
             }
 
             // Returns true on a full match, false on a mismatch and null when the buffer ends in the middle of a match.
-            private static bool? MatchFormatString(char[] charBuffer, ref int charBufferIndex, string resolvedFormatString, ref int formatStringIndex)
+            private bool? MatchFormatString(char[] charBuffer, ref int charBufferIndex, string resolvedFormatString, ref int formatStringIndex)
             {
                 // A null format string (from an empty option) never matches, so that kind of break
                 // is never detected.
@@ -753,9 +753,11 @@ namespace Infragistics.Documents.RichText.Serialization
 
                 int startIndex = charBufferIndex;
 
-                while (charBufferIndex < charBuffer.Length)
+                while (charBufferIndex < _charBufferCount)
                 {
                     char bufferChar = GetResolvedChar(charBuffer, ref charBufferIndex);
+                    if (charBufferIndex >= _charBufferCount)
+                        charBufferIndex = _charBufferCount - 1;
                     char formatChar = resolvedFormatString[formatStringIndex];
 
                     if (bufferChar != formatChar)
@@ -809,6 +811,9 @@ namespace Infragistics.Documents.RichText.Serialization
                 int newLineFormatIndex = 0;
                 bool? newLineMatch = null;
 
+                // Chars of a separator begun in an earlier buffer, already in the line builder.
+                int carriedCount = 0;
+
                 while (true)
                 {
                     if (paragraphMatch.HasValue == false)
@@ -822,15 +827,14 @@ namespace Infragistics.Documents.RichText.Serialization
                         newLineMatch = MatchFormatString(_charBuffer, ref newLineBufferIndex, _resolvedNewLineText, ref newLineFormatIndex);
 
                     // Both results are known, either as a match or as a mismatch, so no further
-                    // buffer is needed.
-                    if (paragraphMatch.HasValue && newLineMatch.HasValue)
+                    // buffer is needed. At the end of input a partial separator counts as no match.
+                    if ((paragraphMatch.HasValue && newLineMatch.HasValue) || (_stream != null ? this.StreamHasMoreData == false : _textReader.Peek() < 0))
                         break;
 
                     // The line ending may go on in the next buffer, so keep the text read so far and read on.
                     _lineBuilder.Append(_charBuffer, originalPosition, _charBufferCount - originalPosition);
+                    carriedCount += _charBufferCount - Math.Max(_charBufferPosition, 0);
 
-                    // At the end of input a partial separator counts as no match. isParagraphBreak
-                    // stays null, and the text has already been added to the line builder.
                     if (this.CacheNextBuffer() == false)
                         return;
 
@@ -838,6 +842,16 @@ namespace Infragistics.Documents.RichText.Serialization
                     // Set to -1 so the caller's increment brings it to 0 in the new buffer.
                     _charBufferPosition = -1;
                     lineEndIndex = _charBufferCount;
+                    // Matching goes on from the start of the new buffer.
+                    paragraphBufferIndex = newLineBufferIndex = 0;
+                }
+
+                // A separator begun in an earlier buffer is taken back out of the line builder, and
+                // the line ends at the start of this buffer.
+                if (carriedCount > 0 && (paragraphMatch == true || newLineMatch == true))
+                {
+                    _lineBuilder.Length -= carriedCount;
+                    _charBufferPosition = 0;
                 }
 
                 if (paragraphMatch == true)
