@@ -23,7 +23,7 @@ namespace Infragistics.Documents.RichText
             splitLine._splitContent = new RichTextGroupContentItem(subString, widthOfSubstring, trailingSpaces, 1);
             // The width shrinks by the difference between the full last item and the substring;
             // e.g. 120 wide with a 50 item cut to 20 gives 90.
-            splitLine._width -= sourceLine[count - 1].ContentWidth - widthOfSubstring;
+            splitLine._width = sourceLine._width - (sourceLine[count - 1].ContentWidth - widthOfSubstring);
 
             return splitLine;
         }
