@@ -157,8 +157,8 @@ namespace Infragistics.Documents.RichText
 
 			obj.ApplyUndo<T>( _targetProp._key, _oldValue );
 
-			// Returns false even after the old value has been applied.
-			return false;
+			// Returns true once the old value has been applied.
+			return true;
 		}
 
 		public override string GetDescription( UndoHistoryItemType itemType, bool detailed )
