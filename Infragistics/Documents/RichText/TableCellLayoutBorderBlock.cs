@@ -685,7 +685,7 @@ namespace Infragistics.Documents.RichText
 						{
 							// Center takes half of the free space. For example, 10 spare gives an
 							// offset of 5, and Bottom gives the full 10.
-							relativeOffsetY = new Extent( extraSpace.Emus / 2, ExtentUnitType.DevicePixels );
+							relativeOffsetY = new Extent( extraSpace.LogicalPixels / 2, ExtentUnitType.LogicalPixels );
 						}
 						else
 						{
