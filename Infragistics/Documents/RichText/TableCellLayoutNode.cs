@@ -202,12 +202,12 @@ namespace Infragistics.Documents.RichText
 		{
 			get
 			{
-				TableLayoutNode table = this.ParentTable;
-				if ( null == table )
+				TableRowLayoutNode row = this.ParentRow;
+				if ( null == row )
 					return null;
 
-				// This index is taken from the table's child list, not the row's.
-				LayoutNodeCollection siblings = table.ChildNodes;
+				// This index is taken from the row's child list.
+				LayoutNodeCollection siblings = row.ChildNodes;
 				int index = siblings.IndexOf( this );
 				if ( index <= 0 )
 					return null;
@@ -413,7 +413,7 @@ namespace Infragistics.Documents.RichText
 			if ( null == children || children.Count == 0 )
 				return null;
 
-			BlockLayoutNode blockItem = children.GetLayoutNodeContainingOffsetY( new Extent( point.Y, ExtentUnitType.Emu ) ) as BlockLayoutNode;
+			BlockLayoutNode blockItem = children.GetLayoutNodeContainingOffsetY( new Extent( point.Y, ExtentUnitType.LogicalPixel ) ) as BlockLayoutNode;
 			if ( null != blockItem )
 				return blockItem.GetNodeWithLinesAtPoint( ref point );
 
