@@ -80,8 +80,10 @@ namespace Infragistics.Documents.RichText
 		/// <returns>A hash code for the current TableWidth.</returns>
 		public override int GetHashCode()
 		{
-			// Auto and None compare equal whatever their value, yet their hash still mixes in the
-			// value, so two equal Auto extents can hash differently.
+			// Auto and None compare equal whatever their value, so their hash leaves the value out.
+			if ( this._unitType == TableExtentUnitType.Auto || this._unitType == TableExtentUnitType.None )
+				return this._unitType.GetHashCode();
+
 			return this._value.GetHashCode() ^ this._unitType.GetHashCode();
 		}
 
