@@ -1587,7 +1587,7 @@ namespace Infragistics.Documents.RichText
 
                                 Extent row_LeadingCount_PreferredWidth = new Extent();
 
-                                for (int j = 0; j < newSizes.Length; j++)
+                                for (int j = 0; j < row_OriginalLeadingCount; j++)
                                 {
                                     row_LeadingCount_PreferredWidth += newSizes[j];
                                 }
