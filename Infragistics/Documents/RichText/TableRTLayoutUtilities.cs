@@ -148,9 +148,9 @@ namespace Infragistics.Documents.RichText
             if (_preferredWidth != null)
             {
                 Extent? preferredWidth = _preferredWidth.Value.GetExtent(constraint, TableExtent.AutoCellWidth); // N.B- Already converted to EMU's
-                // The minimum is capped at the preferred width, so a smaller preferred width
-                // lowers the minimum that each column gets.
-                totalWidth = preferredWidth != null ? Extent.Min(_minMaxWidth._minValue, preferredWidth.Value) : _minMaxWidth._minValue;
+                // The minimum is the greater of the content minimum and the preferred width, so a
+                // smaller preferred width never lowers the minimum that each column gets.
+                totalWidth = preferredWidth != null ? Extent.Max(_minMaxWidth._minValue, preferredWidth.Value) : _minMaxWidth._minValue;
             }
             else
                 totalWidth = _minMaxWidth._minValue;
