@@ -85,7 +85,7 @@ namespace Infragistics.Documents.RichText
 		{
 			// The version hash goes into the high bits so that the offset alone doesn't decide the
 			// hash.
-			return ( this._version.GetHashCode() << 16 ) ^ this._offset;
+			return ( ( this._version == null ? 0 : this._version.GetHashCode() ) << 16 ) ^ this._offset;
 		}
 
 		#endregion Base class overrides
@@ -295,9 +295,9 @@ namespace Infragistics.Documents.RichText
 
 						// don't allow the start to fall outside the content in the old span
 						//
-						start = Math.Min( start, change.OldLength - 1 );
-						// Clamping keeps the result from going below zero or past the last slot of
-						// the old length.
+						start = Math.Min( start, change.OldLength );
+						// Clamping keeps the result from going below zero or past the old length,
+						// so the offset can sit at the very end.
 						start = Math.Max( start, 0 );
 					}
 				}
