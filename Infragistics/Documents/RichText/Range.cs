@@ -270,7 +270,8 @@ namespace Infragistics.Documents.RichText
         internal bool Intersects(DocumentSpan span)
         {
             return (span.Start >= Start && span.Start <= End)
-                || (span.End >= Start && !(span.End > End));
+                || (span.End >= Start && !(span.End > End))
+                || (span.Start <= Start && span.End >= End);
         }
 
         /// <summary>
@@ -282,7 +283,8 @@ namespace Infragistics.Documents.RichText
         internal bool Intersects(int start, int end)
         {
             return (start >= Start && start <= End)
-                || (end >= Start && !(end > End));
+                || (end >= Start && !(end > End))
+                || (start <= Start && end >= End);
         }
         #endregion // Internal
 
