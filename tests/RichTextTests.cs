@@ -21,5 +21,17 @@ namespace BowstringPRO.Tests
             template.LevelDefinitions.Add(new ListLevelDefinition { Level = 2 });
             Assert.Equal(ListType.HybridMultiLevel, template.ListType);
         }
+
+        [Fact]
+        public void CopyOfSealedFontSchemeHasItsOwnFontSets()
+        {
+            RichTextThemeFontScheme scheme = new RichTextThemeFontScheme { MajorFonts = new RichTextThemeFontSet { LatinFontName = "Cambria" } };
+            scheme.Seal();
+
+            RichTextThemeFontScheme copy = (RichTextThemeFontScheme)scheme.Clone();
+            copy.MajorFonts.LatinFontName = "Arial";
+
+            Assert.Equal("Cambria", scheme.MajorFonts.LatinFontName);
+        }
     }
 }
