@@ -1,10 +1,11 @@
+using System.Collections.Generic;
 using Infragistics.Documents.RichText;
 using Xunit;
 
 namespace BowstringPRO.Tests
 {
     // 043: the rich-text library the Word reports are built on. Its document and layout classes stand on
-    // WPF types, which don't run under Mono; its list model does not.
+    // WPF types, which don't run under Mono; its list model, settings and table extents do not.
     public class RichTextTests
     {
         [Fact]
@@ -32,6 +33,14 @@ namespace BowstringPRO.Tests
             copy.MajorFonts.LatinFontName = "Arial";
 
             Assert.Equal("Cambria", scheme.MajorFonts.LatinFontName);
+        }
+
+        [Fact]
+        public void AutoTableExtentsOfDifferentSizesAreOneKey()
+        {
+            // Auto carries no size, so two Auto extents are equal and must hash alike.
+            var set = new HashSet<TableExtent> { new TableExtent(5, TableExtentUnitType.Auto), new TableExtent(10, TableExtentUnitType.Auto) };
+            Assert.Single(set);
         }
     }
 }
