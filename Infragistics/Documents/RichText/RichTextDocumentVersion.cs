@@ -62,14 +62,12 @@ namespace Infragistics.Documents.RichText
             RichTextDocumentChange startInclusive, RichTextDocumentChange endExclusive)
         {
             RichTextDocumentChange change = startInclusive;
+            // The end is checked before each yield, so nothing is returned when startInclusive
+            // equals endExclusive.
             while (change != null && change != endExclusive)
             {
                 yield return change;
                 change = change.NextChange;
-                // The end is also checked before the first yield, so nothing is returned when
-                // startInclusive equals endExclusive.
-                if (change == endExclusive)
-                    break;
             }
         }
 
@@ -81,8 +79,6 @@ namespace Infragistics.Documents.RichText
             {
                 yield return change;
                 change = change.NextChange;
-                if (change == endExclusive)
-                    break;
             }
         }
 
