@@ -97,15 +97,7 @@ namespace BowstringPRO.Tests
         [Fact]
         public void CollinearSlopedLinesShareTheirCommonPart()
         {
-            ILine a = new Line(new Point(0, 0, 0), new Point(8, 6, 10));
-            ILine b = new Line(new Point(2, 1.5, 2.5), new Point(4, 3, 5));
-            ILine common = Line.GetCommonSegment(a, b);
-            Assert.NotNull(common);
-            var s = (Point)common.SNode;
-            var e = (Point)common.ENode;
-            var p1 = new Point(2, 1.5, 2.5);
-            var p2 = new Point(4, 3, 5);
-            Assert.True((s == p1 && e == p2) || (s == p2 && e == p1), s + " / " + e);
+            AssertCommonPartOfSlopedLine(new Line(new Point(0, 0, 0), new Point(8, 6, 10)));
         }
 
         // A descending line is flattened with its nodes swapped, so the overlap is measured back
@@ -113,7 +105,12 @@ namespace BowstringPRO.Tests
         [Fact]
         public void CollinearDescendingLineSharesItsCommonPart()
         {
-            ILine a = new Line(new Point(8, 6, 10), new Point(0, 0, 0));
+            AssertCommonPartOfSlopedLine(new Line(new Point(8, 6, 10), new Point(0, 0, 0)));
+        }
+
+        // The part of a that the line from (2, 1.5, 2.5) to (4, 3, 5) on it shares is that line.
+        private static void AssertCommonPartOfSlopedLine(ILine a)
+        {
             ILine b = new Line(new Point(2, 1.5, 2.5), new Point(4, 3, 5));
             ILine common = Line.GetCommonSegment(a, b);
             Assert.NotNull(common);

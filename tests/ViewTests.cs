@@ -118,16 +118,21 @@ namespace BowstringPRO.Tests
             Members(((Construction)doc.Construction).ActiveBridgeCollection, members);
             int segments = members.Sum(m => m.Line.Count - 1);
 
+            string[] dxf = WireFrameDxf(doc);
+            Assert.Equal(segments, dxf.Count(l => l == "LINE"));
+            Assert.Contains("wireframe", dxf);
+        }
+
+        // The wire-frame DXF of the drawn document, its lines trimmed.
+        static string[] WireFrameDxf(BowStringDocument doc)
+        {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxf");
             MViewProf view = new MViewProf();
             try
             {
                 Draw(view, doc, Orchestrator.VisitorFactory.GenerateDwgLinearBuildingVisitor(view));
                 Assert.True(view.WriteAutodesk(file, "wireframe"));
-
-                string[] dxf = File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
-                Assert.Equal(segments, dxf.Count(l => l == "LINE"));
-                Assert.Contains("wireframe", dxf);
+                return File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
             }
             finally
             {
@@ -150,21 +155,8 @@ namespace BowstringPRO.Tests
             Members(c.ActiveBridgeCollection, members);
             int segments = members.Sum(m => m.Line.Count - 1);
 
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxf");
-            MViewProf view = new MViewProf();
-            try
-            {
-                Draw(view, doc, Orchestrator.VisitorFactory.GenerateDwgLinearBuildingVisitor(view));
-                Assert.True(view.WriteAutodesk(file, "wireframe"));
-
-                string[] dxf = File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
-                Assert.Equal(segments, dxf.Count(l => l == "LINE"));
-            }
-            finally
-            {
-                view.Dispose();
-                File.Delete(file);
-            }
+            string[] dxf = WireFrameDxf(doc);
+            Assert.Equal(segments, dxf.Count(l => l == "LINE"));
         }
 
         // Euler run of a road bridge through the solver stand-ins (mode k moves every node by 1
