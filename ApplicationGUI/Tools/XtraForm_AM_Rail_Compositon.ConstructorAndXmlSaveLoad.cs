@@ -211,11 +211,11 @@ namespace ApplicationGUI.Tools
             rail.train_dyn_auto = checkEdit_train_dyn_auto.Checked;
             // Unlike the other combo fields, this one stores the raw SelectedIndex, so the order
             // of the combo items decides the stored value. An unselected combo gives -1.
-            rail.train_dyn_maint_enum = (int)comboBoxEdit_train_dyn_auto_type.SelectedIndex; 
+            rail.train_dyn_maint_enum = comboBoxEdit_train_dyn_auto_type.SelectedIndex; 
             rail.train_dyn_phi = (double)spinEdit_train_dyn_phi.Value;
             // The fatigue traffic mix is also stored by position in the list, so reordering the
             // items changes what saved files mean.
-            rail.train_fat_mix_enum = (int)comboBoxEdit_train_fat_tm.SelectedIndex;
+            rail.train_fat_mix_enum = comboBoxEdit_train_fat_tm.SelectedIndex;
             rail.train_fat_perc = (double)spinEdit_train_fat_perc.Value;
             rail.train_fat_sl = (double)spinEdit_train_fat_sl.Value;
             rail.train_fat_tv = (double)spinEdit_train_fat_tv.Value;

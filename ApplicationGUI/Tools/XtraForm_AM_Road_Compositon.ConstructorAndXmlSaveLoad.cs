@@ -255,7 +255,7 @@ namespace ApplicationGUI.Tools {
             roadloadsRow.sdl2_drains_fg = (double) spinEdit_sdl2_drains_fg.Value;
             // _locate yields "" for no selection, so an empty lm3_type in a saved file means
             // nothing was chosen.
-            roadloadsRow.lm3_type = (string) _locate(comboBoxEdit_lm3, comboBoxEdit_lm3.SelectedIndex);
+            roadloadsRow.lm3_type = _locate(comboBoxEdit_lm3, comboBoxEdit_lm3.SelectedIndex);
             roadloadsRow.lm3_include = checkEdit_lm3_exists.Checked;
             roadloadsRow.lm3_lm1_coeff_lm1 = (double) spinEdit_lm3_LM1coeffTS.Value;
             roadloadsRow.lm3_lm1_coeff_udl = (double) spinEdit_lm3_LM1coeffUDL.Value;
@@ -273,7 +273,7 @@ namespace ApplicationGUI.Tools {
             roadloadsRow.abn_lm1_coeff_udl = (double) spinEdit_abn_LM1coeffUDL.Value;
             roadloadsRow.abn_lm1_combine = checkEdit_abn_withLM1.Checked;
             roadloadsRow.abn_lm1_dist = (double) spinEdit_abn_LM1dist.Value;
-            roadloadsRow.abn_load = (string) _locate(comboBoxEdit_abn, comboBoxEdit_abn.SelectedIndex);
+            roadloadsRow.abn_load = _locate(comboBoxEdit_abn, comboBoxEdit_abn.SelectedIndex);
             roadloadsRow.abn_weight = (double) spinEdit_abn_weight.Value;
             roadloadsRow.abn_width = (double) spinEdit_abn_width.Value;
             // tram_exists is taken from checkEdit1.
@@ -282,7 +282,7 @@ namespace ApplicationGUI.Tools {
             // so reordering the combo's items changes the meaning of values in files already
             // saved.
             roadloadsRow.tram_ped_enum = comboBoxEdit_tram_type.SelectedIndex;
-            roadloadsRow.tram_load = (string) _locate(comboBoxEdit_tram, comboBoxEdit_tram.SelectedIndex);
+            roadloadsRow.tram_load = _locate(comboBoxEdit_tram, comboBoxEdit_tram.SelectedIndex);
             roadloadsRow.tram_ped_w1 = (double) spinEdit_tram_wl.Value;
             roadloadsRow.tram_ped_w2 = (double) spinEdit_tram_wr.Value;
             roadloadsRow.tram_voie_w = (double) spinEdit_tram_wv.Value;
