@@ -59,7 +59,7 @@ namespace PresentationLayer.Presenter
             // Picking a section name rebuilds the whole profile from the catalog, so any bar
             // thickness or length edited earlier is replaced by the factory result.
             SteelProfileIBarRolled propertyOwner = SteelProfileFactory.Create(STYPE.IROLLEDBAR, vco.SName, vco.Catalog) as SteelProfileIBarRolled;
-            this.mySource.ProfileStart = (SteelProfile)propertyOwner;
+            this.mySource.ProfileStart = propertyOwner;
             // The profile is read back from mySource so that ShowData works on the instance the
             // source actually holds.
             SteelProfileIBarRolled profile = this.mySource.ProfileStart as SteelProfileIBarRolled;
@@ -85,7 +85,7 @@ namespace PresentationLayer.Presenter
             // A catalog change always selects the first section name of the new catalog and
             // replaces the start profile with a new one built from it.
             SteelProfileIBarRolled propertyOwner = SteelProfileFactory.Create(STYPE.IROLLEDBAR, snames[0], vco.Catalog) as SteelProfileIBarRolled;
-            this.mySource.ProfileStart = (SteelProfile)propertyOwner;
+            this.mySource.ProfileStart = propertyOwner;
             profile = this.mySource.ProfileStart as SteelProfileIBarRolled;
 
             ShowData(profile, vco);
@@ -156,7 +156,7 @@ namespace PresentationLayer.Presenter
             // Picking a section name rebuilds the profile from the catalog, so a previously edited
             // A (Tp) is replaced by the factory result.
             SteelProfileL2 propertyOwner = SteelProfileFactory.Create(STYPE.L2ROLLED, vco.SName, vco.Catalog) as SteelProfileL2;
-            this.mySource.ProfileStart = (SteelProfile)propertyOwner;
+            this.mySource.ProfileStart = propertyOwner;
             SteelProfileL2 profile = this.mySource.ProfileStart as SteelProfileL2;
 
             ShowData(profile, vco);
@@ -180,7 +180,7 @@ namespace PresentationLayer.Presenter
             // A catalog change always selects the first section name of the new catalog and
             // replaces the start profile with a new one built from it.
             SteelProfileL2 propertyOwner = SteelProfileFactory.Create(STYPE.L2ROLLED, snames[0], vco.Catalog) as SteelProfileL2;
-            this.mySource.ProfileStart = (SteelProfile)propertyOwner;
+            this.mySource.ProfileStart = propertyOwner;
             profile = this.mySource.ProfileStart as SteelProfileL2;
 
             ShowData(profile, vco);

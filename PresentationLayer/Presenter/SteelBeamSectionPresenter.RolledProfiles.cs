@@ -58,7 +58,7 @@ namespace PresentationLayer.Presenter
             // D is read from the old ProfileStart before it is replaced, because the factory
             // section carries the catalogue D, not the user's.
             w.D = (mySource.ProfileStart as SteelProfileH2Rolled).D;            
-            mySource.ProfileStart = (SteelProfile)w;
+            mySource.ProfileStart = w;
             // Read back from mySource so the view shows what ProfileStart now holds.
             SteelProfileH2Rolled m_W = mySource.ProfileStart as SteelProfileH2Rolled;
 
@@ -86,7 +86,7 @@ namespace PresentationLayer.Presenter
                 SteelProfileH2Rolled prof = SteelProfileFactory.Create(STYPE.HROLLEDDOUBLE, sectionnames[0], vco.Catalog) as SteelProfileH2Rolled;
                 // Copies D across the catalogue switch in the same way the name handler does.
                 prof.D = (mySource.ProfileStart as SteelProfileH2Rolled).D;
-                mySource.ProfileStart = (SteelProfile)prof;
+                mySource.ProfileStart = prof;
                 m_W = mySource.ProfileStart as SteelProfileH2Rolled;
 
                 ShowData(m_W, vco);
@@ -137,7 +137,7 @@ namespace PresentationLayer.Presenter
             IProfile_S_CRolled_Vco vco = myView.ActiveView as IProfile_S_CRolled_Vco;
 
             SteelProfileCHS w = SteelProfileFactory.Create(STYPE.CROLLED, vco.SName, vco.Catalog) as SteelProfileCHS;
-            mySource.ProfileStart = (SteelProfile)w;
+            mySource.ProfileStart = w;
             SteelProfileCHS m_W = mySource.ProfileStart as SteelProfileCHS;
 
             ShowData(m_W, vco);
@@ -156,7 +156,7 @@ namespace PresentationLayer.Presenter
             else
             {
                 SteelProfileCHS prof = SteelProfileFactory.Create(STYPE.CROLLED, sectionnames[0], vco.Catalog) as SteelProfileCHS;
-                mySource.ProfileStart = (SteelProfile)prof;
+                mySource.ProfileStart = prof;
                 m_W = mySource.ProfileStart as SteelProfileCHS;
 
                 ShowData(m_W, vco);
@@ -190,7 +190,7 @@ namespace PresentationLayer.Presenter
             IProfile_S_RRolled_Vco vco = myView.ActiveView as IProfile_S_RRolled_Vco;
 
             SteelProfileRHS w = SteelProfileFactory.Create(STYPE.RROLLED, vco.SName, vco.Catalog) as SteelProfileRHS;
-            mySource.ProfileStart = (SteelProfile)w;
+            mySource.ProfileStart = w;
             SteelProfileRHS m_W = mySource.ProfileStart as SteelProfileRHS;
 
             ShowData(m_W, vco);
@@ -209,7 +209,7 @@ namespace PresentationLayer.Presenter
             else
             {
                 SteelProfileRHS prof = SteelProfileFactory.Create(STYPE.RROLLED, sectionnames[0], vco.Catalog) as SteelProfileRHS;
-                mySource.ProfileStart = (SteelProfile)prof;
+                mySource.ProfileStart = prof;
                 m_W = mySource.ProfileStart as SteelProfileRHS;
 
                 ShowData(m_W, vco);
@@ -238,7 +238,7 @@ namespace PresentationLayer.Presenter
             IProfile_S_RodRolled_Vco vco = myView.ActiveView as IProfile_S_RodRolled_Vco;
 
             SteelProfileRod w = SteelProfileFactory.Create(STYPE.RODROLLED, vco.SName, vco.Catalog) as SteelProfileRod;
-            mySource.ProfileStart = (SteelProfile)w;
+            mySource.ProfileStart = w;
             SteelProfileRod m_W = mySource.ProfileStart as SteelProfileRod;
 
             ShowData(m_W, vco);
@@ -257,7 +257,7 @@ namespace PresentationLayer.Presenter
             else
             {
                 SteelProfileRod prof = SteelProfileFactory.Create(STYPE.RODROLLED, sectionnames[0], vco.Catalog) as SteelProfileRod;
-                mySource.ProfileStart = (SteelProfile)prof;
+                mySource.ProfileStart = prof;
                 m_W = mySource.ProfileStart as SteelProfileRod;
 
                 ShowData(m_W, vco);
@@ -289,7 +289,7 @@ namespace PresentationLayer.Presenter
             IProfile_S_BarRolled_Vco vco = myView.ActiveView as IProfile_S_BarRolled_Vco;
 
             SteelProfileBar w = SteelProfileFactory.Create(STYPE.BARROLLED, vco.SName, vco.Catalog) as SteelProfileBar;
-            mySource.ProfileStart = (SteelProfile)w;
+            mySource.ProfileStart = w;
             SteelProfileBar m_W = mySource.ProfileStart as SteelProfileBar;
 
             ShowData(m_W, vco);
@@ -308,7 +308,7 @@ namespace PresentationLayer.Presenter
             else
             {
                 SteelProfileBar prof = SteelProfileFactory.Create(STYPE.BARROLLED, sectionnames[0], vco.Catalog) as SteelProfileBar;
-                mySource.ProfileStart = (SteelProfile)prof;
+                mySource.ProfileStart = prof;
                 m_W = mySource.ProfileStart as SteelProfileBar;
 
                 ShowData(m_W, vco);
@@ -354,7 +354,7 @@ namespace PresentationLayer.Presenter
             if (!vco.IsH)
             {
                 SteelProfileIRolled w = SteelProfileFactory.Create(STYPE.IROLLED, vco.SName, vco.Catalog) as SteelProfileIRolled;
-                mySource.ProfileStart = (SteelProfile)w;
+                mySource.ProfileStart = w;
                 SteelProfileIRolled m_W = mySource.ProfileStart as SteelProfileIRolled;
 
                 ShowData(m_W, vco);
@@ -362,7 +362,7 @@ namespace PresentationLayer.Presenter
             else
             {
                 SteelProfileHRolled w = SteelProfileFactory.Create(STYPE.HROLLED, vco.SName, vco.Catalog) as SteelProfileHRolled;
-                mySource.ProfileStart = (SteelProfile)w;
+                mySource.ProfileStart = w;
                 SteelProfileHRolled m_W = mySource.ProfileStart as SteelProfileHRolled;
 
                 ShowData(m_W, vco);
@@ -379,7 +379,7 @@ namespace PresentationLayer.Presenter
             if (!vco.IsH)
             {
                 SteelProfileIRolled w = SteelProfileFactory.Create(STYPE.IROLLED, vco.SName, vco.Catalog) as SteelProfileIRolled;
-                mySource.ProfileStart = (SteelProfile)w;
+                mySource.ProfileStart = w;
                 SteelProfileIRolled m_W = mySource.ProfileStart as SteelProfileIRolled;
 
                 ShowData(m_W, vco);
@@ -387,7 +387,7 @@ namespace PresentationLayer.Presenter
             else
             {
                 SteelProfileHRolled w = SteelProfileFactory.Create(STYPE.HROLLED, vco.SName, vco.Catalog) as SteelProfileHRolled;
-                mySource.ProfileStart = (SteelProfile)w;
+                mySource.ProfileStart = w;
                 SteelProfileHRolled m_W = mySource.ProfileStart as SteelProfileHRolled;
 
                 ShowData(m_W, vco);
@@ -413,7 +413,7 @@ namespace PresentationLayer.Presenter
                 else
                 {
                     SteelProfileIRolled prof = SteelProfileFactory.Create(STYPE.IROLLED, sectionnames[0], vco.Catalog) as SteelProfileIRolled;
-                    mySource.ProfileStart = (SteelProfile)prof;
+                    mySource.ProfileStart = prof;
                     m_W = mySource.ProfileStart as SteelProfileIRolled;
 
                     ShowData(m_W, vco);
@@ -430,7 +430,7 @@ namespace PresentationLayer.Presenter
                 else
                 {
                     SteelProfileHRolled prof = SteelProfileFactory.Create(STYPE.HROLLED, sectionnames[0], vco.Catalog) as SteelProfileHRolled;
-                    mySource.ProfileStart = (SteelProfile)prof;
+                    mySource.ProfileStart = prof;
                     m_W = mySource.ProfileStart as SteelProfileHRolled;
 
                     ShowData(m_W, vco);

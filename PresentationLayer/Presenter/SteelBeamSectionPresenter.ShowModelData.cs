@@ -470,7 +470,7 @@ namespace PresentationLayer.Presenter
         private void ShowData(SteelProfileI2Rolled profile, IProfile_S_IRolledDouble_Vco vco)
         {
             // Keeps the shown double profile in a field for use outside this method.
-            this.m_sp_irolled_double = profile as SteelProfileI2Rolled;
+            this.m_sp_irolled_double = profile;
 
             //  Build List of Names [string] for VCO
             List<string> sectionsNameList = SteelProfileAdapter.Instance.GetListOfSectionsNames(profile.Catalog);

@@ -525,7 +525,7 @@ namespace PresentationLayer.Presenter
             else if (type == STYPE.L2ROLLED)
             {
                 if (m_sp_l2rolled == null) m_sp_l2rolled = sp as SteelProfileL2;
-                mySource.ProfileStart = (SteelProfile)m_sp_l2rolled;
+                mySource.ProfileStart = m_sp_l2rolled;
             }
             else if (type == STYPE.L2WELDED)
             {
