@@ -41,8 +41,8 @@ namespace PresentationLayer.Presenter
 
         protected virtual void InitializeBindings()
         {
-            ((IModelVco)m_view).Loaded += new EventHandler(m_view_Loaded);
-            ((IModelVco)m_view).Disposed += new EventHandler(m_view_Disposed);
+            m_view.Loaded += new EventHandler(m_view_Loaded);
+            m_view.Disposed += new EventHandler(m_view_Disposed);
         }
 
         private void m_view_Disposed(object sender, EventArgs e)

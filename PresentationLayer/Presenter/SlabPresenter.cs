@@ -83,8 +83,8 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private void InitViewBindings()
         {
-            (m_view as IModelVco).Disposed += new EventHandler(m_view_Disposed);
-            (m_view as IModelVco).Loaded += new EventHandler(m_view_Loaded);
+            m_view.Disposed += new EventHandler(m_view_Disposed);
+            m_view.Loaded += new EventHandler(m_view_Loaded);
 
             m_view.Activated += new EventHandler(m_view_Activated);
         }
@@ -337,7 +337,7 @@ namespace PresentationLayer.Presenter
        {
            //Check if main element has been removed
            if (component == m_elem)
-               (m_view as IStructuralVco).Close();
+               m_view.Close();
            else if (component is MaterialBase || component is SectionTypeBase)
            {
               _regenDBLists();
@@ -363,7 +363,7 @@ namespace PresentationLayer.Presenter
         /// </summary>
         public void NotifyOpen()
         {
-            (m_view as IStructuralVco).Close();
+            m_view.Close();
             m_is_closed = true;
         }
 
@@ -407,7 +407,7 @@ namespace PresentationLayer.Presenter
 
        public void NotifyClose()
        {
-           (m_view as IStructuralVco).Close();
+           m_view.Close();
        }
 
        /// <summary>

@@ -77,7 +77,7 @@ namespace PresentationLayer.Presenter
         /// Representa el responsable de manejar peticiones de operaciones
         /// del modelo de este presentador.
         /// </summary>
-        public IRequestManager RequestManager { get { return m_Man as IXtraRequestManager; } }
+        public IRequestManager RequestManager { get { return m_Man; } }
         /// <summary>
         /// Representa la vista asociada a este presentador.
         /// </summary>
@@ -126,17 +126,17 @@ namespace PresentationLayer.Presenter
         /// </summary>
         void InitViewBindings()
         {
-            (m_view as IModelVco).Disposed += new EventHandler(m_view_Disposed);
+            m_view.Disposed += new EventHandler(m_view_Disposed);
             m_view.Angle_Changed += new EventHandler(m_view_Angle_Changed);
             m_view.BeamType_Changed += new EventHandler(m_view_BeamType_Changed);
             m_view.EndConstraint_Changed += new EventHandler(m_view_EndConstraint_Changed);
-            (m_view as IModelVco).Loaded += new EventHandler(m_view_Loaded);
+            m_view.Loaded += new EventHandler(m_view_Loaded);
             m_view.LoadsView_Requested += new EventHandler(m_view_LoadsView_Requested);
             m_view.SectDet_Requested += new EventHandler(M_view_SectDet_Requested);
             m_view.Material_Changed += new EventHandler(m_view_Material_Changed);
             m_view.Section_Changed += new EventHandler(m_view_Section_Changed);
             m_view.StartConstraint_Changed += new EventHandler(m_view_StartConstraint_Changed);
-            (m_view as IStructuralVco).Activated += new EventHandler(m_view_Activated);
+            m_view.Activated += new EventHandler(m_view_Activated);
         }
 
         private void M_view_SectDet_Requested(object sender, EventArgs e)

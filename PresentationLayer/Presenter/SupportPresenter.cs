@@ -56,8 +56,8 @@ namespace PresentationLayer.Presenter
 
         private void InitViewBindings()
         {
-            (m_view as IModelVco).Disposed += new EventHandler(m_view_Disposed);
-            (m_view as IModelVco).Loaded += new EventHandler(m_view_Loaded);
+            m_view.Disposed += new EventHandler(m_view_Disposed);
+            m_view.Loaded += new EventHandler(m_view_Loaded);
 
             m_view.Dx_Changed += new EventHandler(m_view_Dx_Changed);
             m_view.Dy_Changed += new EventHandler(m_view_Dy_Changed);
@@ -309,7 +309,7 @@ namespace PresentationLayer.Presenter
            //Check if main element has been removed
            if (component == m_elem)
            {
-               (m_view as IStructuralVco).Close();
+               m_view.Close();
                m_is_closed = true;
            }
         }
@@ -329,7 +329,7 @@ namespace PresentationLayer.Presenter
 
         public void NotifyOpen()
         {
-            (m_view as IStructuralVco).Close();
+            m_view.Close();
             m_is_closed = true;
         }
 
@@ -369,7 +369,7 @@ namespace PresentationLayer.Presenter
 
        public void NotifyClose()
        {
-           (m_view as IStructuralVco).Close();
+           m_view.Close();
        }
 
        public void NotifyMove(object component)

@@ -133,10 +133,10 @@ namespace PresentationLayer.Presenter
         /// </summary>
         void InitViewBindings()
         {
-            (m_view as IModelVco).Disposed += new EventHandler(m_view_Disposed);
+            m_view.Disposed += new EventHandler(m_view_Disposed);
             m_view.BeamType_Changed += new EventHandler(m_view_BeamType_Changed);
             m_view.EndConstraint_Changed += new EventHandler(m_view_EndConstraint_Changed);
-            (m_view as IModelVco).Loaded += new EventHandler(m_view_Loaded);
+            m_view.Loaded += new EventHandler(m_view_Loaded);
             m_view.LoadsView_Requested += new EventHandler(m_view_LoadsView_Requested);
             m_view.Material_Changed += new EventHandler(m_view_Material_Changed);
             m_view.StartConstraint_Changed += new EventHandler(m_view_StartConstraint_Changed);
@@ -145,7 +145,7 @@ namespace PresentationLayer.Presenter
             m_view.RequestedRowAddition += new PassiveView.StructuralForms.RequestSRRowAdditionHandler(m_view_RequestedRowAddition);
             m_view.RequestedRowRemoval += new PassiveView.StructuralForms.RequestSRRowRemovalHandler(m_view_RequestedRowRemoval);
 
-            (m_view as IStructuralVco).Activated += new EventHandler(m_view_Activated);
+            m_view.Activated += new EventHandler(m_view_Activated);
             m_view.SectDet_Requested += new EventHandler(M_view_SectDet_Requested);
 
         }
@@ -384,7 +384,7 @@ namespace PresentationLayer.Presenter
             i_am_responsible = true;
             // A tie is passed as a Beam here. The request manager decides whether the priority
             // change is allowed, and its result is returned to the caller.
-            bool result = m_Man.RequestBeamPriorityChange(m_elem as Beam, b);
+            bool result = m_Man.RequestBeamPriorityChange(m_elem, b);
             ShowModel();
             i_am_responsible = false;
             return result;

@@ -65,8 +65,7 @@ namespace PresentationLayer.Presenter.Composition
 
         private void ShowModel()
         {
-            // The cast throws at runtime if the model does not also implement IVisitorHost.
-            m_view.View3D.AnalysisStructure = (IVisitorHost)m_anal;
+            m_view.View3D.AnalysisStructure = m_anal;
             m_view.View3D.Redraw();
         }
 

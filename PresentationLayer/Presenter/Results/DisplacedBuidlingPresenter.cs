@@ -43,9 +43,9 @@ namespace PresentationLayer.Presenter.Results
             //绑定荷载类型被改变事件处理函数
             m_view.ActiveLoadType_Changed += new EventHandler(m_view_ActiveLoadType_Changed);
             //绑定加载事件处理函数
-            ((IModelVco)m_view).Loaded += new EventHandler(m_view_Loaded);
+            m_view.Loaded += new EventHandler(m_view_Loaded);
             //绑定卸载事件处理函数
-            ((IModelVco)m_view).Disposed += new EventHandler(m_view_Disposed);
+            m_view.Disposed += new EventHandler(m_view_Disposed);
             //绑定开始动画
             m_view.StartAnimation_Requested += new EventHandler(m_view_StartAnimation_Requested);
             //绑定停止动画
@@ -239,7 +239,7 @@ namespace PresentationLayer.Presenter.Results
                 Thread.Sleep(200);
                 MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FETCHING_RES"), MESSAGE_TYPE.STATUS);
                 m_anal.Load = m_load;
-                m_view.View3D.AnalysisStructure = (IVisitorHost)m_anal;
+                m_view.View3D.AnalysisStructure = m_anal;
             }
             m_view.View3D.Redraw();
             // _EndThread runs only when _BeginThread ran, so the two calls always come in pairs.

@@ -126,7 +126,7 @@ namespace PresentationLayer.Presenter.Results
                 Thread.Sleep(200);
                 MessageBroadcaster.AddMessage(m_RM.GetResourceString("_MSG_FETCHING_RES"), MESSAGE_TYPE.STATUS);
                 m_anal.Mode = m_mode;
-                m_view.View3D.AnalysisStructure = (IVisitorHost)m_anal; 
+                m_view.View3D.AnalysisStructure = m_anal; 
             }
             m_view.View3D.Redraw();
             if (reap)
