@@ -131,9 +131,9 @@ namespace PresentationLayer.Presenter
 
         protected override void ShowModel()
         {
-            // Thickness is read through the PlateSectionTypeBase cast, not through a
+            // Thickness is the member inherited from PlateSectionTypeBase, not a
             // CompositeSlabSectionType member.
-            thickness.InternalValue = ((PlateSectionTypeBase)mySource).Thickness;
+            thickness.InternalValue = mySource.Thickness;
             Hf.InternalValue = mySource.hf;
             Hpredalle.InternalValue = mySource.hpredalle;
 
@@ -471,7 +471,7 @@ namespace PresentationLayer.Presenter
             // Setting ExternalValue converts from display units, so the model always receives
             // internal units.
             thickness.ExternalValue = val;
-            ((PlateSectionTypeBase)mySource).Thickness = thickness.InternalValue;
+            mySource.Thickness = thickness.InternalValue;
             return true;
         }
 
