@@ -129,15 +129,15 @@ namespace ApplicationGUI.Tools
             // The item text must be a key of hangerTypeToEnum; a missing key returns null and the
             // unboxing cast throws.
             int type = (int)hangerTypeToEnum[str];
-            if (type == 0)
+            if (type == (int)BP_HANGER_TYPE.VERTICAL)
                 pictureEdit_hanger_A.Visible = true;
-            if (type == 1)
+            if (type == (int)BP_HANGER_TYPE.RADIAL)
                 pictureEdit_hanger_B.Visible = true;
-            if (type == 2)
+            if (type == (int)BP_HANGER_TYPE.FAN)
                 pictureEdit_hanger_C.Visible = true;
-            if (type == 3)
+            if (type == (int)BP_HANGER_TYPE.TRUSS)
                 pictureEdit_hanger_D.Visible = true;
-            if (type == 4)
+            if (type == (int)BP_HANGER_TYPE.NETWORK)
                 pictureEdit_hanger_E.Visible = true;
         }
 
@@ -242,30 +242,30 @@ namespace ApplicationGUI.Tools
             pictureEdit_brace_free_X.Visible = false;
 
             // for fixed braces
-            if (type == 0)
+            if (type == (int)BP_BRACE_TYPE.FIXED)
             {
                 // For arrangement 0 only styles 0, 1 and 3 have a diagram; any other style leaves
                 // all brace diagrams hidden.
-                if (btype == 0)  // X
+                if (btype == (int)BP_BRACE_STYLE.X)  // X
                     pictureEdit_brace_fixed_X.Visible = true;
-                else if (btype == 1)  // I
+                else if (btype == (int)BP_BRACE_STYLE.I)  // I
                     pictureEdit_brace_fixed_I.Visible = true;
-                else if (btype == 3)  // IX
+                else if (btype == (int)BP_BRACE_STYLE.XI)  // IX
                     pictureEdit_brace_fixed_IX.Visible = true;
             }
-            else if (type == 2) // free braces
+            else if (type == (int)BP_BRACE_TYPE.FREE) // free braces
             {
                 // For arrangement 2 styles 0, 1, 2 and 4 have a diagram; style 3 shows none.
-                if (btype == 0)
+                if (btype == (int)BP_BRACE_STYLE.X)
                     pictureEdit_brace_free_X.Visible = true;
-                if (btype == 1)
+                if (btype == (int)BP_BRACE_STYLE.I)
                     pictureEdit_Brace_Free_I.Visible = true;
-                if (btype == 2)
+                if (btype == (int)BP_BRACE_STYLE.K)
                     pictureEdit_brace_free_K.Visible = true;
-                if (btype == 4)
+                if (btype == (int)BP_BRACE_STYLE.KI)
                     pictureEdit_brace_free_IK.Visible = true;
             }
-            else if (type == 1)
+            else if (type == (int)BP_BRACE_TYPE.FIXEDORTHO)
             {
                 // Arrangement 1 has a single diagram whatever the style.
                 pictureEdit_brace_fixedortho.Visible = true;
