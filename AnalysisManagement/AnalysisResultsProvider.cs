@@ -456,26 +456,26 @@ namespace AnalysisManagement
                 Node end = (Node)model.Members[i].ENode;
 
                 BowstringStaticAnalysis.Static_Analysis.ModelNode node1 = null;
-                int node1_index = data.FindNodeByIndex(((DalsaRo.Point)start).Id);
+                int node1_index = data.FindNodeByIndex(start.Id);
 
                 // A node shared by several members is added once. An existing node is looked up
                 // through the index returned by FindNodeByIndex.
                 if (node1_index == -1)
                 {
-                    node1 = new BowstringStaticAnalysis.Static_Analysis.ModelNode(((DalsaRo.Point)start).Id, start.X, start.Y, start.Z);
+                    node1 = new BowstringStaticAnalysis.Static_Analysis.ModelNode(start.Id, start.X, start.Y, start.Z);
                     data.Nodes.Add(node1);
-                    node1_index = ((DalsaRo.Point)start).Id;
+                    node1_index = start.Id;
                 }
                 else node1 = data.Nodes[node1_index];
 
                 BowstringStaticAnalysis.Static_Analysis.ModelNode node2 = null;
-                int node2_index = data.FindNodeByIndex(((DalsaRo.Point)end).Id);
+                int node2_index = data.FindNodeByIndex(end.Id);
 
                 if (node2_index == -1)
                 {
-                    node2 = new BowstringStaticAnalysis.Static_Analysis.ModelNode(((DalsaRo.Point)end).Id, end.X, end.Y, end.Z);
+                    node2 = new BowstringStaticAnalysis.Static_Analysis.ModelNode(end.Id, end.X, end.Y, end.Z);
                     data.Nodes.Add(node2);
-                    node2_index = ((DalsaRo.Point)end).Id;
+                    node2_index = end.Id;
                 }
                 else node2 = data.Nodes[node2_index];
 
@@ -488,13 +488,13 @@ namespace AnalysisManagement
             }
 
             // Adds nodes not attached to any member, so that every model node is present in data.
-            for (int i = 0; i < ((NodeCollection)model).NodeList.Count; i++)
+            for (int i = 0; i < model.NodeList.Count; i++)
             {
-                Node node = ((NodeCollection)model).NodeList[i];
-                int node_index = data.FindNodeByIndex(((DalsaRo.Point)node).Id);
+                Node node = model.NodeList[i];
+                int node_index = data.FindNodeByIndex(node.Id);
                 if (node_index == -1)
                 {
-                    BowstringStaticAnalysis.Static_Analysis.ModelNode tmpNode = new BowstringStaticAnalysis.Static_Analysis.ModelNode(((DalsaRo.Point)node).Id, node.X, node.Y, node.Z);
+                    BowstringStaticAnalysis.Static_Analysis.ModelNode tmpNode = new BowstringStaticAnalysis.Static_Analysis.ModelNode(node.Id, node.X, node.Y, node.Z);
                     data.Nodes.Add(tmpNode);
                 }
             }

@@ -55,7 +55,7 @@ namespace AnalysisManagement
         {
             // The adapter is built with a null resourcer; only the FVI_TYP value passed in selects
             // what it reads.
-            resAdapter = new AnalysisManagementKernel.ResultsAdapter((CalveVia.Resourcer)null, fvityp);
+            resAdapter = new AnalysisManagementKernel.ResultsAdapter(null, fvityp);
             m_dictionary = new Dictionary<string, double[]>();
             generateNodeList();
         }
