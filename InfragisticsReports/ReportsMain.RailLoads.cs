@@ -1086,9 +1086,7 @@ namespace InfragisticsReports
             String patchImage4 = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"images\loads_footways.png");
             BitmapImage bi3Image4 = new BitmapImage(new Uri(patchImage4));
             InlinePicture ip3Image4 = m_Doc.CreateInlinePicture(bi3Image4);
-            // The cast assumes the inline picture is sizeable content. If it were not, `as` would
-            // return null, and setting Size would throw.
-            SizeableContent content3Image4 = ip3Image4 as SizeableContent;
+            SizeableContent content3Image4 = ip3Image4;
             // The walkways figure is given a fixed display size of 360 by 58. The SDL2 figure
             // above keeps the size from its image.
             content3Image4.Size = new Size(360, 58);
