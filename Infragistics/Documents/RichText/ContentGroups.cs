@@ -78,7 +78,7 @@ namespace Infragistics.Documents.RichText
 
         internal bool IsTab { get { return _content is TabContent; } }
 
-        internal bool IsNewLine { get { return (object)this.UnderlyngContent == (object)NewLineContentMarker; } }
+        internal bool IsNewLine { get { return this.UnderlyngContent == (object)NewLineContentMarker; } }
 
         internal bool IsParagraphMark
         {

@@ -139,7 +139,7 @@ namespace Infragistics.Documents.RichText
                 array[arrayIndex + i] = _nodes[i]._item;
         }
 
-        public IEnumerator<LayoutNodeBase> GetEnumerator() { return this.GetItems((NodeEx)null).GetEnumerator(); }
+        public IEnumerator<LayoutNodeBase> GetEnumerator() { return this.GetItems(null).GetEnumerator(); }
 
         IEnumerator IEnumerable.GetEnumerator() { return this.GetEnumerator(); }
     }

@@ -356,8 +356,8 @@ namespace Infragistics.Documents.RichText
 					// change to match.
 					StoragePropsInfo.PropInfo[] props = new StoragePropsInfo.PropInfo[]
                     {
-						this.CreateProp<string, HyperlinkNode>(Uri, "Uri", o => o.Uri, (o, v) => o.SetField(ref o.Data._uri, v), (string)null, StoragePropsInfo.CopyMethod.CopyValue, (string)null),
-                        this.CreateProp<string, HyperlinkNode>(Tooltip, "Tooltip", o => o.Tooltip, (o, v) => o.SetField(ref o.Data._tooltip, v), (string)null, StoragePropsInfo.CopyMethod.CopyValue, (string)null),
+						this.CreateProp<string, HyperlinkNode>(Uri, "Uri", o => o.Uri, (o, v) => o.SetField(ref o.Data._uri, v), null, StoragePropsInfo.CopyMethod.CopyValue, null),
+                        this.CreateProp<string, HyperlinkNode>(Tooltip, "Tooltip", o => o.Tooltip, (o, v) => o.SetField(ref o.Data._tooltip, v), null, StoragePropsInfo.CopyMethod.CopyValue, null),
                         this.CreateProp<bool, HyperlinkNode>(TrackHistory, "TrackHistory", o => o.TrackHistory, (o, v) => o.SetField(ref o.Data._trackHistory, v), false, StoragePropsInfo.CopyMethod.CopyValue, true),
                         this.CreateProp<bool, HyperlinkNode>(IsFollowed, "IsFollowed", o => o.IsFollowed, (o, v) => o.SetField(ref o.Data._isFollowed, v), false, StoragePropsInfo.CopyMethod.CopyValue, false)
                     };

@@ -594,12 +594,12 @@ namespace Infragistics.Documents.RichText
 
 					StoragePropsInfo.PropInfo[] props = new StoragePropsInfo.PropInfo[]
                     {
-						this.CreateProp<RectOffsets?, ImageNode>(Cropping, "Cropping", o => o.Cropping, (o, v) => o.SetField(ref o.Data._cropping, v), (RectOffsets?)null, StoragePropsInfo.CopyMethod.CopyValue, (RectOffsets?)null),
-						this.CreateProp<RichTextImage, ImageNode>(Image, "Image", o => o.Image, (o, v) => o.SetField(ref o.Data._image, v), (RichTextImage)null, StoragePropsInfo.CopyMethod.CopyValue, (RichTextImage)null),
-						this.CreateProp<string, ImageNode>(ImageUri, "ImageUri", o => o.ImageUri, (o, v) => o.SetField(ref o.Data._imageUri, v), (string)null, StoragePropsInfo.CopyMethod.CopyValue, (string)null),
-						this.CreateProp<RichTextSize?, ImageNode>(RenderSize, "RenderSize", o => o.RenderSize, (o, v) => o.SetField(ref o.Data._renderSize, v), (RichTextSize?)null, StoragePropsInfo.CopyMethod.CopyValue, (RichTextSize?)null),
-						this.CreateProp<RichTextMargin?, ImageNode>(RenderEffectsMargin, "RenderEffectsMargin", o => o.RenderEffectsMargin, (o, v) => o.SetField(ref o.Data._renderEffectsMargin, v), (RichTextMargin?)null, StoragePropsInfo.CopyMethod.CopyValue, (RichTextMargin?)null),
-						this.CreateProp<RichTextImageTransform, ImageNode>(Transform, "Transform", o => o.Transform, (o, v) => o.SetField(ref o.Data._transform, v), (RichTextImageTransform)null, StoragePropsInfo.CopyMethod.CopyValue, (RichTextImageTransform)null)
+						this.CreateProp<RectOffsets?, ImageNode>(Cropping, "Cropping", o => o.Cropping, (o, v) => o.SetField(ref o.Data._cropping, v), null, StoragePropsInfo.CopyMethod.CopyValue, null),
+						this.CreateProp<RichTextImage, ImageNode>(Image, "Image", o => o.Image, (o, v) => o.SetField(ref o.Data._image, v), null, StoragePropsInfo.CopyMethod.CopyValue, null),
+						this.CreateProp<string, ImageNode>(ImageUri, "ImageUri", o => o.ImageUri, (o, v) => o.SetField(ref o.Data._imageUri, v), null, StoragePropsInfo.CopyMethod.CopyValue, null),
+						this.CreateProp<RichTextSize?, ImageNode>(RenderSize, "RenderSize", o => o.RenderSize, (o, v) => o.SetField(ref o.Data._renderSize, v), null, StoragePropsInfo.CopyMethod.CopyValue, null),
+						this.CreateProp<RichTextMargin?, ImageNode>(RenderEffectsMargin, "RenderEffectsMargin", o => o.RenderEffectsMargin, (o, v) => o.SetField(ref o.Data._renderEffectsMargin, v), null, StoragePropsInfo.CopyMethod.CopyValue, null),
+						this.CreateProp<RichTextImageTransform, ImageNode>(Transform, "Transform", o => o.Transform, (o, v) => o.SetField(ref o.Data._transform, v), null, StoragePropsInfo.CopyMethod.CopyValue, null)
                     };
 
 					StoragePropsInfo.FillMap(props, map);

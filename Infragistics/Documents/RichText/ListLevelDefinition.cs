@@ -270,12 +270,12 @@ namespace Infragistics.Documents.RichText
 					var list = new StoragePropsInfo.PropInfo[]
 					{
 						this.CreateProp(StorageProps.Level		, "Level"				, (i) => i.Level					, (i, v) => i.SetField(ref i._level				, v), StoragePropsInfo.CopyMethod.CopyValue, 0),
-						this.CreateProp(StorageProps.LevelText	, "LevelText"			, (i) => i.LevelText				, (i, v) => i.SetField(ref i._levelText			, v), StoragePropsInfo.CopyMethod.CopyValue, (string)null),
+						this.CreateProp(StorageProps.LevelText	, "LevelText"			, (i) => i.LevelText				, (i, v) => i.SetField(ref i._levelText			, v), StoragePropsInfo.CopyMethod.CopyValue, null),
 						this.CreateProp(StorageProps.NumberAlignment, "NumberAlignment"	, (i) => i.NumberAlignment			, (i, v) => i.SetField(ref i._numberAlignment	, v), StoragePropsInfo.CopyMethod.CopyValue, Infragistics.Documents.RichText.NumberAlignment.Left),
 						this.CreateProp(StorageProps.NumberFormat, "NumberFormat"		, (i) => i.NumberFormat				, (i, v) => i.SetField(ref i._numberFormat		, v), StoragePropsInfo.CopyMethod.CopyValue, ListLevelDefinition.DefaultNumberFormat),
-						this.CreateProp(StorageProps.NumberSettings,"NumberSettings"	, (i) => i._numberSymbolSettings	, (i, v) => i.SetField(ref i._numberSymbolSettings, v), StoragePropsInfo.CopyMethod.CopyClone, (CharacterSettings)null),
+						this.CreateProp(StorageProps.NumberSettings,"NumberSettings"	, (i) => i._numberSymbolSettings	, (i, v) => i.SetField(ref i._numberSymbolSettings, v), StoragePropsInfo.CopyMethod.CopyClone, null),
 						this.CreateProp(StorageProps.NumberSuffix, "NumberSuffix"		, (i) => i.NumberSuffix				, (i, v) => i.SetField(ref i._numberSymbolSuffix, v), StoragePropsInfo.CopyMethod.CopyValue, Infragistics.Documents.RichText.NumberSuffix.Tab),
-						this.CreateProp(StorageProps.ParagraphSettings,"ParagraphSettings"	, (i) => i._paragraphSettings		, (i, v) => i.SetField(ref i._paragraphSettings	, v), StoragePropsInfo.CopyMethod.CopyClone, (ParagraphSettings)null),
+						this.CreateProp(StorageProps.ParagraphSettings,"ParagraphSettings"	, (i) => i._paragraphSettings		, (i, v) => i.SetField(ref i._paragraphSettings	, v), StoragePropsInfo.CopyMethod.CopyClone, null),
 						this.CreateProp(StorageProps.ParagraphStyleId, "ParagraphStyleId", (i) => i.ParagraphStyleId		, (i, v) => i.SetField(ref i._paragraphStyleId	, v)),
 						this.CreateProp(StorageProps.RestartAtLevel, "RestartAtLevel"	, (i) => i.RestartAtLevel			, (i, v) => i.SetField(ref i._restartAtLevel	, v)),
 						this.CreateProp(StorageProps.Start, "Start"						, (i) => i.Start					, (i, v) => i.SetField(ref i._start				, v), StoragePropsInfo.CopyMethod.CopyValue, 1),

@@ -107,7 +107,7 @@ namespace Infragistics.Documents.RichText
 					// the remaining arguments from the overload.
 					var list = new StoragePropsInfo.PropInfo[]
 					{
-						this.CreateProp<RichTextSize?, RichTextImageTransform>(StorageProps.StretchSize,	"StretchSize",		i => i._stretchSize,		(i, v) => i.SetField(ref i._stretchSize,		v), (RichTextSize?)null,	StoragePropsInfo.CopyMethod.CopyValue,	(RichTextSize?)null),
+						this.CreateProp<RichTextSize?, RichTextImageTransform>(StorageProps.StretchSize,	"StretchSize",		i => i._stretchSize,		(i, v) => i.SetField(ref i._stretchSize,		v), null,	StoragePropsInfo.CopyMethod.CopyValue,	null),
 						this.CreateProp<float, RichTextImageTransform>(StorageProps.RotationAngle, "RotationAngle",	i => i._rotationAngle,		(i, v) => i.SetField(ref i._rotationAngle,		v), 0.0f,					StoragePropsInfo.CopyMethod.CopyValue, 0.0f),
 						this.CreateProp<bool, RichTextImageTransform>(StorageProps.FlipHorizontally, "FlipHorizontally", i => i._flipHorizontally, (i, v) => i.SetField(ref i._flipHorizontally,	v), false),
 						this.CreateProp<bool, RichTextImageTransform>(StorageProps.FlipVertically, "FlipVertically",	i => i._flipVertically,		(i, v) => i.SetField(ref i._flipVertically,		v), false),

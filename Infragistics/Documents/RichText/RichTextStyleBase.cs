@@ -379,7 +379,7 @@ namespace Infragistics.Documents.RichText
             {
                 // Built lazily without document defaults, and kept until DirtyResolved clears it.
                 if (_resolved == null)
-                    _resolved = GetResolvedHelper(false, (DocumentRootNode)null);
+                    _resolved = GetResolvedHelper(false, null);
 
                 return _resolved;
             }

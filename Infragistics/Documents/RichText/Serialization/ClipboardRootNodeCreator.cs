@@ -263,7 +263,7 @@ namespace Infragistics.Documents.RichText.Serialization
 					}
 					else
 					{
-						t = (T)((object)((RichTextObjectBase)node).Clone());
+						t = (T)((object)node.Clone());
 					}
 					this.ProcessClonedNode(t);
 				}
