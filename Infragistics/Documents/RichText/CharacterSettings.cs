@@ -845,8 +845,7 @@ namespace Infragistics.Documents.RichText
         {
             // For example, with characterType ComplexScript and _flags holding Bold |
             // ComplexScriptItalics, the result is ComplexScriptItalics only.
-            InternalFlags flags = ( this._flags & ( characterType == CharacterType.ComplexScript ? InternalFlags.ComplexScriptFontFlags : InternalFlags.NonComplexScriptFontFlags ) );
-            return flags;
+            return ( this._flags & ( characterType == CharacterType.ComplexScript ? InternalFlags.ComplexScriptFontFlags : InternalFlags.NonComplexScriptFontFlags ) );
         }
 
         #endregion // GetFontFlags

@@ -156,8 +156,7 @@ namespace Infragistics.Documents.RichText {
             if (null == anchorNode)
                 return new Extent();
 
-            var overallY = anchorNode.OverallOffsetY;
-            return overallY;
+            return anchorNode.OverallOffsetY;
         }
 
         internal abstract BlockLayoutNode AnchorNode { get; }

@@ -22,8 +22,7 @@ namespace Infragistics.Documents.RichText
 		internal static ItemFactory CreateItemFactory( Type type )
 		{
 			Type factoryType = typeof( ItemFactory<> ).MakeGenericType( type );
-			ItemFactory itemFactory = (ItemFactory)Activator.CreateInstance( factoryType );
-			return itemFactory;
+			return (ItemFactory)Activator.CreateInstance( factoryType );
 		}
 
 		#endregion //CreateItemFactory

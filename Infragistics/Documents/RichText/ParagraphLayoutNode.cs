@@ -1479,8 +1479,7 @@ namespace Infragistics.Documents.RichText
 
 			// Hidden content between the line's start and end adds to the count, so the result
 			// spans hidden offsets too.
-			int delta = lineCount + GetHiddenContentOffsetCount(lineOffset.Value, maxOffsetInLine);
-			return delta;
+			return lineCount + GetHiddenContentOffsetCount(lineOffset.Value, maxOffsetInLine);
 		} 
 
 		#endregion // GetDocumentOffsetCountOfLine
