@@ -235,7 +235,7 @@ namespace AnalysisManagement
             else
             {
                 IList<string> tmp = new List<string>();
-                IList<string> tmp1 = new List<string>();
+                IList<string> externalNames = new List<string>();
 
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -243,7 +243,7 @@ namespace AnalysisManagement
                     // comes from _makePretty, so tmp stays empty until that call.
                     if (m_external) 
                     {
-                        tmp1.Add(m_external_load_name_dictionary[list[i]]); 
+                        externalNames.Add(m_external_load_name_dictionary[list[i]]); 
                     }
                     else
                     {
@@ -263,10 +263,10 @@ namespace AnalysisManagement
                         case RESLOAD_TYPE.CombinationSLS_QP:
                         case RESLOAD_TYPE.CombinationULA:
                         case RESLOAD_TYPE.CombinationULS:
-                            tmp = _makePretty(tmp1, true);
+                            tmp = _makePretty(externalNames, true);
                             break;
                         default:
-                            tmp = _makePretty(tmp1, false);
+                            tmp = _makePretty(externalNames, false);
                             break;
                     }
                 }
@@ -289,13 +289,13 @@ namespace AnalysisManagement
             else
             {
                 IList<string> tmp = new List<string>();
-                IList<string> tmp1 = new List<string>();
+                IList<string> externalNames = new List<string>();
 
                 for (int i = 0; i < list.Count; i++)
                 {
                     if (m_external) 
                     {
-                        tmp1.Add(Resourcer.GetRESXDecodedDescription(m_external_load_name_dictionary[list[i]], ""));
+                        externalNames.Add(Resourcer.GetRESXDecodedDescription(m_external_load_name_dictionary[list[i]], ""));
                     }
                     else
                     {
@@ -313,10 +313,10 @@ namespace AnalysisManagement
                         case RESLOAD_TYPE.CombinationSLS_QP:
                         case RESLOAD_TYPE.CombinationULA:
                         case RESLOAD_TYPE.CombinationULS:
-                            tmp = _makePretty(tmp1, true);
+                            tmp = _makePretty(externalNames, true);
                             break;
                         default:
-                            tmp = _makePretty(tmp1, false);
+                            tmp = _makePretty(externalNames, false);
                             break;
                     }
                 }

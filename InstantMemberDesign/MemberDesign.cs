@@ -437,7 +437,7 @@ namespace InstantMemberDesign
                         int[] mes = new int[nTotMemberCount];
                         // Engine members are numbered from 1 in the order MakeNewMemberEx accepted
                         // them. The same list is passed as both the members and the ex-members.
-                        for (int toto = 0; toto < nTotMemberCount; toto++) mes[toto] = toto + 1;
+                        for (int i = 0; i < nTotMemberCount; i++) mes[i] = i + 1;
                         IntPtr pMembers = Marshal.AllocHGlobal(nTotMemberCount * sizeof(int));
                         IntPtr pExMembers = Marshal.AllocHGlobal(nTotMemberCount * sizeof(int));
                         Marshal.Copy(mes, 0, pMembers, nTotMemberCount);
