@@ -122,7 +122,7 @@ namespace MVP_Ogl
             else
             {
                 Point pt = control.PointToClient(Control.MousePosition);
-                m_moveTo = control.ScreenToWorld(pt, (Plane)control.Move_Plane);
+                m_moveTo = control.ScreenToWorld(pt, control.Move_Plane);
 
                 if (obLine != null)
                     control.Entities.Remove(obLine);

@@ -136,7 +136,7 @@ namespace MVP_Ogl
 
                 Point pt = control.PointToClient(Control.MousePosition);
                 // The unsnapped end is the cursor projected onto the control's Move_Plane.
-                m_moveTo = control.ScreenToWorld(pt, (Plane)control.Move_Plane);
+                m_moveTo = control.ScreenToWorld(pt, control.Move_Plane);
 
                 if (obLine != null)
                     control.Entities.Remove(obLine);

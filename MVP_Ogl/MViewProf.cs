@@ -258,7 +258,7 @@ namespace MVP_Ogl
 
             m_MVPOglVisitor = oglvisitor;
             m_OglNameVisitor = ogltxtvisitor;
-            ((ViewportProfessional)this).ShowOrigin = false;
+            this.ShowOrigin = false;
             this.SelectHiddenEntities = false;
 
         }

@@ -34,7 +34,7 @@ namespace MVP_Ogl
 
             control.fadeElements(true);
             Point pt = control.PointToClient(Control.MousePosition);
-            m_ClickOrigin = control.ScreenToWorld(pt, (Plane)control.Move_Plane);
+            m_ClickOrigin = control.ScreenToWorld(pt, control.Move_Plane);
             control.RaiseDrawNodeEvent(m_ClickOrigin);
             control.Invalidate();
         }
@@ -47,7 +47,7 @@ namespace MVP_Ogl
                 return;
 
             Point pt = control.PointToClient(Control.MousePosition);
-            Point3D m_p2 = control.ScreenToWorld(pt, (Plane)control.Move_Plane);
+            Point3D m_p2 = control.ScreenToWorld(pt, control.Move_Plane);
 
             if (obLine != null)
                 control.Entities.Remove(obLine);

@@ -39,7 +39,7 @@ namespace ViewLayer.Visitor
             if (!(host is BowStringApp.Struct.Section.ConcreteProfile)) return;
             ConcreteProfile cp = (ConcreteProfile)host;
 
-            ((VisitorBase)help_visitor).Visit(cp);
+            help_visitor.Visit(cp);
             List<Point2D> data = help_visitor.GeneratedData;
 
             // Only an outer outline comes from the helper, so an empty inner list is passed and

@@ -440,7 +440,7 @@ namespace ViewLayer.Visitor
             BlockReference blRef = new BlockReference(tr, supp.Name);
             if (supp is ISnapContainer)
             {
-                ISnapContainer t = supp as ISnapContainer;
+                ISnapContainer t = supp;
                 blRef.EntityData = new MVPData(0, true, "supp", new FenreRia.Math.Vector3D(t.SnapPoint.X, t.SnapPoint.Y, t.SnapPoint.Z), true);
             }
             // Faded supports lie outside the current view plane, so they cannot be selected.
@@ -463,12 +463,12 @@ namespace ViewLayer.Visitor
                 return false;
             else if (se)
             {
-                ISnapContainer isc1 = supp1 as ISnapContainer;
-                ISnapContainer isc2 = supp2 as ISnapContainer;
+                ISnapContainer isc1 = supp1;
+                ISnapContainer isc2 = supp2;
                 // The snap point is compared relative to the supported node, so supports at
                 // different positions can still share geometry.
-                FenreRia.Math.Vector3D v1 = (FenreRia.Math.Vector3D)isc1.SnapPoint - ((DalsaRo.Point)supp1.SupportedNode).V;
-                FenreRia.Math.Vector3D v2 = (FenreRia.Math.Vector3D)isc2.SnapPoint - ((DalsaRo.Point)supp2.SupportedNode).V;
+                FenreRia.Math.Vector3D v1 = (FenreRia.Math.Vector3D)isc1.SnapPoint - supp1.SupportedNode.V;
+                FenreRia.Math.Vector3D v2 = (FenreRia.Math.Vector3D)isc2.SnapPoint - supp2.SupportedNode.V;
                 if (v1 != v2)
                     return false;
             }
@@ -1942,7 +1942,7 @@ namespace ViewLayer.Visitor
                     // Σύνολο των περιοχών
                     // + 1 δικία μας (απαραίτητη για το mvp, το οποίο έκλεινε το ίδιο το polygon, ΑΝ έκλεινε τότε το ίδιο, δεν υπάρχει άλλος λόγος)
                     double total_thickness = thickness;
-                    int orig_num = ((List<IPoint>)ar.Polygon).Count;
+                    int orig_num = ar.Polygon.Count;
                     int num = orig_num;
 
                     // FIX : Περιορισμός για την δημιουργία Mesh που εμφανίζονται πίσω από τον slider
