@@ -212,8 +212,7 @@ namespace ConvoyLib
                 double NN = N * 4;
                 // 4 wheel loads per convoy times N convoys times brak_f. Example: N=2, F=100,
                 // brak_f=0.3 gives 240.
-                double A = NN * F * brak_f;
-                return A;
+                return NN * F * brak_f;
             }
         }
 
@@ -516,8 +515,7 @@ namespace ConvoyLib
         {
             // 37.525 equals the fixed gaps at both ends, 2*(d1 + D1 + d1 + d2). Example: N=1, D=15
             // gives 3*15 + 37.525 = 82.525.
-            double tl = (N + 2) * D + 37.525;
-            return tl;
+            return (N + 2) * D + 37.525;
         }
 
     }

@@ -1481,8 +1481,7 @@ namespace BowstringStaticAnalysis.StaticAnalysis
 		{
 			// Case number after all spectral cases: per-axis passed modes, plus one per axis that
 			// has any, plus one. For example 5, 3 and 0 give 8 + 2 + 1 = 11.
-			int nr = Xmodes + Ymodes + Zmodes + (Xmodes > 0 ? 1 : 0) + (Ymodes > 0 ? 1 : 0) + (Zmodes > 0 ? 1 : 0) + 1;
-			return nr;
+			return Xmodes + Ymodes + Zmodes + (Xmodes > 0 ? 1 : 0) + (Ymodes > 0 ? 1 : 0) + (Zmodes > 0 ? 1 : 0) + 1;
 		}
 
 		private class CombinationComparer : IComparer<Static_Analysis.Combination>

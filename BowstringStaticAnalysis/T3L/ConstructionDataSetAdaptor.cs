@@ -202,8 +202,7 @@ namespace BowstringStaticAnalysis.T3L
 
         public List<AE> GetAEs()
         {
-            List<AE> nodoseis = new List<AE>();
-            return nodoseis;
+            return new List<AE>();
         }
 
         public List<Node> GetNodes()
@@ -234,8 +233,7 @@ namespace BowstringStaticAnalysis.T3L
         public Node GetNode(int i)
         {
             ConstructionDataSet.NodeRow row = ds.Node[i];
-            Node node = new Node(row.X, row.Y, row.Z, row.Id);
-            return node;
+            return new Node(row.X, row.Y, row.Z, row.Id);
         }
 
         /// <summary>
@@ -257,8 +255,7 @@ namespace BowstringStaticAnalysis.T3L
 
         public string GetBeamSection(int i)
         {
-            string res = (string)ds.BeamElement.Rows[i]["Section"];
-            return res;
+            return (string)ds.BeamElement.Rows[i]["Section"];
         }
         public string GetBeamSection(string id)
         {
@@ -267,8 +264,7 @@ namespace BowstringStaticAnalysis.T3L
             DataRow row = FindRow(id, ds.BeamElement, "Id");
             if (row == null)
                 return "";
-            string res = (string)row["Section"];
-            return res;
+            return (string)row["Section"];
         }
 
 
@@ -461,8 +457,7 @@ namespace BowstringStaticAnalysis.T3L
             DataRow row = FindRow(s, ds.Section, "Id");
             if (row == null)
                 return 0;
-            int type = (int)row["sectionType"];
-            return type;
+            return (int)row["sectionType"];
         }
 
         /// <summary>
@@ -490,8 +485,7 @@ namespace BowstringStaticAnalysis.T3L
             
             if (row == null)
                 return false;
-            bool res = (bool)row["hasExtraData"];
-            return res;
+            return (bool)row["hasExtraData"];
         }
 
         /// <summary>
@@ -761,8 +755,7 @@ namespace BowstringStaticAnalysis.T3L
             {
                 DataRow[] rows = ds.BeamElement.Select("calculateSelfWeight = true");
 
-                List<string> beams = MakeList(rows,"Id");
-                return beams;
+                return MakeList(rows,"Id");
             }
             else
                 return new List<string>();
