@@ -376,11 +376,11 @@ namespace CS_Exports.DRun
             // open until finalization.
             BinaryReader br = new BinaryReader(new FileStream(filename, FileMode.Open));
             int k, nrow;
-            double aux;
+            double scale;
             int x=0;int y=0;
             k = 0;
             nrow = 0;
-            aux = 1.0;
+            scale = 1.0;
             // For each node, x floats are skipped, one is read, then y are skipped. That is always
             // 39 floats per node. Times selects the component: 1 is displacement, 2 is
             // acceleration (scaled by 0.001), and 3 is rotation.
@@ -390,7 +390,7 @@ namespace CS_Exports.DRun
             }
             else if (times == 2)
             {
-                aux = 0.001;
+                scale = 0.001;
                 x = 2; y = 36;
             }
             else
@@ -433,8 +433,8 @@ namespace CS_Exports.DRun
                 for (int j = 1; j <= y; j++)
                     dato = br.ReadSingle();
             }
-            max = max * aux;
-            min = min * aux;
+            max = max * scale;
+            min = min * scale;
             br.Close();
         }
 

@@ -120,16 +120,16 @@ namespace CS_Exports.Source_Files
         /// </summary>
         private static void AddNameBinary(string LCName)
         {
-            char[] tmp = Tools.StringToCharArray(LCName, STRLEN);
+            char[] nameChars = Tools.StringToCharArray(LCName, STRLEN);
 
             // Padding starts at the name's length, so a name of 32 or more chars gets no padding
             // and depends on how StringToCharArray cuts it.
-            for (int i = LCName.Length; i < tmp.Length; i++)
+            for (int i = LCName.Length; i < nameChars.Length; i++)
             {
-                tmp[i] = Convert.ToChar(' ');
+                nameChars[i] = Convert.ToChar(' ');
             }
 
-            Tools.WriteArrayToFile(tmp, X_declar.INAMName);
+            Tools.WriteArrayToFile(nameChars, X_declar.INAMName);
         }
 
         /// <summary>
@@ -161,17 +161,17 @@ namespace CS_Exports.Source_Files
         {
             Tools.CreateFile(X_declar.IDYNName);
             short k;
-            char[] tmp;
+            char[] nameChars;
             for (k = 0; k < Vign.D.NLoCases; k++)
             {
-                tmp = Tools.StringToCharArray(Vign.D.LcaArr[k].Name, STRLEN);
+                nameChars = Tools.StringToCharArray(Vign.D.LcaArr[k].Name, STRLEN);
 
-                for (int j = Vign.D.LcaArr[k].Name.Length; j < tmp.Length; j++)
+                for (int j = Vign.D.LcaArr[k].Name.Length; j < nameChars.Length; j++)
                 {
-                    tmp[j] = Convert.ToChar(' ');
+                    nameChars[j] = Convert.ToChar(' ');
                 }
 
-                Tools.WriteArrayToFile(tmp, X_declar.IDYNName);
+                Tools.WriteArrayToFile(nameChars, X_declar.IDYNName);
             }
         }
         //
