@@ -110,7 +110,7 @@ namespace CS_Exports.Source_Files
         {
             float H1, H2, e1, e2, w1, w2, a;
             // Type 0 (SECDIRECT) or a missing Prs leaves A1 and A2 unchanged.
-            if (Vign.SecArr[Sec].Type == 0)
+            if (Vign.SecArr[Sec].Type == X_input.SECDIRECT)
                 return;
             if (Vign.SecArr[Sec].Prs == null)
                 return;

@@ -471,7 +471,7 @@ namespace CS_Exports.Source_Files
 			SECTION.Code = ((short)code) * 1000;
 
 			// A nonzero Type counts in SecIdx[2], and zero counts in SecIdx[1].
-			if(SECTION.Type != 0)
+			if(SECTION.Type != X_input.SECDIRECT)
 				Vign.SecIdx[2]++;
 			else
 				Vign.SecIdx[1]++;

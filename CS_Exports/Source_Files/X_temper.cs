@@ -159,7 +159,7 @@ namespace CS_Exports.Source_Files
             k = BeamPtr.Material;
             BE = Vign.MatArr[k].E;
             Balpha = Vign.MatArr[k].Alpha;
-            if (Vign.SecArr[j].Type == 0)
+            if (Vign.SecArr[j].Type == X_input.SECDIRECT)
             {
                 Bh = Vign.SecArr[j].H;
                 By1 = Vign.SecArr[j].H * 0.5f; By2 = By1;
