@@ -2235,13 +2235,13 @@ namespace BowStringShell.RunAnalysis
                     param[1] = (float)sp.B;
                     param[2] = (float)sp.Tflange;
                     param[3] = (float)sp.Tweb;
-                    param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
-                    param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
-                    param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
-                    param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
-                    param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
-                    param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
-                    param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
+                    param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ax);
+                    param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Wely);
+                    param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iy);
+                    param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Welz);
+                    param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iz);
+                    param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iw);
+                    param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.It);
                 }
                 else if (isFiller)
                 {
@@ -2294,13 +2294,13 @@ namespace BowStringShell.RunAnalysis
                 param[1] = (float)sp.B;
                 param[2] = (float)sp.Tflange;
                 param[3] = (float)sp.Tweb;
-                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
+                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ax);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Wely);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iy);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Welz);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iz);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iw);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileIWelded)
             {
@@ -2376,13 +2376,13 @@ namespace BowStringShell.RunAnalysis
                 param[2] = (float)sp.Tflange;
                 param[3] = (float)sp.Tweb;
                 param[4] = (float)sp.D;
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ax);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Wely);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iy);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Welz);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iw);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileH2Rolled)
             {
@@ -2393,13 +2393,13 @@ namespace BowStringShell.RunAnalysis
                 param[2] = (float)sp.Tflange;
                 param[3] = (float)sp.Tweb;
                 param[4] = (float)sp.D;
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ax);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Wely);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iy);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Welz);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iw);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileBoxWelded)
             {
@@ -2423,13 +2423,13 @@ namespace BowStringShell.RunAnalysis
                 param[3] = (float)sp.Tflange;
                 param[4] = (float)sp.Tweb;
                 param[5] = (float)sp.T;
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
-                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ax);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Wely);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iy);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Welz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iz);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iw);
+                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileIBarWelded)
             {
@@ -2453,13 +2453,13 @@ namespace BowStringShell.RunAnalysis
                 param[3] = (float)sp.Tflange;
                 param[4] = (float)sp.Tweb;
                 param[5] = (float)sp.T;
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Wely);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
-                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
-                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iz);
-                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iw);
-                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.It);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ax);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Wely);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iy);
+                param[9] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Welz);
+                param[10] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iz);
+                param[11] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iw);
+                param[12] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.It);
             }
             else if (profile is SteelProfileI2BarWelded)
             {
@@ -2537,11 +2537,11 @@ namespace BowStringShell.RunAnalysis
                 param[1] = (float)sp.H;
                 param[2] = (float)sp.Tp;
                 param[3] = (float)sp.T;
-                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ax);
-                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Ip);
-                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.I2);
-                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Iy);
-                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(((SteelProfileRolled)sp).Catalog, sp.Name, ProfileAttribute.Welz);
+                param[4] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ax);
+                param[5] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Ip);
+                param[6] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.I2);
+                param[7] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Iy);
+                param[8] = (float)SteelProfileAdapter.Instance.GetProfileAttribute(sp.Catalog, sp.Name, ProfileAttribute.Welz);
             }
             else if (profile is SteelProfileL2Welded)
             {
@@ -2840,8 +2840,8 @@ namespace BowStringShell.RunAnalysis
                             s2[i + 1].X, s2[i + 1].Y, s2[i + 1].Z);
 
                         double line_length = comp.Line.Length();
-                        double dis1 = ((Point)comp.Line[0]).distancePoint(s2[i]);
-                        double dis2 = ((Point)comp.Line[0]).distancePoint(s2[i + 1]);
+                        double dis1 = comp.Line[0].distancePoint(s2[i]);
+                        double dis2 = comp.Line[0].distancePoint(s2[i + 1]);
 
                         SteelProfileTVARWelded spp = sp.GetProfileInterpol(line_length, dis1) as SteelProfileTVARWelded;
                         SteelProfileTVARWelded spp2 = sp.GetProfileInterpol(line_length, dis2) as SteelProfileTVARWelded;
@@ -2904,9 +2904,9 @@ namespace BowStringShell.RunAnalysis
                     for (int i = 0; i < s2.Count() - 2; i++)
                     {
                         double line_length = comp.Line.Length();
-                        double dis1 = ((Point)comp.Line[0]).distancePoint(s2[i]);
-                        double dis2 = ((Point)comp.Line[0]).distancePoint(s2[i + 1]);
-                        double dis3 = ((Point)comp.Line[0]).distancePoint(s2[i + 2]);
+                        double dis1 = comp.Line[0].distancePoint(s2[i]);
+                        double dis2 = comp.Line[0].distancePoint(s2[i + 1]);
+                        double dis3 = comp.Line[0].distancePoint(s2[i + 2]);
 
                         //srodek i-tego przedzialu X
                         double midOfX = dis1 + (dis2 - dis1) / 2;
@@ -2929,8 +2929,8 @@ namespace BowStringShell.RunAnalysis
                             s2[i + 1].X, s2[i + 1].Y, s2[i + 1].Z);
 
                         double line_length = comp.Line.Length();
-                        double dis1 = ((Point)comp.Line[0]).distancePoint(s2[i]);
-                        double dis2 = ((Point)comp.Line[0]).distancePoint(s2[i + 1]);
+                        double dis1 = comp.Line[0].distancePoint(s2[i]);
+                        double dis2 = comp.Line[0].distancePoint(s2[i + 1]);
 
                         SteelProfileCross spp = sp.GetProfileInterpol(line_length, dis1) as SteelProfileCross;
                         SteelProfileCross spp2 = sp.GetProfileInterpol(line_length, dis2) as SteelProfileCross;
@@ -3204,9 +3204,9 @@ namespace BowStringShell.RunAnalysis
 
                         // A K-brace ending at Y 0 is part 0 when it starts at positive Y, and part
                         // 1 otherwise. Any other brace is treated as part 2.
-                        if (((Line)brace.Line).ENode.Y == 0)
+                        if (brace.Line.ENode.Y == 0)
                         {
-                            if (((Line)brace.Line).SNode.Y > 0)
+                            if (brace.Line.SNode.Y > 0)
                             {
                                 partK = 0;
                             }
