@@ -94,7 +94,7 @@ namespace BowStringShell
 				for (int i = 2; i <= cbCount - 1; i++)
 				{
 					Beam cb = (Beam)bridge.CrossBeams[i];
-					Line l = (Line)cb.Line;
+					Line l = cb.Line;
 					IPoint middleP = l.GetMiddle();
 
 
@@ -108,10 +108,10 @@ namespace BowStringShell
 					else
 						rightB = (Beam)bridge.CrossBeams[i + 1];
 					
-					Line ml = (Line)leftB.Line;
+					Line ml = leftB.Line;
 					double distL = ml.DistancePoint(middleP) / 2;
 
-					Line mr = (Line)rightB.Line;
+					Line mr = rightB.Line;
 					double distR = mr.DistancePoint(middleP) / 2;
 					if (i == 2)
 						distL *= 2;
@@ -119,7 +119,7 @@ namespace BowStringShell
 						distR *= 2;
 
 					double dd = distL + distR;
-					double minyl = Math.Min(((Line)cb.Line).SNode.Y, ((Line)cb.Line).ENode.Y);
+					double minyl = Math.Min(cb.Line.SNode.Y, cb.Line.ENode.Y);
 					// The position is measured from the lower-Y end of the beam.
 					double xbf = pos1 - minyl;
 					string lds_raw = BuildingApp.Structure.AM.LoadFactory._NextLoadName;

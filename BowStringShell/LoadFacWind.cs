@@ -91,7 +91,7 @@ namespace BowStringShell
 				for (int i = 2; i <= bridge.CrossBeams.NumberOfChildren - 1; i++)
 				{
 					Beam cb = (Beam)bridge.CrossBeams[i];
-                    IPoint mid_pc = ((Line)cb.Line).GetMiddle();
+                    IPoint mid_pc = cb.Line.GetMiddle();
 					Beam bl = null, br = null;
 					if (i == 2)
 						bl = (ec1);
@@ -105,8 +105,8 @@ namespace BowStringShell
                     // end beam the full distance is taken, so the edge strip up to the end beam is
                     // carried by this beam. Example: neighbours 4000 and 6000 away, with 4000 to
                     // the end beam, give 4000 + 3000 = 7000.
-                    double distL = ((Line)bl.Line).DistancePoint(mid_pc) / 2;
-                    double distR = ((Line)br.Line).DistancePoint(mid_pc) / 2;
+                    double distL = bl.Line.DistancePoint(mid_pc) / 2;
+                    double distR = br.Line.DistancePoint(mid_pc) / 2;
 					if (i == 2)
 						distL *= 2;
 					if (i == bridge.CrossBeams.NumberOfChildren - 1)

@@ -389,7 +389,7 @@ namespace BowStringShell.RunAnalysis
 				return;
 			for (int i = 0; i < element.Line.Count; i++)
 			{
-				bool hasFlag = meshedElement.MeshedData.Add(new Node(element.Line[i] as IPoint));
+				bool hasFlag = meshedElement.MeshedData.Add(new Node(element.Line[i]));
 				meshedElement.MeshedData[i].Id = element.Line[i].Id;
 				meshedElement.MeshedData[i].Parents = element.Line[i].Parents;
 			}
@@ -508,19 +508,19 @@ namespace BowStringShell.RunAnalysis
 							if (profile_cur.T2 == 0) { //second vertical
 								head = next_node;
 							}
-							else if (profile_next.T1 == 0 && (Node)head == (Node)null) { //first vertical
+							else if (profile_next.T1 == 0 && head == null) { //first vertical
 								tail = cur_node;
 							}
 						}
 						// The node list is cleared before SNode and ENode are read below, so the
 						// midpoint is computed from whatever those return once the list is reset.
 						hanger.Line.NodeList = new List<CCES_BasicStructuralElements.Node>();
-						if ((Node)head != (Node)null) {
+						if (head != null) {
 							hanger.Line.Add(head);
 						}
 						CCES_BasicStructuralElements.Node node = GetMiddleNode(hanger.Line.SNode, hanger.Line.ENode);
 						hanger.Line.Add(node);
-						if ((Node)tail != (Node)null)
+						if (tail != null)
 						{
 							hanger.Line.Add(tail);
 						}
@@ -588,10 +588,10 @@ namespace BowStringShell.RunAnalysis
 				m_supportsList.Add(support);
 				support.SupportedNode.AddParent(support.Name);
 				m_nodeCollection.Add(support.SupportedNode);
-				Support meshedSup = (Support)(m_doc.Construction as Construction).Informer.GetConstructionItem(support.Name) as Support;
-				if (meshedSup == (Support)null)
+				Support meshedSup = (Support)(m_doc.Construction as Construction).Informer.GetConstructionItem(support.Name);
+				if (meshedSup == null)
 					continue;
-				bool hasFlag = meshedSup.MeshedData.Add(new Node(support.SupportedNode as IPoint));
+				bool hasFlag = meshedSup.MeshedData.Add(new Node(support.SupportedNode));
 				meshedSup.MeshedData[0].Id = support.SupportedNode.Id;
 				meshedSup.MeshedData[0].Parents = support.SupportedNode.Parents;
 			}

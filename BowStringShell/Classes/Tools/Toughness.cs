@@ -290,15 +290,15 @@ namespace BowStringShell.Classes.Tools
 		{
 			List<LinearElement> retlist = new List<LinearElement>();
 			foreach (Arch arc in bridge.Arches.GetChildren())
-				retlist.Add(arc as LinearElement);
+				retlist.Add(arc);
 			foreach (Hanger h in bridge.Hangers.GetChildren())
-				retlist.Add(h as LinearElement);
+				retlist.Add(h);
 			foreach (Brace b in bridge.Braces.GetChildren())
-				retlist.Add(b as LinearElement);
+				retlist.Add(b);
 			foreach (Tie b in bridge.Ties.GetChildren())
-				retlist.Add(b as LinearElement);
+				retlist.Add(b);
 			foreach (Beam b in bridge.CrossBeams.GetChildren())
-				retlist.Add(b as LinearElement);
+				retlist.Add(b);
 
 			return retlist;
 		}

@@ -62,7 +62,7 @@ namespace BuildingApp.Structure.AM
             for (int i = 0; i <= ct - 1; i++)
             {
                 Beam bs = (Beam)bridge.CrossBeams[i];
-                IPoint st = ((DalsaRo.Line)bs.Line).GetMiddle();
+                IPoint st = bs.Line.GetMiddle();
                 Beam bf1 = null;
                 Beam bf2 = null;
                 double dist1 = 0;
@@ -70,12 +70,12 @@ namespace BuildingApp.Structure.AM
                 if (i == 0)
                 {
                     bf2 = (Beam)bridge.CrossBeams[2];
-                    dist2 = ((DalsaRo.Line)bf2.Line).DistancePoint(st) / 2;
+                    dist2 = bf2.Line.DistancePoint(st) / 2;
                 }
                 else if (i == 1)
                 {
                     bf1 = (Beam)bridge.CrossBeams[ct - 1];
-                    dist1 = ((DalsaRo.Line)bf1.Line).DistancePoint(st) / 2;
+                    dist1 = bf1.Line.DistancePoint(st) / 2;
                 }
                 else
                 {
@@ -83,8 +83,8 @@ namespace BuildingApp.Structure.AM
                     else bf1 = (Beam)bridge.CrossBeams[i - 1];
                     if (i == ct - 1) bf2 = bd2;
                     else bf2 = (Beam)bridge.CrossBeams[i + 1];
-                    dist1 = ((DalsaRo.Line)bf1.Line).DistancePoint(st) / 2;
-                    dist2 = ((DalsaRo.Line)bf2.Line).DistancePoint(st) / 2;
+                    dist1 = bf1.Line.DistancePoint(st) / 2;
+                    dist2 = bf2.Line.DistancePoint(st) / 2;
 
                 }
 
@@ -248,7 +248,7 @@ namespace BuildingApp.Structure.AM
             for (int i = 0; i <= ct - 1; i++)
             {
                 Beam bs = (Beam)bridge.CrossBeams[i];
-                IPoint st = ((DalsaRo.Line)bs.Line).GetMiddle();
+                IPoint st = bs.Line.GetMiddle();
                 Beam bf1 = null;
                 Beam bf2 = null;
                 double dist1 = 0;
@@ -256,12 +256,12 @@ namespace BuildingApp.Structure.AM
                 if (i == 0)
                 {
                     bf2 = (Beam)bridge.CrossBeams[2];
-                    dist2 = ((DalsaRo.Line)bf2.Line).DistancePoint(st) / 2;
+                    dist2 = bf2.Line.DistancePoint(st) / 2;
                 }
                 else if (i == 1)
                 {
                     bf1 = (Beam)bridge.CrossBeams[ct - 1];
-                    dist1 = ((DalsaRo.Line)bf1.Line).DistancePoint(st) / 2;
+                    dist1 = bf1.Line.DistancePoint(st) / 2;
                 }
                 else
                 {
@@ -269,8 +269,8 @@ namespace BuildingApp.Structure.AM
                     else bf1 = (Beam)bridge.CrossBeams[i - 1];
                     if (i == ct - 1) bf2 = bd2;
                     else bf2 = (Beam)bridge.CrossBeams[i + 1];
-                    dist1 = ((DalsaRo.Line)bf1.Line).DistancePoint(st) / 2;
-                    dist2 = ((DalsaRo.Line)bf2.Line).DistancePoint(st) / 2;
+                    dist1 = bf1.Line.DistancePoint(st) / 2;
+                    dist2 = bf2.Line.DistancePoint(st) / 2;
 
                 }
                 _addSDL2(construction, bridge, lc, bs, dist1 + dist2);
@@ -345,7 +345,7 @@ namespace BuildingApp.Structure.AM
             for (int i = 0; i <= ct - 1; i++)
             {
                 Beam bs = (Beam)bridge.CrossBeams[i];
-                IPoint st = ((DalsaRo.Line)bs.Line).GetMiddle();
+                IPoint st = bs.Line.GetMiddle();
                 Beam bf1 = null;
                 Beam bf2 = null;
                 double dist1 = 0;
@@ -353,12 +353,12 @@ namespace BuildingApp.Structure.AM
                 if (i == 0)
                 {
                     bf2 = (Beam)bridge.CrossBeams[2];
-                    dist2 = ((DalsaRo.Line)bf2.Line).DistancePoint(st) / 2;
+                    dist2 = bf2.Line.DistancePoint(st) / 2;
                 }
                 else if (i == 1)
                 {
                     bf1 = (Beam)bridge.CrossBeams[ct - 1];
-                    dist1 = ((DalsaRo.Line)bf1.Line).DistancePoint(st) / 2;
+                    dist1 = bf1.Line.DistancePoint(st) / 2;
                 }
                 else
                 {
@@ -366,8 +366,8 @@ namespace BuildingApp.Structure.AM
                     else bf1 = (Beam)bridge.CrossBeams[i - 1];
                     if (i == ct - 1) bf2 = bd2;
                     else bf2 = (Beam)bridge.CrossBeams[i + 1];
-                    dist1 = ((DalsaRo.Line)bf1.Line).DistancePoint(st) / 2;
-                    dist2 = ((DalsaRo.Line)bf2.Line).DistancePoint(st) / 2;
+                    dist1 = bf1.Line.DistancePoint(st) / 2;
+                    dist2 = bf2.Line.DistancePoint(st) / 2;
 
                 }
                 _addSDL1(construction, bridge, lc, bs, dist1 + dist2);

@@ -67,7 +67,7 @@ namespace BuildingApp.Structure.AM
     /// </summary>
     private static void _calculateLM1pos(AM_RoadBridge bridge)
     {
-      double Bb = ((CommonComposition_Data)bridge.CompositionData).Bb;
+      double Bb = bridge.CompositionData.Bb;
       // Splits the width into portions and keeps only the deck portions. One deck gives a single
       // carriageway from start1 to end2. Two decks give two carriageways separated by the gap from
       // end1 to start2.
