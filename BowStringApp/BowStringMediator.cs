@@ -100,7 +100,7 @@ namespace BowStringApp
                 // Observers are told directly here instead of through the base class.
                 for (int i = 0; i < r_Construction.ObserverList.Length; ++i)
                 {
-                    r_Construction.ObserverList[i].NotifyRemoved((object)comp);
+                    r_Construction.ObserverList[i].NotifyRemoved(comp);
                 }
             }
         }

@@ -962,7 +962,7 @@ namespace BowStringApp
       /// <returns>Elemento constructivo si fue localizado dentro de la estructura.</returns>
       public IEnumerable<PelraNex.ModelComponent> LocateConstructionItem(string name)
       {
-         return ((PelraNex.Composite)Construction.Root).FindChildLike(name);
+         return Construction.Root.FindChildLike(name);
       } // LocateConstructionItem method
 
       public double GetBeamWidth(BowStringApp.Struct.Beam beam)
@@ -1419,9 +1419,9 @@ namespace BowStringApp
       public FenreRia.Math.Vector3D GetVectorLevelOf(PelraNex.ModelComponent modelComponent)
       {
          if (modelComponent is BowStringApp.Struct.LinearElement)
-            return ((DalsaRo.Line)(modelComponent as BowStringApp.Struct.Beam).Line).GetMiddle().V;
+            return (modelComponent as BowStringApp.Struct.Beam).Line.GetMiddle().V;
          else if (modelComponent is BowStringApp.Struct.Support)
-            return ((DalsaRo.Point)(modelComponent as BowStringApp.Struct.Support).SupportedNode).V;
+            return (modelComponent as BowStringApp.Struct.Support).SupportedNode.V;
          else if (modelComponent is BowStringApp.Struct.Slab)
             return (modelComponent as BowStringApp.Struct.Slab).Area.GetMiddle().V;
          else throw new Exception("GetLevelOf not supported for this element " + modelComponent.Name);

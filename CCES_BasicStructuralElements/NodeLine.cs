@@ -99,7 +99,7 @@ namespace CCES_BasicStructuralElements
             for (int i = 0; i < this.Count; i++)
                 nodes[i] = this[i];
 
-            IPoint[] pointList = (IPoint[])nodes;
+            IPoint[] pointList = nodes;
             Array.Sort(pointList, this);
 
             // The list is cleared before the new end points are set, so Add below reinserts only
@@ -108,8 +108,8 @@ namespace CCES_BasicStructuralElements
 
             // After sorting the first and last points become the end points, so they can change if
             // an intermediate node lay outside the original segment.
-            SNode = (IPoint)nodes[0];
-            ENode = (IPoint)nodes[nodes.Length - 1];
+            SNode = nodes[0];
+            ENode = nodes[nodes.Length - 1];
 
             for (int i = 1; i < nodes.Length-1; i++)
                 this.Add(nodes[i]);
@@ -133,7 +133,7 @@ namespace CCES_BasicStructuralElements
             // Sorting is by straight distance from the start point, for example the points at
             // distances 0, 2.5 and 5 come out in that order whatever the list order was.
             ans = ans.OrderBy(point => point.distancePoint(sNode)).ToList();
-            return ans as IList<IPoint>;
+            return ans;
 
         }
 
@@ -349,11 +349,11 @@ namespace CCES_BasicStructuralElements
 
                  // End points are not in the interior list, so trying to remove one throws instead
                  // of returning false.
-                 if ((Point)point == (Point)SNode)
+                 if (point == (Point)SNode)
                  {
                      throw new System.Exception("Should not Remove Snode form here");
                  }
-                 if ((Point)point == (Point)ENode)
+                 if (point == (Point)ENode)
                  {
                      throw new System.Exception("Should not Remove Enode form here");
                  }
@@ -458,7 +458,7 @@ namespace CCES_BasicStructuralElements
 
         public static implicit operator NodeLine(GarteMex.GridLine grideline)
         {
-            return NodeLine.Create (((Line) grideline).SNode as Point,((Line) grideline).ENode as Point);
+            return NodeLine.Create (grideline.SNode as Point,grideline.ENode as Point);
         }
         #endregion
 

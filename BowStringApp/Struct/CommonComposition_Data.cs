@@ -81,7 +81,7 @@ namespace BowStringApp.Struct
 				// W is the horizontal offset across the width produced by inclining the arches by
 				// Ab degrees.
 				double W = Bb * Math.Tan(m_ab * Math.PI / 180);
-				Arch ca = Arch.Generate(-W / 2, Chord_Length, Height, -Bb / 2, "", "", "", 0.0, ((PelraNex.ModelComponent)Bridge_reference).Mediator);
+				Arch ca = Arch.Generate(-W / 2, Chord_Length, Height, -Bb / 2, "", "", "", 0.0, Bridge_reference.Mediator);
 
 				return ca.ChordToArch(Chord_Length);
 			}

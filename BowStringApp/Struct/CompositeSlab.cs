@@ -154,7 +154,7 @@ namespace BowStringApp.Struct
         {
             foreach (TemporarySupport tmpSup in inSlab.TemporarySupports.GetChildren() )
             {
-                TemporarySupport promoSup = (TemporarySupport)((PelraNex.ModelComponent)tmpSup).Clone();
+                TemporarySupport promoSup = (TemporarySupport)tmpSup.Clone();
                 this.TemporarySupports.Add(promoSup);
             }
         }

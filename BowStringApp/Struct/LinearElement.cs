@@ -281,7 +281,7 @@ namespace BowStringApp.Struct
 
 					// Returns false when the line rejects the node. An exception from the line is
 					// rethrown with the node's type.
-					InsNode=Line.Add(point as Node);
+					InsNode=Line.Add(point);
 
 					if(InsNode)
 					{
@@ -383,7 +383,7 @@ namespace BowStringApp.Struct
 				// returned.
 				LinearElement element= arElements [i];
 				if( Line.Overlaps( element.Line ) )
-					return (PelraNex.ModelComponent)element;
+					return element;
 			}
 			return null;
 			

@@ -129,7 +129,7 @@ namespace BowStringApp.Struct
 
                 // Members are only repointed when the old slot held a node at a different position
                 // than the new one.
-                if ((Point)oldNode != (Point)null && (Point)oldNode != (Point)this[i])
+                if (oldNode != null && oldNode != this[i])
                 {
 
                     foreach (Line li in _members)

@@ -292,8 +292,8 @@ namespace BowStringApp.Struct
 		/// </summary>
 		static public bool operator==(Support suport1,Support suport2) 
 		{
-			object os1=(object)suport1;
-			object os2=(object)suport2;
+			object os1=suport1;
+			object os2=suport2;
 			if(os1==null && os2==null) 
 				return true;
 			else if (os1==null) 

@@ -64,7 +64,7 @@ namespace BowStringApp.Struct
 				 if(p is Node)
 					r.Add(p as Node);
 				else if( p!=null)
-					r.Add(Node.CreateNode(p as IPoint));
+					r.Add(Node.CreateNode(p));
 			}
 			return r;
 		}
@@ -260,8 +260,8 @@ namespace BowStringApp.Struct
 		#region --Overrriden -- Should be removed in newer .Net version ---
 		public static bool operator==(SurfaceElement slab1,SurfaceElement slab2) 
 		{
-			object os1=(object)slab1;
-			object os2=(object)slab2;
+			object os1=slab1;
+			object os2=slab2;
 			if(os1==null && os2==null) 
 				return true;
 			else if (os1==null) 
@@ -285,7 +285,7 @@ namespace BowStringApp.Struct
 			if(slab1.Area.Polygon!=null)
 				foreach(Point p in slab1.Area)
 				{
-					if(!slab2.Area.Contains(p as IPoint) )
+					if(!slab2.Area.Contains(p) )
 						ret=false;
 				}
 			else
@@ -373,7 +373,7 @@ namespace BowStringApp.Struct
 			{
 				SurfaceElement element= arElements [i];
 				if( this.Area.Overlaps(element.Area) )
-					return (PelraNex.ModelComponent)element;
+					return element;
 			}
 			return null;
 			
@@ -385,7 +385,7 @@ namespace BowStringApp.Struct
 			{
 				SurfaceElement element= arElements [i];
 				if( Area.BadIntersects( element.Area ) )
-					return (PelraNex.ModelComponent)element;
+					return element;
 			}
 			return null;
 			

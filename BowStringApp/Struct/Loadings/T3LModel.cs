@@ -235,7 +235,7 @@ namespace BowStringApp.Struct.Loadings
 				return;
 			for (int i = 0; i < element.Line.Count; i++)
 			{
-				meshed.MeshedData.Add(new Node(element.Line[i] as DalsaRo.IPoint));
+				meshed.MeshedData.Add(new Node(element.Line[i]));
 				meshed.MeshedData[i].Id = element.Line[i].Id;
 			}
 			meshed.MeshedData.CreateAutoMembers();

@@ -571,7 +571,7 @@ namespace BowStringApp.Struct.Section
 			// A null c1 is equal only to a null c2; otherwise Equals is called on c1.
 			if (ReferenceEquals(c1, null))
 				return ReferenceEquals(c2, null);
-			return c1.Equals((object) c2);
+			return c1.Equals(c2);
 		}
 		public static bool operator!= (CompositeSlabSectionType c1, CompositeSlabSectionType c2)
 		{
