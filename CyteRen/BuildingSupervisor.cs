@@ -273,7 +273,7 @@ namespace CyteRen
 
         public CalveVia.Resourcer ResourcesAccess
         {
-            get { return ((PelraNex.ApplicationBase)this.theApp).Document.Construction.Mediator.ResourcesAccess; }
+            get { return this.theApp.Document.Construction.Mediator.ResourcesAccess; }
         }
 
         
@@ -1416,7 +1416,7 @@ namespace CyteRen
         {
             ColorToolFacade cf = new ColorToolFacade();
 
-            (cf.Form as IApplicationForm).ShowDialog();
+            cf.Form.ShowDialog();
 
             if (!cf.isDirty) return;
 

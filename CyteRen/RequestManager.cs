@@ -129,7 +129,7 @@ namespace CyteRen
             {
                 // A new wrapper is built around the Informer on each access and is not cached.
                 return new BowStringShell.Classes.SectionInfoProvider(
-                    (ISectionInfoProvider)Informer);
+                    Informer);
             }
         }
         private IXtraMaterialInfoProvider MaterialInfoProvider
@@ -138,7 +138,7 @@ namespace CyteRen
             {
                 // A new wrapper is built around the Informer on each access and is not cached.
                 return new BowStringShell.MaterialInfoProvider(
-                    (IMaterialInfoProvider)Informer);
+                    Informer);
             }
         }
 

@@ -272,7 +272,7 @@ namespace DalsaRo
                 {
                     sp = new Point(collisionsWithIArea[0].X, collisionsWithIArea[0].Y, collisionsWithIArea[0].Z);
                     ep = new Point(collisionsWithIArea[1].X, collisionsWithIArea[1].Y, collisionsWithIArea[1].Z);
-                    resultingLines.Add((ILine)new Line(sp, ep));
+                    resultingLines.Add(new Line(sp, ep));
                 }
             }
             return resultingLines;

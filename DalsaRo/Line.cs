@@ -1131,8 +1131,8 @@ namespace DalsaRo
                 double dist2 = cLine.DistanceToStartNode(iPoint2);
                 if (aLine.SNode.Z > aLine.ENode.Z)
                 {
-                    dist1 = ((Line)cLine).Length() - dist1;
-                    dist2 = ((Line)cLine).Length() - dist2;
+                    dist1 = cLine.Length() - dist1;
+                    dist2 = cLine.Length() - dist2;
                 }
                 IPoint p1 = (aLine as Line).GetPointToDistanceAbsolute(dist1);
                 IPoint p2 = (aLine as Line).GetPointToDistanceAbsolute(dist2);

@@ -32,7 +32,7 @@ namespace DalsaRo
             using (Enumerator enter = GetEnumerator())
                 while (enter.MoveNext())
                 {
-                    ILine current = (ILine)enter.Current;
+                    ILine current = enter.Current;
 
                     IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.On_Both); ;
                     if (pointOfIntersection != null)
@@ -46,7 +46,7 @@ namespace DalsaRo
             using (Enumerator enter = GetEnumerator())
                 while (enter.MoveNext())
                 {
-                    ILine current = (ILine)enter.Current;
+                    ILine current = enter.Current;
 
                     IPoint pointOfIntersection = line.IntersectsLine(current, Geometry.Type_of_Intersection.On_Both); ;
                     if (pointOfIntersection != null)
@@ -65,7 +65,7 @@ namespace DalsaRo
             using (Enumerator enter = GetEnumerator())
                 while (enter.MoveNext())
                 {
-                    ILine current = (ILine)enter.Current;
+                    ILine current = enter.Current;
 
                     // On_Segment_Extent also counts hits on the extended edges, so this can find points
                     // outside the polygon's boundary.

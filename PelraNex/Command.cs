@@ -472,7 +472,7 @@ namespace PelraNex
             if (r_Component == null) return false;
 
             ExecuteDependenciesBefore();
-            IMovable mod = r_Component as IMovable;
+            IMovable mod = r_Component;
             mod.Move(r_Vector);
             r_Construction.Mediator.NotifyMove(r_Component);
             ExecuteDependenciesAfter();
@@ -485,7 +485,7 @@ namespace PelraNex
             if (r_Component == null) return false;
             
             UnExecuteDependenciesBefore();
-            IMovable mod = r_Component as IMovable;
+            IMovable mod = r_Component;
             // Undo moves the component by the negated vector. (1, 2, 0) becomes (-1, -2, 0).
             mod.Move(new FenreRia.Vector(-r_Vector.X, -r_Vector.Y, -r_Vector.Z));
             r_Construction.Mediator.NotifyMove(r_Component);

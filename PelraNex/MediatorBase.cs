@@ -183,7 +183,7 @@ namespace PelraNex
             {
                 ConstructionReference.ObserverList[i].NotifyOpen();
             }
-            ConstructionReference.Select((ModelComponent)ConstructionReference.Root, true);
+            ConstructionReference.Select(ConstructionReference.Root, true);
         }
 
         public virtual void NotifyRename(string oldName, string newName,System.Type typeOfObject)

@@ -111,7 +111,7 @@ namespace CalveVia.Configuration
         /// <summary>
         /// Default limits: 10000 nodes and 125000 for MaxBL.
         /// </summary>
-        static readonly ConfigurationProperty _MaxNodes = new ConfigurationProperty("MaxNodes", typeof(int), (int)10000, ConfigurationPropertyOptions.None);
-        static readonly ConfigurationProperty _MaxBL = new ConfigurationProperty("MaxBL", typeof(int), (int)125000, ConfigurationPropertyOptions.None);
+        static readonly ConfigurationProperty _MaxNodes = new ConfigurationProperty("MaxNodes", typeof(int), 10000, ConfigurationPropertyOptions.None);
+        static readonly ConfigurationProperty _MaxBL = new ConfigurationProperty("MaxBL", typeof(int), 125000, ConfigurationPropertyOptions.None);
     }
 }

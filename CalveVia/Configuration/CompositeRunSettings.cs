@@ -22,11 +22,11 @@ namespace CalveVia.Configuration
         /// </summary>
         private static readonly ConfigurationProperty _MaxMemeberLen =
            new ConfigurationProperty("maxMemberLen",
-                typeof(double), (double)500.0, ConfigurationPropertyOptions.IsRequired);
+                typeof(double), 500.0, ConfigurationPropertyOptions.IsRequired);
 
         private static readonly ConfigurationProperty _MinMemeberLen =
            new ConfigurationProperty("minMemberLen",
-                typeof(double), (double)200.0, ConfigurationPropertyOptions.IsRequired);
+                typeof(double), 200.0, ConfigurationPropertyOptions.IsRequired);
 
         private static readonly ConfigurationProperty _Redistribution =
            new ConfigurationProperty("redistribution",

@@ -27,7 +27,7 @@ namespace CyteRen.AppFormsManagement
             if (model.Results_are_current)
             {
                 IDisplacementsBuildingForm frm = ViewFactory.GenerateDispBuildingView();
-                IDisplacementsBuildingPresenter conPres = new DisplacedBuidlingPresenter(model, (IDisplacementsBuildingVco)frm, res, br);
+                IDisplacementsBuildingPresenter conPres = new DisplacedBuidlingPresenter(model, frm, res, br);
                 frm.ShowDialog();
             }
             else
@@ -41,7 +41,7 @@ namespace CyteRen.AppFormsManagement
             if (model.Results_are_current)
             {
                 IEigenBuildingForm frm = ViewFactory.GenerateEigensBuildingView();
-                IEigenBuildingPresenter conPres = new EigenBuidlingPresenter(model, (IEigenBuildingVco)frm, res);
+                IEigenBuildingPresenter conPres = new EigenBuidlingPresenter(model, frm, res);
                 frm.ShowDialog();
             }
             else

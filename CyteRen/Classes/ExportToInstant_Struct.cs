@@ -20,7 +20,7 @@ namespace CyteRen.Classes
             if (strct.handler.ExportToInstant(hangersAsOneBeam) == false) //Export Connections file
                 return false;
 
-            T3LGenerator wizard = new T3LGenerator((BowstringStaticAnalysis.IT3LConstruction)strct.handler);
+            T3LGenerator wizard = new T3LGenerator(strct.handler);
 
             // Paths are generated before T3L_FileFullPath is read.
             PelraNex.DirectoriesManager.Instance.GenerateInstantPaths();

@@ -292,7 +292,7 @@ namespace CyteRen.Classes
 
         internal void Append(IMainPresenter presenter)
         {
-            ((IDBObserver)presenter).Disposed += new EventHandler(OnObserverDisposed);
+            presenter.Disposed += new EventHandler(OnObserverDisposed);
             m_presenterList.Add(presenter);
         }
 
@@ -304,7 +304,7 @@ namespace CyteRen.Classes
         /// <param name="presenter"></param>
         internal void Append(IMaterialManager presenter)
         {
-            ((IDBObserver)presenter).Disposed += new EventHandler(OnObserverDisposed);
+            presenter.Disposed += new EventHandler(OnObserverDisposed);
             m_presenterList.Add(presenter);
         }
 

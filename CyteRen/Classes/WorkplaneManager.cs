@@ -200,7 +200,7 @@ namespace CyteRen.Classes
             // plane is built from a zero origin and a zero normal.
             try
             {
-                org = GeomTransformations.Transformer.IPoint_2_Vector(((DalsaRo.Line)gridPlane.getLineN(0, 0)).SNode);
+                org = GeomTransformations.Transformer.IPoint_2_Vector(gridPlane.getLineN(0, 0).SNode);
                 normal = gridPlane.getNormalizedNormal();
             }
             catch (Exception ){}

@@ -172,7 +172,7 @@ namespace GarteMex.planes
         {
             Plane3 thisPlane = (Plane3)this;
             Plane3 aPlane = (Plane3)plane;
-            return thisPlane.Equals((object)aPlane);
+            return thisPlane.Equals(aPlane);
         }
         public bool IsCooPlanarWith(ILine line)
         {
@@ -195,7 +195,7 @@ namespace GarteMex.planes
                     // Both the stored points and the argument are cast to GridPoint, which throws
                     // if either is another IPoint type.
                     GridPoint gridPoint = (GridPoint)gridPoints[i, j];
-                    if ((Point)(GridPoint)point == (Point)gridPoint) return true;
+                    if ((GridPoint)point == gridPoint) return true;
                 }
             }
             return false;
