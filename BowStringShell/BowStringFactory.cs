@@ -133,22 +133,19 @@ namespace BowStringShell
 		private static PelraNex.SectionTypeBase _get_a_BeamSection_1()
 		{
 			SteelProfile prof1=new SteelProfileCHS("CHS", "C610x16", 100, 10);
-			ArchSectionType sect1=new ArchSectionType("dummy_sect_1", false, prof1, prof1);
-			return sect1;
+			return new ArchSectionType("dummy_sect_1", false, prof1, prof1);
 		}
 
 		private static PelraNex.SectionTypeBase _get_a_BeamSection_2()
 		{
 			SteelProfile prof2=new SteelProfileIRolled("IPE", "IPE80", 200, 100, 10, 10, 0);
-			ArchSectionType sect2=new ArchSectionType("dummy_sect_12", false, prof2, prof2);
-			return sect2;
+			return new ArchSectionType("dummy_sect_12", false, prof2, prof2);
 		}
 
 		private static PelraNex.SectionTypeBase _get_a_BeamSection_3()
 		{
 			SteelProfile prof=new SteelProfileCHS("CHS", "C273.0x7.1", 100, 10);
-			ArchSectionType sect=new ArchSectionType("dummy_sect_14", false, prof, prof);
-			return sect;
+			return new ArchSectionType("dummy_sect_14", false, prof, prof);
 		}
 	}
 }

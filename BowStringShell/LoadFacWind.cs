@@ -441,8 +441,7 @@ namespace BowStringShell
 			private static double _getTieH(SteelProfile tie_prof)
 			{
 				//tie
-				double tie_r_h = tie_prof.GetProfileHeight();
-				return tie_r_h;
+				return tie_prof.GetProfileHeight();
 			}
 			
 			private static bool _isRoute(CommonComposition_Data cd)

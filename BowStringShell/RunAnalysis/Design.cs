@@ -1776,8 +1776,7 @@ namespace BowStringShell.RunAnalysis
         /// </summary>
         private static List<BrCombination> _getSLSCombins(AM_Bridge bridge, COMB_TYPE combType)
         {
-            var combs = bridge.CombinationsSLS.GetChildren().Cast<BrCombination>().Where(comb => comb.CombType == combType).ToList();
-            return combs;
+            return bridge.CombinationsSLS.GetChildren().Cast<BrCombination>().Where(comb => comb.CombType == combType).ToList();
         }
 
         /// <summary>

@@ -662,8 +662,7 @@ namespace BowStringShell.Classes.Tools
             // Log-profile mean wind: terrain factor × ln(z/z0) × orography × basic speed. The
             // division by 1000 follows.
             double Ulw = v1 * loadData.W_co * vb;//% Valor del viento a nivel del elemento a estudiar
-            double VM = Ulw / 1000;
-            return VM;
+            return Ulw / 1000;
         }
 
         /// <summary> 

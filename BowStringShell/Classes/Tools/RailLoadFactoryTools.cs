@@ -78,8 +78,7 @@ namespace BowStringShell.Classes.Tools
                     }
                 }
             }
-            double phi = BPRail_LoadData.CalculaticAutomaticPhi(_L, _m);
-            return phi;
+            return BPRail_LoadData.CalculaticAutomaticPhi(_L, _m);
         }
     }
 }

@@ -40,8 +40,7 @@ namespace BowStringShell.Classes.Tools
             double A = _getProfileA(_prof); // площадь
             double a = 1.2e-4;
             double E = _ms.E;
-            double fx = _getFx(dt, E, a, A, left);
-            return fx;
+            return _getFx(dt, E, a, A, left);
         }
 
         /// <summary>

@@ -31,8 +31,7 @@ namespace BuildingApp.Structure.AM {
         /// </summary>
         internal static string _NextLoadName {
             get {
-                string name = Resourcer.GetRESXEncodedName (_load_bname, ++_load_count);
-                return name;
+                return Resourcer.GetRESXEncodedName (_load_bname, ++_load_count);
             }
         }
         /// <summary>
