@@ -331,13 +331,11 @@ namespace BowStringApp
         {
             // The binder is passed to base.OpenDocument for deserializing the file.
             DeserializationBinder binder = new DeserializationBinder();
-            string back=base.OpenDocument(fullFilePath,binder,out doc);
-            return back;
+            return base.OpenDocument(fullFilePath,binder,out doc);
         }		
 		public override bool SaveDocumentToNewFile(string fullName,object[] inVStates,string[] inVStateKeys)
 		{
-			bool back = base.SaveDocumentToNewFile(fullName,inVStates,inVStateKeys);			
-			return back;
+			return base.SaveDocumentToNewFile(fullName,inVStates,inVStateKeys);
 		}		
         //replace the document, used in undo/redo
         public override void SetDocument(DocumentBase doc)

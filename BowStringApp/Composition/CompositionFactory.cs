@@ -1148,8 +1148,7 @@ namespace BowStringApp.Composition {
     /// </summary>
     public static Construction SynchronizeDummyGeometry(BowStringApplication app, TP_Common.Enums.AppTypes.BridgeType brt, CommonComposition_Data compData)
     {
-      Construction constr = _createDummyGeometry(app, brt, compData);
-      return constr;
+      return _createDummyGeometry(app, brt, compData);
     }
 
     /// <summary>

@@ -474,8 +474,7 @@ namespace BowStringApp.Struct
 
         public override object Clone()
         {
-            Arch lInst = new Arch(this);
-            return lInst;
+            return new Arch(this);
         }
 
         #endregion

@@ -465,8 +465,7 @@ namespace BowStringApp.Struct
                 BinaryFormatter bf = new BinaryFormatter();
                 bf.Serialize(Buf, data);
                 Buf.Seek(0, SeekOrigin.Begin);
-                BP_GeneralData newData = (BP_GeneralData)bf.Deserialize(Buf);
-                return newData;            
+                return (BP_GeneralData)bf.Deserialize(Buf);
         }
 
 	}
@@ -765,8 +764,7 @@ namespace BowStringApp.Struct
         {
                 // MemberwiseClone is enough here because every field is a value type or an enum,
                 // so the copy shares no state with the original.
-                BP_ConstraintEcce_Data newData = (BP_ConstraintEcce_Data)data.MemberwiseClone();
-                return newData;
+                return (BP_ConstraintEcce_Data)data.MemberwiseClone();
         }
 
         protected BP_ConstraintEcce_Data(SerializationInfo info, StreamingContext context)

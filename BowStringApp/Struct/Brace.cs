@@ -91,8 +91,7 @@ namespace BowStringApp.Struct
 
         public override object Clone()
         {
-            Brace lInst = new Brace(this);
-            return lInst;
+            return new Brace(this);
         }
 
         #endregion

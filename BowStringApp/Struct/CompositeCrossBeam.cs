@@ -265,8 +265,7 @@ namespace BowStringApp.Struct
 
         public override Object Clone()
         {
-            CompositeCrossBeam newBeam = new CompositeCrossBeam(this);
-            return newBeam;
+            return new CompositeCrossBeam(this);
         }
 
         //Serialization

@@ -30,8 +30,7 @@ namespace BowStringApp.Struct
         //Clone
         public override Object Clone()
         {
-            CompositeEndCrossBeam newBeam = new CompositeEndCrossBeam(this);
-            return newBeam;
+            return new CompositeEndCrossBeam(this);
         }
 
         //Serialization

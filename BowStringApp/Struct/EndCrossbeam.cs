@@ -36,8 +36,7 @@ namespace BowStringApp.Struct
         /// </summary>
         public override object Clone()
         {
-            EndCrossBeam lInst = new EndCrossBeam(this);
-            return lInst;
+            return new EndCrossBeam(this);
         }
         #endregion // Constructors
 

@@ -222,8 +222,7 @@ namespace BowStringApp.Struct
             BinaryFormatter form = new BinaryFormatter();
             form.Serialize(stream, data);
             stream.Seek(0, SeekOrigin.Begin);
-            BP_SLSVER_Data obj = (BP_SLSVER_Data)form.Deserialize(stream);
-            return obj;
+            return (BP_SLSVER_Data)form.Deserialize(stream);
         }
 
         /// <summary>

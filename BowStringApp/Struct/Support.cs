@@ -282,8 +282,7 @@ namespace BowStringApp.Struct
 		#region --ICloneable Members--
 		public override object Clone() 
 		{
-			Support s=new BowStringApp.Struct.Support(this);
-			return s;
+			return new BowStringApp.Struct.Support(this);
 		}
 		#endregion
 		/// <summary>

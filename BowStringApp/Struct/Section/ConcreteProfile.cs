@@ -97,8 +97,7 @@ namespace BowStringApp.Struct.Section
         /// </summary>
         public object Clone()
         {
-            ConcreteProfile _clonedSection = (ConcreteProfile)MemberwiseClone();
-            return _clonedSection;
+            return (ConcreteProfile)MemberwiseClone();
         }
 
         #endregion

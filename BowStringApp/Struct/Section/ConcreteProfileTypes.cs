@@ -104,8 +104,7 @@ namespace BowStringApp.Struct.Section
                 ConcreteBeamSectionTypeBase testSec = obj as ConcreteBeamSectionTypeBase;
                 // Uses the profile type's == operator. For circular profiles that compares radius
                 // and cover.
-                bool B = testSec.Profile == this.Profile;
-                return B;
+                return testSec.Profile == this.Profile;
             }
             else
                 return false;
@@ -133,8 +132,7 @@ namespace BowStringApp.Struct.Section
             {
                 ConcreteBeamSectionTypeBase testSec = obj as ConcreteBeamSectionTypeBase;
                 // Throws if this section's or the other section's profile is null.
-                bool B = testSec.Profile.DimEquals(this.Profile);
-                return B;
+                return testSec.Profile.DimEquals(this.Profile);
             }
             else
                 return false;

@@ -64,8 +64,7 @@ namespace BowStringApp.Struct.Section
         {
             if (obj is FootWaySectionType)
             {
-                bool res =  base.Equals(obj);
-                return res;
+                return base.Equals(obj);
             }
             else
                 return false;
@@ -75,8 +74,7 @@ namespace BowStringApp.Struct.Section
         {
             if (ob is FootWaySectionType)
             {
-                bool res = base.DimEquals(ob);
-                return res;
+                return base.DimEquals(ob);
             }
             else
                 return false;

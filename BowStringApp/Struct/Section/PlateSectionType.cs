@@ -50,8 +50,7 @@ namespace BowStringApp.Struct.Section
             // Equality needs the exact plate type as well as the base class comparison.
             if (obj is PlateSectionType)
             {
-                bool bRes = base.Equals(obj);
-                return bRes;
+                return base.Equals(obj);
             }
             else return false;
         }
@@ -60,8 +59,7 @@ namespace BowStringApp.Struct.Section
         {
             if (ob is PlateSectionType)
             {
-                bool bRes = base.DimEquals(ob);
-                return bRes;
+                return base.DimEquals(ob);
             }
             else return false;
 

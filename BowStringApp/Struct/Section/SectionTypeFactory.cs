@@ -18,46 +18,39 @@ namespace BowStringApp.Struct.Section
             // GetProfile may return a profile from another catalog, or null, when IPE300 is
             // missing from the catalog.
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
-            CrossBeamSectionType result = new CrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new CrossBeamSectionType("dummy", false, profile, null);
         }
 
         public static SectionType GetDefaultRolledEndCrossBeamSection()
         {
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
-            EndCrossBeamSectionType result = new EndCrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new EndCrossBeamSectionType("dummy", false, profile, null);
         }
 
         public static SectionType GetDefaultRolledCompositeCrossBeamSection()
         {
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
-            CompositeCrossBeamSectionType result = new CompositeCrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new CompositeCrossBeamSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultRolledCompositeEndCrossBeamSection()
         {
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
-            CompositeEndCrossBeamSectionType result = new CompositeEndCrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new CompositeEndCrossBeamSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultRolledTieSection()
         {
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
-            TieSectionType result = new TieSectionType("dummy", false, profile, null);
-            return result;
+            return new TieSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultRolledArchSection()
         {
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
-            ArchSectionType result = new ArchSectionType("dummy", false, profile, null);
-            return result;
+            return new ArchSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultRolledBraceSection()
         {
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile(m_def_i_name, m_def_i_cat);
-            BraceSectionType result = new BraceSectionType("dummy", false, profile, null);
-            return result;
+            return new BraceSectionType("dummy", false, profile, null);
         }
 
         public static SectionType GetDefaultRolledHangerSection()
@@ -65,57 +58,48 @@ namespace BowStringApp.Struct.Section
             // The hanger default is a circular hollow section. It falls back in the same way as
             // the other rolled defaults when this name is not found.
             SteelProfile profile = SteelProfileAdapter.Instance.GetProfile("C26.9x2.3", "CHS");
-            HangerSectionType result = new HangerSectionType("dummy", false, profile, null);
-            return result;
+            return new HangerSectionType("dummy", false, profile, null);
         }
         // welded profiles
         public static SectionType GetDefaultWeldedCrossBeamSection()
         {
             SteelProfile profile = new SteelProfileIWelded("profile_welded");
-            CrossBeamSectionType result = new CrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new CrossBeamSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultWeldedEndCrossBeamSection()
         {
             SteelProfile profile = new SteelProfileBoxWelded("profile_welded");
-            EndCrossBeamSectionType result = new EndCrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new EndCrossBeamSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultWeldedCompositeCrossBeamSection()
         {
             SteelProfile profile = new SteelProfileIWelded("profile_welded");
-            CompositeCrossBeamSectionType result = new CompositeCrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new CompositeCrossBeamSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultWeldedCompositeEndCrossBeamSection()
         {
             SteelProfile profile = new SteelProfileBoxWelded("profile_welded");
-            CompositeEndCrossBeamSectionType result = new CompositeEndCrossBeamSectionType("dummy", false, profile, null);
-            return result;
+            return new CompositeEndCrossBeamSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultWeldedTieSection()
         {
             SteelProfile profile = new SteelProfileIWelded("profile_welded");
-            TieSectionType result = new TieSectionType("dummy", false, profile, null);
-            return result;
+            return new TieSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultWeldedArchSection()
         {
             SteelProfile profile = new SteelProfileIWelded("profile_welded");
-            ArchSectionType result = new ArchSectionType("dummy", false, profile, null);
-            return result;
+            return new ArchSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultWeldedBraceSection()
         {
             SteelProfile profile = new SteelProfileIWelded("profile_welded");
-            BraceSectionType result = new BraceSectionType("dummy", false, profile, null);
-            return result;
+            return new BraceSectionType("dummy", false, profile, null);
         }
         public static SectionType GetDefaultWeldedHangerSection()
         {
             SteelProfile profile = new SteelProfileCHSWelded("profile_welded");
-            HangerSectionType result = new HangerSectionType("dummy", false, profile, null);
-            return result;
+            return new HangerSectionType("dummy", false, profile, null);
         }
 
 
