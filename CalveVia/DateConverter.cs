@@ -67,8 +67,7 @@ namespace CalveVia
     public string FromDateToInnerString(DateTime val)
     {
       // The inner format is d/m/yyyy with no zero padding, for example "5/3/2021".
-      string s = val.Day + "/" + val.Month + "/" + val.Year;
-      return s;
+      return val.Day + "/" + val.Month + "/" + val.Year;
     }
     /// <summary>
     /// Initialize data as DateTime.Today.Ticks is not always available

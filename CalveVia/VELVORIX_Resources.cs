@@ -245,8 +245,7 @@ namespace CalveVia
     /// </summary>
     public string GetResourceString(string str)
     {
-      string ret = m_ResourceManager.GetString(str, m_CInfo);
-      return ret;
+      return m_ResourceManager.GetString(str, m_CInfo);
     }
 
     /// <summary>
@@ -257,8 +256,7 @@ namespace CalveVia
     {
       // A new CultureInfo is built on every call, and an invalid culture name throws.
       CultureInfo ci = new CultureInfo(culture, true);
-      string ret = m_ResourceManager.GetString(str, ci);
-      return ret;
+      return m_ResourceManager.GetString(str, ci);
     }
 
 

@@ -152,18 +152,15 @@ namespace DalsaRo
         /// </summary>
         public FenreRia.Math.Geometry3D.Plane Get12Plane()
         {
-            FenreRia.Math.Geometry3D.Plane plane = new FenreRia.Math.Geometry3D.Plane((FenreRia.Math.Vector3F)Axis3, (FenreRia.Math.Vector3F)Center);
-            return plane;
+            return new FenreRia.Math.Geometry3D.Plane((FenreRia.Math.Vector3F)Axis3, (FenreRia.Math.Vector3F)Center);
         }
         public FenreRia.Math.Geometry3D.Plane Get13Plane()
         {
-            FenreRia.Math.Geometry3D.Plane plane = new FenreRia.Math.Geometry3D.Plane((FenreRia.Math.Vector3F)Axis2, (FenreRia.Math.Vector3F)Center);
-            return plane;
+            return new FenreRia.Math.Geometry3D.Plane((FenreRia.Math.Vector3F)Axis2, (FenreRia.Math.Vector3F)Center);
         }
         public FenreRia.Math.Geometry3D.Plane Get23Plane()
         {
-            FenreRia.Math.Geometry3D.Plane plane = new FenreRia.Math.Geometry3D.Plane((FenreRia.Math.Vector3F)Axis1, (FenreRia.Math.Vector3F)Center);
-            return plane;
+            return new FenreRia.Math.Geometry3D.Plane((FenreRia.Math.Vector3F)Axis1, (FenreRia.Math.Vector3F)Center);
         }
 
         /// <summary>

@@ -862,8 +862,7 @@ namespace DalsaRo
 
             Vector3D v = Direction * dist;
             v += this.SNode.V;
-            IPoint point = (Point)v;
-            return point;
+            return (Point)v;
         }
 
         public IPoint GetPointToDistanceAbsolute(double dist)
@@ -887,8 +886,7 @@ namespace DalsaRo
 
             Vector3D v = Direction * dist;
             v += this.SNode.V;
-            IPoint point = (Point)v;
-            return point;
+            return (Point)v;
         }
         
         /// <summary>

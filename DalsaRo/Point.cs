@@ -276,8 +276,7 @@ namespace DalsaRo
         /// </summary>
         public object Clone()
         {
-            Point cloned = new Point(this.X, this.Y, this.Z);
-            return cloned;
+            return new Point(this.X, this.Y, this.Z);
         }
 
         public override string ToString()

@@ -15,8 +15,7 @@ namespace FenreRia
             // Straight line through (x1,y1) and (x2,y2) evaluated at x; x1 == x2 divides by zero
             // and yields infinity or NaN rather than throwing. Example: (0,0),(10,20) at x=5 gives
             // 10.
-            double y = y1 + (x - x1) * (y2 - y1)/(x2 - x1);
-            return y;
+            return y1 + (x - x1) * (y2 - y1)/(x2 - x1);
         }
 
         #region Comparison_Tolerances
@@ -228,8 +227,7 @@ namespace FenreRia
 
         public static double E_SgmLen(double x1, double y1, double x2, double y2)
         {
-            double SL = System.Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
-            return SL;
+            return System.Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
         }
 
         public static int E_Feq(double a1, double a2)

@@ -124,8 +124,7 @@ namespace FenreRia
 
         public double Length()
         {
-            double length = System.Math.Sqrt(m_Xyz[0] * m_Xyz[0] + m_Xyz[1] * m_Xyz[1] + m_Xyz[2] * m_Xyz[2]);
-            return length;
+            return System.Math.Sqrt(m_Xyz[0] * m_Xyz[0] + m_Xyz[1] * m_Xyz[1] + m_Xyz[2] * m_Xyz[2]);
         }
 
         public static Vector operator +(Vector v1, Vector v2)
@@ -196,16 +195,14 @@ namespace FenreRia
 
         public override string ToString()
         {
-            string s = "X: " + X + " Y " + Y + " Z " + Z;
-            return s;
+            return "X: " + X + " Y " + Y + " Z " + Z;
         }
 
         public string ToString(int decimals)
         {
             // Uses the "N" format, which adds group separators and follows the current culture.
             string p = "N" + decimals;
-            string s = "X: " + X.ToString(p) + " Y " + Y.ToString(p) + " Z " + Z.ToString(p);
-            return s;
+            return "X: " + X.ToString(p) + " Y " + Y.ToString(p) + " Z " + Z.ToString(p);
         }
 
         public static implicit operator Vector(double[] coord)
@@ -254,8 +251,7 @@ namespace FenreRia
 
         public static explicit operator FenreRia.Math.Vector3D(Vector v)
         {
-            FenreRia.Math.Vector3D res = new FenreRia.Math.Vector3D(v.X, v.Y, v.Z);
-            return res;
+            return new FenreRia.Math.Vector3D(v.X, v.Y, v.Z);
         }
     }
 }
