@@ -335,22 +335,22 @@ namespace BowStringApp.Struct
         {
             get
             {
-                double tmp1 = 0.0;
-                int tmp2 = 0;
-                double tmp3 = 0.0;
-                _lanesWidthsRem(ref tmp1, ref tmp3, ref tmp2);
-                return tmp1;
+                double laneWidth = 0.0;
+                int laneNo = 0;
+                double remain = 0.0;
+                _lanesWidthsRem(ref laneWidth, ref remain, ref laneNo);
+                return laneWidth;
             }
         }
         public double Remain
         {
             get
             {
-                double tmp1 = 0.0;
-                int tmp2 = 0;
-                double tmp3 = 0.0;
-                _lanesWidthsRem(ref tmp1, ref tmp3, ref tmp2);
-                return tmp3;
+                double laneWidth = 0.0;
+                int laneNo = 0;
+                double remain = 0.0;
+                _lanesWidthsRem(ref laneWidth, ref remain, ref laneNo);
+                return remain;
             }
         }
         public int LaneNo
@@ -358,11 +358,11 @@ namespace BowStringApp.Struct
             get
             {
 
-                double tmp1 = 0.0;
-                int tmp2 = 0;
-                double tmp3 = 0.0;
-                _lanesWidthsRem(ref tmp1, ref tmp3, ref tmp2);
-                return tmp2;
+                double laneWidth = 0.0;
+                int laneNo = 0;
+                double remain = 0.0;
+                _lanesWidthsRem(ref laneWidth, ref remain, ref laneNo);
+                return laneNo;
             }
         }
         public BPRoad_FatData Fat_data

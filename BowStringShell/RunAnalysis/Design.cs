@@ -617,9 +617,9 @@ namespace BowStringShell.RunAnalysis
             // PMEQ is the steel-to-concrete modulus ratio E / Ecm. For example, E 210000 and Ecm
             // 35000 give 6.0. The fixed value is used only when the deck concrete reports Ecm 0.
             float PMEQ = 6.162f;
-            float tmp = (float)DatabaseFacade.Instance.GetSteelMaterialCoefficient("E");
-            float tmp2 = _getEcm(con, bridge);
-            if (tmp2 != 0) PMEQ = tmp / tmp2;
+            float steelE = (float)DatabaseFacade.Instance.GetSteelMaterialCoefficient("E");
+            float ecm = _getEcm(con, bridge);
+            if (ecm != 0) PMEQ = steelE / ecm;
 
             int ICON = composition_data.General_data.ICON;
             float RA = (float)composition_data.General_data.RA;
