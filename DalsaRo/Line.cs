@@ -862,8 +862,7 @@ namespace DalsaRo
 
             Vector3D v = Direction * dist;
             v += this.SNode.V;
-            IPoint point = (Point)v;
-            return point;
+            return (Point)v;
         }
 
         public IPoint GetPointToDistanceAbsolute(double dist)
@@ -887,8 +886,7 @@ namespace DalsaRo
 
             Vector3D v = Direction * dist;
             v += this.SNode.V;
-            IPoint point = (Point)v;
-            return point;
+            return (Point)v;
         }
         
         /// <summary>
@@ -1131,8 +1129,8 @@ namespace DalsaRo
                 double dist2 = cLine.DistanceToStartNode(iPoint2);
                 if (aLine.SNode.Z > aLine.ENode.Z)
                 {
-                    dist1 = ((Line)cLine).Length() - dist1;
-                    dist2 = ((Line)cLine).Length() - dist2;
+                    dist1 = cLine.Length() - dist1;
+                    dist2 = cLine.Length() - dist2;
                 }
                 IPoint p1 = (aLine as Line).GetPointToDistanceAbsolute(dist1);
                 IPoint p2 = (aLine as Line).GetPointToDistanceAbsolute(dist2);
