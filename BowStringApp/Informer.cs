@@ -951,8 +951,7 @@ namespace BowStringApp
       /// <returns>The element with the specified name.</returns>
       public PelraNex.ModelComponent GetConstructionItem(string name)
       {
-         // Root is cast to Composite and throws if it is another kind.
-         return ((PelraNex.Composite)Construction.Root).FindChild(name);
+         return Construction.Root.FindChild(name);
       } // GetConstructionItem method
 
       /// <summary>

@@ -272,13 +272,9 @@ namespace CyteRen.Classes
             m_presenterList.Add(presenter);
         }
 
-        /// <summary>
-        /// The Disposed event is reached through the IDBObserver cast, so this presenter must also
-        /// implement IDBObserver or the cast throws.
-        /// </summary>
         internal void Append(ISectionManager presenter)
         {
-            ((IDBObserver)presenter).Disposed += new EventHandler(OnObserverDisposed);
+            presenter.Disposed += new EventHandler(OnObserverDisposed);
             m_presenterList.Add(presenter);
         }
         
