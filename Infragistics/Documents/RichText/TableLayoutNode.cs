@@ -754,7 +754,7 @@ namespace Infragistics.Documents.RichText
         protected override void OnDisposed()
         {
             if (null != _table && !_table.IsSealed)
-                PropertyChangeListenerList.ManageListenerHelper(ref _table, null, this, false);
+                PropertyChangeListenerList.ManageListenerHelper(ref _table, (TableNode)null, this, false);
         }
 
         #endregion //OnDisposed
