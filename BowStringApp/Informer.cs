@@ -392,9 +392,7 @@ namespace BowStringApp
          // negative. For example, offsets at 3 and 7 give 4.
          FenreRia.Vector vec = vp2 - vp1;
 
-         double dist = vec.Length();
-
-         return dist;
+         return vec.Length();
       } // GetGridPlaneDistance method
 
       private string GetNextAvailableModelName(string baseName)

@@ -91,10 +91,9 @@ namespace BowStringApp.Quake
 			SerializationInfo info = new SerializationInfo(GetType(), new FormatterConverter());
 			StreamingContext context = new StreamingContext(StreamingContextStates.Clone);
 			GetObjectData(info, context);
-			QuakeData ans = (QuakeData)Activator.CreateInstance(GetType(),
+			return (QuakeData)Activator.CreateInstance(GetType(),
 				BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
 				null, new object[] { info, context }, null);
-			return ans;
 		}
 	}
 

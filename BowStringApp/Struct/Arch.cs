@@ -255,9 +255,7 @@ namespace BowStringApp.Struct
             // than R from X0, Sqrt of a negative number gives NaN.
             double z = sign * System.Math.Sqrt(m_radius * m_radius - (x - m_x0) * (x - m_x0)) + m_z0;
             // Y is taken from m_y, not from the circle, so the arch lies in a plane of constant y.
-            Vector3D ret = new Vector3D(x, m_y, z);
-                
-            return ret;
+            return new Vector3D(x, m_y, z);
         }
 
         public Vector3D GetArchPointInclined(double xp)
@@ -309,9 +307,7 @@ namespace BowStringApp.Struct
             // lands at the chord end.
             double totalArch = this.ChordToArch(this.Length());
             double u = x / totalArch;
-            double retLen = this.GetChordDist(u);
-
-            return retLen;
+            return this.GetChordDist(u);
         }
 
         #endregion // Calculated Properties
@@ -339,11 +335,9 @@ namespace BowStringApp.Struct
 
             // yeah, do the calc...
             radius = L * L / (8 * H) + H / 2;
-            Arch beam = new Arch(BEAM_TYPE.BS_MAIN_BEAM,
+            return new Arch(BEAM_TYPE.BS_MAIN_BEAM,
                 x1, x2, radius, y, 
                 sid, mat, name, 0, med);
-
-            return beam;
         }
 
         /// <summary>
@@ -365,11 +359,9 @@ namespace BowStringApp.Struct
 
             // yeah, do the calc...
             radius = L * L / (8 * H) + H / 2;
-            Arch beam = new Arch(BEAM_TYPE.BS_MAIN_BEAM,
+            return new Arch(BEAM_TYPE.BS_MAIN_BEAM,
                 x1, x2, radius, y,
                 sid, mat, name, 0, med);
-
-            return beam;
         }
         #endregion // Static Constructors
 

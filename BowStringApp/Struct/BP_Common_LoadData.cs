@@ -348,9 +348,7 @@ namespace BowStringApp.Struct
             formatter.Serialize(ms, data);
             ms.Seek(0, SeekOrigin.Begin);
 
-            BP_Common_LoadData newData = (BP_Common_LoadData)formatter.Deserialize(ms);
-
-            return newData;
+            return (BP_Common_LoadData)formatter.Deserialize(ms);
         }
 
         #endregion

@@ -90,9 +90,7 @@ namespace BowStringApp.Struct
 
         public override object Clone()
         {
-            CrossBeam newbeam = new CrossBeam(this);
-
-            return newbeam;
+            return new CrossBeam(this);
         }
 
         #region "Serialization"

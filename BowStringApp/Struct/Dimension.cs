@@ -94,9 +94,7 @@ namespace BowStringApp.Struct
         /// <returns></returns>
         public override object Clone()
         {
-            Dimension newDimension = new Dimension(this);
-
-            return newDimension;
+            return new Dimension(this);
         }
 
         #endregion

@@ -82,9 +82,7 @@ namespace BowStringApp.Struct
 
         public override object Clone()
         {
-            Hanger newbeam = new Hanger(this);
-
-            return newbeam;
+            return new Hanger(this);
         }
 
         #region "Serialization"

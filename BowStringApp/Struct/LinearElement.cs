@@ -306,9 +306,7 @@ namespace BowStringApp.Struct
 				return null;
 			else
 			{
-				INodeLine[] lines=Line.SplitLineByNodes();
-			
-				return lines;
+				return Line.SplitLineByNodes();
 			}
 
 		}

@@ -145,9 +145,7 @@ namespace BowStringApp.Struct
 
         public override object  Clone()
         {
-            TemporarySupport newSupport = new TemporarySupport(this);
-            
-            return newSupport;
+            return new TemporarySupport(this);
         }
 
         /// <summary>

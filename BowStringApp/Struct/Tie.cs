@@ -82,9 +82,7 @@ namespace BowStringApp.Struct
 
         public override object Clone()
         {
-            Tie newbeam = new Tie(this);
-
-            return newbeam;
+            return new Tie(this);
         }
 
         #region "Serialization"
