@@ -251,9 +251,7 @@ namespace BowStringShell
 
 				double p2 = vb / 1000;
 				double qpref = 0.5 * rho * p2 * p2 * cf / 1000000;
-				double qpres = qpref * dref;
-				
-				return qpres;
+				return qpref * dref;
 			}
 			
 			private static double _calculateSlab(CommonComposition_Data cd, bool circ)
@@ -264,9 +262,7 @@ namespace BowStringShell
 				
 
 				//fx
-				double fx = 0.9 * qp;
-									
-				return fx;
+				return 0.9 * qp;
 			}
 			
 			private static double _calculateArch(CommonComposition_Data cd, bool circ, SteelProfile arch_prof)
@@ -281,9 +277,7 @@ namespace BowStringShell
 				double profh = arch_prof.GetProfileHeight();
 				
 				//direction y
-				double resy = cf * profh * qp;
-				
-				return resy;
+				return cf * profh * qp;
 			}
 			
 			private static bool _isCirc(SteelProfile prof)
