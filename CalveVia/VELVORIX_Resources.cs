@@ -231,9 +231,7 @@ namespace CalveVia
 
         // Without an iterator or functions, the result still has a trailing space after the main
         // name.
-        string decoded = String.Format("{0} {1}{2}", mainText, iterstr, funcs);
-
-        return decoded;
+        return String.Format("{0} {1}{2}", mainText, iterstr, funcs);
       }
       else
         return desc;

@@ -647,18 +647,14 @@ namespace CyteRen
         {
             SectionTypeBase sec = (this.theApp.Document.Construction as BowStringApp.Construction).GetSectionType(id);
             SectionViewBinderLoader loader = new SectionViewBinderLoader(sec, mat, ResourcesAccess, _getCBKind());
-            bool ok = loader.Load(this.m_version);
-
-            return ok;
+            return loader.Load(this.m_version);
 
         }
 
         public bool RequestChangeSection(SectionTypeBase sec, BowStringApp.Struct.BP_CB_KIND kind)
         {
             SectionViewBinderLoader loader = new SectionViewBinderLoader(sec, "", ResourcesAccess, kind);
-            bool ok = loader.LoadSteelSectionManager(this.m_version);
-
-            return ok;
+            return loader.LoadSteelSectionManager(this.m_version);
         }
 
         private BowStringApp.Struct.BP_CB_KIND _getCBKind()
@@ -693,44 +689,32 @@ namespace CyteRen
 
         public PassiveView.Composition.AM_PSF_DataVco RequirePSFLoad_DataVco()
         {
-            PassiveView.Composition.AM_PSF_DataVco model_view = ViewFactory.GenarateAM_PSF_DataVco();
-
-            return model_view;
+            return ViewFactory.GenarateAM_PSF_DataVco();
         }
 
         public PassiveView.Composition.AM_SLS_DataVco RequireSLS_DataVco()
         {
-            PassiveView.Composition.AM_SLS_DataVco model_view = ViewFactory.GenarateAM_SLS_DataVco();
-
-            return model_view;
+            return ViewFactory.GenarateAM_SLS_DataVco();
         }
 
         public PassiveView.Composition.AM_Quake_DataVco RequireQuakeLoad_DataVco()
         {
-            PassiveView.Composition.AM_Quake_DataVco model_view = ViewFactory.GenarateAM_Quake_DataVco();
-
-            return model_view;
+            return ViewFactory.GenarateAM_Quake_DataVco();
         }
 
         public PassiveView.Composition.AM_Wind_DataVco RequireWindLoad_DataVco()
         {
-            PassiveView.Composition.AM_Wind_DataVco model_view = ViewFactory.GenarateAM_Wind_DataVco();
-
-            return model_view;
+            return ViewFactory.GenarateAM_Wind_DataVco();
         }
 
         public PassiveView.Composition.AM_EcceConstraint_DataVco RequireEcce_DataVco()
         {
-            PassiveView.Composition.AM_EcceConstraint_DataVco model_view = ViewFactory.GenarateAM_Ecce_DataVco();
-
-            return model_view;
+            return ViewFactory.GenarateAM_Ecce_DataVco();
         }
         
         public PassiveView.Composition.AM_Info_DataVco RequireInfo_DataVco()
         {
-            PassiveView.Composition.AM_Info_DataVco model_view = ViewFactory.GenarateAM_Info_DataVco();
-
-            return model_view;
+            return ViewFactory.GenarateAM_Info_DataVco();
         }
 
         public PassiveView.Composition.IBuildingPreviewVco Request_BuildingPreview_DataVco()
@@ -2341,9 +2325,7 @@ namespace CyteRen
                 else if (this.theApp.Document.Construction == null) return false;
                 else
                 {
-                    bool useQuake = (this.theApp.Document.Construction as BowStringApp.Construction).QuakeInfo.UseQuake;
-                    
-                    return useQuake;
+                    return (this.theApp.Document.Construction as BowStringApp.Construction).QuakeInfo.UseQuake;
                 }
                
             }

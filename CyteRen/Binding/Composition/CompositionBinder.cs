@@ -182,9 +182,7 @@ namespace CyteRen.Binding.Composition
         {
           
 
-            Construction c = CompositionFactory.SynchronizeDummyGeometry(m_app, brt, compData);
-            
-            return c;
+            return CompositionFactory.SynchronizeDummyGeometry(m_app, brt, compData);
         }
 
         /// <summary>
