@@ -171,9 +171,7 @@ namespace DalsaRo
 			else
 			{
 				Vector3F point = this.Plane.GetIntersection((Vector3F)line.SNode.V, (Vector3F)line.ENode.V);
-				IPoint p = new Point(point.X, point.Y, point.Z);     
-					
-				return p; 
+				return new Point(point.X, point.Y, point.Z);
 			}
  
 		}
@@ -266,10 +264,7 @@ namespace DalsaRo
 			Vector3F point =
 				this.Plane.GetIntersection((Vector3F)line.SNode.V, (Vector3F)line.ENode.V);
 
-			IPoint p =
-				new Point(point.X, point.Y, point.Z);
-
-			return p; 
+			return new Point(point.X, point.Y, point.Z);
 
 		}
 		#endregion
@@ -1021,9 +1016,7 @@ namespace DalsaRo
 
             // Функция определяет пересечения лучей проведенных по оси OX влево и вправо от искомой точки
             // с границами контура области, если их не чет - точка не внутри
-            bool retDesision = Geometry.PointInsidePolygon(vertx, verty, testv.X, testv.Y, open);
-			
-			return retDesision;
+            return Geometry.PointInsidePolygon(vertx, verty, testv.X, testv.Y, open);
 
 		}
 

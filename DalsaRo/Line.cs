@@ -15,9 +15,7 @@ namespace DalsaRo
             get
             {
                 //vector from SNode to ENode
-                Vector3D dir = ENode.V - SNode.V;
-
-                return dir;
+                return ENode.V - SNode.V;
             }
         }
 
@@ -1271,9 +1269,7 @@ namespace DalsaRo
             // for the line points.
             Vector3D v = new Vector3D(vector.X, vector.Z,-1 * vector.Y);
 
-            Vector3D result = TransformToLocalCoordinateSystem(v, this, rotationX, aLine, 0, true);
-
-            return result;
+            return TransformToLocalCoordinateSystem(v, this, rotationX, aLine, 0, true);
         }
 
         /// <summary>

@@ -33,9 +33,7 @@ namespace TP_Common.Extensions
         {
             units = leaveSpace ? " " + units : units;
 
-            var updatedValue = strValue + units;
-
-            return updatedValue;
+            return strValue + units;
         }
 
         /// <summary>
