@@ -526,9 +526,7 @@ namespace AnalysisManagement
             string load = _findLoad(_load);
 
             BowstringStaticAnalysis.Static_Analysis.ResultsReader reader = m_adapter.ResReader;
-            IList<ReactionsResults> list = reader.GetResultsReactions(nodes,load);
-
-            return list;
+            return reader.GetResultsReactions(nodes,load);
         }
 
         public IList<ForcesResults> GetMeshedModelForcesResults(List<int> beams, string _load)
@@ -536,9 +534,7 @@ namespace AnalysisManagement
             string load = _findLoad(_load);
 
             BowstringStaticAnalysis.Static_Analysis.ResultsReader reader = m_adapter.ResReader;
-            IList<ForcesResults> list = reader.GetResultsForces(beams, load);
-
-            return list;
+            return reader.GetResultsForces(beams, load);
         }
 
         public IList<ForcesResults> GetMeshedModelForcesResults(string _load)
@@ -546,9 +542,7 @@ namespace AnalysisManagement
             string load = _findLoad(_load);
 
             BowstringStaticAnalysis.Static_Analysis.ResultsReader reader = m_adapter.ResReader;
-            IList<ForcesResults> list = reader.GetResultsForces(load);
-
-            return list;
+            return reader.GetResultsForces(load);
         }
 
         /// <summary>

@@ -78,9 +78,7 @@ namespace AnalysisManagement
             // FindById returns null for an unknown id, and reading its coordinates then throws a
             // NullReferenceException.
             BowstringStaticAnalysis.ConstructionDataSet.NodeRow nc = ds.Node.FindById(p);
-            BowstringStaticAnalysis.T3L.Node nd = new BowstringStaticAnalysis.T3L.Node(nc.X, nc.Y, nc.Z, nc.Id);
-
-            return nd;
+            return new BowstringStaticAnalysis.T3L.Node(nc.X, nc.Y, nc.Z, nc.Id);
         }
 
 

@@ -219,11 +219,10 @@ namespace BowstringStaticAnalysis.T3L
 
         private Node MakeNode(DataRow NodeDataRow)
         {
-            Node node = new Node((double)NodeDataRow["X"],
+            return new Node((double)NodeDataRow["X"],
                                     (double)NodeDataRow["Y"],
                                     (double)NodeDataRow["Z"],
                                     (string)NodeDataRow["Id"]);
-            return node;
         }
 
         /// <summary>
