@@ -294,9 +294,7 @@ namespace ConvoyLib
             var loads = convoy_ds.tblPonctualLoad.Where(load => load.convoyId == convoy_.id).ToList();
             var surface_loads = convoy_ds.tblSurfaceLoad.Where(load => load.convoyId == convoy_.id).ToList();
 
-            Convoy convoy = new Convoy(convoy_, loads, surface_loads);
-
-            return convoy;
+            return new Convoy(convoy_, loads, surface_loads);
         }
 
         /// <summary>
@@ -345,25 +343,19 @@ namespace ConvoyLib
             double p_width = GetConvoyPonctualWidth(convoy);
             double s_width = GetConvoySurfaceWidth(convoy);
 
-            double width = Math.Max(p_width, s_width);
-
-            return width;
+            return Math.Max(p_width, s_width);
         }
 
         public double GetConvoyPonctualWidth(Convoy convoy)
         {
             // Lateral spread of the point loads. An empty list gives 0.
-            double p_width = convoy.PonctualLoads.Count > 0 ? Math.Abs(convoy.PonctualLoads.Min(l => l.Y) - convoy.PonctualLoads.Max(l => l.Y)) : 0d;
-
-            return p_width;
+            return convoy.PonctualLoads.Count > 0 ? Math.Abs(convoy.PonctualLoads.Min(l => l.Y) - convoy.PonctualLoads.Max(l => l.Y)) : 0d;
         }
 
         public double GetConvoySurfaceWidth(Convoy convoy)
         {
             // Only the widest single surface patch counts, not the spread across patches.
-            double s_width = convoy.SurfaceLoads.Count > 0 ? convoy.SurfaceLoads.Max(l => Math.Abs(l.Y2 - l.Y1)) : 0d;
-            
-            return s_width;
+            return convoy.SurfaceLoads.Count > 0 ? convoy.SurfaceLoads.Max(l => Math.Abs(l.Y2 - l.Y1)) : 0d;
         }
 
         public double GetConvoyLength(Convoy convoy)
@@ -373,9 +365,7 @@ namespace ConvoyLib
             // x2 order is reversed here.
             var s_length = convoy.SurfaceLoads.Any() ? convoy.SurfaceLoads.Max(l => l.X2) - convoy.SurfaceLoads.Min(l => l.X1) : 0d;
 
-            var length = Math.Max(p_length, s_length);
-
-            return length;
+            return Math.Max(p_length, s_length);
         }
 
         public UniTrain GetUnitrain(string name)
