@@ -134,9 +134,7 @@ namespace DrawVisitors
         private Line GenerateLine(IBuildingPreviewModel analModel, Color color,
             IPoint sNode, IPoint eNode)
         {
-            Line ret = MakeLine(analModel, sNode, eNode, color);
-
-            return ret;
+            return MakeLine(analModel, sNode, eNode, color);
         }
 
         private Line MakeLine(IBuildingPreviewModel analModel, IPoint startNode, IPoint endNode, Color color)

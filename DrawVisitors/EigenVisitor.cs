@@ -177,9 +177,7 @@ namespace DrawVisitors
             // MakeLine then fails on it.
             Node startNode = nodeCollection.Find(_node => _node.Id.ToString() == sNode);
             Node endNode = nodeCollection.Find(_node => _node.Id.ToString() == eNode);
-            Line ret = MakeLine(analModel, startNode, endNode, color, isXtra);
-
-            return ret;
+            return MakeLine(analModel, startNode, endNode, color, isXtra);
         }
 
         private Line MakeLine(IEigenModel analModel, Node startNode, Node endNode, Color color, bool isXtra)

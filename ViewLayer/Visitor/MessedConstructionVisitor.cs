@@ -264,9 +264,7 @@ namespace ViewLayer.Visitor
             // A node that matches no id gives null, and MakeLine then fails on its coordinates.
             Node startNode = nodeCollection.Find(delegate(Node _node) { return _node.Id.ToString() == sNode; });
             Node endNode = nodeCollection.Find(delegate(Node _node) { return _node.Id.ToString() == eNode; });
-            devDept.Eyeshot.Standard.Line line = MakeLine(analModel, startNode, endNode, color, isXtra);
-
-            return line;
+            return MakeLine(analModel, startNode, endNode, color, isXtra);
         }
 
         private devDept.Eyeshot.Standard.Line MakeLine(IDisplacedAnalysisModel analModel, Node startNode, Node endNode, System.Drawing.Color color, bool isXtra)
