@@ -30,10 +30,8 @@ namespace Infragistics.Documents.RichText
             DocumentRootNode root = _document.RootNode;
 
             // Gives null when the lists were never allocated, and Execute then skips the undo.
-            RichTextList list = root != null && root.ListsIfAllocated != null
+            return root != null && root.ListsIfAllocated != null
 				? root.ListsIfAllocated[ _listId ] : null;
-
-			return list;
 		}
 
 		#endregion Base class overrides

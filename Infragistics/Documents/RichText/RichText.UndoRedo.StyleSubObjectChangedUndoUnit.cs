@@ -34,8 +34,7 @@ namespace Infragistics.Documents.RichText
 			DocumentRootNode root = this._document.RootNode;
 			// Looks the style up again by the stored id. Returns null when there is no root node
 			// or no styles collection has been allocated.
-			RichTextStyleBase style = root != null && root.StylesIfAllocated != null ? root.StylesIfAllocated[this._styleId] : null;
-			return style;
+			return root != null && root.StylesIfAllocated != null ? root.StylesIfAllocated[this._styleId] : null;
 		}
 
 		#endregion // GetTargetRoot

@@ -4207,9 +4207,7 @@ namespace Infragistics.Documents.RichText
         private RichTextDocumentVersion CreateCurrentVersion()
         {
             this._versionCounter++;
-            RichTextDocumentVersion version = new RichTextDocumentVersion(this);
-
-            return version;
+            return new RichTextDocumentVersion(this);
         }
         #endregion //CreateCurrentVersion
 

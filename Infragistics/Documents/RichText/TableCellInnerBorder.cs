@@ -179,8 +179,7 @@ namespace Infragistics.Documents.RichText
                     // So just return the height of this item, which accounts for all overlaps and spacing.
                     //
                     // Round the height to an even pixel (including spacing borders)
-                    Extent roundedHeight = new Extent((_child.Height + this.GetHeightAdjustment()).IntegralDevicePixels, ExtentUnitType.LogicalPixels);
-                    return roundedHeight;
+                    return new Extent((_child.Height + this.GetHeightAdjustment()).IntegralDevicePixels, ExtentUnitType.LogicalPixels);
                 }
             }
         }
@@ -758,8 +757,7 @@ namespace Infragistics.Documents.RichText
                 else
                 {
                     // Round the width to an even pixel (including spacing borders)
-                    Extent roundedWidth = new Extent((_child.Width + this.GetWidthAdjustment()).IntegralDevicePixels, ExtentUnitType.LogicalPixels);
-                    return roundedWidth;
+                    return new Extent((_child.Width + this.GetWidthAdjustment()).IntegralDevicePixels, ExtentUnitType.LogicalPixels);
                 }
             }
         }
