@@ -242,13 +242,12 @@ namespace MVP_Ogl
             double maxZ1 = Math.Max(pmin.Z, pmax.Z);
 
 
-            bool OutOfBox =  (maxX1 < minX) ||
+            return (maxX1 < minX) ||
                             (minX1 > maxX) ||
                             (maxY1 < minY) ||
                             (minY1 > maxY) ||
                             (maxZ1 < minZ) ||
                             (minZ1 > maxZ);
-            return OutOfBox;
         }
 
         internal override Cursor GetCursor()

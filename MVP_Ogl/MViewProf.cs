@@ -1093,9 +1093,7 @@ namespace MVP_Ogl
         /// <returns></returns>
         internal object CreateAncorPoint(Point3D p3d)
         {
-	            Joint ak  = new Joint(p3d, GetDrawJointRadius(), 2, m_temp_objectsColor);
-
-            return ak;
+	            return new Joint(p3d, GetDrawJointRadius(), 2, m_temp_objectsColor);
         }
 
 

@@ -562,13 +562,12 @@ namespace PresentationLayer.Presenter.Results
         
         private bool isReac(RESULT_TYPE m_res)
         {
-            bool ret = m_res == RESULT_TYPE.RFx
+            return m_res == RESULT_TYPE.RFx
                 || m_res == RESULT_TYPE.RFy
                 || m_res == RESULT_TYPE.RFz
                 || m_res == RESULT_TYPE.RMx
                 || m_res == RESULT_TYPE.RMy
                 || m_res == RESULT_TYPE.RMz;
-            return ret;
         }
         #region CreateUnitResults
         /// <summary>
@@ -712,13 +711,12 @@ namespace PresentationLayer.Presenter.Results
 
         private bool isStress(RESULT_TYPE m_res)
         {
-            bool ret = m_res == RESULT_TYPE.SFx
+            return m_res == RESULT_TYPE.SFx
                         || m_res == RESULT_TYPE.SFy
                         || m_res == RESULT_TYPE.SFz
                         || m_res == RESULT_TYPE.SMx
                         || m_res == RESULT_TYPE.SMy
                         || m_res == RESULT_TYPE.SMz;
-            return ret;
         }
 
         private double[] _makeCoordinateArray(IList<Point2D> inList)
