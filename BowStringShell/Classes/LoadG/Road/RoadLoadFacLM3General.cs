@@ -663,7 +663,7 @@ namespace BowStringShell.Classes.LoadG.Road
             foreach (var axle in convoy.PonctualLoads)
             {
                 double fz = axle.Fz;
-                double x = axle.X;
+                double x = startY + axle.X;
                 double y = mid_start + axle.Y;
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
@@ -680,9 +680,9 @@ namespace BowStringShell.Classes.LoadG.Road
             foreach (var axle in convoy.SurfaceLoads)
             {
                 double fz = axle.Fz;
-                double x1 = axle.X1;
+                double x1 = startY + axle.X1;
                 double y1 = mid_start + axle.Y1;
-                double x2 = axle.X2;
+                double x2 = startY + axle.X2;
                 double y2 = mid_start + axle.Y2;
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x1(m): " + x1 / 1000 + ", x2(m): " + x2 / 1000;
                 name = LoadFactory._NextLoadName;
@@ -1213,7 +1213,7 @@ namespace BowStringShell.Classes.LoadG.Road
             foreach (var axle in convoy.PonctualLoads)
             {
                 double fz = axle.Fz;
-                // Here the convoy is shifted back by startY, unlike the centred ABN1 convoy cases.
+                // Here the convoy is shifted back by startY, as in the centred ABN1 convoy cases.
                 double x = startY + axle.X;
                 double y = !opposite ? edgedist + interdist + axle.Y : edgedist - interdist - axle.Y;
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
@@ -2627,15 +2627,15 @@ namespace BowStringShell.Classes.LoadG.Road
 
             //ponctual loads
             double lane_lm3_ponctual = _lib.GetConvoyPonctualWidth(convoy);
-            // This is the centred convoy placement, with no startY shift, the same as the non-tram
-            // convoy case.
+            // This is the centred convoy placement, shifted back by startY behind the tandems, the
+            // same as the non-tram convoy case.
             var mid_start = _locateLM3MID(bridge, comp, lane_lm3_ponctual, m_mid1, lane_lm1);
             var m_mid_start = mid_start - lane_lm3_ponctual / 2;
 
             foreach (var axle in convoy.PonctualLoads)
             {
                 double fz = axle.Fz;
-                double x = axle.X;
+                double x = startY + axle.X;
                 double y = m_mid_start + axle.Y;
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x(m): " + x / 1000;
                 name = LoadFactory._NextLoadName;
@@ -2652,9 +2652,9 @@ namespace BowStringShell.Classes.LoadG.Road
             foreach (var axle in convoy.SurfaceLoads)
             {
                 double fz = axle.Fz;
-                double x1 = axle.X1;
+                double x1 = startY + axle.X1;
                 double y1 = m_mid_start + axle.Y1;
-                double x2 = axle.X2;
+                double x2 = startY + axle.X2;
                 double y2 = m_mid_start + axle.Y2;
                 string eleList = Resourcer.GetRESXEncodedName("IDS_CROSSBEAMROOT") + "#x1(m): " + x1 / 1000 + ", x2(m): " + x2 / 1000;
                 name = LoadFactory._NextLoadName;
