@@ -329,7 +329,6 @@ namespace BowStringApp.Struct
             x2 = xoff + L;
             radius = 0;
 
-            // The rotAngle parameter is not passed on: the arch is always built with 0.
             if (H < FenreRia.Geometry._Decimals_Len_Tolerance || H > L/2)
                 return null;
 
@@ -337,7 +336,7 @@ namespace BowStringApp.Struct
             radius = L * L / (8 * H) + H / 2;
             return new Arch(BEAM_TYPE.BS_MAIN_BEAM,
                 x1, x2, radius, y, 
-                sid, mat, name, 0, med);
+                sid, mat, name, rotAngle, med);
         }
 
         /// <summary>
@@ -361,7 +360,7 @@ namespace BowStringApp.Struct
             radius = L * L / (8 * H) + H / 2;
             return new Arch(BEAM_TYPE.BS_MAIN_BEAM,
                 x1, x2, radius, y,
-                sid, mat, name, 0, med);
+                sid, mat, name, rotAngle, med);
         }
         #endregion // Static Constructors
 

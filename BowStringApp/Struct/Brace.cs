@@ -66,12 +66,12 @@ namespace BowStringApp.Struct
         #endregion // Non Spatial Methods
         #region Constructors
         /// <summary>
-        /// rotAngle is accepted but not passed to the base constructor.
+        /// rotAngle becomes the brace's rotation angle.
         /// </summary>
         public Brace(BEAM_TYPE type, string sid, string mat,
             CCES_BasicStructuralElements.Node sNode, CCES_BasicStructuralElements.Node eNode,
             string name, double rotAngle, MediatorBase med) :
-            base(type, sid, mat, sNode, eNode, name, med)
+            base(type, sid, mat, sNode, eNode, name, rotAngle, med)
         {
             // initialize run data
             InitializeRunData(_priority_to_runType());

@@ -34,7 +34,7 @@ namespace BowStringApp.Struct
 
         public CompositeCrossBeam(BEAM_TYPE type, string sid, string mat, string studMat,
             Node sNode, Node eNode, string name, double rotAngle, PelraNex.MediatorBase med)
-            : base(type, sid, mat, sNode, eNode, name, med)
+            : base(type, sid, mat, sNode, eNode, name, rotAngle, med)
         {
             // Run data is created before fields, and fields before connectors, because
             // InitializeConnectors writes through the undo fields.

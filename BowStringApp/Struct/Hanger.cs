@@ -66,7 +66,7 @@ namespace BowStringApp.Struct
         }
 
         public Hanger(BasicEnums.BEAM_TYPE type, string sid, string mat, Node sNode, Node eNode, string name, double rotAngle, MediatorBase med)
-            : base(type, sid, mat, sNode, eNode, name, med)
+            : base(type, sid, mat, sNode, eNode, name, rotAngle, med)
         {
             InitializeRunData(_priority_to_runType());
         }
