@@ -124,7 +124,7 @@ public abstract class BeamSectionTypeBase : SectionType , ISerializable, ISteelP
 		{
 			BeamSectionTypeBase New = ob as BeamSectionTypeBase;
 
-			ProfileStart = (SteelProfile)New.ProfileStart.Clone();
+			m_ProfileStart.Value = (SteelProfile)New.ProfileStart.Clone();
 			ProfileEnd = (SteelProfile)New.ProfileEnd.Clone();
             m_Type.Value = New.Type;
             m_IsVariable.Value = New.IsVariable;
