@@ -91,9 +91,9 @@ namespace BowStringShell.Classes.Tools
                     if (end_cs1_idx != -1)
                     {
                         // если есть крайние поперечные балки - то индекс начала чисто для жесткий соединений
-                        for (int i = 2; i <= end_cs1_idx; i++)
+                        for (int i = 2; i < end_cs1_idx; i++)
                         {
-                            _addConstraints(cross_last, CONSTRAINT_TYPE.PINNED);
+                            _addConstraints(bridge.CrossBeams[i] as CrossBeam, CONSTRAINT_TYPE.PINNED);
                         }
                         // Beams up to and including the end beam at the tie start are left out of
                         // the mid-span pattern.
@@ -103,9 +103,9 @@ namespace BowStringShell.Classes.Tools
                     if (end_cs2_idx != -1)
                     {
                         // если есть крайние поперечных балки - то индекс окончания для жестких соединений
-                        for (int i = end_cs2_idx; i <= end_idx; i++)
+                        for (int i = end_cs2_idx + 1; i <= end_idx; i++)
                         {
-                            _addConstraints(cross_last, CONSTRAINT_TYPE.PINNED);
+                            _addConstraints(bridge.CrossBeams[i] as CrossBeam, CONSTRAINT_TYPE.PINNED);
                         }
                         // Beams from the end beam at the tie end onward are left out of the
                         // mid-span pattern.
