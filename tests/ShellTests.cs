@@ -111,6 +111,57 @@ namespace BowstringPRO.Tests
             Assert.Equal(BowStringShell.Run.RUN_CHECK_STATE.Errors, new BowStringShell.Run.RunValidityChecker(con).PerformErrorChecks());
         }
 
+        // Members laid with a rotation angle keep it, and so do their copies.
+        [Fact]
+        public void MembersLaidWithARotationAngleKeepIt()
+        {
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var med = ((Construction)app.Document.Construction).Mediator;
+            Func<CCES_BasicStructuralElements.Node> n0 = () => new CCES_BasicStructuralElements.Node(0, 0, 0);
+            Func<CCES_BasicStructuralElements.Node> n1 = () => new CCES_BasicStructuralElements.Node(10, 0, 0);
+            var members = new LinearElement[]
+            {
+                new Hanger(BasicEnums.BEAM_TYPE.BEAM, "H", "S355", n0(), n1(), "H1", 30, med),
+                new CrossBeam(BasicEnums.BEAM_TYPE.BEAM, "C", "S355", n0(), n1(), "C1", 30, med),
+                new Tie(BasicEnums.BEAM_TYPE.BEAM, "T", "S355", n0(), n1(), "T1", 30, med),
+                new Brace(BasicEnums.BEAM_TYPE.BEAM, "B", "S355", n0(), n1(), "B1", 30, med),
+                new CompositeCrossBeam(BasicEnums.BEAM_TYPE.BEAM, "K", "S355", "S235", n0(), n1(), "K1", 30, med),
+                Arch.Generate(40, 8, 0, "A", "S355", "A1", 30, med),
+            };
+            foreach (var m in members)
+            {
+                Assert.Equal(30, m.RotationAngle);
+                Assert.Equal(30, ((LinearElement)((ICloneable)m).Clone()).RotationAngle);
+            }
+        }
+
+        // The centred abnormal convoy combined with LM1 (no tram, and tram with both footways):
+        // the lane 1 tandems stand at x = 0 and -1.2 m, and the convoy follows them at the set
+        // distance, so no convoy axle lies between them and -1.2 m less that distance.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CentredAbnormalConvoyWithLm1FollowsTheTandems(bool tram)
+        {
+            AM_RoadBridge bridge;
+            var app = NewBridge(out bridge);
+            var load = ((BPRoad_Composition_Data)bridge.Composition_data).Load_data;
+            load.Abn_exists = true;
+            load.Abn_name = "LM3 600/150";
+            load.Abn_lm1_combine = true;
+            load.Abn_lm1_dist = 5000;
+            load.Tram_exists = tram;
+            load.Tram_ped = BP_TRAM_PED_TYPE.TPT_TNS;
+            load.Tram_name = "Service vehicle";
+            BuildingApp.Structure.AM.LoadFactory.Generate(app);
+
+            var abn = bridge.LoadingCases.GetChildren().Cast<LoadingCase>().Single(lc => lc.LoadType == BasicEnums.LOAD_TYPE.LOAD_ABN_1);
+            var xs = ((SimpleConvoyLoadingCase)abn).Concentrated.GetChildren().Cast<BrConcentratedForce>().Select(f => f.Position.Z).ToList();
+            Assert.Equal(2, xs.Count(x => x == -6200 - 4500));
+            Assert.All(xs, x => Assert.True(x == 0 || x == -1200 || x <= -6200, "load at x = " + x));
+        }
+
         [Fact]
         public void SteelRunExportsTheMeshAndTheStaticAnalysisReadsItsTopology()
         {
