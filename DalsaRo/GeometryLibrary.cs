@@ -225,14 +225,14 @@ namespace DalsaRo
         }
 
         /// <summary>
-        /// Returns true only if no vertex of iArea1 is contained in iArea2; one contained vertex
+        /// Returns true only if every vertex of iArea1 is contained in iArea2; one vertex outside
         /// gives false.
         /// </summary>
         public static bool isAreaInArea(IArea iArea1, IArea iArea2, bool open)
         {
             foreach (IPoint point in iArea1.Polygon)
             {
-                if (iArea2.containsPoint(point, open))
+                if (!iArea2.containsPoint(point, open))
                     return false;
             }
             return true;

@@ -141,5 +141,23 @@ namespace BowstringPRO.Tests
             wall.Add(new Point(0, 0, 5));
             Assert.Equal(20, System.Math.Abs(wall.GetArea()), 6);
         }
+
+        // A small square inside the large one lies in it; one beside it does not.
+        [Fact]
+        public void AreaInsideAnotherIsInItAndOneBesideItIsNot()
+        {
+            var inner = new Area();
+            inner.Add(new Point(2, 2, 1));
+            inner.Add(new Point(4, 2, 1));
+            inner.Add(new Point(4, 4, 1));
+            inner.Add(new Point(2, 4, 1));
+            var beside = new Area();
+            beside.Add(new Point(20, 0, 1));
+            beside.Add(new Point(30, 0, 1));
+            beside.Add(new Point(30, 10, 1));
+            beside.Add(new Point(20, 10, 1));
+            Assert.True(GeometryLibrary.isAreaInArea(inner, Square(1), true));
+            Assert.False(GeometryLibrary.isAreaInArea(beside, Square(1), true));
+        }
     }
 }
