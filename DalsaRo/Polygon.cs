@@ -28,7 +28,7 @@ namespace DalsaRo
         #endregion
 
         /// <summary>
-        /// Convex here means no two non-adjacent edges meet, even on their extended lines; fewer
+        /// Convex here means no edge, extended to its full line, meets a non-adjacent edge; fewer
         /// than three vertices is false.
         /// </summary>
         public bool IsConvex()
@@ -48,9 +48,9 @@ namespace DalsaRo
                 {
                     Line otherLine = polyLine[j];
                     IPoint point = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_BothOpen);
-                    // On_Segment_Extent also reports hits on the extensions, which rejects reflex shapes
+                    // The extended line of either edge reaching the other edge rejects reflex shapes
                     // whose edges do not actually cross.
-                    IPoint point2 = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_Segment_Extent);
+                    IPoint point2 = line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_Line1) ?? line.IntersectsLine(otherLine, Geometry.Type_of_Intersection.On_Line2);
                     if (point != null || point2 != null)
                         return false;
                 }

@@ -159,5 +159,18 @@ namespace BowstringPRO.Tests
             Assert.True(GeometryLibrary.isAreaInArea(inner, Square(1), true));
             Assert.False(GeometryLibrary.isAreaInArea(beside, Square(1), true));
         }
+
+        // A trapezoid and a pentagon are convex and legal; an L-shape is not convex.
+        [Fact]
+        public void ConvexPolygonsAreConvexAndAnLShapeIsNot()
+        {
+            var trapezoid = new Polygon { new Point(0, 0, 0), new Point(10, 0, 0), new Point(7, 5, 0), new Point(3, 5, 0) };
+            var pentagon = new Polygon { new Point(0, 0, 0), new Point(10, 0, 0), new Point(12, 6, 0), new Point(5, 10, 0), new Point(-2, 6, 0) };
+            var lShape = new Polygon { new Point(0, 0, 0), new Point(10, 0, 0), new Point(10, 5, 0), new Point(5, 5, 0), new Point(5, 10, 0), new Point(0, 10, 0) };
+            Assert.True(trapezoid.IsConvex());
+            Assert.True(trapezoid.IsLegal());
+            Assert.True(pentagon.IsConvex());
+            Assert.False(lShape.IsConvex());
+        }
     }
 }
