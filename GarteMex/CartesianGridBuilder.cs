@@ -22,12 +22,13 @@ namespace GarteMex
 			get
 			{
 				BindingList<Distance> ret = new BindingList<Distance>();
-				// Each get builds a new list of Distance wrappers; edits to a wrapper do not write
-				// back into distancesX.
+				// Each get builds a new list of Distance wrappers; an edit to a wrapper is written
+				// back into distancesX before the points are repositioned.
 				ret.ListChanged += new ListChangedEventHandler(list_ListChanged);
 				foreach(double dist in distancesX)
 				{
 					Distance d = new Distance(dist);
+					d.PropertyChanged += delegate(object s, PropertyChangedEventArgs e) { distancesX[ret.IndexOf((Distance)s)] = ((Distance)s).Distance1; };
 					d.PropertyChanged += new PropertyChangedEventHandler(dis_PropertyChanged);
 					ret.Add(d);
 				}
@@ -38,8 +39,8 @@ namespace GarteMex
 		}
 		void dis_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			// Repositions all points using the current arrays, which the edited Distance value has
-			// not changed.
+			// Repositions all points using the current arrays, into which the edited Distance
+			// value has already been written.
 			ModifyDistances(distancesX, distancesY, distancesZ);
 		}
 
@@ -56,6 +57,7 @@ namespace GarteMex
 				foreach (double dist in distancesY)
 				{
 					Distance d = new Distance(dist);
+					d.PropertyChanged += delegate(object s, PropertyChangedEventArgs e) { distancesY[ret.IndexOf((Distance)s)] = ((Distance)s).Distance1; };
 					d.PropertyChanged += new PropertyChangedEventHandler(dis_PropertyChanged);
 					ret.Add(d);
 				}
@@ -77,6 +79,7 @@ namespace GarteMex
 				foreach (double dist in distancesZ)
 				{
 					Distance d = new Distance(dist);
+					d.PropertyChanged += delegate(object s, PropertyChangedEventArgs e) { distancesZ[ret.IndexOf((Distance)s)] = ((Distance)s).Distance1; };
 					d.PropertyChanged += new PropertyChangedEventHandler(dis_PropertyChanged);
 					ret.Add(d);
 				}

@@ -14,11 +14,9 @@ namespace GarteMex
 			get { return distance; }
 			set
 			{
-				// Listeners are notified before the new value is stored, so a handler reading
-				// Distance1 still sees the old value.
+				distance = value;
 				if (PropertyChanged != null)
 					PropertyChanged(this, new PropertyChangedEventArgs("Distance1"));
-				distance = value;
 			}
 		}
 		public event PropertyChangedEventHandler PropertyChanged;

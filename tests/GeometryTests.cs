@@ -172,5 +172,22 @@ namespace BowstringPRO.Tests
             Assert.True(pentagon.IsConvex());
             Assert.False(lShape.IsConvex());
         }
+
+        // An edited grid spacing reaches the grid and moves its points; a listener to the
+        // spacing reads the new value.
+        [Fact]
+        public void EditedGridSpacingMovesTheGridPoints()
+        {
+            var builder = new GarteMex.CartesianGridBuilder("g", null, 2, 3, 4, 2, 1, 1, true);
+            builder.BuildGrid(new FenreRia.Vector(0, 0, 0));
+            var spacing = (GarteMex.Distance)builder.DistancesX[1];
+            double heard = 0;
+            spacing.PropertyChanged += (s, e) => heard = ((GarteMex.Distance)s).Distance1;
+            spacing.Distance1 = 5;
+            var grid = (GarteMex.CartesianGrid)builder.GetGrid();
+            Assert.Equal(5, heard);
+            Assert.Equal(5, grid.DistancesX_get[1]);
+            Assert.Equal(7, grid.GridPoints[2, 0, 0].X, 6);
+        }
     }
 }
