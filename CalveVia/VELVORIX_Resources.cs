@@ -195,9 +195,9 @@ namespace CalveVia
             rfuncs = rfuncs.Substring(1, rfuncs.Length - 2);
 
             string[] fpairs = rfuncs.Split('+');
-            // Only a sum of "coeff*func" terms is decoded. A single term is kept as raw text, not
-            // decoded.
-            if (fpairs.Length > 1)
+            // A sum of "coeff*func" terms, or a single such term, is decoded. A single term
+            // without '*' is kept as raw text, not decoded.
+            if (fpairs.Length > 1 || rfuncs.Contains("*"))
             {
               string[] decpairs = new string[fpairs.Length];
               int counter = 0;
