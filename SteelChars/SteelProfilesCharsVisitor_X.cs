@@ -276,12 +276,11 @@ namespace SteelChars
             // task is never set to false in this method, so the table is always rebuilt.
             if (task)
             {
-                // The table is replaced before anything is added. Geometry rows go in first, with
-                // ids numbered after the property rows (list.Count + 1 onward), so row position
-                // and id differ when add_geom is on.
+                // The table is replaced before anything is added. Geometry rows follow the
+                // property rows, with ids numbered after them (list.Count + 1 onward).
                 m_ds = new dsSectChars();
-                _AddGeomData(prof, list.Count + 1);
                 GenDs(list);
+                _AddGeomData(prof, list.Count + 1);
             }
         }
 

@@ -28,6 +28,23 @@ namespace BowstringPRO.Tests
             Assert.Equal(System.Math.PI * d * d * d * d / 32, adapter.GetProfileAttribute(BowStringApp.Struct.Section.ProfileAttribute.Ix), 3);
         }
 
+        // With the profile's geometry rows added, the section properties read back are the same.
+        [Fact]
+        public void SteelSectionPropertiesAreReadAlikeWithGeometryRows()
+        {
+            string baseDir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+            PelraNex.DirectoriesManager.Instance.InitializeDirectories(baseDir);
+            var sdb = new CCES.SectionsDBAccess.SectionsDBAccess(System.IO.Path.Combine(baseDir, "SectionsDB.xml"), System.IO.Path.Combine(baseDir, "AMDB"));
+            var plain = new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, false);
+            var withGeometry = new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, true);
+            var profile = new BowStringApp.Struct.Section.SteelProfileIWelded("I500", 460, 10, 200, 200, 20, 20);
+            plain.Visit(profile);
+            withGeometry.Visit(profile);
+            Assert.Equal(12600.0, withGeometry.GetAttrib(BowStringApp.Struct.Section.ProfileAttribute_X.Ax), 1);
+            foreach (BowStringApp.Struct.Section.ProfileAttribute_X a in new[] { BowStringApp.Struct.Section.ProfileAttribute_X.Iy, BowStringApp.Struct.Section.ProfileAttribute_X.Wply, BowStringApp.Struct.Section.ProfileAttribute_X.Ycg })
+                Assert.Equal(plain.GetAttrib(a), withGeometry.GetAttrib(a));
+        }
+
         [Fact]
         public void PolygonWithUnequalCoordinateArraysIsRefused()
         {
