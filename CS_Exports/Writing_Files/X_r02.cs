@@ -55,6 +55,8 @@ namespace CS_Exports.Writing_Files
                 ir02.MEFLG = 0;
                 ir02.XS = ir02.YS = ir02.ZS = 0.0f;
                 ir02.XE = ir02.YE = ir02.ZE = 0.0f;
+                ir02.SEX = ir02.SEY = ir02.SEZ = 0.0f;
+                ir02.EEX = ir02.EEY = ir02.EEZ = 0.0f;
                 // Structural eccentricity if not null
                 STRUCT_ECC_REC ecc = GetStructEccByBeamNum(BeamPtr.IntNum);
                 if (ecc != null)
@@ -181,6 +183,9 @@ namespace CS_Exports.Writing_Files
             ACC_ECC_REC acc = Vign.AccEccArr.SingleOrDefault(e => e.pNode.IntNum.Equals(idx));
             if (acc != null)
             {
+                // The node's record is shared by every beam at the node, by the four passes and by
+                // the IR18 writer, so each pass works on a copy.
+                acc = new ACC_ECC_REC { pNode = acc.pNode, Ex = acc.Ex, Ey = acc.Ey, Ez = acc.Ez };
                 switch (nEcc)
                 {
                     case 0: // Straightforward or none
