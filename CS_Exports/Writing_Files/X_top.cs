@@ -248,8 +248,8 @@ namespace CS_Exports.Writing_Files
     
 
         /// <summary>
-        /// Sets the Same* flags to 0, then to 1 when the counts match. Keep is cleared only when
-        /// both flags are 0. The file's own contents are not read; a new CURDIMS_REC is compared.
+        /// Sets the Same* flags to 0, then to 1 when the counts in the existing file's header match.
+        /// Keep is cleared only when both flags are 0.
         /// </summary>
         public static void CheckExistingTOP(VIGN_REC Vign_rec)
         {
@@ -259,6 +259,16 @@ namespace CS_Exports.Writing_Files
             if (!File.Exists(X_declar.ITOPName)) return;
 
             CURDIMS_REC cd = new CURDIMS_REC();
+            // The header as X_WriteHeader writes it: the three 16-char texts and the node, beam
+            // and support counts come before the load-case counts.
+            using (FileStream fs = File.Open(X_declar.ITOPName, FileMode.Open))
+            {
+                BinaryReader br = new BinaryReader(fs);
+                br.ReadChars(3 * 16);
+                br.ReadBytes(3 * 2);
+                cd.StaticLC = br.ReadUInt16();
+                cd.DynamicLC = br.ReadUInt16();
+            }
             if (cd.StaticLC == Vign_rec.NLoCases) X_declar.SameStatics = 1;
             if (cd.DynamicLC == Vign_rec.D.NLoCases) X_declar.SameDynamics = 1;
             if (X_declar.SameStatics + X_declar.SameDynamics == 0) X_declar.Keep = 0;
