@@ -271,10 +271,10 @@ namespace CS_Exports.DRun
                     r3.LI1 = 0;
                     r3.IADR1 = 0;
                     r3.LI2 = 3;
-                    // This is the record index inside IR15, starting at 1, for load j and node i.
-                    // Record 1 is the header, and the records for one load take NhP slots in a
-                    // row. For example, with 5 nodes, load j=1 and node i=2 gives 1 + 5 + 3 - 1 =
-                    // 8.
+                    // This is the history index inside IR15 for load j and node i, counted from 1
+                    // after the header record, as X_r15 numbers its histories; the records for one
+                    // load take NhP slots in a row. For example, with 5 nodes, load j=1 and node
+                    // i=2 gives 1 + 5 + 3 - 1 = 8.
                     r3.IADR2 = 1 + _nodes1.Count * (j) + (i + 1) - 1;
                     r3.LI3 = 0;
                     r3.IADR3 = 0;
