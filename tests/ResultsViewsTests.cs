@@ -43,6 +43,38 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Results > Eigen modes, a mode whose results are fetched at once: the load ends as soon
+        // as the progress window is published, or before its thread has made it at all, and the
+        // window is still closed on its thread, which ends.
+        [Fact]
+        public void EigenViewsProgressWindowClosesWhenTheLoadEndsAtOnce()
+        {
+            var view = (IEigenBuildingVco)ViewFactory.GenerateEigensBuildingView();
+            var form = (XtraFormEigenBuilding)view;
+            form.Show();
+            try
+            {
+                var field = typeof(XtraFormEigenBuilding).GetField("afuckin_thread", BindingFlags.NonPublic | BindingFlags.Instance);
+                view._BeginThread();
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (form.ListenerView == null && DateTime.Now < until) { }
+                var thread = (Thread)field.GetValue(form);
+                view._EndThread();
+                Assert.Null(form.ListenerView);
+                Assert.Equal(ThreadState.Stopped, thread.ThreadState);
+
+                view._BeginThread();
+                thread = (Thread)field.GetValue(form);
+                view._EndThread();
+                Assert.Null(form.ListenerView);
+                Assert.Equal(ThreadState.Stopped, thread.ThreadState);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // Results > Aero Elastic Results at the form's own size: the grid shows every hanger's
         // row in each of its columns, and the legend's labels stand apart in their panel.
         [Fact]

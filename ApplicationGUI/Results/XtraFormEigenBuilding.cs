@@ -20,7 +20,7 @@ namespace ApplicationGUI.Results
     public partial class XtraFormEigenBuilding : XtraForm, IEigenBuildingForm
     {
         //variables
-        private static XtraFormDeserializationInfo _XtraFormDeserializationInfo = null;
+        private static volatile XtraFormDeserializationInfo _XtraFormDeserializationInfo = null;
         private Thread afuckin_thread;
         private my_AnimDrawArea myMVP;
         //Events
@@ -107,7 +107,10 @@ namespace ApplicationGUI.Results
             // WinForms requires the window to be closed on the thread that created it. Invoke runs
             // CloseFormDeserialize on that thread and waits for it to finish. The thread is then let
             // end its ShowDialog before the abort, as an abort inside it leaves Mono's modal window
-            // stack to the dead window and this form takes no more input.
+            // stack to the dead window and this form takes no more input. A load that ends before
+            // the thread has published the window waits for it, so it is closed the same way.
+            while (_XtraFormDeserializationInfo == null && afuckin_thread.IsAlive)
+                Thread.Sleep(10);
             if (_XtraFormDeserializationInfo != null)
             {
                 _XtraFormDeserializationInfo.Invoke(new CloseFormDelegate(this.CloseFormDeserialize));
@@ -143,8 +146,11 @@ namespace ApplicationGUI.Results
         {
             // The field is static, so every instance of this form shares one progress window.
             // Starting two loads at once means the second window overwrites the first.
-            _XtraFormDeserializationInfo = new XtraFormDeserializationInfo();
-            _XtraFormDeserializationInfo.ShowDialog();
+            XtraFormDeserializationInfo form = new XtraFormDeserializationInfo();
+            // The window handle is created before the window is published, so Invoke can reach it.
+            IntPtr handle = form.Handle;
+            _XtraFormDeserializationInfo = form;
+            form.ShowDialog();
         }
 
         private void CloseFormDeserialize()
