@@ -1,8 +1,16 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using ApplicationGUI.Factories;
 using ApplicationGUI.Tools;
+using BowStringApp;
+using BowStringApp.Composition;
+using BowStringApp.Struct;
 using CalveVia;
+using PelraNex;
+using PresentationLayer.Presenter.Composition;
 using Xunit;
 
 namespace BowstringPRO.Tests
@@ -88,6 +96,43 @@ namespace BowstringPRO.Tests
                     Assert.Equal(@"images\sections\sec_t_varia.png", pic(STYPE.TVARIA));
                     Assert.Equal(string.Empty, pic(STYPE.UNDEF));
                 }
+            }
+        }
+
+        // Bridge > BPRoute Wizard: a density typed into each of the three SDL1 editors reaches the
+        // wizard's data when the editor is left, as for the wizard's other values.
+        [Fact]
+        public void RoadWizardTakesTheDensitiesTypedIntoTheSdl1Editors()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            DirectoriesManager.Instance.InitializeDirectories(dir);
+            VELVORIX_UNITS.U_ReadUnitsFile(dir);
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, road));
+            var form = (Form)ViewFactory.GenerateAMRoadDataView();
+            var presenter = new AMRoad_Presenter(road.CompositionData, (PassiveView.Composition.AMRoad_DataVco)form,
+                ((Construction)app.Document.Construction).Mediator.ResourcesAccess, null, true);
+            form.Show();
+            try
+            {
+                foreach (string name in new[] { "spinEdit_sdl1_surf_dens", "spinEdit_sdl1_foot_dens", "spinEdit_sdl1_water_dens" })
+                {
+                    var edit = (NumericUpDown)form.Controls.Find(name, true)[0];
+                    edit.Value = edit.Value + 1;
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
+                }
+                var util = (CommonComposition_Data)typeof(AM_Presenter).GetField("m_data_util", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(presenter);
+                var loads = (BPRoad_LoadData)util.LoadData;
+                var start = (BPRoad_LoadData)road.CompositionData.LoadData;
+                Assert.NotEqual(start.Sdl1_surfacing_density, loads.Sdl1_surfacing_density);
+                Assert.NotEqual(start.Sdl1_footways_density, loads.Sdl1_footways_density);
+                Assert.NotEqual(start.Sdl1_waterproofing_density, loads.Sdl1_waterproofing_density);
+            }
+            finally
+            {
+                form.Close();
             }
         }
     }
