@@ -93,6 +93,27 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // A file that holds, beside a document, an object of a type no document holds (here a
+        // data set, kept as a view state) is refused before that object is read.
+        [Fact]
+        public void OpeningAFileHoldingATypeNoDocumentHoldsGivesAMessageAndNoDocument()
+        {
+            BowStringApplication app = NewApp();
+            app.NewDocument();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".amb");
+            try
+            {
+                Assert.True(app.SaveDocumentToNewFile(file, new object[] { new System.Data.DataSet("foreign") }, new[] { "state" }));
+                DocumentBase opened;
+                Assert.NotNull(NewApp().OpenDocument(file, out opened));
+                Assert.Null(opened);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // A restrained degree with a value is a pre-displacement; saving and opening keeps it.
         [Fact]
         public void ConstraintKeepsItsPreDisplacementThroughSaveAndOpen()
