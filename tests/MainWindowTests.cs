@@ -120,6 +120,21 @@ namespace BowstringPRO.Tests
             Assert.True(Item("Checks", "Perform Checks").Enabled);
         }
 
+        // Undo and redo of an added material run on the worker thread: the material goes and comes
+        // back, and the menus are on again after each.
+        [Fact]
+        public void UndoAndRedoOfAnAddedMaterialRunAndGiveBackTheMenus()
+        {
+            BuildingSupervisor sp = Start(null);
+            string id = sp.GenerateMaterialOperationsAdapter().AddMaterialSteel();
+            Assert.True(sp.Document.Construction.Materials.ContainsKey(id));
+
+            sp.Undo();
+            Wait(() => !sp.Document.Construction.Materials.ContainsKey(id) && Menu("File").Enabled);
+            sp.Redo();
+            Wait(() => sp.Document.Construction.Materials.ContainsKey(id) && Menu("File").Enabled);
+        }
+
         // The saved bridge named on the command line opens at start: its loads, combinations (to
         // show and to remove) and checks are offered; its results are not current, so Results
         // and Reports stay off.

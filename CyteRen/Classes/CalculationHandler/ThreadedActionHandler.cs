@@ -76,8 +76,8 @@ namespace CyteRen.Classes.CalculationHandler
         Resourcer m_Rm;
 
         /// <summary>
-        /// Only the checks, copy and general-purpose delegates are built here; the other delegate
-        /// fields stay null.
+        /// The checks, copy, general-purpose, undo and redo delegates are built here; the beam-run
+        /// relations delegate stays null.
         /// </summary>
         public ThreadedActionHandler(Resourcer rm)
         {
@@ -86,6 +86,18 @@ namespace CyteRen.Classes.CalculationHandler
             _ConstructionChecksDelegate = new PerformConstructionChecksDelegate(PerformConstructionChecks);
             _CopyCallDelegate = new CopyCallDelegate(_Copy);
             _GeneralPurposeDelegate = new GeneralPurposeDelegate(_GeneralPurpose);
+            _UndoDelegate = new UndoDelegate(_Undo);
+            _RedoDelegate = new RedoDelegate(_Redo);
+        }
+
+        static void _Undo(ApplicationBase app)
+        {
+            app.Document.Construction.Mediator.CommandHandler.Undo();
+        }
+
+        static void _Redo(ApplicationBase app)
+        {
+            app.Document.Construction.Mediator.CommandHandler.Redo();
         }
 
         static void _GeneralPurpose(GeneralActionDelegate dlgt)
