@@ -399,11 +399,10 @@ namespace SplashScreen
                 // splash.
                 if (!TopMost) TopMost = true;
                 BringToFront();
-                TimeSpan elapsedSinceOpen = DateTime.Now - ms_dtSplashStartTime;
-                // The elapsed-time operand alone is enough, so the fade starts after 3000 ms
-                // whether or not the workspace has loaded. ms_bFadingOut stops
-                // SetMainWorkspaceLoaded from raising OnClosedSplash a second time.
-                if (!ms_bFadingOut && (CanCloseSplash() || elapsedSinceOpen.TotalMilliseconds >= MIN_SPLASH_DURATION_MS))
+                // The fade starts once 3000 ms have passed and the workspace has loaded.
+                // ms_bFadingOut stops SetMainWorkspaceLoaded from raising OnClosedSplash a second
+                // time.
+                if (!ms_bFadingOut && CanCloseSplash())
                 {
                     ms_bFadingOut = true;
                     m_dblOpacityIncrement = -m_dblOpacityDecrement;

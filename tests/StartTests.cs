@@ -39,6 +39,42 @@ namespace BowstringPRO.Tests
             Assert.True(form.IsDisposed);
         }
 
+        // The splash Main shows first (its loop on a thread of its own): a workspace that takes
+        // longer than the splash's 3 s keeps it until it has loaded; then the splash fades out and
+        // closes, and the main window is there.
+        [Fact]
+        public void SplashStaysUntilASlowWorkspaceHasLoadedThenClosesOverTheMainWindow()
+        {
+            var closed = new ManualResetEvent(false);
+            EventHandler onClosed = delegate { closed.Set(); };
+            SplashFacade.OnClosedSplash += onClosed;
+            try
+            {
+                SplashFacade.ShowSplashScreen();
+                for (int i = 0; i < 1000 && SplashScreen.SplashScreen.SplashForm == null; i++) Thread.Sleep(10);
+                Thread.Sleep(3500);
+                Assert.False(closed.WaitOne(0));
+                Assert.False(SplashScreen.SplashScreen.SplashForm.IsDisposed);
+
+                var sp = new BuildingSupervisor();
+                IWorkSpace view = ViewFactory.GenerateWorkspaceView();
+                new WorkSpacePresenter(view, sp, sp.ResourcesAccess);
+                var form = (Form)view;
+                form.Show();
+                for (int i = 0; i < 1000 && !(closed.WaitOne(0) && SplashScreen.SplashScreen.SplashForm.IsDisposed); i++) { Application.DoEvents(); Thread.Sleep(10); }
+
+                Assert.True(closed.WaitOne(0));
+                Assert.True(SplashScreen.SplashScreen.SplashForm.IsDisposed);
+                Assert.True(form.Visible);
+                Assert.StartsWith("Bowstring PRO ", form.Text);
+                form.Close();
+            }
+            finally
+            {
+                SplashFacade.OnClosedSplash -= onClosed;
+            }
+        }
+
         // What the language change does to Instant.ini: UILang rewritten in [Configuration],
         // the file's other keys kept.
         [Fact]
