@@ -141,5 +141,53 @@ namespace BowstringPRO.Tests
             wall.Add(new Point(0, 0, 5));
             Assert.Equal(20, System.Math.Abs(wall.GetArea()), 6);
         }
+
+        // A small square inside the large one lies in it; one beside it does not.
+        [Fact]
+        public void AreaInsideAnotherIsInItAndOneBesideItIsNot()
+        {
+            var inner = new Area();
+            inner.Add(new Point(2, 2, 1));
+            inner.Add(new Point(4, 2, 1));
+            inner.Add(new Point(4, 4, 1));
+            inner.Add(new Point(2, 4, 1));
+            var beside = new Area();
+            beside.Add(new Point(20, 0, 1));
+            beside.Add(new Point(30, 0, 1));
+            beside.Add(new Point(30, 10, 1));
+            beside.Add(new Point(20, 10, 1));
+            Assert.True(GeometryLibrary.isAreaInArea(inner, Square(1), true));
+            Assert.False(GeometryLibrary.isAreaInArea(beside, Square(1), true));
+        }
+
+        // A trapezoid and a pentagon are convex and legal; an L-shape is not convex.
+        [Fact]
+        public void ConvexPolygonsAreConvexAndAnLShapeIsNot()
+        {
+            var trapezoid = new Polygon { new Point(0, 0, 0), new Point(10, 0, 0), new Point(7, 5, 0), new Point(3, 5, 0) };
+            var pentagon = new Polygon { new Point(0, 0, 0), new Point(10, 0, 0), new Point(12, 6, 0), new Point(5, 10, 0), new Point(-2, 6, 0) };
+            var lShape = new Polygon { new Point(0, 0, 0), new Point(10, 0, 0), new Point(10, 5, 0), new Point(5, 5, 0), new Point(5, 10, 0), new Point(0, 10, 0) };
+            Assert.True(trapezoid.IsConvex());
+            Assert.True(trapezoid.IsLegal());
+            Assert.True(pentagon.IsConvex());
+            Assert.False(lShape.IsConvex());
+        }
+
+        // An edited grid spacing reaches the grid and moves its points; a listener to the
+        // spacing reads the new value.
+        [Fact]
+        public void EditedGridSpacingMovesTheGridPoints()
+        {
+            var builder = new GarteMex.CartesianGridBuilder("g", null, 2, 3, 4, 2, 1, 1, true);
+            builder.BuildGrid(new FenreRia.Vector(0, 0, 0));
+            var spacing = (GarteMex.Distance)builder.DistancesX[1];
+            double heard = 0;
+            spacing.PropertyChanged += (s, e) => heard = ((GarteMex.Distance)s).Distance1;
+            spacing.Distance1 = 5;
+            var grid = (GarteMex.CartesianGrid)builder.GetGrid();
+            Assert.Equal(5, heard);
+            Assert.Equal(5, grid.DistancesX_get[1]);
+            Assert.Equal(7, grid.GridPoints[2, 0, 0].X, 6);
+        }
     }
 }
