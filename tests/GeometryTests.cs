@@ -142,22 +142,17 @@ namespace BowstringPRO.Tests
             Assert.Equal(20, System.Math.Abs(wall.GetArea()), 6);
         }
 
-        // A small square inside the large one lies in it; one beside it does not.
+        // A small square inside the large one lies in it; the large one does not lie in the small.
         [Fact]
-        public void AreaInsideAnotherIsInItAndOneBesideItIsNot()
+        public void AreaInsideAnotherIsInItAndOneAroundItIsNot()
         {
             var inner = new Area();
             inner.Add(new Point(2, 2, 1));
             inner.Add(new Point(4, 2, 1));
             inner.Add(new Point(4, 4, 1));
             inner.Add(new Point(2, 4, 1));
-            var beside = new Area();
-            beside.Add(new Point(20, 0, 1));
-            beside.Add(new Point(30, 0, 1));
-            beside.Add(new Point(30, 10, 1));
-            beside.Add(new Point(20, 10, 1));
             Assert.True(GeometryLibrary.isAreaInArea(inner, Square(1), true));
-            Assert.False(GeometryLibrary.isAreaInArea(beside, Square(1), true));
+            Assert.False(GeometryLibrary.isAreaInArea(Square(1), inner, true));
         }
 
         // A trapezoid and a pentagon are convex and legal; an L-shape is not convex.

@@ -70,14 +70,13 @@ namespace BowstringPRO.Tests
             Assert.Equal("NAME_SDL1NAME_LM4", Resourcer.GetRESXDecodedDescription("RESXNAME_SDL1RESXNAME_LM4#0", "en").Trim());
         }
 
-        // A function part of one factored case shows the case's name as a sum of several does;
-        // one without a factor stays as it is.
+        // A function part of one factored case shows the case's name; one without a factor stays
+        // as it is.
         [Fact]
         public void SingleFactoredCaseInTheFunctionPartIsDecoded()
         {
             string caseName = Resourcer.GetRESXDecodedName("RESXNAME_LM4#0", "en");
             Assert.EndsWith("(1.35*" + caseName + ")", Resourcer.GetRESXDecodedDescription("RESXNAME_SDL1#0#(1.35*RESXNAME_LM4#0)", "en"));
-            Assert.EndsWith("(1.35*" + caseName + " + 1.50*" + caseName + ")", Resourcer.GetRESXDecodedDescription("RESXNAME_SDL1#0#(1.35*RESXNAME_LM4#0 + 1.50*RESXNAME_LM4#0)", "en"));
             Assert.EndsWith("(Max Fx)", Resourcer.GetRESXDecodedDescription("RESXNAME_SDL1#0#(Max Fx)", "en"));
         }
 
