@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Infragistics.Documents.RichText;
 using Xunit;
 
@@ -41,6 +43,19 @@ namespace BowstringPRO.Tests
             // Auto carries no size, so two Auto extents are equal and must hash alike.
             var set = new HashSet<TableExtent> { new TableExtent(5, TableExtentUnitType.Auto), new TableExtent(10, TableExtentUnitType.Auto) };
             Assert.Single(set);
+        }
+
+        [Fact]
+        public void PathValueIsSetIntoTheSubSettingsItCreates()
+        {
+            // "Spacing.LineSpacing" on paragraph settings that have no spacing settings yet.
+            var settings = new ParagraphSettings();
+            Type helper = typeof(ParagraphSettings).Assembly.GetType("Infragistics.Documents.RichText.SetPathValueHelper`1").MakeGenericType(typeof(LineSpacing?));
+            object[] args = { settings, "Spacing.LineSpacing", (LineSpacing?)new LineSpacing(2f), null };
+            object h = helper.GetMethod("CreateHelper", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+            helper.GetMethod("SetValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(h, new object[] { settings, true });
+
+            Assert.Equal(new LineSpacing(2f), settings.Spacing.LineSpacing);
         }
     }
 }

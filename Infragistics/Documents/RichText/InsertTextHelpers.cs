@@ -1052,7 +1052,8 @@ namespace Infragistics.Documents.RichText
 					var x = o.GetValue<RichTextObjectBase>( current, b );
 					if ( x == null )
 					{
-						// Setting to null will cause the targeted property value to instantiate.
+						// A missing sub-object is created from the next level's type and set before descending into it.
+						x = po[i + 1].CreateNew();
 						o.SetValue( current, b, x, withPropertyNotifications );
 					}
 
