@@ -313,12 +313,12 @@ namespace Infragistics.Documents.RichText
 					if (_priorityNodesProcessed.Contains(node) == false)
 						_priorityNodesProcessed.Add(node);
 
-					// an inline node that reaches past the bottom of the viewport ends the viewport processing
-					if (node.Plane == LayoutPlane.Inline && (node.OverallOffsetY + node.Height).LogicalPixels > _currentViewport._viewPort.Bottom)
-						break;
-
-					// otherwise process the next viewport
+					// the viewport's next node follows, until an inline node reaches past the bottom of the viewport
 					++_currentViewport._currentIndex;
+					if (node.Plane != LayoutPlane.Inline || (node.OverallOffsetY + node.Height).LogicalPixels <= _currentViewport._viewPort.Bottom)
+						continue;
+
+					// that node ends this viewport, so process the next viewport
 					// Keyed by first node, so that a later viewport starting at the same node and
 					// no taller is skipped.
 					_viewportsProcessedMap[_currentViewport._firstNodeInViewport] = _currentViewport;
