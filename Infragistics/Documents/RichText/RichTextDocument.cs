@@ -2678,6 +2678,7 @@ namespace Infragistics.Documents.RichText
                     {
                         nodes.RemoveAt(i);
                         i--;
+                        count--;
                     }
                 }
 
