@@ -384,16 +384,17 @@ namespace Infragistics.Documents.RichText
                         }
                     }
 
-                    // A cell flagged IgnoreCell belongs to a vertical span that is laid out in a
-                    // later row, so hit testing is redirected there instead of into this
+                    // A cell flagged IgnoreCell belongs to a vertical span that is laid out in an
+                    // earlier row, so hit testing is redirected there instead of into this
                     // placeholder.
                     if (tcln.IgnoreCell)
                     {
-                        // reset the adjustment caused by the cell block's offset
+                        // reset the adjustment caused by the cell block's offset: the point is back in
+                        // the table's space, which every row's GetNodeWithLinesAtPoint expects
                         point = original;
 
-                        // since the spanned cell terminates in a subsequent row, find the first row
-                        // after this one where the cell begins
+                        // since the spanned cell begins in a previous row, find the nearest row
+                        // before this one where the cell begins
                         var nextRow = this;
                         while (nextRow != null)
                         {
@@ -402,9 +403,6 @@ namespace Infragistics.Documents.RichText
                             {
                                 return null;
                             }
-                            // Each skipped row adds its height so the point stays in the
-                            // coordinate space expected by the next row's GetNodeWithLinesAtPoint.
-                            point.Y += nextRow.Height.LogicalPixels;
                             TableCellLayoutNode nextCell = nextRow.GetCellAtColumn(tcln.Column);
                             if (nextCell != null)
                             {
