@@ -141,10 +141,11 @@ namespace PelraNex
 				throw new Exception("Invalid file version! - "+ this.GetType().Name);
 			}
 
-			// Name and parent are read only for version 1.0 and later.
+			// Name and parent are read only for version 1.0 and later; older data gets an empty name.
+			m_Name = new FieldWithUndo(this);
+			m_Name.Value = "";
 			if(string.Compare(ver, "1.0") >= 0)
 			{
-				m_Name = new FieldWithUndo(this);
 				m_Name.Value=info.GetString("m_Name");
 				if (info.GetBoolean("ParentNotNull"))
 				{

@@ -114,6 +114,18 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // A component saved before version 1.0 holds no name: it opens with an empty one.
+        [Fact]
+        public void ComponentOlderThanVersion1OpensWithAnEmptyName()
+        {
+            var info = new System.Runtime.Serialization.SerializationInfo(typeof(Composite), new System.Runtime.Serialization.FormatterConverter());
+            info.AddValue("ComponentVersion", "0.9");
+            info.AddValue("CompositeVersion", "0.9");
+            var c = (Composite)Activator.CreateInstance(typeof(Composite), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                null, new object[] { info, new System.Runtime.Serialization.StreamingContext() }, null);
+            Assert.Equal("", c.NameRESX);
+        }
+
         // A restrained degree with a value is a pre-displacement; saving and opening keeps it.
         [Fact]
         public void ConstraintKeepsItsPreDisplacementThroughSaveAndOpen()
