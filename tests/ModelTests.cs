@@ -6,6 +6,7 @@ using System.Runtime.Remoting.Proxies;
 using BowStringApp;
 using CalveVia;
 using PelraNex;
+using Xunit;
 
 namespace BowstringPRO.Tests
 {
@@ -28,6 +29,20 @@ namespace BowstringPRO.Tests
         public void Dispose()
         {
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+
+    public class SectionFamilyTests
+    {
+        // A family cloned through its ModelBase (or ICloneable) reference is a copy: renaming it
+        // leaves the original's name.
+        [Fact]
+        public void FamilyClonedThroughModelBaseIsANewFamily()
+        {
+            var family = new TP_Models.Sections.SectionFamily { Name = "HEB" };
+            var copy = (TP_Models.Sections.SectionFamily)((TP_Models.ModelBase)family).Clone();
+            copy.Name = "IPE";
+            Assert.Equal("HEB", family.Name);
         }
     }
 

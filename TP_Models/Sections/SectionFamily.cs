@@ -129,10 +129,10 @@ namespace TP_Models.Sections
         #region Public Methods
 
         /// <summary>
-        /// Hides rather than overrides ModelBase.Clone, so a call through a ModelBase reference
-        /// still returns the same instance.
+        /// Overrides ModelBase.Clone with a deep copy, so a call through a ModelBase or ICloneable
+        /// reference also gets a new family.
         /// </summary>
-        public object Clone()
+        public override object Clone()
         {
             return Clone(true);
         }
