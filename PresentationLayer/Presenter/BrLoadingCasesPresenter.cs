@@ -417,10 +417,10 @@ namespace PresentationLayer.Presenter
             {
                 string origin = m_RM.GetResourceString("IDS_ORIGIN_X");
                 string step = m_RM.GetResourceString("IDS_STEP");
-                // The value is rounded to m_xdigits before U_I2E converts it from internal to
-                // display units.
-                addInfoOrigin = origin + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(lc.Origin, m_xdigits));
-                addInfoOrigin = addInfoOrigin + ", " + step + ": " + VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(lc.Pas, m_xdigits));
+                // U_I2E converts the value from internal to display units, and the result is then
+                // rounded to m_xdigits, the digits of the display unit.
+                addInfoOrigin = origin + ": " + Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, lc.Origin), m_xdigits);
+                addInfoOrigin = addInfoOrigin + ", " + step + ": " + Math.Round(VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, lc.Pas), m_xdigits);
             }
             // Convoy cases always store false in the flag column, unlike linear cases.
             ds.tblBrLC.Rows.Add(new object[] { lc.Name,

@@ -207,7 +207,7 @@ namespace PresentationLayer.Presenter
 		{
 			// The load flag chooses the check kind for the bracketed block. Every _BeginLoud must
 			// be matched by _EndLoud, which runs only if nothing in between throws.
-			m_operator._BeginLoud(load?LOUD_CHECK.NORMAL:LOUD_CHECK.LOADS);
+			m_operator._BeginLoud(load?LOUD_CHECK.LOADS:LOUD_CHECK.NORMAL);
 			setViewOptions();
 			m_requestManager.RequestLoadSensitivity(m_view.WorkPlane, load);
 			m_operator._EndLoud();

@@ -56,6 +56,11 @@ namespace PresentationLayer.Presenter
                 case STYPE.IROLLED:
                     {
                         IProfile_S_IRolled_Vco_X vco= this.myView.ActiveView as IProfile_S_IRolled_Vco_X;
+                        // As in the double and H rolled branches, the catalogue list is filled
+                        // before ShowData sets vco.Catalog, so the catalogue is selected from a
+                        // list that is already populated.
+                        List<string> catalogNameList = SteelProfileAdapter.Instance.GetListOfCatalogs(CAT_TYP.CAT_IH);
+                        vco.CatalogList = catalogNameList;
 
                         if (profile is SteelProfileIRolled)
                         {
@@ -68,11 +73,6 @@ namespace PresentationLayer.Presenter
                             SteelProfileHRolled pr = profile as SteelProfileHRolled;
                             this.ShowData(pr, vco);
                         }
-
-                        // In this branch the catalogue list is set after ShowData, unlike the
-                        // double and H rolled branches, which set it before.
-                        List<string> catalogNameList = SteelProfileAdapter.Instance.GetListOfCatalogs(CAT_TYP.CAT_IH);
-                        vco.CatalogList = catalogNameList;
 
                         vco.Catalog_Changed += new EventHandler(vco_irolled_Catalog_Changed);
                         vco.SName_Changed += new EventHandler(vco_irolled_SName_Changed);
