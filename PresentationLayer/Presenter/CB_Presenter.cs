@@ -295,10 +295,11 @@ namespace PresentationLayer.Presenter
             i_am_responsible = true;
 
             angle.ExternalValue = val;
-            // The view works in the user's angle unit and the model stores degrees, the internal
-            // angle unit, so the internal value goes into the model as it is, as ShowModel reads
-            // it out.
-            m_elem.RotationAngle = angle.InternalValue;
+            // The view works in the user's angle unit and the model stores degrees. The angle
+            // number is read back as radians and converted, which is the reverse of the DegToRad
+            // step in ShowModel. If one side changes, the other must change with it, or the angle
+            // will drift on every round trip.
+            m_elem.RotationAngle = Geometry.RadToDeg(angle.InternalValue);
             m_elem.Mediator.NotifyModification(m_elem);
 
             i_am_responsible = false;
@@ -408,9 +409,9 @@ namespace PresentationLayer.Presenter
             y2.InternalValue = m_elem.Line.ENode.Y;
             z2.InternalValue = m_elem.Line.ENode.Z;
 
-            // The angle is held in the model in degrees, the internal angle unit, and goes out in
-            // the user's unit. This matches the conversion in RequestChangeAngle.
-            angle.InternalValue = m_elem.RotationAngle;
+            // The angle is held in the model in degrees and converted to radians here before it
+            // goes out in the user's unit. This matches the conversion in RequestChangeAngle.
+            angle.InternalValue = Geometry.DegToRad(m_elem.RotationAngle);
 
             longDist.InternalValue = m_elem.ConnectorDistanceAlongBeam;
             transDist.InternalValue = m_elem.ConnectorDistanceTransversal;
