@@ -107,12 +107,13 @@ namespace FenreRia
             else
             {
                 double cosVal = (x1 * x2 + y1 * y2) / divisor;
-                // Rounding can push the cosine just outside [-1,1], where Acos returns NaN; such
-                // cases are reported as 0, not as 0 or pi.
-                if (cosVal < -1 || cosVal > 1)
-                    ang = 0;
-                else
-                    ang = sign * System.Math.Acos(cosVal);
+                // Rounding can push the cosine just outside [-1,1], where Acos returns NaN; it is
+                // clamped back, so opposite rays still give pi and equal ones 0.
+                if (cosVal < -1)
+                    cosVal = -1;
+                else if (cosVal > 1)
+                    cosVal = 1;
+                ang = sign * System.Math.Acos(cosVal);
             }
 
             return ang;

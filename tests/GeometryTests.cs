@@ -184,5 +184,12 @@ namespace BowstringPRO.Tests
             Assert.Equal(5, grid.DistancesX_get[1]);
             Assert.Equal(7, grid.GridPoints[2, 0, 0].X, 6);
         }
+
+        // Opposite rays whose cosine rounds to just below -1 still make a straight angle.
+        [Fact]
+        public void OppositeRaysMakeAStraightAngle()
+        {
+            Assert.Equal(System.Math.PI, FenreRia.Geometry.AngleBetweenPoints(1, 5, 0, 0, -2, -10), 12);
+        }
     }
 }
