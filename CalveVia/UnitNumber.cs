@@ -61,9 +61,8 @@ namespace CalveVia
     public double ExternalValue
     {
       get { return ((m_UnitType == DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) ? (m_InternalValue) : (VELVORIX_UNITS.U_I2E(m_UnitType, m_InternalValue))); }
-      // Setting ExternalValue writes the field directly and does not raise ValueChanged, unlike
-      // setting InternalValue.
-      set { m_InternalValue = ((m_UnitType == DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) ? (value) : (VELVORIX_UNITS.U_E2I(m_UnitType, value))); }
+      // Setting ExternalValue goes through InternalValue, so it raises ValueChanged as well.
+      set { InternalValue = ((m_UnitType == DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) ? (value) : (VELVORIX_UNITS.U_E2I(m_UnitType, value))); }
     }
 
     public UnitNumber(DERIVATIVE_PHYSICAL_UNITS unitType)

@@ -86,5 +86,19 @@ namespace BowstringPRO.Tests
             foreach (RESOURCE_TYPE type in Enum.GetValues(typeof(RESOURCE_TYPE)))
                 Assert.Null(new Resourcer(type, "en").GetResourceString("NO_SUCH_KEY"));
         }
+
+        // A value set in display units is announced to the number's listeners, as one set in
+        // internal units is.
+        [Fact]
+        public void ValueSetInDisplayUnitsIsAnnounced()
+        {
+            VELVORIX_UNITS.U_ReadUnitsFile(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            var number = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            int changes = 0;
+            number.ValueChanged += (s, e) => changes++;
+            number.ExternalValue = 2.5;
+            Assert.Equal(1, changes);
+            Assert.Equal(VELVORIX_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, 2.5), number.InternalValue);
+        }
     }
 }
