@@ -135,5 +135,42 @@ namespace BowstringPRO.Tests
                 form.Close();
             }
         }
+
+        private static XtraForm_AM_Road_Compositon ShowRoadWizard()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            DirectoriesManager.Instance.InitializeDirectories(dir);
+            VELVORIX_UNITS.U_ReadUnitsFile(dir);
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, road));
+            var form = (XtraForm_AM_Road_Compositon)ViewFactory.GenerateAMRoadDataView();
+            new AMRoad_Presenter(road.CompositionData, form, ((Construction)app.Document.Construction).Mediator.ResourcesAccess, null, true);
+            form.Show();
+            return form;
+        }
+
+        // Bridge > BPRoute Wizard: a cross-beam or brace arrangement left empty while the form is
+        // filled (a stored value its list does not hold) is taken without a crash.
+        [Fact]
+        public void RoadWizardTakesAnEmptiedArrangement()
+        {
+            using (var form = ShowRoadWizard())
+            {
+                var silent = typeof(XtraForm_AM_Road_Compositon).GetField("m_silent", BindingFlags.NonPublic | BindingFlags.Instance);
+                silent.SetValue(form, true);
+                foreach (string name in new[] { "comboBoxEdit_crossbeam_arrangement", "comboBoxEdit_brace_arrangement" })
+                {
+                    var combo = (ComboBox)form.Controls.Find(name, true)[0];
+                    combo.SelectedIndex = 0;
+                    combo.SelectedIndex = -1;
+                    Assert.Equal(-1, combo.SelectedIndex);
+                    combo.SelectedIndex = 0;
+                }
+                silent.SetValue(form, false);
+                form.Close();
+            }
+        }
     }
 }

@@ -293,6 +293,11 @@ namespace ApplicationGUI.Tools
         private void comboBoxEdit_brace_arrangement_SelectedIndexChanged(object sender, EventArgs e)
         {
             int index = comboBoxEdit_brace_arrangement.SelectedIndex;
+            if (index == -1)
+            {
+                handleChange();
+                return;
+            }
             string name = this.comboBoxEdit_brace_arrangement.Properties.Items[index].ToString();
             BP_BRACE_TYPE brace_arrg_type = (BP_BRACE_TYPE)this.braceTypeToEnum[name];
 
@@ -342,6 +347,11 @@ namespace ApplicationGUI.Tools
         private void comboBoxEdit_crossbeam_arrangement_SelectedIndexChanged(object sender, EventArgs e)
         {
             int index = comboBoxEdit_crossbeam_arrangement.SelectedIndex;
+            if (index == -1)
+            {
+                handleChange();
+                return;
+            }
             string name = this.comboBoxEdit_crossbeam_arrangement.Properties.Items[index].ToString();
             BP_CB_TYPE cb_type = (BP_CB_TYPE)this.cbTypeToEnum[name];
             // simpleButton4 is hidden for the layouts NONE, ONLY_ENDING and EVERY_SECOND_ENDING,
