@@ -600,13 +600,13 @@ namespace ApplicationGUI.Tools
             spinEdit_Hb.EditValue = m_data.HangerHB[0] as string;
 
             // Cross Beam
-            comboBoxEdit_crossbeam_arrangement.SelectedItem = cbKindToEnum[(m_data.AmCbarrangement).ToString()] as string;
-            comboBoxEdit_crossbeam_type.SelectedItem = cbTypeToEnum[(m_data.AmCbtype).ToString()] as string;
+            comboBoxEdit_crossbeam_arrangement.SelectedIndex = _locate(comboBoxEdit_crossbeam_arrangement, cbTypeToEnum, Convert.ToInt32(m_data.AmCbarrangement[0]));
+            comboBoxEdit_crossbeam_type.SelectedIndex = _locate(comboBoxEdit_crossbeam_type, cbKindToEnum, Convert.ToInt32(m_data.AmCbtype[0]));
             spinEdit_cb_xcbmax.EditValue = m_data.AmCbxcbmax[0] as string;
 
             // Bracing System
-            comboBoxEdit_brace_arrangement.SelectedItem = braceStyleToEnum[(m_data.AmBracearrangement).ToString()] as string;
-            comboBoxEdit_brace_type.SelectedItem = braceTypeToEnum[(m_data.AmBracetype).ToString()] as string;
+            comboBoxEdit_brace_arrangement.SelectedIndex = _locate(comboBoxEdit_brace_arrangement, braceTypeToEnum, Convert.ToInt32(m_data.AmBracearrangement));
+            comboBoxEdit_brace_type.SelectedIndex = _locate(comboBoxEdit_brace_type, braceStyleToEnum, Convert.ToInt32(m_data.AmBracetype));
             spinEdit_brace_BrRem.EditValue = m_data.AmBraceBrrem as string;
             spinEdit_brace_brN.EditValue = m_data.AmBracebrN as string;
             spinEdit_brace_abr2.EditValue = m_data.BracAmean2Axis[0] as string;
@@ -631,7 +631,7 @@ namespace ApplicationGUI.Tools
             spinEdit_lds_hs.EditValue = m_data.AM_hs[0] as string;
             spinEdit_lds_hcmin.EditValue = m_data.AM_hcmin[0] as string;
             spinEdit_lds_hsmin.EditValue = m_data.Ciamax[0] as string;
-            comboBoxEdit_DewateringLayout.SelectedItem = ldsTypeToEnum[m_data.AmDewateringLayout.ToString()] as string;
+            comboBoxEdit_DewateringLayout.SelectedIndex = _locate(comboBoxEdit_DewateringLayout, ldsTypeToEnum, Convert.ToInt32(m_data.AmDewateringLayout[0]));
             spinEdit_lds_str.EditValue = m_data.AmDLHauteursouspente[0] as string;
 
             #endregion
@@ -850,16 +850,16 @@ namespace ApplicationGUI.Tools
             m_data.HangerHB[0] = spinEdit_Hb.Value;
 
             // Cross Beam
-            m_data.AmCbarrangement[0] = Convert.ToDouble(cbKindToEnum[comboBoxEdit_crossbeam_arrangement.SelectedItem]);
+            m_data.AmCbarrangement[0] = Convert.ToDouble(cbTypeToEnum[comboBoxEdit_crossbeam_arrangement.SelectedItem]);
 
             //Le Type Crossbeam
-            m_data.AmCbtype[0] = Convert.ToDouble(cbTypeToEnum[comboBoxEdit_crossbeam_type.SelectedItem]);
+            m_data.AmCbtype[0] = Convert.ToDouble(cbKindToEnum[comboBoxEdit_crossbeam_type.SelectedItem]);
 
             m_data.AmCbxcbmax[0] = spinEdit_cb_xcbmax.Value;
 
             // Bracing System
-            m_data.AmBracearrangement = braceStyleToEnum[comboBoxEdit_brace_arrangement.SelectedItem];
-            m_data.AmBracetype = braceTypeToEnum[comboBoxEdit_brace_type.SelectedItem];
+            m_data.AmBracearrangement = braceTypeToEnum[comboBoxEdit_brace_arrangement.SelectedItem];
+            m_data.AmBracetype = braceStyleToEnum[comboBoxEdit_brace_type.SelectedItem];
             m_data.AmBraceBrrem = (int)spinEdit_brace_BrRem.Value;
             m_data.AmBracebrN = (int)spinEdit_brace_brN.Value;
             m_data.BracAmean2Axis[0] = spinEdit_brace_abr2.Value;
