@@ -162,6 +162,20 @@ namespace BowstringPRO.Tests
             Assert.All(xs, x => Assert.True(x == 0 || x == -1200 || x <= -6200, "load at x = " + x));
         }
 
+        // A foot bridge holds no fatigue data: the rain-wind fatigue check of its rod hangers
+        // divides by the rod hanger's detail category over its factor, 71 / 1.35, not 0 / 0.
+        [Fact]
+        public void FootBridgeRainWindFatigueUsesTheRodHangersDetailCategory()
+        {
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var bridge = BowStringShell.BowStringFactory.Create_A_Foot_Bridge(app);
+            var args = new object[] { bridge.Composition_data, 71.0, 1.35 };
+            typeof(BowStringShell.Classes.Tools.AeroElastic).GetMethod("_getDeltaGamma", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, args);
+            Assert.Equal(71.0, (double)args[1]);
+            Assert.Equal(1.35, (double)args[2]);
+        }
+
         [Fact]
         public void SteelRunExportsTheMeshAndTheStaticAnalysisReadsItsTopology()
         {

@@ -309,11 +309,11 @@ namespace BowStringShell.Classes.Tools
             // vibration checks are required.
             bool Dminmax_passed = Dmax_passed && Dmin_passed;
 
-            double delta_sc = 71.0;//Sólo si el puente no es de pasarela
+            double delta_sc = 71.0;
             double gamma_mf = 1.35;
 
-            // The defaults of 71 and 1.35 are overwritten for every composition type. Foot bridges
-            // get 0 for both values.
+            // The defaults of 71 and 1.35 are overwritten from the road or rail hanger's fatigue
+            // data. Foot bridges keep 71 and 1.35.
             _getDeltaGamma(cd, ref delta_sc, ref gamma_mf);
             // delta_sc is scaled by 1000 so it matches the stress units of the moment/modulus
             // ratios it divides.
@@ -779,10 +779,11 @@ namespace BowStringShell.Classes.Tools
         {
             if (cd is BPFoot_Composition_Data)
             {
-                // Foot bridges get zero values. The traffic fatigue checks are skipped for them in
-                // both element methods.
-                delta_sc = 0.0;
-                gamma_mf = 0.0;
+                // Foot bridges hold no fatigue data, so they take the rod hanger's detail category
+                // and factor that road data gives by default. Only the rain-wind fatigue check of
+                // rods reaches here for them, since the traffic fatigue checks are skipped.
+                delta_sc = 71.0;
+                gamma_mf = 1.35;
             }
             else if (cd is BPRoad_Composition_Data)
             {
