@@ -1438,9 +1438,8 @@ namespace SteelChars
         }
 
         /// <summary>
-        /// Same thickness choice as GetMaxThick, except that the flat bar also includes L. Fy is
-        /// then looked up for the given material, not m_mat. An unknown type looks up thickness 0,
-        /// which takes the first table entry.
+        /// Same thickness choice as GetMaxThick. Fy is then looked up for the given material, not
+        /// m_mat. An unknown type looks up thickness 0, which takes the first table entry.
         /// </summary>
         public void GetFyThick(BowStringApp.Struct.Section.SteelProfile prof1,string mat, ref double thethick, ref double FYD)
         {
@@ -1569,7 +1568,7 @@ namespace SteelChars
             else if (prof1 is BowStringApp.Struct.Section.SteelProfileBar)
             {
                 BowStringApp.Struct.Section.SteelProfileBar prof = prof1 as BowStringApp.Struct.Section.SteelProfileBar;
-                float[] f = new float[] { (float)prof.T, (float)prof.L };
+                float[] f = new float[] { (float)prof.T };
                 thethick = f.Max();
 
             }

@@ -45,6 +45,22 @@ namespace BowstringPRO.Tests
                 Assert.Equal(plain.GetAttrib(a), withGeometry.GetAttrib(a));
         }
 
+        // A 200 x 20 flat bar's yield strength is looked up for its 20 mm thickness, as its
+        // section values are, not for its 200 mm width.
+        [Fact]
+        public void FlatBarYieldStrengthIsThatOfItsThickness()
+        {
+            string baseDir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+            PelraNex.DirectoriesManager.Instance.InitializeDirectories(baseDir);
+            var sdb = new CCES.SectionsDBAccess.SectionsDBAccess(System.IO.Path.Combine(baseDir, "SectionsDB.xml"), System.IO.Path.Combine(baseDir, "AMDB"));
+            var vis = new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, false);
+            double thick = 0, fy = 0, weldedThick = 0, weldedFy = 0;
+            vis.GetFyThick(new BowStringApp.Struct.Section.SteelProfileBar("BAR", "BAR200x20", 200, 20), "S355 K2", ref thick, ref fy);
+            vis.GetFyThick(new BowStringApp.Struct.Section.SteelProfileBarWelded("B200x20", 200, 20), "S355 K2", ref weldedThick, ref weldedFy);
+            Assert.Equal(20, thick);
+            Assert.Equal(weldedFy, fy);
+        }
+
         [Fact]
         public void PolygonWithUnequalCoordinateArraysIsRefused()
         {
