@@ -104,17 +104,9 @@ namespace BowstringPRO.Tests
         [Fact]
         public void RoadWizardTakesTheDensitiesTypedIntoTheSdl1Editors()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-            DirectoriesManager.Instance.InitializeDirectories(dir);
-            VELVORIX_UNITS.U_ReadUnitsFile(dir);
-            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
-            app.NewDocument();
-            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
-            Assert.True(CompositionFactory.Synchronize(app, road));
-            var form = (Form)ViewFactory.GenerateAMRoadDataView();
-            var presenter = new AMRoad_Presenter(road.CompositionData, (PassiveView.Composition.AMRoad_DataVco)form,
-                ((Construction)app.Document.Construction).Mediator.ResourcesAccess, null, true);
-            form.Show();
+            AMRoad_Presenter presenter;
+            AM_RoadBridge road;
+            var form = ShowRoadWizard(out presenter, out road);
             try
             {
                 foreach (string name in new[] { "spinEdit_sdl1_surf_dens", "spinEdit_sdl1_foot_dens", "spinEdit_sdl1_water_dens" })
@@ -136,17 +128,17 @@ namespace BowstringPRO.Tests
             }
         }
 
-        private static XtraForm_AM_Road_Compositon ShowRoadWizard()
+        private static XtraForm_AM_Road_Compositon ShowRoadWizard(out AMRoad_Presenter presenter, out AM_RoadBridge road)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             DirectoriesManager.Instance.InitializeDirectories(dir);
             VELVORIX_UNITS.U_ReadUnitsFile(dir);
             var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
             app.NewDocument();
-            var road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            road = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
             Assert.True(CompositionFactory.Synchronize(app, road));
             var form = (XtraForm_AM_Road_Compositon)ViewFactory.GenerateAMRoadDataView();
-            new AMRoad_Presenter(road.CompositionData, form, ((Construction)app.Document.Construction).Mediator.ResourcesAccess, null, true);
+            presenter = new AMRoad_Presenter(road.CompositionData, form, ((Construction)app.Document.Construction).Mediator.ResourcesAccess, null, true);
             form.Show();
             return form;
         }
@@ -156,7 +148,7 @@ namespace BowstringPRO.Tests
         [Fact]
         public void RoadWizardTakesAnEmptiedArrangement()
         {
-            using (var form = ShowRoadWizard())
+            using (var form = ShowRoadWizard(out _, out _))
             {
                 var silent = typeof(XtraForm_AM_Road_Compositon).GetField("m_silent", BindingFlags.NonPublic | BindingFlags.Instance);
                 silent.SetValue(form, true);

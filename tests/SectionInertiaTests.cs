@@ -28,15 +28,21 @@ namespace BowstringPRO.Tests
             Assert.Equal(System.Math.PI * d * d * d * d / 32, adapter.GetProfileAttribute(BowStringApp.Struct.Section.ProfileAttribute.Ix), 3);
         }
 
-        // With the profile's geometry rows added, the section properties read back are the same.
-        [Fact]
-        public void SteelSectionPropertiesAreReadAlikeWithGeometryRows()
+        // An S355 K2 visitor over the shipped section catalogues, with or without the geometry rows.
+        static SteelChars.SteelProfilesCharsVisitor_X NewSteelVisitor(bool withGeometry)
         {
             string baseDir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
             PelraNex.DirectoriesManager.Instance.InitializeDirectories(baseDir);
             var sdb = new CCES.SectionsDBAccess.SectionsDBAccess(System.IO.Path.Combine(baseDir, "SectionsDB.xml"), System.IO.Path.Combine(baseDir, "AMDB"));
-            var plain = new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, false);
-            var withGeometry = new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, true);
+            return new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, withGeometry);
+        }
+
+        // With the profile's geometry rows added, the section properties read back are the same.
+        [Fact]
+        public void SteelSectionPropertiesAreReadAlikeWithGeometryRows()
+        {
+            var plain = NewSteelVisitor(false);
+            var withGeometry = NewSteelVisitor(true);
             var profile = new BowStringApp.Struct.Section.SteelProfileIWelded("I500", 460, 10, 200, 200, 20, 20);
             plain.Visit(profile);
             withGeometry.Visit(profile);
@@ -50,10 +56,7 @@ namespace BowstringPRO.Tests
         [Fact]
         public void FlatBarYieldStrengthIsThatOfItsThickness()
         {
-            string baseDir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
-            PelraNex.DirectoriesManager.Instance.InitializeDirectories(baseDir);
-            var sdb = new CCES.SectionsDBAccess.SectionsDBAccess(System.IO.Path.Combine(baseDir, "SectionsDB.xml"), System.IO.Path.Combine(baseDir, "AMDB"));
-            var vis = new SteelChars.SteelProfilesCharsVisitor_X(null, "S355 K2", sdb, false, false);
+            var vis = NewSteelVisitor(false);
             double thick = 0, fy = 0, weldedThick = 0, weldedFy = 0;
             vis.GetFyThick(new BowStringApp.Struct.Section.SteelProfileBar("BAR", "BAR200x20", 200, 20), "S355 K2", ref thick, ref fy);
             vis.GetFyThick(new BowStringApp.Struct.Section.SteelProfileBarWelded("B200x20", 200, 20), "S355 K2", ref weldedThick, ref weldedFy);
