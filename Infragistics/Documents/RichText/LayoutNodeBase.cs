@@ -1170,7 +1170,7 @@ namespace Infragistics.Documents.RichText
 					break;
 				case NotifyCollectionChangedAction.Replace:
 					if (layoutNodes == null || layoutNodes.Count <= args.NewStartingIndex || args.OldItems == null || args.OldItems.Count != 1 || 
-						args.NewItems == null || args.NewItems.Count != 1 || args.OldItems[args.NewStartingIndex] != layoutNodes[args.NewStartingIndex])
+						args.NewItems == null || args.NewItems.Count != 1 || args.OldItems[0] != layoutNodes[args.NewStartingIndex].DocumentNode)
 					{
 						this.ProcessChildNodesReset();
 						break;
