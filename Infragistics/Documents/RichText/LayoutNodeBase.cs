@@ -1284,9 +1284,10 @@ namespace Infragistics.Documents.RichText
 
 				// otherwise create one
 				node = Create(docNode, this.LayoutManager, this);
-				// Create may return null for document nodes with no layout form, and that null is
-				// added as it stands.
-				newLayoutNodes.Add(node);
+				// Create returns null for document nodes with no layout form, and those are
+				// skipped.
+				if (node != null)
+					newLayoutNodes.Add(node);
 			}
 
 			// whatever is left over no longer belongs to the document
