@@ -2153,11 +2153,10 @@ namespace Infragistics.Documents.RichText
 			private LayoutNodeBase Push(LayoutNodeBase parentLayoutNode, NodeBase node, LayoutNodeBase layoutNode = null)
 			{
 				// Push advances the level index before anything else. Callers see a null return as
-				// "no layout node for this document node", but the index has still been advanced
-				// in that case.
+				// "no layout node for this document node", and the index is then stepped back.
 				_currentLevelIndex++;
 				// try to reuse a layout node associated with this doc node
-				if (null != _oldlevels)
+				if (null != _oldlevels && _currentLevelIndex < _oldlevels.Length)
 				{
 					// _oldlevels is indexed by depth, so only a level parked at this same depth
 					// for the same document node is reused. This reuse keeps the partial loading
@@ -2198,7 +2197,10 @@ namespace Infragistics.Documents.RichText
 					layoutNode = LayoutNodeBase.Create(node, _layoutManager, parentLayoutNode);
 
 				if (null == layoutNode)
+				{
+					_currentLevelIndex--;
 					return null;
+				}
 
 				// The flag is set before any children are loaded, so that collection changes
 				// arriving during the load are flagged instead of being applied directly to the
