@@ -1735,7 +1735,7 @@ namespace Infragistics.Documents.RichText
 
 		#region IsMergedWithCellAbove
 		/// <summary>
-		/// True only for RestartMerge. A cell with no vertical merge setting returns false.
+		/// True only for Continue. A cell with no vertical merge setting returns false.
 		/// </summary>
 		internal static bool IsMergedWithCellAbove(TableCellNode cell)
 		{
@@ -1746,7 +1746,7 @@ namespace Infragistics.Documents.RichText
 				TableCellVerticalMerge? merge = settings.VerticalMerge;
 				if (null != merge)
 				{
-					return TableCellVerticalMerge.RestartMerge == settings.VerticalMerge.Value;
+					return TableCellVerticalMerge.Continue == settings.VerticalMerge.Value;
 				}
 			}
 
