@@ -1802,7 +1802,7 @@ namespace Infragistics.Documents.RichText
             //
             InsertTextOptions options = characterSettings == null && runStyleId == null && mergeWithExistingSettings != false
                 ? null
-                : new InsertTextOptions { _settings = characterSettings, _cloneSettings = true, _mergeWithExistingSettings = mergeWithExistingSettings };
+                : new InsertTextOptions { _settings = characterSettings, _styleId = runStyleId, _cloneSettings = true, _mergeWithExistingSettings = mergeWithExistingSettings };
 
             this.InsertText(documentOffset, text, out error, options);
         }
