@@ -5142,10 +5142,12 @@ namespace Infragistics.Documents.RichText
                 {
                     int absoluteOffset = contentNode.AggregateOffsetCount + descendentRelativeOffset;
 
-                    if (options.Value._breakParagraphBeforeContent == true)
+                    // The break after (at the content's end) comes first, so paragraphNode still
+                    // holds the content's start for the break before.
+                    if (options.Value._breakParagraphAfterContent == true)
                         NodeUtils.SplitAt(paragraphNode, absoluteOffset, true);
 
-                    if (options.Value._breakParagraphAfterContent == true)
+                    if (options.Value._breakParagraphBeforeContent == true)
                         NodeUtils.SplitAt(paragraphNode, descendentRelativeOffset, true);
                 }
             }
