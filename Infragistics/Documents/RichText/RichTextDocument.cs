@@ -1802,7 +1802,7 @@ namespace Infragistics.Documents.RichText
             //
             InsertTextOptions options = characterSettings == null && runStyleId == null && mergeWithExistingSettings != false
                 ? null
-                : new InsertTextOptions { _settings = characterSettings, _cloneSettings = true, _mergeWithExistingSettings = mergeWithExistingSettings };
+                : new InsertTextOptions { _settings = characterSettings, _styleId = runStyleId, _cloneSettings = true, _mergeWithExistingSettings = mergeWithExistingSettings };
 
             this.InsertText(documentOffset, text, out error, options);
         }
@@ -5142,10 +5142,12 @@ namespace Infragistics.Documents.RichText
                 {
                     int absoluteOffset = contentNode.AggregateOffsetCount + descendentRelativeOffset;
 
-                    if (options.Value._breakParagraphBeforeContent == true)
+                    // The break after (at the content's end) comes first, so paragraphNode still
+                    // holds the content's start for the break before.
+                    if (options.Value._breakParagraphAfterContent == true)
                         NodeUtils.SplitAt(paragraphNode, absoluteOffset, true);
 
-                    if (options.Value._breakParagraphAfterContent == true)
+                    if (options.Value._breakParagraphBeforeContent == true)
                         NodeUtils.SplitAt(paragraphNode, descendentRelativeOffset, true);
                 }
             }
