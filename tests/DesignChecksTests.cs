@@ -70,6 +70,37 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Checks > Check Results, studs: the criterion is the studs' largest distance, so with the
+        // length shown in mm (the internal unit) a stored 250 shows as 250, whatever the mass unit.
+        [Fact]
+        public void StudChecksShowTheirMaxDistanceInTheLengthUnit()
+        {
+            var con = (Construction)app.Document.Construction;
+            var bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            Assert.True(CompositionFactory.Synchronize(app, bridge));
+            ((BowStringApp.Struct.CommonComposition_Data)bridge.Composition_data).Cb_data.Cb_kind = BowStringApp.Struct.BP_CB_KIND.Composite;
+            DirectoriesManager.Instance.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+            DirectoriesManager.Instance.WorkingFileName = "job1.amb";
+            var studs = new DataSetChecksResults();
+            studs.tblDesignCheck.Rows.Add("S1", "CROSS", "LC1", -1, 250.0, true, 1);
+            studs.WriteXml(DirectoriesManager.Instance.SC_FName);
+            VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "mm");
+            var form = (Form)ViewFactory.GenerateDesignResForm();
+            new DesignResultsPresenter((IDesignResultsVco)form, new Recorder<IRequestManager>().Object, con).DesignResultsView = (IDesignResultsVco)form;
+            form.Show();
+            try
+            {
+                ((ComboBox)form.Controls.Find("comboBoxEdit_ResultType", true)[0]).SelectedItem = "CHECK_Studs";
+                var grid = (DataGridView)form.Controls.Find("gridControl_design", true)[0];
+                Assert.Equal(250.0, ((DataTable)grid.DataSource).Rows.Cast<DataSetChecksResults.tblDesignCheckRow>().Single().Criterion, 9);
+            }
+            finally
+            {
+                form.Close();
+                VELVORIX_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m");
+            }
+        }
+
         Construction RunDesign()
         {
             var con = (Construction)app.Document.Construction;

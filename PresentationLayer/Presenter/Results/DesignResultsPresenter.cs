@@ -790,9 +790,9 @@ namespace PresentationLayer.Presenter.Results
 
                     if (bApplyUnits)
                     {
-                        // Stud criteria are converted from internal to display units. For that
-                        // reason OnUnitsChanged rebuilds the table.
-                        row.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMASS, row.Criterion);
+                        // Stud criteria are maximum distances, converted from internal to display
+                        // length units. For that reason OnUnitsChanged rebuilds the table.
+                        row.Criterion = VELVORIX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, row.Criterion);
                     }
 
 
