@@ -213,5 +213,26 @@ namespace BowstringPRO.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // 10 hangers give 32 mid-span cross beams; the one just left of mid-span is the rigid middle,
+        // so 15 lie left of it and 16 right. With one hinge in two, all 16 on the right alternate
+        // hinged and rigid out to the tie end, by the right part's own length.
+        [Fact]
+        public void RightPartOfTheCrossBeamsHingesByItsOwnLength()
+        {
+            var app = new BowStringApplication("1.0", new IObserver[0], new CommandHandler(100));
+            app.NewDocument();
+            var bridge = BowStringShell.BowStringFactory.Create_A_Road_Bridge(app);
+            var comp = (CommonComposition_Data)bridge.Composition_data;
+            comp.Constraint_ecce_Data.Bhinge = BP_BHINGE_TYPE.BH_12;
+            comp.Hanger_data.Nh = 10;
+            Assert.True(CompositionFactory.Synchronize(app, bridge));
+
+            var right = bridge.CrossBeams.GetChildren().Cast<CrossBeam>().Skip(2)
+                .Where(cb => cb.Line.GetMiddle().X > comp.Lb / 2).OrderBy(cb => cb.Line.GetMiddle().X).ToList();
+            Assert.Equal(16, right.Count);
+            for (int i = 0; i < right.Count; i++)
+                Assert.Equal(i % 2 == 1, right[i].GetConstraintOnStartNode().Ry);
+        }
     }
 }

@@ -164,7 +164,7 @@ namespace BowStringShell.Classes.Tools
                     
                     inc_idx++;
                 }
-                length = mid_left - start_idx + 1;
+                length = end_idx - mid_right + 1;
                 pesten = Convert.ToInt32(length / step) * step;
 
                 inc_idx = 1;
