@@ -352,6 +352,7 @@ namespace InstantMemberDesign
                 if (comb.Type == Combination.CombType.CT_ULA)
                     QuakeCombinGIDs[j++] = cmiReader.nSLS_Char + cmiReader.nSLS_Freq + cmiReader.nSLS_QP + cmiReader.nSLS_Fat + cmiReader.nULS + comb.IntNum;
             }
+            int nQuakeCombins = j;
 
             foreach (string rowId in m_dsMan.GetParentItems())
             {
@@ -428,11 +429,11 @@ namespace InstantMemberDesign
                         // For FULL design the engine gets a zero count and a null list.
                         if (designType == MD_DESIGN_TYPE.QUAKE)
                         {
-                            // j still holds the quake combination count from the loop before the
-                            // group loop, so it must not be reused before this point.
-                            nQuakeCombinsGIDs = j;
-                            pQuakeCombinGIDs = Marshal.AllocHGlobal(j * sizeof(int));
-                            Marshal.Copy(QuakeCombinGIDs, 0, pQuakeCombinGIDs, j);
+                            // nQuakeCombins keeps the quake combination count from the loop before
+                            // the group loop; j is reused as a loop index by every group.
+                            nQuakeCombinsGIDs = nQuakeCombins;
+                            pQuakeCombinGIDs = Marshal.AllocHGlobal(nQuakeCombins * sizeof(int));
+                            Marshal.Copy(QuakeCombinGIDs, 0, pQuakeCombinGIDs, nQuakeCombins);
                         }
                         int[] mes = new int[nTotMemberCount];
                         // Engine members are numbered from 1 in the order MakeNewMemberEx accepted
@@ -474,8 +475,7 @@ namespace InstantMemberDesign
                         if (ret == (int)MD.MD_SUCCESS)
                         {
                             MD_Output_DataSet outDS = new MD_Output_DataSet();
-                            // j is reused here as the result index, so the quake count is no
-                            // longer held in it after this.
+                            // j is reused here as the result index.
                             j = 0;
                             int nd = 0;// number of valid results
                             for (; j < nTotMemberCount; j++)
