@@ -77,5 +77,22 @@ namespace BowstringPRO.Tests
             Assert.Equal(-1, check.CheckSoftwareVersion("1.0.0.0"));
             Assert.Equal(-1, check.CheckDBVersions(true));
         }
+
+        // An angle catalogue whose first series is a "US" one, which the catalogue list leaves out:
+        // the key the list gives the other series fetches that series' profiles.
+        [Fact]
+        public void AngleCatalogueKeyFetchesItsOwnSeriesPastALeftOutOne()
+        {
+            var values = new float[27];
+            values[0] = 100; values[1] = 100; values[2] = 10;
+            File.WriteAllBytes(Path.Combine(amdb, files.GetLSecFileName()), BdbFile.Sections("1.0.0", 27,
+                Tuple.Create("US1", new[] { Tuple.Create("US100", values) }),
+                Tuple.Create("L(Eq)", new[] { Tuple.Create("L100x100x10", values) })));
+            var sections = new Bdb_Reader.Sections.SectionsManager(amdb, files.GetISecFileName(), files.GetLSecFileName());
+
+            var catalogue = Assert.Single(sections.GetLCatalogues());
+            Assert.Equal("L(Eq)", catalogue.Value);
+            Assert.Equal("L100x100x10", Assert.Single(sections.GetLCatalogueProfiles(catalogue.Key)).Name);
+        }
     }
 }

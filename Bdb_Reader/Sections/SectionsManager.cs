@@ -232,14 +232,12 @@ namespace Bdb_Reader.Sections
                 Dictionary<int, string> results = new Dictionary<int, string>();
                 for (Int32 i = 0; i < dbLSec.Catalogue.SeriesNames.Count; i++)
                 {
-                    // Series whose names start with "US" are left out, so the keys here are
-                    // counted only over the series kept.
+                    // Series whose names start with "US" are left out; their keys are not used.
                     if (dbLSec.Catalogue.SeriesNames[i].StartsWith("US")) continue;
                     if (m_LRemoveSpaces) dbLSec.Catalogue.SeriesNames[i] = dbLSec.Catalogue.SeriesNames[i].Replace(" ", string.Empty);
-                    // Because skipped series shift the numbering, a key here can differ from the
-                    // series index GetLCatalogueProfiles(int) uses; the name overload looks the
-                    // index up in the full list instead.
-                    results.Add(results.Count, dbLSec.Catalogue.SeriesNames[i]);
+                    // Keys are the position in the full series list, which is the index
+                    // GetLCatalogueProfiles expects.
+                    results.Add(i, dbLSec.Catalogue.SeriesNames[i]);
                 }
                 return results;
             }
