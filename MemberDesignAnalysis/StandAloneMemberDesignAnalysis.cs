@@ -352,14 +352,12 @@ namespace MemberDesignAnalysis
         /// <returns></returns>
         public bool Run()
         {
-            // Returns true whenever the data set is not empty, even if no job was built or
-            // checked.
+            // Returns false for an empty data set, and when a job could not be created or a
+            // failure stopped the run.
             if (m_dsMan.Status == DS_STATUS.EMPTY)
                 return false;
 
-            StartRunRedistribution();
-
-            return true;
+            return StartRunRedistribution();
         }
 
         #region Private Methods
@@ -434,10 +432,10 @@ namespace MemberDesignAnalysis
 
         /// <summary>
         /// Builds, checks and reports one native job per parent item, one after another. Any
-        /// exception is swallowed by the catch at the end, which also skips every parent not yet
-        /// processed.
+        /// exception is reported by the catch at the end, which also skips every parent not yet
+        /// processed and returns false.
         /// </summary>
-        private void StartRunRedistribution()
+        private bool StartRunRedistribution()
         {
             string workdir = m_dsMan.GetWorkingDir();
             workdir += "\\";
@@ -473,8 +471,8 @@ namespace MemberDesignAnalysis
                             // Becomes 0 when the MemberDesign_ENV setting is true, otherwise 1.
                             int regu =
                                     (CalveVia.ConfigurationAdapter.AnalysisAdapter.MemberDesign_ENV == true) ? 0 : 1;
-                            // If job creation fails, the method returns at once. The remaining
-                            // parents are skipped and CloseJob is not called.
+                            // If job creation fails, the method returns false at once. The
+                            // remaining parents are skipped and CloseJob is not called.
                             if ( CreateNewJob(cFilename, regu, regulation, psf, cWorkSpace, null) ==
                                 (Int32)MD.MD_SUCCESS)
                             {
@@ -808,7 +806,7 @@ namespace MemberDesignAnalysis
                                     Marshal.FreeHGlobal(pSummary);
                                 }
                             }
-                            else return;
+                            else return false;
                             // Each successfully created job is closed before the next parent is
                             // processed.
                             CloseJob();
@@ -816,9 +814,12 @@ namespace MemberDesignAnalysis
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                CalveVia.MessageBroadcaster.AddMessage(ex.Message, CalveVia.MESSAGE_TYPE.ERROR);
+                return false;
             }
+            return true;
         }
  
         #endregion
