@@ -164,5 +164,36 @@ namespace BowstringPRO.Tests
                 form.Close();
             }
         }
+
+        // Bridge > BPRoute Wizard, no steel grade picked: the numbers ApplyData stored are shown
+        // again by adjustAllValues, and the reinforcement stays picked.
+        [Fact]
+        public void RoadWizardShowsAgainTheNumbersItsApplyDataStored()
+        {
+            using (var form = ShowRoadWizardToApply())
+            {
+                var aa = (NumericUpDown)form.Controls.Find("spinEdit_geom_aa", true)[0];
+                var reinf = (ComboBox)form.Controls.Find("comboBoxEditReinf", true)[0];
+                object picked = reinf.SelectedItem;
+                aa.Value = 12.5m;
+                form.ApplyData();
+                aa.Value = 0;
+                typeof(XtraForm_AM_Road_Compositon).GetMethod("adjustAllValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Equal(12.5m, aa.Value);
+                Assert.Equal(picked, reinf.SelectedItem);
+                form.Close();
+            }
+        }
+
+        // The road wizard, silent, with its steel grades left empty (ApplyData reads a grade's
+        // text as a number).
+        private static XtraForm_AM_Road_Compositon ShowRoadWizardToApply()
+        {
+            var form = ShowRoadWizard(out _, out _);
+            typeof(XtraForm_AM_Road_Compositon).GetField("m_silent", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+            foreach (string name in new[] { "comboBoxEdit_mat_tie_s", "comboBoxEdit_mat_arch_s", "comboBoxEdit_mat_brace", "comboBoxEdit_mat_hanger", "comboBoxEdit_mat_cb", "comboBoxEdit_mat_ecb" })
+                ((ComboBox)form.Controls.Find(name, true)[0]).SelectedIndex = -1;
+            return form;
+        }
     }
 }

@@ -580,59 +580,59 @@ namespace ApplicationGUI.Tools
 
             #region Loads
             // Geometry
-            spinEdit_geom_aa.EditValue = m_data.GeomAA[0] as string;
-            spinEdit_geom_ab.EditValue = m_data.GeomAB[0] as string;
-            spinEdit_geom_as.EditValue = m_data.GeomAS[0] as string;
-            spinEdit_geom_bb.EditValue = m_data.GeomBB[0] as string;
-            spinEdit_geom_Lb.EditValue = m_data.GeomLB[0] as string;
+            spinEdit_geom_aa.EditValue = m_data.GeomAA[0];
+            spinEdit_geom_ab.EditValue = m_data.GeomAB[0];
+            spinEdit_geom_as.EditValue = m_data.GeomAS[0];
+            spinEdit_geom_bb.EditValue = m_data.GeomBB[0];
+            spinEdit_geom_Lb.EditValue = m_data.GeomLB[0];
 
             // Hanger
 
             this.checkEdit_hanger_ar1.EditValue = m_data.check_hanger_ar1;
             comboBoxEdit_hanger_arrangement.EditValue = m_data.HangerType[0] as string;
-            spinEdit_hanger_b.EditValue = m_data.AmHangerB as string;
-            spinEdit_hanger_and.EditValue = m_data.HangerAND[0] as string;
-            spinEdit_hanger_anh.EditValue = m_data.HangerANH[0] as string;
-            spinEdit_hanger_ah1.EditValue = m_data.HangerAH1 as string;
-            spinEdit_hanger_afs.EditValue = m_data.HangerAST[0] as string;
-            spinEdit_hanger_nh.EditValue = m_data.HangerNH[0] as string;
-            spinEdit_hanger_nst.EditValue = m_data.HangerNST[0] as string;
-            spinEdit_Hb.EditValue = m_data.HangerHB[0] as string;
+            spinEdit_hanger_b.EditValue = m_data.AmHangerB;
+            spinEdit_hanger_and.EditValue = m_data.HangerAND[0];
+            spinEdit_hanger_anh.EditValue = m_data.HangerANH[0];
+            spinEdit_hanger_ah1.EditValue = m_data.HangerAH1;
+            spinEdit_hanger_afs.EditValue = m_data.HangerAST[0];
+            spinEdit_hanger_nh.EditValue = m_data.HangerNH[0];
+            spinEdit_hanger_nst.EditValue = m_data.HangerNST[0];
+            spinEdit_Hb.EditValue = m_data.HangerHB[0];
 
             // Cross Beam
             comboBoxEdit_crossbeam_arrangement.SelectedIndex = _locate(comboBoxEdit_crossbeam_arrangement, cbTypeToEnum, Convert.ToInt32(m_data.AmCbarrangement[0]));
             comboBoxEdit_crossbeam_type.SelectedIndex = _locate(comboBoxEdit_crossbeam_type, cbKindToEnum, Convert.ToInt32(m_data.AmCbtype[0]));
-            spinEdit_cb_xcbmax.EditValue = m_data.AmCbxcbmax[0] as string;
+            spinEdit_cb_xcbmax.EditValue = m_data.AmCbxcbmax[0];
 
             // Bracing System
             comboBoxEdit_brace_arrangement.SelectedIndex = _locate(comboBoxEdit_brace_arrangement, braceTypeToEnum, Convert.ToInt32(m_data.AmBracearrangement));
             comboBoxEdit_brace_type.SelectedIndex = _locate(comboBoxEdit_brace_type, braceStyleToEnum, Convert.ToInt32(m_data.AmBracetype));
-            spinEdit_brace_BrRem.EditValue = m_data.AmBraceBrrem as string;
-            spinEdit_brace_brN.EditValue = m_data.AmBracebrN as string;
-            spinEdit_brace_abr2.EditValue = m_data.BracAmean2Axis[0] as string;
+            spinEdit_brace_BrRem.EditValue = m_data.AmBraceBrrem;
+            spinEdit_brace_brN.EditValue = m_data.AmBracebrN;
+            spinEdit_brace_abr2.EditValue = m_data.BracAmean2Axis[0];
             // spinEdit_brace_abr2 and spinEdit_brace_ybr are both filled from BracAmean2Axis. On
             // write-back, ybr goes to BracAYBr instead.
-            spinEdit_brace_ybr.EditValue = m_data.BracAmean2Axis[0] as string;
+            spinEdit_brace_ybr.EditValue = m_data.BracAmean2Axis[0];
 
-            spinEdit_brace_abr4.EditValue = m_data.BracAmean4Axis[0] as string;
-            spinEdit_brace_abr6.EditValue = m_data.BracAmean6Axis[0] as string;
-            spinEdit_brace_abr8.EditValue = m_data.BracAmean8Axis[0] as string;
-            spinEdit_brace_abr10.EditValue = m_data.BracAmean10Axis[0] as string;
-            spinEdit_brace_abr12.EditValue = m_data.BracAmean12Axis[0] as string;
+            spinEdit_brace_abr4.EditValue = m_data.BracAmean4Axis[0];
+            spinEdit_brace_abr6.EditValue = m_data.BracAmean6Axis[0];
+            spinEdit_brace_abr8.EditValue = m_data.BracAmean8Axis[0];
+            spinEdit_brace_abr10.EditValue = m_data.BracAmean10Axis[0];
+            spinEdit_brace_abr12.EditValue = m_data.BracAmean12Axis[0];
 
             // LDS
-            spinEdit_lds_hfL.EditValue = m_data.AmAldsHfL[0] as string;
+            spinEdit_lds_hfL.EditValue = m_data.AmAldsHfL[0];
             // comboBoxEdit_lm3 is assigned again in the fatigue block below, and that later value
             // is the one it shows.
             comboBoxEdit_lm3.SelectedItem = m_data.AmFatigueTraffic.ToString();
-            spinEdit_lds_ytr.EditValue = m_data.AmAldsEytr[0] as string;
-            spinEdit_lds_hc.EditValue = m_data.AM_hc[0] as string;
-            spinEdit_lds_hi.EditValue = m_data.AM_hi[0] as string;
-            spinEdit_lds_hs.EditValue = m_data.AM_hs[0] as string;
-            spinEdit_lds_hcmin.EditValue = m_data.AM_hcmin[0] as string;
-            spinEdit_lds_hsmin.EditValue = m_data.Ciamax[0] as string;
+            spinEdit_lds_ytr.EditValue = m_data.AmAldsEytr[0];
+            spinEdit_lds_hc.EditValue = m_data.AM_hc[0];
+            spinEdit_lds_hi.EditValue = m_data.AM_hi[0];
+            spinEdit_lds_hs.EditValue = m_data.AM_hs[0];
+            spinEdit_lds_hcmin.EditValue = m_data.AM_hcmin[0];
+            spinEdit_lds_hsmin.EditValue = m_data.Ciamax[0];
             comboBoxEdit_DewateringLayout.SelectedIndex = _locate(comboBoxEdit_DewateringLayout, ldsTypeToEnum, Convert.ToInt32(m_data.AmDewateringLayout[0]));
-            spinEdit_lds_str.EditValue = m_data.AmDLHauteursouspente[0] as string;
+            spinEdit_lds_str.EditValue = m_data.AmDLHauteursouspente[0];
 
             #endregion
 
@@ -654,34 +654,34 @@ namespace ApplicationGUI.Tools
 
             // Fill footway
 
-            spinEdit_footway_left.EditValue = Data.FootwayLeft[0] as string;
+            spinEdit_footway_left.EditValue = Data.FootwayLeft[0];
 
-            spinEdit_footway_right.EditValue = Data.FootwayRight[0] as string;
+            spinEdit_footway_right.EditValue = Data.FootwayRight[0];
 
             // Overhang
-            spinEdit_overhang_left.EditValue = Data.GeomAB[0] as string;
+            spinEdit_overhang_left.EditValue = Data.GeomAB[0];
 
-            spinEdit_overhang_right.EditValue = Data.GeomAB[0] as string;
+            spinEdit_overhang_right.EditValue = Data.GeomAB[0];
 
             // Restraint
-            checkEdit_has_restraint_system_left.EditValue = Data.HasRestraintLeft[0] as string;
+            checkEdit_has_restraint_system_left.EditValue = Data.HasRestraintLeft[0];
 
-            spinEdit_restraint_dist_left.EditValue = Data.WRestraintLeft[0] as string;
+            spinEdit_restraint_dist_left.EditValue = Data.WRestraintLeft[0];
 
 
-            checkEdit_has_restraint_system_right.EditValue = Data.HasRestraintRight[0] as string;
+            checkEdit_has_restraint_system_right.EditValue = Data.HasRestraintRight[0];
 
-            spinEdit_restraint_dist_right.EditValue = Data.WRestraintRight[0] as string;
+            spinEdit_restraint_dist_right.EditValue = Data.WRestraintRight[0];
 
             // Pedestrian RS         
 
-            spinEdit_load_rs_dg.EditValue = Data.PedestrianRSDG[0] as string;
+            spinEdit_load_rs_dg.EditValue = Data.PedestrianRSDG[0];
 
-            spinEdit_load_rs_dd.EditValue = Data.PedestrianRSDD[0] as string;
+            spinEdit_load_rs_dd.EditValue = Data.PedestrianRSDD[0];
 
-            spinEdit_load_rs_fg.EditValue = Data.PedestrianRSFG[0] as string;
+            spinEdit_load_rs_fg.EditValue = Data.PedestrianRSFG[0];
 
-            spinEdit_load_rs_fd.EditValue = Data.PedestrianRSFD[0] as string;
+            spinEdit_load_rs_fd.EditValue = Data.PedestrianRSFD[0];
 
 
             #endregion
@@ -690,79 +690,79 @@ namespace ApplicationGUI.Tools
 
             // ABNORMAL
             comboBoxEdit_abn.EditValue = Data.AM_AbnormalClass[0] as string;
-            spinEdit_abn_weight.EditValue = Data.AM_AbnormalWeight[0] as string;
-            spinEdit_abn_width.EditValue = Data.AM_AbnormalWidth[0] as string;
-            checkEdit_abn_withLM1.EditValue = Data.AM_AbnormalWithLM1[0] as string;
-            spinEdit_abn_LM1coeffUDL.EditValue = Data.AM_AbnormalLM1UDLCoeff[0] as string;
-            spinEdit_abn_LM1coeffTS.EditValue = Data.AM_AbnormalLM1TSCoeff[0] as string;
-            spinEdit_abn_LM1dist.EditValue = Data.AM_AbnormalLM1Dist[0] as string;
-            spinEdit_abn_coeffdyn.EditValue = Data.AM_AbnormalDynCoeff[0] as string;
-            checkEdit_abn_exists.EditValue = Data.AM_AbnormalExists[0] as string;
-            checkEdit_abn_foot.EditValue = Data.AM_AbnormalFootpath[0] as string;
+            spinEdit_abn_weight.EditValue = Data.AM_AbnormalWeight[0];
+            spinEdit_abn_width.EditValue = Data.AM_AbnormalWidth[0];
+            checkEdit_abn_withLM1.EditValue = Data.AM_AbnormalWithLM1[0];
+            spinEdit_abn_LM1coeffUDL.EditValue = Data.AM_AbnormalLM1UDLCoeff[0];
+            spinEdit_abn_LM1coeffTS.EditValue = Data.AM_AbnormalLM1TSCoeff[0];
+            spinEdit_abn_LM1dist.EditValue = Data.AM_AbnormalLM1Dist[0];
+            spinEdit_abn_coeffdyn.EditValue = Data.AM_AbnormalDynCoeff[0];
+            checkEdit_abn_exists.EditValue = Data.AM_AbnormalExists[0];
+            checkEdit_abn_foot.EditValue = Data.AM_AbnormalFootpath[0];
 
             // Traffic
-            spinEdit_tram_v1.EditValue = Data.AM_TrafficV1[0] as string;
-            spinEdit_tram_v2.EditValue = Data.AM_TrafficV2[0] as string;
-            spinEdit_tram_eaxv.EditValue = Data.AM_TrafficAxEspace[0] as string;
-            spinEdit_tram_wv.EditValue = Data.AM_TrafficWidthV[0] as string;
+            spinEdit_tram_v1.EditValue = Data.AM_TrafficV1[0];
+            spinEdit_tram_v2.EditValue = Data.AM_TrafficV2[0];
+            spinEdit_tram_eaxv.EditValue = Data.AM_TrafficAxEspace[0];
+            spinEdit_tram_wv.EditValue = Data.AM_TrafficWidthV[0];
             comboBoxEdit_tram_type.SelectedItem = Data.AM_TrafficMValue[0] as string;
-            spinEdit_tram_wl.EditValue = Data.AM_TrafficWidthL[0] as string;
-            spinEdit_tram_tn.EditValue = Data.AM_TrafficTandemNumber[0] as string;
-            spinEdit_tram_wr.EditValue = Data.AM_TrafficWidthRemain[0] as string;
-            spinEdit_tram_h.EditValue = Data.AM_TrafficTramH[0] as string;
-            spinEdit_tram_density.EditValue = Data.AM_TrafficTramDensity[0] as string;
-            checkEdit1.EditValue = Data.AM_TrafficRunTrafficLoad[0] as string;
-            spinEdit_tram_dyn_phi.EditValue = Data.AM_TrafficDynFiActivation[0] as string;
+            spinEdit_tram_wl.EditValue = Data.AM_TrafficWidthL[0];
+            spinEdit_tram_tn.EditValue = Data.AM_TrafficTandemNumber[0];
+            spinEdit_tram_wr.EditValue = Data.AM_TrafficWidthRemain[0];
+            spinEdit_tram_h.EditValue = Data.AM_TrafficTramH[0];
+            spinEdit_tram_density.EditValue = Data.AM_TrafficTramDensity[0];
+            checkEdit1.EditValue = Data.AM_TrafficRunTrafficLoad[0];
+            spinEdit_tram_dyn_phi.EditValue = Data.AM_TrafficDynFiActivation[0];
 
             //Fatigue 
             comboBoxEdit_lm3.SelectedItem = m_data.AM_lm3LMType[0] as string;
-            spinEdit_live_LH_dist.EditValue = Data.AMFatigueWidth1[0] as string;
-            spinEdit_live_LH_w.EditValue = Data.AMFatigueWidth2[0] as string;
-            spinEdit_live_RH_dist.EditValue = Data.AMFatigueWidth3[0] as string;
-            spinEdit_live_RH_w.EditValue = Data.AMFatigueWidth4[0] as string;
-            spinEdit_live_distr.EditValue = Data.AMFatigueDistribW[0] as string;
-            spinEdit_live_combcoeff.EditValue = Data.AMFatigueCombCoef[0] as string;
+            spinEdit_live_LH_dist.EditValue = Data.AMFatigueWidth1[0];
+            spinEdit_live_LH_w.EditValue = Data.AMFatigueWidth2[0];
+            spinEdit_live_RH_dist.EditValue = Data.AMFatigueWidth3[0];
+            spinEdit_live_RH_w.EditValue = Data.AMFatigueWidth4[0];
+            spinEdit_live_distr.EditValue = Data.AMFatigueDistribW[0];
+            spinEdit_live_combcoeff.EditValue = Data.AMFatigueCombCoef[0];
             comboBoxEdit_fat.EditValue = Data.AMFatigueTraffic[0] as string;
-            spinEdit_fat_weight.EditValue = Data.AMFatigueUTLSWeight[0] as string;
-            spinEdit_fat_ntruck.EditValue = Data.AMFatigueUTLSNumber[0] as string;
-            spinEdit_fat_nyears.EditValue = Data.AMFatigueUTLSYears[0] as string;
-            spinEdit_convoyStep.EditValue = Data.AMFatigueUTLSConvoyStep[0] as string;
+            spinEdit_fat_weight.EditValue = Data.AMFatigueUTLSWeight[0];
+            spinEdit_fat_ntruck.EditValue = Data.AMFatigueUTLSNumber[0];
+            spinEdit_fat_nyears.EditValue = Data.AMFatigueUTLSYears[0];
+            spinEdit_convoyStep.EditValue = Data.AMFatigueUTLSConvoyStep[0];
 
             // SDl1
-            spinEdit_sdl1_water_dens.EditValue = Data.AM_SDL1_water_dens[0] as string;
-            spinEdit_sdl1_foot_dens.EditValue = Data.AM_SDL1_foot_dens[0] as string;
-            spinEdit_sdl1_surf_dens.EditValue = Data.AM_SDL1_surf_dens[0] as string;
+            spinEdit_sdl1_water_dens.EditValue = Data.AM_SDL1_water_dens[0];
+            spinEdit_sdl1_foot_dens.EditValue = Data.AM_SDL1_foot_dens[0];
+            spinEdit_sdl1_surf_dens.EditValue = Data.AM_SDL1_surf_dens[0];
 
             // SDL2
-            spinEdit_sdl2_parapets_fg.EditValue = Data.AM_SDL2_parapets_fg[0] as string;
-            spinEdit_sdl2_parapets_dg.EditValue = Data.AM_SDL2_parapets_dg[0] as string;
-            spinEdit_sdl2_parapets_fd.EditValue = Data.AM_SDL2_parapets_fd[0] as string;
-            spinEdit_sdl2_parapets_dd.EditValue = Data.AM_SDL2_parapets_dd[0] as string;
+            spinEdit_sdl2_parapets_fg.EditValue = Data.AM_SDL2_parapets_fg[0];
+            spinEdit_sdl2_parapets_dg.EditValue = Data.AM_SDL2_parapets_dg[0];
+            spinEdit_sdl2_parapets_fd.EditValue = Data.AM_SDL2_parapets_fd[0];
+            spinEdit_sdl2_parapets_dd.EditValue = Data.AM_SDL2_parapets_dd[0];
 
-            spinEdit_sdl2_cornices_fg.EditValue = Data.AM_SDL2_cornices_fg[0] as string;
-            spinEdit_sdl2_cornices_dg.EditValue = Data.AM_SDL2_cornices_dg[0] as string;
-            spinEdit_sdl2_cornices_fd.EditValue = Data.AM_SDL2_cornices_fd[0] as string;
-            spinEdit_sdl2_cornices_dd.EditValue = Data.AM_SDL2_cornices_dd[0] as string;
+            spinEdit_sdl2_cornices_fg.EditValue = Data.AM_SDL2_cornices_fg[0];
+            spinEdit_sdl2_cornices_dg.EditValue = Data.AM_SDL2_cornices_dg[0];
+            spinEdit_sdl2_cornices_fd.EditValue = Data.AM_SDL2_cornices_fd[0];
+            spinEdit_sdl2_cornices_dd.EditValue = Data.AM_SDL2_cornices_dd[0];
 
-            spinEdit_sdl2_drains_fg.EditValue = Data.AM_SDL2_drains_fg[0] as string;
-            spinEdit_sdl2_drains_dg.EditValue = Data.AM_SDL2_drains_dg[0] as string;
-            spinEdit_sdl2_drains_fd.EditValue = Data.AM_SDL2_drains_fd[0] as string;
-            spinEdit_sdl2_drains_dd.EditValue = Data.AM_SDL2_drains_dd[0] as string;
+            spinEdit_sdl2_drains_fg.EditValue = Data.AM_SDL2_drains_fg[0];
+            spinEdit_sdl2_drains_dg.EditValue = Data.AM_SDL2_drains_dg[0];
+            spinEdit_sdl2_drains_fd.EditValue = Data.AM_SDL2_drains_fd[0];
+            spinEdit_sdl2_drains_dd.EditValue = Data.AM_SDL2_drains_dd[0];
 
-            spinEdit_sdl2_utils_fg.EditValue = Data.AM_SDL2_utils_fg[0] as string;
-            spinEdit_sdl2_utils_dg.EditValue = Data.AM_SDL2_utils_dg[0] as string;
-            spinEdit_sdl2_utils_fd.EditValue = Data.AM_SDL2_utils_fd[0] as string;
-            spinEdit_sdl2_utils_dd.EditValue = Data.AM_SDL2_utils_dd[0] as string;
+            spinEdit_sdl2_utils_fg.EditValue = Data.AM_SDL2_utils_fg[0];
+            spinEdit_sdl2_utils_dg.EditValue = Data.AM_SDL2_utils_dg[0];
+            spinEdit_sdl2_utils_fd.EditValue = Data.AM_SDL2_utils_fd[0];
+            spinEdit_sdl2_utils_dd.EditValue = Data.AM_SDL2_utils_dd[0];
 
-            spinEdit_sdl2_other_fg.EditValue = Data.AM_SDL2_other_fg[0] as string;
-            spinEdit_sdl2_other_dg.EditValue = Data.AM_SDL2_other_dg[0] as string;
-            spinEdit_sdl2_other_fd.EditValue = Data.AM_SDL2_other_fd[0] as string;
-            spinEdit_sdl2_other_dd.EditValue = Data.AM_SDL2_other_dd[0] as string;
+            spinEdit_sdl2_other_fg.EditValue = Data.AM_SDL2_other_fg[0];
+            spinEdit_sdl2_other_dg.EditValue = Data.AM_SDL2_other_dg[0];
+            spinEdit_sdl2_other_fd.EditValue = Data.AM_SDL2_other_fd[0];
+            spinEdit_sdl2_other_dd.EditValue = Data.AM_SDL2_other_dd[0];
 
             // Tempetature
-            spinEdit_temp_min.EditValue = Data.AM_min_cst[0] as string;
-            spinEdit_temp_max.EditValue = Data.AM_max_cst[0] as string;
-            spinEdit_temp_tk.EditValue = Data.AM_DTtk[0] as string;
+            spinEdit_temp_min.EditValue = Data.AM_min_cst[0];
+            spinEdit_temp_max.EditValue = Data.AM_max_cst[0];
+            spinEdit_temp_tk.EditValue = Data.AM_DTtk[0];
 
             double curDtJ = Data.AM_DTJ;
             if (curDtJ != null)
@@ -789,7 +789,7 @@ namespace ApplicationGUI.Tools
 
             #region Rebar
 
-            comboBoxEditReinf.SelectedItem = m_data.AMMatReinfLim;
+            comboBoxEditReinf.SelectedItem = m_data.AMMatReinfLim[0];
 
             #endregion
 
