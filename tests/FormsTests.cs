@@ -185,6 +185,28 @@ namespace BowstringPRO.Tests
             }
         }
 
+        // Bridge > BPRoute Wizard, no steel grade picked: ApplyData keeps the geometry's ab apart
+        // from the left overhang and keeps the right overhang, so all three are shown again.
+        [Fact]
+        public void RoadWizardApplyDataKeepsTheGeometryAbAndBothOverhangs()
+        {
+            using (var form = ShowRoadWizardToApply())
+            {
+                var edits = new NumericUpDown[3];
+                string[] names = { "spinEdit_geom_ab", "spinEdit_overhang_left", "spinEdit_overhang_right" };
+                for (int i = 0; i < 3; i++)
+                {
+                    edits[i] = (NumericUpDown)form.Controls.Find(names[i], true)[0];
+                    edits[i].Value = 7 + i;
+                }
+                form.ApplyData();
+                foreach (var edit in edits) edit.Value = 0;
+                typeof(XtraForm_AM_Road_Compositon).GetMethod("adjustAllValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Equal(new decimal[] { 7, 8, 9 }, new[] { edits[0].Value, edits[1].Value, edits[2].Value });
+                form.Close();
+            }
+        }
+
         // The road wizard, silent, with its steel grades left empty (ApplyData reads a grade's
         // text as a number).
         private static XtraForm_AM_Road_Compositon ShowRoadWizardToApply()

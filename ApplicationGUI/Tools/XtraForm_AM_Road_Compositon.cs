@@ -659,9 +659,9 @@ namespace ApplicationGUI.Tools
             spinEdit_footway_right.EditValue = Data.FootwayRight[0];
 
             // Overhang
-            spinEdit_overhang_left.EditValue = Data.GeomAB[0];
+            spinEdit_overhang_left.EditValue = Data.OverhangLeft[0];
 
-            spinEdit_overhang_right.EditValue = Data.GeomAB[0];
+            spinEdit_overhang_right.EditValue = Data.OverhangRight[0];
 
             // Restraint
             checkEdit_has_restraint_system_left.EditValue = Data.HasRestraintLeft[0];
@@ -899,7 +899,8 @@ namespace ApplicationGUI.Tools
             m_data.FootwayRight[0] = spinEdit_footway_right.Value;
 
             // Overhang
-            m_data.GeomAB[0] = spinEdit_overhang_left.Value;
+            m_data.OverhangLeft[0] = spinEdit_overhang_left.Value;
+            m_data.OverhangRight[0] = spinEdit_overhang_right.Value;
 
             // Restraint
             m_data.HasRestraintLeft[0] = checkEdit_has_restraint_system_left.Checked;

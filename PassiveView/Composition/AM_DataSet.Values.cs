@@ -77,6 +77,8 @@ namespace PassiveView.Composition
         public object[] AmDLHauteursouspente = new object[1];
         public object[] FootwayLeft = new object[1];
         public object[] FootwayRight = new object[1];
+        public object[] OverhangLeft = new object[1];
+        public object[] OverhangRight = new object[1];
         public object[] HasRestraintLeft = new object[1];
         public object[] WRestraintLeft = new object[1];
         public object[] HasRestraintRight = new object[1];
