@@ -9,8 +9,8 @@ namespace DalsaRo
         #region Methods
 
         /// <summary>
-        /// spaceN and spaceS scale X and Z only, Y passes unchanged; p1 gets added into the offset
-        /// vector before scaling, so the offset depends on where p1 is.
+        /// spaceN and spaceS scale X and Z only, Y passes unchanged; the lines are offset from p1
+        /// along the direction turned 90 degrees about Y.
         /// </summary>
         public static List<ILine> UniformLines(IPoint p1, FenreRia.Math.Vector3D vector, int spaceN, int spaceS, double length)
         {
@@ -18,7 +18,7 @@ namespace DalsaRo
             List<ILine> lines = new List<ILine>();
             vector.RotateY(90);
             FenreRia.Math.Matrix3D matrix = new FenreRia.Math.Matrix3D(spaceN, 0, 0, 0, 1, 0, 0, 0, spaceN);
-            vector = matrix * vector + p1.V;
+            vector = matrix * vector;
             FenreRia.Math.Vector3D v1, v2, v3, v4;
             v1 = p1.V;
             // Fixed at 15 divisions, and the loop produces 14 lines.

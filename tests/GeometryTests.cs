@@ -191,5 +191,16 @@ namespace BowstringPRO.Tests
         {
             Assert.Equal(System.Math.PI, FenreRia.Geometry.AngleBetweenPoints(1, 5, 0, 0, -2, -10), 12);
         }
+
+        // Lines along X from a start point away from the origin are offset from it along Z by
+        // the step alone, as they are from the origin.
+        [Fact]
+        public void UniformLinesAreOffsetFromTheStartPointByTheStepAlone()
+        {
+            var lines = GeometryWorkBench.UniformLines(new Point(10, 0, 5), new Vector3D(1, 0, 0), 1, 1, 15);
+            AssertPoint(2.5, 0, 6, lines[0].SNode);
+            AssertPoint(17.5, 0, 6, lines[0].ENode);
+            AssertPoint(2.5, 0, 19, lines[13].SNode);
+        }
     }
 }
