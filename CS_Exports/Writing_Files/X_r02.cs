@@ -233,7 +233,7 @@ namespace CS_Exports.Writing_Files
                         if (Math.Abs(BeamPtr.Cptr1.Ela[j]) > 0.001)
                         {
                             diagonal[j] = BeamPtr.Cptr1.Ela[j];
-                            if (j > 3) diagonal[j] *= 0.000001f;
+                            if (j > 2) diagonal[j] *= 0.000001f;
                         }
                         else
                             diagonal[j] = 0.0f;
@@ -260,7 +260,7 @@ namespace CS_Exports.Writing_Files
                         if (Math.Abs(BeamPtr.Cptr2.Ela[j]) > 0.001)
                         {
                             diagonal[j] = BeamPtr.Cptr2.Ela[j];
-                            if (j > 3) diagonal[j] *= 0.000001f;
+                            if (j > 2) diagonal[j] *= 0.000001f;
                         }
                         else
                             diagonal[j] = 0.0f;
