@@ -49,8 +49,9 @@ namespace CS_Exports.Writing_Files
             for (int i = 0; i < Vign.NLoCases; i++)
             {
                 InitLT();
-                BeamTorsor(i);
-                NodeTorsor(i);
+                // Load cases are numbered from 1 in the loads' LodCas.
+                BeamTorsor(i + 1);
+                NodeTorsor(i + 1);
 
                 // Each case writes its resultant and then a second block of zeros.
                 Tools.WriteArrayToFile(LT, X_declar.ITORName);
