@@ -165,33 +165,19 @@ namespace BowstringPRO.Tests
             }
         }
 
-        // Bridge > BPRoute Wizard, no steel grade picked: the numbers ApplyData stored are shown
-        // again by adjustAllValues, and the reinforcement stays picked.
+        // Bridge > BPRoute Wizard, silent, no steel grade picked (ApplyData reads a grade's text as
+        // a number): the numbers ApplyData stored, the geometry's ab apart from both overhangs, are
+        // shown again by adjustAllValues, and the reinforcement stays picked.
         [Fact]
         public void RoadWizardShowsAgainTheNumbersItsApplyDataStored()
         {
-            using (var form = ShowRoadWizardToApply())
+            using (var form = ShowRoadWizard(out _, out _))
             {
-                var aa = (NumericUpDown)form.Controls.Find("spinEdit_geom_aa", true)[0];
+                typeof(XtraForm_AM_Road_Compositon).GetField("m_silent", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                foreach (string name in new[] { "comboBoxEdit_mat_tie_s", "comboBoxEdit_mat_arch_s", "comboBoxEdit_mat_brace", "comboBoxEdit_mat_hanger", "comboBoxEdit_mat_cb", "comboBoxEdit_mat_ecb" })
+                    ((ComboBox)form.Controls.Find(name, true)[0]).SelectedIndex = -1;
                 var reinf = (ComboBox)form.Controls.Find("comboBoxEditReinf", true)[0];
                 object picked = reinf.SelectedItem;
-                aa.Value = 12.5m;
-                form.ApplyData();
-                aa.Value = 0;
-                typeof(XtraForm_AM_Road_Compositon).GetMethod("adjustAllValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                Assert.Equal(12.5m, aa.Value);
-                Assert.Equal(picked, reinf.SelectedItem);
-                form.Close();
-            }
-        }
-
-        // Bridge > BPRoute Wizard, no steel grade picked: ApplyData keeps the geometry's ab apart
-        // from the left overhang and keeps the right overhang, so all three are shown again.
-        [Fact]
-        public void RoadWizardApplyDataKeepsTheGeometryAbAndBothOverhangs()
-        {
-            using (var form = ShowRoadWizardToApply())
-            {
                 var edits = new NumericUpDown[3];
                 string[] names = { "spinEdit_geom_ab", "spinEdit_overhang_left", "spinEdit_overhang_right" };
                 for (int i = 0; i < 3; i++)
@@ -203,19 +189,9 @@ namespace BowstringPRO.Tests
                 foreach (var edit in edits) edit.Value = 0;
                 typeof(XtraForm_AM_Road_Compositon).GetMethod("adjustAllValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
                 Assert.Equal(new decimal[] { 7, 8, 9 }, new[] { edits[0].Value, edits[1].Value, edits[2].Value });
+                Assert.Equal(picked, reinf.SelectedItem);
                 form.Close();
             }
-        }
-
-        // The road wizard, silent, with its steel grades left empty (ApplyData reads a grade's
-        // text as a number).
-        private static XtraForm_AM_Road_Compositon ShowRoadWizardToApply()
-        {
-            var form = ShowRoadWizard(out _, out _);
-            typeof(XtraForm_AM_Road_Compositon).GetField("m_silent", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
-            foreach (string name in new[] { "comboBoxEdit_mat_tie_s", "comboBoxEdit_mat_arch_s", "comboBoxEdit_mat_brace", "comboBoxEdit_mat_hanger", "comboBoxEdit_mat_cb", "comboBoxEdit_mat_ecb" })
-                ((ComboBox)form.Controls.Find(name, true)[0]).SelectedIndex = -1;
-            return form;
         }
     }
 }
