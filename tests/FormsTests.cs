@@ -166,8 +166,9 @@ namespace BowstringPRO.Tests
         }
 
         // Bridge > BPRoute Wizard, silent, no steel grade picked (ApplyData reads a grade's text as
-        // a number): the numbers ApplyData stored, the geometry's ab apart from both overhangs, are
-        // shown again by adjustAllValues, and the reinforcement stays picked.
+        // a number): the numbers ApplyData stored, the geometry's ab apart from both overhangs and
+        // the brace's ybr apart from its abr2, are shown again by adjustAllValues, and the
+        // reinforcement stays picked.
         [Fact]
         public void RoadWizardShowsAgainTheNumbersItsApplyDataStored()
         {
@@ -178,9 +179,9 @@ namespace BowstringPRO.Tests
                     ((ComboBox)form.Controls.Find(name, true)[0]).SelectedIndex = -1;
                 var reinf = (ComboBox)form.Controls.Find("comboBoxEditReinf", true)[0];
                 object picked = reinf.SelectedItem;
-                var edits = new NumericUpDown[3];
-                string[] names = { "spinEdit_geom_ab", "spinEdit_overhang_left", "spinEdit_overhang_right" };
-                for (int i = 0; i < 3; i++)
+                string[] names = { "spinEdit_geom_ab", "spinEdit_overhang_left", "spinEdit_overhang_right", "spinEdit_brace_abr2", "spinEdit_brace_ybr" };
+                var edits = new NumericUpDown[names.Length];
+                for (int i = 0; i < names.Length; i++)
                 {
                     edits[i] = (NumericUpDown)form.Controls.Find(names[i], true)[0];
                     edits[i].Value = 7 + i;
@@ -188,7 +189,7 @@ namespace BowstringPRO.Tests
                 form.ApplyData();
                 foreach (var edit in edits) edit.Value = 0;
                 typeof(XtraForm_AM_Road_Compositon).GetMethod("adjustAllValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                Assert.Equal(new decimal[] { 7, 8, 9 }, new[] { edits[0].Value, edits[1].Value, edits[2].Value });
+                Assert.Equal(new decimal[] { 7, 8, 9, 10, 11 }, Array.ConvertAll(edits, e => e.Value));
                 Assert.Equal(picked, reinf.SelectedItem);
                 form.Close();
             }

@@ -610,9 +610,7 @@ namespace ApplicationGUI.Tools
             spinEdit_brace_BrRem.EditValue = m_data.AmBraceBrrem;
             spinEdit_brace_brN.EditValue = m_data.AmBracebrN;
             spinEdit_brace_abr2.EditValue = m_data.BracAmean2Axis[0];
-            // spinEdit_brace_abr2 and spinEdit_brace_ybr are both filled from BracAmean2Axis. On
-            // write-back, ybr goes to BracAYBr instead.
-            spinEdit_brace_ybr.EditValue = m_data.BracAmean2Axis[0];
+            spinEdit_brace_ybr.EditValue = m_data.BracAYBr[0];
 
             spinEdit_brace_abr4.EditValue = m_data.BracAmean4Axis[0];
             spinEdit_brace_abr6.EditValue = m_data.BracAmean6Axis[0];
