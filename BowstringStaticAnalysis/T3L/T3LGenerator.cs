@@ -127,18 +127,12 @@ namespace BowstringStaticAnalysis.T3L
 
 
         /// <summary>
-        /// Skips any beam whose start and end node numbers both match a beam already in the list. A
-        /// duplicate is dropped silently, so the header beam count can be smaller than BeamsCount.
-        /// A reversed beam (N2,N1) counts as a new beam.
+        /// Adds every beam, also one between the same two nodes as a beam already in the list, so
+        /// the header beam count equals BeamsCount and each beam's 1-based position is the adaptor
+        /// index+1 that loads and connections write.
         /// </summary>
         private void AddBeam(REC32A br)
         {
-            foreach (REC32A b in Beams)
-            {
-                if (b.I[Consts._N1] == br.I[Consts._N1] &&
-                   b.I[Consts._N2] == br.I[Consts._N2])
-                    return;
-            }
             Beams.Add(br);
         }
 
@@ -162,8 +156,8 @@ namespace BowstringStaticAnalysis.T3L
         /// <summary>
         /// Collects the beams whose two end nodes lie on the line from node n1 to node n2. Both
         /// indices are 0-based. The returned Ids are 1-based positions in Beams, and node names
-        /// hold the 0-based index as text. IndexOf compares struct values, so for records that are
-        /// equal it returns the first match.
+        /// hold the 0-based index as text. IndexOf compares the records' arrays by reference, so two
+        /// beams between the same nodes still give their own positions.
         /// </summary>
         private List<Beam> GetPhysBeamBeams(int n1, int n2 /* 0 - based*/)
         {
@@ -707,7 +701,7 @@ namespace BowstringStaticAnalysis.T3L
         /// <summary>
         /// Writes up to two records per beam, one for the start (APPLY 1) and one for the end
         /// (APPLY 2), and only where a connection index above 0 exists. The beam number is the
-        /// adaptor index+1, which matches Beams only when AddBeam dropped no duplicate.
+        /// adaptor index+1, which is the beam's position in Beams.
         /// </summary>
         protected virtual void WriteConnections(BinaryWriter writer)
         {
