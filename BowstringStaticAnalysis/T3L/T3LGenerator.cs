@@ -254,10 +254,10 @@ namespace BowstringStaticAnalysis.T3L
             for (int i = 0; i < m_adaptor.NodalLoadsCount; i++)
             {
                 nl.Initialize();
-                // The node is looked up by name, and the load case by index. Type 5 marks a nodal
-                // load.
+                // The node is looked up by name, and the load case by its 0-based index, written
+                // 1-based like the beam loads' cases. Type 5 marks a nodal load.
                 nl.I[Consts._NODE] = (Int16)m_adaptor.GetNodeIndex(m_adaptor.GetNodalLoadNode(i));
-                nl.I[Consts._CASE] = (Int16)m_adaptor.GetNodalLoadLC(i);
+                nl.I[Consts._CASE] = (Int16)(m_adaptor.GetNodalLoadLC(i) + 1);
                 nl.I[Consts._TYPE] = 5;
                 double[] values = m_adaptor.GetNodalLoadValues(i);
                 // All six components are copied, three forces then three moments, so the array
@@ -340,7 +340,7 @@ namespace BowstringStaticAnalysis.T3L
                 ld.Initialize();
                 ld.I[Consts._BEAM] = (Int16)m_adaptor.GetBeamIndexB(m_adaptor.GetTemperatureLoadBeam(l));
                 ld.I[Consts._APPLY] = 0;
-                ld.I[Consts._CASE] = (Int16)m_adaptor.GetTemperatureLoadLC(l);
+                ld.I[Consts._CASE] = (Int16)(m_adaptor.GetTemperatureLoadLC(l) + 1);
                 ld.I[Consts._TYPE] = 4;
 
                 // The same temperature value is written to both P1 and P2.
