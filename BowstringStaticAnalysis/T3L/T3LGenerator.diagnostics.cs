@@ -17,10 +17,9 @@ namespace BowstringStaticAnalysis.T3L
         public bool IsDiagnosticsEnabled = false;
 
         /// <summary>
-        /// Passes null to the base constructor, so anything the base needs from that argument has
-        /// to come from elsewhere.
+        /// Passes the construction on, as the base reads its data set from it.
         /// </summary>
-        public T3LGeneratorDiagnostics() : base(null) { }
+        public T3LGeneratorDiagnostics(IT3LConstruction construction) : base(construction) { }
 
         /// <summary>
         /// Opens the model file and a sibling file with ".diagnostic" appended; FileMode.Create
